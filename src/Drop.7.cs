@@ -19,9 +19,8 @@ namespace Quatetro
     /// Shared helpers that reshape item-entry controls, drive the customer display and bind member
     /// lists to grids; every query method needs connection to be set first.
     /// </summary>
-    class Drop
+    partial class Drop
     {
-        public SqlConnection connection;
 
         /// <summary>
         /// Toggles between typing an item code and searching for an item, resizing the entry panel

@@ -13,12 +13,11 @@ using System.Windows.Forms;
 
 namespace Quatetro
 {
-    class Drop
+    partial class Drop
     {
         #region Fields...
         //Connection String to POS Company
         public SqlConnection connection;
-        public static string conString;
         public string conStringCompany = ConfigurationManager.ConnectionStrings["ConStrCompany"].ConnectionString;
         //Connection String to POS Company
 

@@ -17,7 +17,6 @@ namespace Quatetro
 {
     public partial class frmFnb : DevExpress.XtraEditors.XtraForm
     {
-        private static string _MEMBERID;
 
         /// <summary>
         /// Parks the current sale: writes one header row through spInsertHold, then one

@@ -20,7 +20,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraCharts.Designer;
 using System.Management;
-using Way_CashDrawer;
 using System.Net.Sockets;
 using DevExpress.XtraPrinting.BarCode;
 
@@ -29,7 +28,6 @@ namespace Quatetro
 {
     public partial class frmFnb : XtraForm
     {
-        private static string _MEMBERID;
 
         public void paymentClosed(object sender, FormClosedEventArgs e)
         {

@@ -17,9 +17,6 @@ namespace Quatetro
 {
     public partial class frmFnb : DevExpress.XtraEditors.XtraForm
     {
-        static string _MEMBERID;
-        static string InvoiceNumber;
-        static string _INVOICEX;
 
         public void InsertSales(string Mode, bool isPrint)
         {

@@ -474,10 +474,6 @@ namespace Quatetro
 
         #region Sales Void
 
-        /// <summary>
-        /// Static, so this value is shared by every frmFnb instance.
-        /// </summary>
-        private static string _MEMBERID;
 
         /// <summary>
         /// Needs an open dr.connection. Afterwards the member and order ids go back to "-", so the

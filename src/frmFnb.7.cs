@@ -14,7 +14,6 @@ namespace Quatetro
 {
     public partial class frmFnb : DevExpress.XtraEditors.XtraForm
     {        
-        static string _MEMBERID;
 
         public void InsertGridSalesLoadNew()
         {

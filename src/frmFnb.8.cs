@@ -18,7 +18,6 @@ namespace Quatetro
 
         #region Variable
 
-        static string _MEMBERID;
 
         #endregion
 

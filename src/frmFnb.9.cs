@@ -9,7 +9,6 @@ namespace Quatetro
 {
     public partial class frmFnb : DevExpress.XtraEditors.XtraForm
     {
-        private static string _MEMBERID;
 
         /// <summary>
         /// PRINTER USING BIXOLON PRINTER RPT300. DECIMAL POINT 2 DIGITS.

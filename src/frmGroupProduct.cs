@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using PosClass;
 
 namespace Quatetro
 {
@@ -132,7 +131,6 @@ namespace Quatetro
         private int _LENGTHMEMBERID = 0;
         private string VersionNo = "0";
 
-        private System.ComponentModel.IContainer components = null;
 
         public frmGroupProduct()
         {

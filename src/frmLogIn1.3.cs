@@ -5,7 +5,6 @@ using System.Management;
 using System.Security.Cryptography;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
-using PartsDB;
 using DevExpress.XtraGauges.Core.Model;
 using System.Drawing.Text;
 

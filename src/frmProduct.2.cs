@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
-using Quatetro.Accounts;
 using System.IO;
 using System.Drawing.Imaging;
 

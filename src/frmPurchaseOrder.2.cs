@@ -2,8 +2,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using Quatetro.Classes;
-using Quatetro.Reports;
 using System;
 using System.Data;
 using System.Data.SqlClient;

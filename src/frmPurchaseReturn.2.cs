@@ -11,22 +11,6 @@ namespace Quatetro
     public partial class frmPurchaseReturn : DevExpress.XtraEditors.XtraForm
 
     {
-        Drop dr = new Drop();
-        string GTotal;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvStock;
-        private CurrencyBox txtSubTotal;
-        private CurrencyBox txtDiscount;
-        private DevExpress.XtraEditors.TextEdit txtRnd;
-        private CurrencyBox txtOtherChrg;
-        private DevExpress.XtraEditors.TileItem tileTotalItem;
-        string CURRENCY;
-        string _INVOICE;
-        string BUSINESSTYPE;
-
-        #region AutoProperty
-
-        public string passUser { get; set; }
-        #endregion
 
         /// <summary>
         /// Removes the focused line from the temp purchase memo and reloads the grid. It does not

@@ -195,7 +195,6 @@ namespace Quatetro
 
         #region Controls
 
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Timer timer1;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using DevExpress.XtraReports.UI;
 using System.Linq;
-using BusinessLayer;
 using System.Management;
 
 namespace Quatetro

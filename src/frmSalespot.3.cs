@@ -8,13 +8,7 @@ using System.Data.OleDb;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using System.Drawing.Imaging;
-using Quatetro.Classes;
-using Quatetro.Classes.CashRegister.QzTrayHandling;
 using System.Linq;
-using Quatetro.Classes.Messages;
-using Quatetro.Classes.ServerCommunication;
-using GraphQLClients.Queries;
-using Quatetro.Classes.MasterEntries.Package;
 namespace Quatetro {
     public partial class frmSalespot : DevExpress.XtraEditors.XtraForm {
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using Quatetro.DAL;
-using Quatetro.BLL;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;

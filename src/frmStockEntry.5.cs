@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Quatetro.DataSetInvTableAdapters;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Layout;
 

@@ -1,0 +1,58 @@
+-- The plainest data a start needs, MariaDB dialect; loaded into the branch database (POS) after
+-- every branch/*.sql. The company directory row is written into POSCompany by its full name.
+-- A new installation: the branch has NO licence (every licence value NULL), so the log-in screen
+-- shows the licence panel "Product Key - Client ID".
+
+-- Company 001 (App.config Company, group CID G001) -> branch database POS, integrated security
+-- (the SQL Server stand-in then logs in with the SqlServerStandIn user).
+INSERT INTO POSCompany.tbl_Company
+    (CompanyID, BranchName, GroupID, ServerName, DBName, isWindows, isPersist, UserName, Password, DBPassword)
+VALUES
+    ('001', 'Main Branch', 'G001', '.\\SQLEXPRESS', 'POS', 1, 0, NULL, NULL, NULL);
+
+-- Branch B001 (App.config BID), not registered: only its installation serial (IOS) is recorded.
+INSERT INTO tbl_Branch (BID, BranchName, TopUp, CountNo, xDate, ClientID, IOS)
+VALUES ('B001', 'Main Branch', NULL, NULL, NULL, NULL, 'LOCAL-0001');
+
+INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
+                         Address1, Address2, Address3, Address4, Phone1, Phone2, Fax, Email, Website,
+                         VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
+VALUES ('C001', 'Point of Sale', '', '', '',
+        '', '', '', '', '', '', '', '', '',
+        NULL, NULL, NULL, '', '', '');
+
+INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
+                       LengthInvoice, LengthMemberID, LengthProductID,
+                       isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption)
+VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
+        8, 6, 6,
+        0, 0, 0, 0, 0, '0');
+
+-- Counter 01 (App.config Counter): no pole display, default printer, cash by default.
+INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
+                         ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,
+                         HeaderFont1, HeaderFont2, HeaderFontSize, AddressSize,
+                         Offset1, Offset2, Offset3, Offset4,
+                         ImagePath, LogoPath, BackupPath, PLUPath,
+                         PrintPage, PrintCopy, DefaultPaymentSales, DefaultPaymentPurchase,
+                         PrintCustomerMode, PrintSalespersonMode,
+                         Welcome1, Welcome2, Footer1, Footer2, Footer3, Footer4, Footer5,
+                         Footer6, Footer7, Footer8, Footer9, Footer10)
+VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
+        '', '', '', '', '', '0',
+        'FontA1x1', 'FontA1x1', 10, 8,
+        0, 0, 0, 0,
+        '', '', '', '',
+        '0', 1, 'Cash', 'Cash',
+        '0', '0',
+        '', '', '', '', '', '', '', '', '', '', '', '');
+
+-- Administrator ADMIN, password "admin".
+-- Pwd       = Drop.Encrypt("admin", true, "ADMIN1988")  (computed once with the program's Encrypt)
+-- UserLevel = Drop.Encrypt("1", true, "ADMIN1988")      (administrator, Drop.AdminAccount)
+INSERT INTO tbl_UserAccount (UserID, Name, Pwd, UserLevel, UserType, Status, Life)
+VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1');
+
+INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
+                            isSalesOrder, StartUp, isMenuBar, isFullScreen)
+VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');

@@ -1,0 +1,232 @@
+// Stand-in for the DevExpress GridControl type, written from this program's calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>
+    /// Holds views over one DataSource and shows its MainView in a DataGridView. Every view the control
+    /// holds (MainView and ViewCollection) sees the same data.
+    /// </summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        /// <summary>The handle of "no row".</summary>
+        internal const int InvalidRowHandle = -1;
+
+        /// <summary>The handle of the row added last by AddNewRow.</summary>
+        public const int NewItemRowHandle = -2147483647;
+
+        /// <summary>The handle of the auto filter row (the typed filters above the rows).</summary>
+        public const int AutoFilterRowHandle = -2147483646;
+
+        private readonly GridViewCollection viewCollection;
+        private readonly List<RepositoryItem> repositoryItems = new List<RepositoryItem>();
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+        private readonly GridControlNavigator embeddedNavigator = new GridControlNavigator();
+        private readonly TextBox findBox;
+        private readonly GridPresenter presenter;
+        private object dataSource;
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            viewCollection = new GridViewCollection(this);
+            presenter = new GridPresenter(this);
+            findBox = new TextBox();
+            findBox.Dock = DockStyle.Top;
+            findBox.Visible = false;
+            findBox.TextChanged += delegate
+            {
+                ColumnView v = mainView as ColumnView;
+                if (v != null) v.FindText = findBox.Text;
+            };
+            Controls.Add(presenter.Grid);
+            Controls.Add(findBox);
+        }
+
+        internal GridPresenter Presenter { get { return presenter; } }
+
+        /// <summary>The data of the views: a DataTable, DataView or list (BindingList&lt;T&gt; ...).</summary>
+        [DefaultValue(null)]
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                foreach (BaseView v in viewCollection.ToArray()) v.OnDataSourceChanged();
+                if (mainView != null && !viewCollection.Contains(mainView)) mainView.OnDataSourceChanged();
+            }
+        }
+
+        public string DataMember { get; set; }
+
+        /// <summary>The view the control shows.</summary>
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value) return;
+                mainView = value;
+                if (value != null)
+                {
+                    RegisterView(value);
+                    if (value.GridControl == this) value.OnDataSourceChanged();
+                }
+                presenter.SetView(value as ColumnView);
+                UpdateFindPanel();
+            }
+        }
+
+        public BaseView FocusedView
+        {
+            get { return mainView; }
+            set { MainView = value; }
+        }
+
+        public BaseView DefaultView { get { return mainView; } }
+
+        public GridViewCollection ViewCollection { get { return viewCollection; } }
+        public GridViewCollection Views { get { return viewCollection; } }
+
+        /// <summary>The in-place editors the views' columns use.</summary>
+        public List<RepositoryItem> RepositoryItems { get { return repositoryItems; } }
+
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+        public GridControlNavigator EmbeddedNavigator { get { return embeddedNavigator; } }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public bool UseDisabledStatePainter { get; set; }
+
+        /// <summary>Raised for a key pressed in the grid before the view handles it.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        public void BeginUpdate()
+        {
+        }
+
+        public void EndUpdate()
+        {
+            presenter.Rebuild();
+        }
+
+        public void RefreshDataSource()
+        {
+            ColumnView v = mainView as ColumnView;
+            if (v != null) v.RefreshData();
+        }
+
+        internal void RegisterView(BaseView view)
+        {
+            if (!viewCollection.Contains(view)) viewCollection.AddCore(view);
+            if (view.GridControl != this) view.SetGridControlCore(this);
+        }
+
+        internal void UnregisterView(BaseView view)
+        {
+            viewCollection.RemoveCore(view);
+            if (mainView == view) MainView = null;
+        }
+
+        internal void RaiseProcessGridKey(KeyEventArgs e)
+        {
+            KeyEventHandler h = ProcessGridKey;
+            if (h != null) h(this, e);
+        }
+
+        /// <summary>Shows the find box when the shown view asks for it.</summary>
+        internal void UpdateFindPanel()
+        {
+            ColumnView v = mainView as ColumnView;
+            bool show = v != null && v.OptionsFind.AlwaysVisible;
+            findBox.Visible = show;
+            if (!show && findBox.Text.Length > 0) findBox.Text = string.Empty;
+        }
+
+        internal void FocusGrid()
+        {
+            if (presenter.Grid.CanFocus) presenter.Grid.Focus();
+            else Focus();
+        }
+    }
+
+    /// <summary>The views a GridControl holds.</summary>
+    public class GridViewCollection : IEnumerable<BaseView>
+    {
+        private readonly List<BaseView> items = new List<BaseView>();
+        private readonly GridControl owner;
+
+        internal GridViewCollection(GridControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Count { get { return items.Count; } }
+
+        public BaseView this[int index] { get { return items[index]; } }
+
+        public void Add(BaseView view)
+        {
+            if (view != null) owner.RegisterView(view);
+        }
+
+        public void AddRange(BaseView[] views)
+        {
+            if (views == null) return;
+            foreach (BaseView v in views) Add(v);
+        }
+
+        public bool Contains(BaseView view)
+        {
+            return items.Contains(view);
+        }
+
+        internal void AddCore(BaseView view)
+        {
+            items.Add(view);
+        }
+
+        internal void RemoveCore(BaseView view)
+        {
+            items.Remove(view);
+        }
+
+        internal BaseView[] ToArray()
+        {
+            return items.ToArray();
+        }
+
+        public IEnumerator<BaseView> GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+    }
+
+    /// <summary>The record navigator of a GridControl (its text only).</summary>
+    public class GridControlNavigator
+    {
+        public string Text { get; set; }
+        public bool Visible { get; set; }
+    }
+}
