@@ -1,6 +1,13 @@
--- Company directory database (ConStrCompany, Initial Catalog POSCompany), MariaDB dialect.
+-- Company directory database (ConStrCompany, Initial Catalog POSCompany), MariaDB dialect, and the
+-- databases beside it that the program names:
+--   * the cloud copy frmSync synchronises with (POSCloud): a branch-schema database, created and
+--     loaded by stubs/mariadb/start with branch/*.sql; its directory row is 'CLOUD' below
+--     (frmSync.OpenCompany looks up the appSettings key CloudID);
+--   * the online product catalogue of Drop.Open1 (Drop.conStr1, Initial Catalog PrileVel, created
+--     by stubs/mariadb/start): tbl_ProductOnline, defined at the end of this file.
 -- Written from the callers: Drop.OpenCompany (spFindCompany), frmSync.OpenOnline (spFindCompany),
--- frmLogIn1.LoadApplication (spCompanyListGroup), Drop.CompanyList (spCompanyList).
+-- frmLogIn1.LoadApplication (spCompanyListGroup), Drop.CompanyList (spCompanyList),
+-- frmProduct.btnGo_Click (tbl_ProductOnline).
 -- Load with the mariadb client (DELIMITER).
 
 -- One row per company/branch: where its branch database is and how to log in to it.
@@ -50,3 +57,29 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- The cloud database frmSync copies members and products to and from (CloudID 'CLOUD'): no
+-- group, so the log-in list does not offer it; integrated security (the stand-in's user).
+INSERT INTO tbl_Company
+    (CompanyID, BranchName, GroupID, ServerName, DBName, isWindows, isPersist, UserName, Password, DBPassword)
+VALUES
+    ('CLOUD', 'Cloud', NULL, 'cloud', 'POSCloud', 1, 0, NULL, NULL, NULL);
+
+-- Online product catalogue (Drop.Open1): frmProduct looks a barcode up and reads, by position,
+-- [1] Photo and [2] Description of
+--   SELECT Barcode,Photo,Description,Manufacture,Brand,GST,TaxCode,TaxCodeP,Discount,[Group],Qty,Unit
+-- GST and Discount are rates in percent; TaxCode / TaxCodeP the sales / purchase tax codes.
+CREATE TABLE PrileVel.tbl_ProductOnline (
+    Barcode      VARCHAR(50)   NOT NULL PRIMARY KEY,
+    Photo        LONGBLOB      NULL,
+    Description  VARCHAR(200)  NULL,
+    Manufacture  VARCHAR(100)  NULL,
+    Brand        VARCHAR(100)  NULL,
+    GST          DECIMAL(18,3) NOT NULL DEFAULT 0,
+    TaxCode      VARCHAR(20)   NULL,
+    TaxCodeP     VARCHAR(20)   NULL,
+    Discount     DECIMAL(18,3) NOT NULL DEFAULT 0,
+    `Group`      VARCHAR(100)  NULL,
+    Qty          DECIMAL(18,3) NOT NULL DEFAULT 1,
+    Unit         VARCHAR(25)   NULL
+);

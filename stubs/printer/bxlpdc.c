@@ -1,6 +1,6 @@
 /* Stand-in for the receipt printer's BXLPDC.dll (the entry points BXLAPI_x86.cs declares): records every call as a line of text instead of printing. */
 /*
- * Build:  gcc -shared -fPIC -O2 -o stubs/printer/libBXLPDC.so stubs/printer/bxlpdc.c
+ * Build:  stubs/printer/build  (gcc -shared -fPIC -O2 -o stubs/printer/bin/libBXLPDC.so stubs/printer/bxlpdc.c)
  * Mono resolves [DllImport("BXLPDC.dll")] to libBXLPDC.so in the directory of Program.exe (or on
  * LD_LIBRARY_PATH), so the .so must be copied next to Program.exe.
  *

@@ -35,7 +35,7 @@ namespace DevExpress.Utils.Behaviors
 
 namespace DevExpress.Utils.Drawing
 {
-    public class GraphicsCache
+    public class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics graphics)
         {
@@ -43,6 +43,11 @@ namespace DevExpress.Utils.Drawing
         }
 
         public Graphics Graphics { get; private set; }
+
+        // The graphics belongs to the caller, so there is nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, Squeeze }

@@ -45,6 +45,8 @@ namespace DevExpress.XtraEditors
             Controls.Add(inner);
         }
 
+        protected override Size DefaultSize { get { return new Size(100, 20); } }
+
         /// <summary>The settings object of this editor (its repository item).</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties { get { return properties; } }

@@ -70,9 +70,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A label that sizes itself to its text.</summary>
     public class LabelControl : Label
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
 
         public AppearanceObject Appearance { get { return appearance; } }
         public SuperToolTip SuperTip { get; set; }

@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            return new TextBox { Multiline = true, AcceptsReturn = true };
+            return new TextBox { Multiline = true, AcceptsReturn = true, AutoSize = false };
         }
 
         protected internal override void OnPropertiesChanged()
@@ -113,6 +113,13 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             TextBox t = InnerControl as TextBox;
             if (t != null) t.ScrollBars = Properties.ScrollBars;
+        }
+
+        protected override void OnResize(System.EventArgs e)
+        {
+            base.OnResize(e);
+            // An explicit height makes the multiline box keep it when its window is created (Mono resets it otherwise).
+            if (InnerControl != null) InnerControl.Height = ClientSize.Height;
         }
     }
 }

@@ -120,7 +120,7 @@ namespace DevExpress.XtraGauges.Win
         public GaugeCollection Gauges { get { return gauges; } }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public bool AutoLayout { get; set; }
-        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }
 

@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
 
             owner.Controls.Add(panel);
             panel.BringToFront();
-            view.RaiseEditFormPrepared(new EditFormPreparedEventArgs(rowHandle, panel, editors));
+            view.RaiseEditFormPrepared(new EditFormPreparedEventArgs(panel, editors));
         }
 
         /// <summary>Removes the form after the click handlers (the program's too) have run.</summary>

@@ -54,7 +54,6 @@ namespace DevExpress.XtraGrid
         internal GridPresenter Presenter { get { return presenter; } }
 
         /// <summary>The data of the views: a DataTable, DataView or list (BindingList&lt;T&gt; ...).</summary>
-        [DefaultValue(null)]
         public object DataSource
         {
             get { return dataSource; }
@@ -65,8 +64,6 @@ namespace DevExpress.XtraGrid
                 if (mainView != null && !viewCollection.Contains(mainView)) mainView.OnDataSourceChanged();
             }
         }
-
-        public string DataMember { get; set; }
 
         /// <summary>The view the control shows.</summary>
         public BaseView MainView
@@ -89,23 +86,14 @@ namespace DevExpress.XtraGrid
         public BaseView FocusedView
         {
             get { return mainView; }
-            set { MainView = value; }
         }
 
-        public BaseView DefaultView { get { return mainView; } }
-
         public GridViewCollection ViewCollection { get { return viewCollection; } }
-        public GridViewCollection Views { get { return viewCollection; } }
-
         /// <summary>The in-place editors the views' columns use.</summary>
         public List<RepositoryItem> RepositoryItems { get { return repositoryItems; } }
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public GridControlNavigator EmbeddedNavigator { get { return embeddedNavigator; } }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool UseDisabledStatePainter { get; set; }
-
         /// <summary>Raised for a key pressed in the grid before the view handles it.</summary>
         public event KeyEventHandler ProcessGridKey;
 
@@ -115,21 +103,6 @@ namespace DevExpress.XtraGrid
 
         public void EndInit()
         {
-        }
-
-        public void BeginUpdate()
-        {
-        }
-
-        public void EndUpdate()
-        {
-            presenter.Rebuild();
-        }
-
-        public void RefreshDataSource()
-        {
-            ColumnView v = mainView as ColumnView;
-            if (v != null) v.RefreshData();
         }
 
         internal void RegisterView(BaseView view)
@@ -177,11 +150,7 @@ namespace DevExpress.XtraGrid
             this.owner = owner;
         }
 
-        public int Count { get { return items.Count; } }
-
-        public BaseView this[int index] { get { return items[index]; } }
-
-        public void Add(BaseView view)
+        internal void Add(BaseView view)
         {
             if (view != null) owner.RegisterView(view);
         }
@@ -192,7 +161,7 @@ namespace DevExpress.XtraGrid
             foreach (BaseView v in views) Add(v);
         }
 
-        public bool Contains(BaseView view)
+        internal bool Contains(BaseView view)
         {
             return items.Contains(view);
         }
@@ -227,6 +196,5 @@ namespace DevExpress.XtraGrid
     public class GridControlNavigator
     {
         public string Text { get; set; }
-        public bool Visible { get; set; }
     }
 }

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid
         private bool focusPending;
         private bool editPending;
         private bool scheduled;
+        private bool bestFitPending;
         private int editedHandle = -1;
         private Point editStarting = new Point(-1, -1);
         private BaseEdit overlay;
@@ -152,6 +153,7 @@ namespace DevExpress.XtraGrid
         private void OnScheduled()
         {
             scheduled = false;
+            if (grid.IsDisposed) return;
             if (inGridEvent > 0)
             {
                 Schedule();
@@ -163,6 +165,11 @@ namespace DevExpress.XtraGrid
                 focusPending = false;
                 SyncFocusCore();
                 SyncSelectionCore();
+            }
+            if (bestFitPending && !dirty)
+            {
+                bestFitPending = false;
+                DoBestFit();
             }
             if (editPending)
             {
@@ -195,6 +202,8 @@ namespace DevExpress.XtraGrid
                 grid.MultiSelect = view != null && view.MultiSelectEnabled;
                 grid.RowCount = grid.ColumnCount > 0 ? displayRows.Count : 0;
                 grid.AllowUserToOrderColumns = view != null && view.OptionsCustomization.AllowColumnMoving;
+                if (view != null && view.Appearance.Row.Font != null) grid.DefaultCellStyle.Font = view.Appearance.Row.Font;
+                if (view != null && view.Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = view.Appearance.HeaderPanel.Font;
                 SyncFocusCore();
                 SyncSelectionCore();
                 grid.Invalidate();
@@ -207,6 +216,11 @@ namespace DevExpress.XtraGrid
             finally
             {
                 syncing--;
+            }
+            if (bestFitPending && !dirty)
+            {
+                bestFitPending = false;
+                DoBestFit();
             }
         }
 
@@ -309,7 +323,7 @@ namespace DevExpress.XtraGrid
 
         private bool IsEditable(GridColumn c)
         {
-            return !view.OptionsBehavior.ReadOnly && view.OptionsBehavior.Editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+            return !view.OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
         }
 
         private void BuildDisplayRows()
@@ -589,7 +603,7 @@ namespace DevExpress.XtraGrid
             {
                 if (starting || gv == null || !gv.HasCustomDrawCell) return;
                 RowCellCustomDrawEventArgs fa = new RowCellCustomDrawEventArgs(row.Handle, c, string.IsNullOrEmpty(c.FilterText) ? null : c.FilterText,
-                    c.FilterText ?? string.Empty, new AppearanceObject(), null, Rectangle.Empty);
+                    c.FilterText ?? string.Empty, new AppearanceObject());
                 gv.RaiseCustomDrawCell(fa);
                 ApplyCustomDraw(fa, e);
                 return;
@@ -607,7 +621,7 @@ namespace DevExpress.XtraGrid
             if (gv != null && gv.HasCustomDrawCell)
             {
                 RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(row.Handle, c, view.GetRowCellValue(row.Handle, c), text,
-                    new AppearanceObject(), null, grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
+                    new AppearanceObject());
                 gv.RaiseCustomDrawCell(a);
                 text = a.DisplayText;
                 ApplyCustomDraw(a, e);
@@ -722,12 +736,6 @@ namespace DevExpress.XtraGrid
                 return;
             }
             DisplayRow row = displayRows[e.RowIndex];
-            GridView gv = view as GridView;
-            if (row.Kind == RowKind.Data && gv != null && !gv.RaiseShowingEditor())
-            {
-                e.Cancel = true;
-                return;
-            }
             GridColumn c = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
             if (row.Kind == RowKind.Data && NeedsOverlay(c))
             {
@@ -741,8 +749,6 @@ namespace DevExpress.XtraGrid
         private void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             editStarting = new Point(-1, -1);
-            GridView gv = view as GridView;
-            if (gv != null && grid.CurrentCell != null && displayRows[grid.CurrentCell.RowIndex].Kind == RowKind.Data) gv.RaiseShownEditor();
         }
 
         private void OnCellEndEdit(DataGridViewCellEventArgs e)
@@ -772,8 +778,6 @@ namespace DevExpress.XtraGrid
             edit.Leave += delegate { if (overlay == edit) CloseOverlay(true); };
             grid.Controls.Add(edit);
             edit.Focus();
-            GridView gv = view as GridView;
-            if (gv != null) gv.RaiseShownEditor();
         }
 
         private void OnOverlayKeyDown(object sender, KeyEventArgs e)
@@ -882,10 +886,20 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Fits the columns to their contents (once the grid is shown when it is not yet).</summary>
         public void BestFit()
         {
-            if (!grid.IsHandleCreated) return;
-            EnsureBuilt();
+            if (!grid.IsHandleCreated || dirty || inGridEvent > 0)
+            {
+                bestFitPending = true;
+                Schedule();
+                return;
+            }
+            DoBestFit();
+        }
+
+        private void DoBestFit()
+        {
             syncing++;
             try
             {
@@ -932,7 +946,6 @@ namespace DevExpress.XtraGrid
             }
             TileView tv = view as TileView;
             if (tv != null && e.Button == MouseButtons.Left) tv.RaiseItemClick(row.Handle, false);
-            view.RaiseClick();
             if (e.Button == MouseButtons.Left) PressCellButton(e, row, c);
         }
 
@@ -1037,6 +1050,11 @@ namespace DevExpress.XtraGrid
         private void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex < 0 || e.RowIndex >= displayRows.Count || e.ColumnIndex < 0) return;
+            if (displayRows[e.RowIndex].Kind == RowKind.Group && e.ColumnIndex == 0)
+            {
+                GridView g = view as GridView;
+                if (g != null) g.RaiseCustomDrawGroupRow(new RowObjectCustomDrawEventArgs(e.Graphics, e.CellBounds));
+            }
             if (displayRows[e.RowIndex].Kind != RowKind.Data)
             {
                 if (e.ColumnIndex < cellKinds.Count && cellKinds[e.ColumnIndex] == CellKind.Check)
@@ -1099,20 +1117,6 @@ namespace DevExpress.XtraGrid
             return e.Handled;
         }
 
-        internal void RaiseKeyPress(KeyPressEventArgs e)
-        {
-            if (view == null) return;
-            inGridEvent++;
-            try
-            {
-                view.RaiseKeyPress(e);
-            }
-            finally
-            {
-                inGridEvent--;
-            }
-        }
-
         private void PressShortcut(KeyEventArgs e)
         {
             if (!view.IsDataRow(view.FocusedRowHandle)) return;
@@ -1150,10 +1154,17 @@ namespace DevExpress.XtraGrid
         protected override bool ProcessDialogKey(Keys keyData)
         {
             raised = Keys.None;
-            if ((keyData & Keys.KeyCode) == Keys.Enter || (keyData & Keys.KeyCode) == Keys.Escape || (keyData & Keys.KeyCode) == Keys.Tab)
+            Keys code = keyData & Keys.KeyCode;
+            if (code == Keys.Enter || code == Keys.Escape || code == Keys.Tab)
             {
                 if (presenter.RaiseKey(new KeyEventArgs(keyData))) return true;
                 raised = keyData;
+                if (keyData == Keys.Enter)
+                {
+                    // Enter posts an open editor and keeps the focused row (it does not move down).
+                    if (IsCurrentCellInEditMode) EndEdit();
+                    return true;
+                }
             }
             return base.ProcessDialogKey(keyData);
         }
@@ -1167,13 +1178,12 @@ namespace DevExpress.XtraGrid
                 e.Handled = true;
                 return;
             }
+            if (e.KeyData == Keys.Enter)
+            {
+                e.Handled = true;
+                return;
+            }
             base.OnKeyDown(e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            presenter.RaiseKeyPress(e);
-            if (!e.Handled) base.OnKeyPress(e);
         }
     }
 }

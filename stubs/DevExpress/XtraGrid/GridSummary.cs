@@ -146,21 +146,11 @@ namespace DevExpress.XtraGrid
             this.view = view;
         }
 
-        public int Count { get { return items.Count; } }
-
-        public GridGroupSummaryItem this[int index] { get { return items[index]; } }
-
         public GridGroupSummaryItem Add(GridGroupSummaryItem item)
         {
             items.Add(item);
             view.RefreshDisplay();
             return item;
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            view.RefreshDisplay();
         }
 
         public IEnumerator<GridGroupSummaryItem> GetEnumerator()

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress LayoutControl, BaseLayoutItem, LayoutControlItem, EmptySpaceItem and LayoutControlGroup types, written from this program's calls.
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -248,7 +249,12 @@ namespace DevExpress.XtraLayout
                     if (item.TextLocation == Locations.Top)
                         bounds = new Rectangle(c.Left, c.Top - font.Height - 2, c.Width, font.Height + 2);
                     else
-                        bounds = new Rectangle(bounds.Left + 2, c.Top, c.Left - bounds.Left - 4, c.Height);
+                    {
+                        // The caption takes TextSize.Width just left of the control.
+                        int width = item.TextSize.Width > 0 ? item.TextSize.Width + 4 : c.Left - bounds.Left - 4;
+                        width = Math.Min(Math.Max(width, TextRenderer.MeasureText(item.Text, font).Width), c.Left - 4);
+                        bounds = new Rectangle(c.Left - width - 4, c.Top, width, c.Height);
+                    }
                     if (!controlItem.Enabled) color = SystemColors.GrayText;
                 }
                 TextRenderer.DrawText(g, item.Text, font, bounds, color,

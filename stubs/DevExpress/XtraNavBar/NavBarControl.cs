@@ -132,6 +132,7 @@ namespace DevExpress.XtraNavBar
             SetStyle(ControlStyles.ResizeRedraw, true);
         }
 
+        // The program's groups hold controls, not links, so this is never raised.
         public event NavBarLinkEventHandler LinkClicked;
 
         public NavBarAppearances Appearance { get { return appearance; } }
@@ -197,11 +198,6 @@ namespace DevExpress.XtraNavBar
                 TextRenderer.DrawText(e.Graphics, caption, font, new Rectangle(4, 0, Width - 8, HeaderHeight), ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
-        }
-
-        protected virtual void OnLinkClicked(NavBarLinkEventArgs e)
-        {
-            if (LinkClicked != null) LinkClicked(this, e);
         }
     }
 }

@@ -20,10 +20,27 @@ namespace DevExpress.XtraTab
         public new AppearanceObject Appearance { get { return appearance; } }
         public PageAppearance AppearancePage { get { return appearancePage; } }
 
+        private XtraTabPage pendingSelection;
+
+        // The designer selects a page before it adds the pages, so the choice waits until that page is added.
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set
+            {
+                if (value != null && !TabPages.Contains(value)) pendingSelection = value;
+                else { pendingSelection = null; SelectedTab = value; }
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (pendingSelection != null && e.Control == pendingSelection)
+            {
+                SelectedTab = pendingSelection;
+                pendingSelection = null;
+            }
         }
 
         public int SelectedTabPageIndex

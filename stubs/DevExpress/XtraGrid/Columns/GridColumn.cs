@@ -22,7 +22,6 @@ namespace DevExpress.XtraGrid.Columns
         private readonly OptionsColumn optionsColumn = new OptionsColumn();
         private readonly OptionsColumnFilter optionsFilter = new OptionsColumnFilter();
         private readonly AppearanceObject appearanceCell = new AppearanceObject();
-        private readonly AppearanceObject appearanceHeader = new AppearanceObject();
         private readonly GridColumnSummaryItem summaryItem;
         private string fieldName = string.Empty;
         private string caption;
@@ -40,7 +39,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The view whose Columns hold this column.</summary>
-        public ColumnView View { get; internal set; }
+        internal ColumnView View { get; set; }
 
         /// <summary>True for columns the view made itself from the bound data.</summary>
         internal bool AutoCreated { get; set; }
@@ -106,7 +105,6 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get { return optionsColumn; } }
         public OptionsColumnFilter OptionsFilter { get { return optionsFilter; } }
         public AppearanceObject AppearanceCell { get { return appearanceCell; } }
-        public AppearanceObject AppearanceHeader { get { return appearanceHeader; } }
         public GridColumnSummaryItem SummaryItem { get { return summaryItem; } }
 
         /// <summary>The in-place editor of the cells (buttons, memo, picture ...).</summary>
@@ -202,9 +200,6 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowFocus { get; set; }
-        public bool FixedWidth { get; set; }
-
         private void OnChanged()
         {
             EventHandler h = Changed;
@@ -260,7 +255,7 @@ namespace DevExpress.XtraGrid.Columns
             return c;
         }
 
-        public GridColumn Add(GridColumn column)
+        internal GridColumn Add(GridColumn column)
         {
             if (column == null || items.Contains(column)) return column;
             items.Add(column);
@@ -274,7 +269,7 @@ namespace DevExpress.XtraGrid.Columns
             foreach (GridColumn c in columns) Add(c);
         }
 
-        public void Remove(GridColumn column)
+        internal void Remove(GridColumn column)
         {
             if (column == null || !items.Remove(column)) return;
             view.OnColumnRemoved(column);
@@ -287,7 +282,7 @@ namespace DevExpress.XtraGrid.Columns
             foreach (GridColumn c in old) view.OnColumnRemoved(c);
         }
 
-        public bool Contains(GridColumn column)
+        internal bool Contains(GridColumn column)
         {
             return items.Contains(column);
         }

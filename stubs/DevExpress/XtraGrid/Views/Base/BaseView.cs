@@ -14,8 +14,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public string ViewCaption { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public object Tag { get; set; }
-
         /// <summary>The control that holds (and, for its MainView, shows) this view.</summary>
         public GridControl GridControl
         {
@@ -39,8 +37,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { return 0; } }
 
         public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event EventHandler Click;
         public event EventHandler DoubleClick;
 
         public virtual void BeginInit()
@@ -70,18 +66,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             KeyEventHandler h = KeyDown;
             if (h != null) h(this, e);
-        }
-
-        internal void RaiseKeyPress(KeyPressEventArgs e)
-        {
-            KeyPressEventHandler h = KeyPress;
-            if (h != null) h(this, e);
-        }
-
-        internal void RaiseClick()
-        {
-            EventHandler h = Click;
-            if (h != null) h(this, EventArgs.Empty);
         }
 
         internal void RaiseDoubleClick()

@@ -82,17 +82,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewAppearances Appearance { get { return appearance; } }
 
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event EventHandler FocusedColumnChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event EventHandler ColumnFilterChanged;
-        public event EventHandler SelectionChanged;
-        public event EventHandler DataSourceChanged;
-
         #region Data source
 
         /// <summary>The data shown: the control's DataSource (or the one given to a view that has no control).</summary>
@@ -133,8 +127,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focusedColumn != null && !columns.Contains(focusedColumn)) focusedColumn = null;
 
             RefreshDisplay();
-            EventHandler dsc = DataSourceChanged;
-            if (dsc != null) dsc(this, EventArgs.Empty);
             object newRow = focusedRowHandle >= 0 ? GetRow(focusedRowHandle) : null;
             if (prevHandle != focusedRowHandle || !ReferenceEquals(prevRow, newRow))
                 RaiseFocusedRowChanged(prevHandle, focusedRowHandle);
@@ -601,8 +593,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (focusedColumn == value) return;
                 focusedColumn = value;
                 SyncFocus();
-                EventHandler h = FocusedColumnChanged;
-                if (h != null) h(this, EventArgs.Empty);
             }
         }
 
@@ -613,6 +603,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column);
             else columnErrors[column] = errorText;
             RefreshRow(focusedRowHandle);
+        }
+
+        private string GetColumnErrorText()
+        {
+            foreach (string t in columnErrors.Values) return t;
+            return null;
         }
 
         internal string GetColumnError(int rowHandle, GridColumn column)
@@ -627,8 +623,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The number of data rows the view shows (after its filters).</summary>
         public override int RowCount { get { return rows.Count; } }
-
-        public int DataRowCount { get { return rows.Count; } }
 
         /// <summary>All row handles, in order.</summary>
         internal List<int> GetDataRowHandles()
@@ -651,11 +645,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return rows[rowHandle];
         }
 
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            return GetListIndex(rowHandle);
-        }
-
         /// <summary>The row handle of a row of the data list; InvalidRowHandle when the view does not show it.</summary>
         public int GetRowHandle(int listSourceRowIndex)
         {
@@ -668,19 +657,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowVisibleIndex >= 0 && rowVisibleIndex < rows.Count ? rowVisibleIndex : GridControl.InvalidRowHandle;
         }
 
-        public int GetVisibleIndex(int rowHandle)
-        {
-            return IsDataRow(rowHandle) ? rowHandle : -1;
-        }
-
         public bool IsDataRow(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < rows.Count;
-        }
-
-        public bool IsValidRowHandle(int rowHandle)
-        {
-            return IsDataRow(rowHandle) || (rowHandle == GridControl.NewItemRowHandle && GetListIndex(rowHandle) >= 0);
         }
 
         public bool IsFilterRow(int rowHandle)
@@ -688,19 +667,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowHandle == GridControl.AutoFilterRowHandle;
         }
 
-        public bool IsNewItemRow(int rowHandle)
-        {
-            return rowHandle == GridControl.NewItemRowHandle;
-        }
-
         /// <summary>The row object (DataRowView for a DataTable/DataView, the item for a list).</summary>
-        public object GetRow(int rowHandle)
+        internal object GetRow(int rowHandle)
         {
             int i = GetListIndex(rowHandle);
             return i >= 0 ? list[i] : null;
         }
 
-        public object GetFocusedRow()
+        internal object GetFocusedRow()
         {
             return GetRow(focusedRowHandle);
         }
@@ -734,27 +708,17 @@ namespace DevExpress.XtraGrid.Views.Base
             return p != null ? p.GetValue(list[i]) : null;
         }
 
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(focusedRowHandle, column);
-        }
-
         public object GetFocusedRowCellValue(string fieldName)
         {
             return GetRowCellValue(focusedRowHandle, fieldName);
         }
 
         /// <summary>The text a cell shows: its value under the column's DisplayFormat, after CustomColumnDisplayText.</summary>
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             int i = GetListIndex(rowHandle);
             if (i < 0 || column == null) return string.Empty;
             return GetDisplayText(i, column);
-        }
-
-        public string GetRowCellDisplayText(int rowHandle, string fieldName)
-        {
-            return GetRowCellDisplayText(rowHandle, columns.ColumnByFieldName(fieldName));
         }
 
         internal string GetDisplayText(int listIndex, GridColumn column)
@@ -781,13 +745,6 @@ namespace DevExpress.XtraGrid.Views.Base
             object value = null;
             Dictionary<string, object> values;
             if (unboundValues.TryGetValue(RowKey(row), out values)) values.TryGetValue(column.FieldName, out value);
-            CustomColumnDataEventHandler h = CustomUnboundColumnData;
-            if (h != null)
-            {
-                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, listIndex, value, true);
-                h(this, e);
-                value = e.Value;
-            }
             return value;
         }
 
@@ -804,26 +761,15 @@ namespace DevExpress.XtraGrid.Views.Base
             int i = GetListIndex(rowHandle);
             if (i < 0) return;
             int handle = rowHandle == GridControl.NewItemRowHandle ? GetRowHandle(i) : rowHandle;
-            RaiseCellValueChanging(handle, column, value);
             WriteListValue(i, column, value);
             RefreshRow(handle);
             RefreshFooter();
             RaiseCellValueChanged(handle, column, GetListValue(i, column));
         }
 
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            SetRowCellValue(rowHandle, columns.ColumnByFieldName(fieldName), value);
-        }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(focusedRowHandle, column, value);
-        }
-
         public void SetFocusedRowCellValue(string fieldName, object value)
         {
-            SetRowCellValue(focusedRowHandle, fieldName, value);
+            SetRowCellValue(focusedRowHandle, columns.ColumnByFieldName(fieldName), value);
         }
 
         private void WriteListValue(int listIndex, GridColumn column, object value)
@@ -839,8 +785,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     Dictionary<string, object> values;
                     if (!unboundValues.TryGetValue(key, out values)) unboundValues[key] = values = new Dictionary<string, object>();
                     values[column.FieldName] = value;
-                    CustomColumnDataEventHandler h = CustomUnboundColumnData;
-                    if (h != null) h(this, new CustomColumnDataEventArgs(column, listIndex, value, false));
                     return;
                 }
                 DataRowView v = row as DataRowView;
@@ -891,12 +835,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return value;
         }
 
-        private void RaiseCellValueChanging(int rowHandle, GridColumn column, object value)
-        {
-            CellValueChangedEventHandler h = CellValueChanging;
-            if (h != null) h(this, new CellValueChangedEventArgs(rowHandle, column, value));
-        }
-
         private void RaiseCellValueChanged(int rowHandle, GridColumn column, object value)
         {
             CellValueChangedEventHandler h = CellValueChanged;
@@ -929,10 +867,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             ValidateRowEventHandler h = ValidateRow;
             if (h == null || !IsDataRow(rowHandle)) return true;
-            ValidateRowEventArgs e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
+            ValidateRowEventArgs e = new ValidateRowEventArgs(rowHandle);
             h(this, e);
             if (e.Valid) return true;
-            InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(rowHandle, string.IsNullOrEmpty(e.ErrorText) ? "Invalid row" : e.ErrorText);
+            InvalidRowExceptionEventArgs ie = new InvalidRowExceptionEventArgs(GetColumnErrorText() ?? "Invalid row");
             InvalidRowExceptionEventHandler ih = InvalidRowException;
             if (ih != null) ih(this, ie);
             if (ie.ExceptionMode == XtraEditors.Controls.ExceptionMode.DisplayError)
@@ -1064,8 +1002,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column != null && column != focusedColumn)
             {
                 focusedColumn = column;
-                EventHandler h = FocusedColumnChanged;
-                if (h != null) h(this, EventArgs.Empty);
             }
             if (rowHandle == focusedRowHandle) return;
             int prev = focusedRowHandle;
@@ -1084,8 +1020,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             selected.Clear();
             foreach (int h in handles) if (IsDataRow(h)) selected.Add(h);
-            EventHandler eh = SelectionChanged;
-            if (eh != null) eh(this, EventArgs.Empty);
         }
 
         private void RaiseFocusedRowChanged(int prev, int current)
@@ -1107,11 +1041,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return r.ToArray();
         }
 
-        public bool IsRowSelected(int rowHandle)
-        {
-            return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0;
-        }
-
         public void SelectRow(int rowHandle)
         {
             if (!IsDataRow(rowHandle)) return;
@@ -1122,16 +1051,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             selected.Add(rowHandle);
             SyncSelection();
-            RaiseSelectionChanged();
-        }
-
-        public void UnselectRow(int rowHandle)
-        {
-            if (selected.Remove(rowHandle))
-            {
-                SyncSelection();
-                RaiseSelectionChanged();
-            }
         }
 
         public void SelectAll()
@@ -1139,20 +1058,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!MultiSelectEnabled) return;
             for (int h = 0; h < rows.Count; h++) selected.Add(h);
             SyncSelection();
-            RaiseSelectionChanged();
         }
 
         public void ClearSelection()
         {
             selected.Clear();
             SyncSelection();
-            RaiseSelectionChanged();
-        }
-
-        private void RaiseSelectionChanged()
-        {
-            EventHandler h = SelectionChanged;
-            if (h != null) h(this, EventArgs.Empty);
         }
 
         internal ICollection<int> SelectedHandles { get { return selected; } }
@@ -1166,16 +1077,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MovePrev()
         {
             if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1;
-        }
-
-        public void MoveFirst()
-        {
-            if (rows.Count > 0) FocusedRowHandle = 0;
-        }
-
-        public void MoveLast()
-        {
-            if (rows.Count > 0) FocusedRowHandle = rows.Count - 1;
         }
 
         /// <summary>Gives the keyboard focus to the control that shows this view.</summary>
@@ -1194,11 +1095,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public BaseEdit ActiveEditor
         {
             get { return IsShown ? GridControl.Presenter.ActiveEditor : null; }
-        }
-
-        public string EditingValue
-        {
-            get { return IsShown ? GridControl.Presenter.EditingText : null; }
         }
 
         /// <summary>Opens the editor of the focused cell.</summary>
@@ -1220,23 +1116,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public void HideEditor()
-        {
-            if (IsShown) GridControl.Presenter.CancelEdit();
-        }
-
-        public bool UpdateCurrentRow()
-        {
-            CloseEditor();
-            return true;
-        }
-
-        public void RefreshData()
-        {
-            RebuildKeepingFocus();
-        }
-
-        public void RefreshRow(int rowHandle)
+        internal void RefreshRow(int rowHandle)
         {
             if (IsShown) GridControl.Presenter.InvalidateRow(rowHandle);
         }
@@ -1271,24 +1151,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void LayoutChanged()
         {
             RefreshDisplay();
-        }
-
-        public void BeginUpdate()
-        {
-        }
-
-        public void EndUpdate()
-        {
-            RefreshDisplay();
-        }
-
-        public void BeginDataUpdate()
-        {
-        }
-
-        public void EndDataUpdate()
-        {
-            RebuildKeepingFocus();
         }
 
         /// <summary>Fits the shown columns' widths to their contents.</summary>

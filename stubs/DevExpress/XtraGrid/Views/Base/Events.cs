@@ -19,7 +19,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
-    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {
@@ -66,15 +65,13 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Raised for each cell as it is drawn; a handler may change its text and colours.</summary>
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, string displayText, AppearanceObject appearance, Graphics graphics, Rectangle bounds)
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, string displayText, AppearanceObject appearance)
         {
             RowHandle = rowHandle;
             Column = column;
             CellValue = cellValue;
             DisplayText = displayText;
             Appearance = appearance;
-            Graphics = graphics;
-            Bounds = bounds;
         }
 
         public int RowHandle { get; private set; }
@@ -82,9 +79,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; private set; }
         public string DisplayText { get; set; }
         public AppearanceObject Appearance { get; private set; }
-        public Graphics Graphics { get; private set; }
-        public Rectangle Bounds { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public class CustomDrawEventArgs : EventArgs
@@ -97,67 +91,44 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public Graphics Graphics { get; private set; }
         public Rectangle Bounds { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public class RowObjectCustomDrawEventArgs : CustomDrawEventArgs
     {
-        public RowObjectCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, object info)
+        public RowObjectCustomDrawEventArgs(Graphics graphics, Rectangle bounds)
             : base(graphics, bounds)
         {
-            RowHandle = rowHandle;
-            Info = info;
         }
-
-        public int RowHandle { get; private set; }
-        public object Info { get; private set; }
     }
 
     public class ValidateRowEventArgs : EventArgs
     {
-        public ValidateRowEventArgs(int rowHandle, object row)
+        public ValidateRowEventArgs(int rowHandle)
         {
             RowHandle = rowHandle;
-            Row = row;
             Valid = true;
         }
 
         public int RowHandle { get; private set; }
-        public object Row { get; private set; }
         public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public class InvalidRowExceptionEventArgs : EventArgs
     {
-        public InvalidRowExceptionEventArgs(int rowHandle, string errorText)
+        public InvalidRowExceptionEventArgs(string errorText)
         {
-            RowHandle = rowHandle;
             ErrorText = errorText;
             WindowCaption = string.Empty;
             ExceptionMode = ExceptionMode.DisplayError;
         }
 
-        public int RowHandle { get; private set; }
         public string ErrorText { get; set; }
         public string WindowCaption { get; set; }
         public ExceptionMode ExceptionMode { get; set; }
     }
 
+    /// <summary>Data of an unbound column (the program's handler of it is empty; the view keeps unbound values itself).</summary>
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object value, bool isGetData)
-        {
-            Column = column;
-            ListSourceRowIndex = listSourceRowIndex;
-            Value = value;
-            IsGetData = isGetData;
-        }
-
-        public GridColumn Column { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
-        public object Value { get; set; }
-        public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
     }
 }

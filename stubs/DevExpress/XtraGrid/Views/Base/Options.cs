@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsBehavior : ViewOptionsBase
     {
         private bool readOnly;
-        private bool editable = true;
 
         public ColumnViewOptionsBehavior()
         {
@@ -34,12 +33,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             get { return readOnly; }
             set { readOnly = value; OnChanged(); }
-        }
-
-        public bool Editable
-        {
-            get { return editable; }
-            set { editable = value; OnChanged(); }
         }
 
         /// <summary>Columns are made from the bound data's fields.</summary>
@@ -82,8 +75,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceOddRow { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
-        public bool ShowIndicator { get; set; }
-        public bool ColumnAutoWidth { get; set; }
         public LayoutViewMode ViewMode { get; set; }
     }
 
@@ -108,11 +99,10 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public ViewOptionsCustomization()
         {
-            AllowSort = AllowFilter = AllowGroup = AllowColumnMoving = AllowQuickHideColumns = AllowColumnResizing = true;
+            AllowSort = AllowFilter = AllowGroup = AllowColumnMoving = AllowQuickHideColumns = true;
         }
 
         public bool AllowColumnMoving { get; set; }
-        public bool AllowColumnResizing { get; set; }
         public bool AllowFilter { get; set; }
         public bool AllowGroup { get; set; }
         public bool AllowQuickHideColumns { get; set; }
@@ -190,7 +180,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly AppearanceObject preview = new AppearanceObject();
         private readonly AppearanceObject viewCaption = new AppearanceObject();
         private readonly AppearanceObject evenRow = new AppearanceObject();
-        private readonly AppearanceObject oddRow = new AppearanceObject();
         private readonly AppearanceObject customizationFormHint = new AppearanceObject();
         private readonly AppearanceObject detailTip = new AppearanceObject();
 
@@ -205,7 +194,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Preview { get { return preview; } }
         public AppearanceObject ViewCaption { get { return viewCaption; } }
         public AppearanceObject EvenRow { get { return evenRow; } }
-        public AppearanceObject OddRow { get { return oddRow; } }
         public AppearanceObject CustomizationFormHint { get { return customizationFormHint; } }
         public AppearanceObject DetailTip { get { return detailTip; } }
     }

@@ -30,7 +30,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowHandle { get; private set; }
-        public bool Handled { get; set; }
     }
 
     /// <summary>A click on a cell: the mouse data plus the row handle, column and value.</summary>
@@ -47,35 +46,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
         public object CellValue { get; private set; }
-        public bool Handled { get; set; }
     }
 
     /// <summary>Raised when the edit form of a row is ready: its panel and the editors bound to the row's fields.</summary>
     public class EditFormPreparedEventArgs : EventArgs
     {
-        public EditFormPreparedEventArgs(int rowHandle, Control panel, IEnumerable<BaseEdit> bindableControls)
+        public EditFormPreparedEventArgs(Control panel, IEnumerable<BaseEdit> bindableControls)
         {
-            RowHandle = rowHandle;
             Panel = panel;
             BindableControls = bindableControls;
         }
 
-        public int RowHandle { get; private set; }
         public Control Panel { get; private set; }
         public IEnumerable<BaseEdit> BindableControls { get; private set; }
     }
 
     public class ShowingPopupEditFormEventArgs : EventArgs
     {
-        public ShowingPopupEditFormEventArgs(int rowHandle, Form editForm)
+        public ShowingPopupEditFormEventArgs(Form editForm)
         {
-            RowHandle = rowHandle;
             EditForm = editForm;
         }
 
-        public int RowHandle { get; private set; }
         public Form EditForm { get; private set; }
-        public bool Allow { get; set; }
     }
 
     public class GridOptionsSelection : ViewOptionsBase
@@ -96,6 +89,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool EnableAppearanceFocusedCell { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; }
-        public bool EnableAppearanceHideSelection { get; set; }
     }
 }

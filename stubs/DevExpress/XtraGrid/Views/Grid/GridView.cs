@@ -50,7 +50,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupFormat { get; set; }
         public string PreviewFieldName { get; set; }
-        public int GroupCount { get { return GetGroupedColumns().Count; } }
 
         /// <summary>Height of the rows in pixels (-1: the default).</summary>
         public int RowHeight
@@ -70,8 +69,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ShowingPopupEditFormEventHandler ShowingPopupEditForm;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
-        public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
 
         #region Groups
 
@@ -146,12 +143,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (h != null) h(this, e);
         }
 
-        internal void RaiseShowingPopupEditForm(ShowingPopupEditFormEventArgs e)
-        {
-            ShowingPopupEditFormEventHandler h = ShowingPopupEditForm;
-            if (h != null) h(this, e);
-        }
-
         /// <summary>
         /// Checks a value typed into a cell: ValidatingEditor may change or reject it; a rejected value
         /// raises InvalidValueException, which shows its error unless a handler says otherwise.
@@ -176,21 +167,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ie.ExceptionMode == ExceptionMode.DisplayError)
                 XtraMessageBox.Show(ie.ErrorText, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
-        }
-
-        internal bool RaiseShowingEditor()
-        {
-            CancelEventHandler h = ShowingEditor;
-            if (h == null) return true;
-            CancelEventArgs e = new CancelEventArgs();
-            h(this, e);
-            return !e.Cancel;
-        }
-
-        internal void RaiseShownEditor()
-        {
-            EventHandler h = ShownEditor;
-            if (h != null) h(this, EventArgs.Empty);
         }
 
         #endregion

@@ -6,14 +6,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     /// <summary>Where a group row and its expand button are drawn.</summary>
     public class GridGroupRowInfo
     {
-        public GridGroupRowInfo(int rowHandle, Rectangle bounds, Rectangle buttonBounds)
+        public GridGroupRowInfo(Rectangle bounds, Rectangle buttonBounds)
         {
-            RowHandle = rowHandle;
             Bounds = bounds;
             ButtonBounds = buttonBounds;
         }
 
-        public int RowHandle { get; private set; }
         public Rectangle Bounds { get; private set; }
         public Rectangle ButtonBounds { get; private set; }
     }

@@ -94,12 +94,6 @@ namespace DevExpress.XtraGrid.Views.Tile
 
     public class TileViewContextButtonCustomizeEventArgs : EventArgs
     {
-        public TileViewContextButtonCustomizeEventArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
-        public int RowHandle { get; private set; }
     }
 }
 
