@@ -145,7 +145,7 @@ namespace Quatetro
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupPurchase.Controls.Add(this.gridPurchaseOrder);
             this.groupPurchase.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
-            new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("Save [F7]", null, -1, DevExpress.XtraEditors.ButtonPanel.ImageLocation.Default, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", true, -1, true, null, true, false, false, null, "1", -1),
+            new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("Save [F7]", null, -1, DevExpress.XtraEditors.ButtonPanel.ImageLocation.Default, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", true, -1, true, null, false, false, false, null, "1", -1),
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("Delete [F6]", null, -1, DevExpress.XtraEditors.ButtonPanel.ImageLocation.Default, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", true, 1, true, null, true, false, true, null, "0", -1)});
             this.groupPurchase.Location = new System.Drawing.Point(5, 185);
             this.groupPurchase.Name = "groupPurchase";

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         private Panel strip;
+        private string buttonSignature;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -91,6 +92,15 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons) if (IsShown(b)) shown.Add(b);
             bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor && !InnerHasDropDown;
             InnerControl.Visible = !hideText || shown.Count == 0;
+            System.Text.StringBuilder sig = new System.Text.StringBuilder();
+            sig.Append(hideText).Append('|').Append(Properties.ReadOnly);
+            foreach (EditorButton b in shown)
+            {
+                sig.Append('|').Append(b.Kind).Append(',').Append(b.Caption).Append(',').Append(b.Enabled).Append(',').Append(b.Width)
+                    .Append(',').Append(b.Image == null ? 0 : b.Image.GetHashCode());
+            }
+            if (sig.ToString() == buttonSignature) return;
+            buttonSignature = sig.ToString();
             if (strip == null)
             {
                 if (shown.Count == 0) return;

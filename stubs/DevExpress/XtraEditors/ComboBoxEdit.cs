@@ -23,7 +23,13 @@ namespace DevExpress.XtraEditors
             c.DropDownClosed += delegate { OnPopupClosed(PopupCloseMode.Normal); };
             c.KeyPress += delegate(object s, KeyPressEventArgs e)
             {
-                if ((Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard) && !char.IsControl(e.KeyChar)) e.Handled = true;
+                if (char.IsControl(e.KeyChar)) return;
+                if (Properties.ReadOnly) e.Handled = true;
+                else if (Properties.TextEditStyle != TextEditStyles.Standard)
+                {
+                    e.Handled = true;
+                    SelectNextStartingWith(e.KeyChar);
+                }
             };
         }
 
@@ -66,6 +72,23 @@ namespace DevExpress.XtraEditors
 
         private ComboBox Combo { get { return (ComboBox)InnerControl; } }
 
+        /// <summary>A typed letter in a list that takes no typing chooses the next item starting with it.</summary>
+        private void SelectNextStartingWith(char key)
+        {
+            int count = Properties.Items.Count;
+            int start = SelectedIndex;
+            string prefix = key.ToString();
+            for (int step = 1; step <= count; step++)
+            {
+                int i = (start + step + count) % count;
+                if (Convert.ToString(Properties.Items[i]).StartsWith(prefix, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    SelectedIndex = i;
+                    return;
+                }
+            }
+        }
+
         protected override bool InnerHasDropDown { get { return true; } }
 
         protected override RepositoryItem CreateRepositoryItem()
@@ -87,13 +110,18 @@ namespace DevExpress.XtraEditors
             RunSync(delegate
             {
                 object[] items = p.Items.ToArray();
-                bool same = items.Length == c.Items.Count;
-                for (int i = 0; same && i < items.Length; i++) same = ReferenceEquals(items[i], c.Items[i]);
-                if (!same)
+                int n = c.Items.Count;
+                bool prefix = n <= items.Length;
+                for (int i = 0; prefix && i < n; i++) prefix = ReferenceEquals(items[i], c.Items[i]);
+                if (!prefix || n != items.Length)
                 {
                     c.BeginUpdate();
-                    c.Items.Clear();
-                    c.Items.AddRange(items);
+                    if (!prefix)
+                    {
+                        c.Items.Clear();
+                        n = 0;
+                    }
+                    for (int i = n; i < items.Length; i++) c.Items.Add(items[i]);
                     c.EndUpdate();
                     ShowEditValue(EditValue);
                 }

@@ -15,7 +15,6 @@ namespace DevExpress.XtraGrid
 
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
-        public object Tag { get; set; }
 
         public string DisplayFormat
         {

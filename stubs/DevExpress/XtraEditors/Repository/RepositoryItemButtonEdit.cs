@@ -72,10 +72,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get { return items; } }
 
+        /// <summary>When set, Items keeps its items in text order.</summary>
         public bool Sorted
         {
             get { return sorted; }
-            set { sorted = value; OnPropertiesChanged(); }
+            set { sorted = value; items.Sorted = value; }
         }
 
         public event EventHandler SelectedIndexChanged;
@@ -97,7 +98,20 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly List<object> items = new List<object>();
 
+        private bool sorted;
+
         internal event EventHandler CollectionChanged;
+
+        internal bool Sorted
+        {
+            get { return sorted; }
+            set
+            {
+                sorted = value;
+                if (value) Sort();
+                OnChanged();
+            }
+        }
 
         public int Count { get { return items.Count; } }
 
@@ -109,15 +123,38 @@ namespace DevExpress.XtraEditors.Repository
 
         public int Add(object item)
         {
-            items.Add(item);
+            int index = items.Count;
+            if (sorted)
+            {
+                while (index > 0 && Compare(items[index - 1], item) > 0) index--;
+            }
+            items.Insert(index, item);
             OnChanged();
-            return items.Count - 1;
+            return index;
         }
 
         public void AddRange(object[] newItems)
         {
             items.AddRange(newItems);
+            if (sorted) Sort();
             OnChanged();
+        }
+
+        private void Sort()
+        {
+            object[] a = items.ToArray();
+            string[] keys = new string[a.Length];
+            for (int i = 0; i < a.Length; i++) keys[i] = Convert.ToString(a[i]);
+            int[] order = new int[a.Length];
+            for (int i = 0; i < order.Length; i++) order[i] = i;
+            Array.Sort(order, (x, y) => { int c = string.Compare(keys[x], keys[y], StringComparison.CurrentCulture); return c != 0 ? c : x.CompareTo(y); });
+            items.Clear();
+            foreach (int i in order) items.Add(a[i]);
+        }
+
+        private static int Compare(object a, object b)
+        {
+            return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture);
         }
 
         public void Insert(int index, object item)
