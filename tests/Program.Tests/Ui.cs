@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Reflection;
 using System.Windows.Forms;
 using MySqlConnector;
@@ -39,7 +40,7 @@ namespace Program.Tests
 
         public static object Scalar(string database, string sql, params object[] values)
         {
-            using (var cn = new MySqlConnection("Server=127.0.0.1;Port=3306;User ID=pos;Password=pos;Database=" + database))
+            using (var cn = new MySqlConnection(ConfigurationManager.AppSettings["SqlServerStandIn"] + ";Database=" + database))
             {
                 cn.Open();
                 var cmd = new MySqlCommand(sql, cn);

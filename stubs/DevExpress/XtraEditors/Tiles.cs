@@ -379,8 +379,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A scrollable panel of tiles, drawn by itself: groups one after another, tiles flowing in rows
-    /// (RowCount rows per group when set). A click on a tile raises its ItemClick.
+    /// A scrollable panel of tiles, drawn by itself. A click on a tile raises its ItemClick.
     /// </summary>
     public class TileControl : ScrollableControl
     {
@@ -437,37 +436,42 @@ namespace DevExpress.XtraEditors
             if (h != null) h(this, e);
         }
 
+        /// <summary>
+        /// Places the tiles: groups left to right; in a group, tiles fill a column of RowCount rows (or as many rows
+        /// as the height takes) from top to bottom, then the next column.
+        /// </summary>
         internal void LayoutChanged()
         {
             tiles.Clear();
-            int x = itemPadding, y = itemPadding, rowHeight = 0, groupLeft = itemPadding, maxRight = 0;
-            int width = Math.Max(ClientSize.Width, itemSize * 2 + itemPadding * 3);
+            int cell = itemSize + itemPadding;
+            int rows = rowCount > 0 ? rowCount : Math.Max(1, (ClientSize.Height - itemPadding) / cell);
+            int x = itemPadding, bottom = 0;
             foreach (TileGroup g in groups)
             {
                 if (!g.Visible) continue;
-                x = groupLeft;
-                int row = 0;
+                int row = 0, columnWidth = 0;
+                bool any = false;
                 foreach (TileItem item in g.Items)
                 {
                     if (!item.Visible) continue;
                     int w = item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large ? itemSize * 2 + itemPadding : itemSize;
-                    int h = item.ItemSize == TileItemSize.Large ? itemSize * 2 + itemPadding : itemSize;
-                    if (x > groupLeft && x + w > width)
+                    int span = item.ItemSize == TileItemSize.Large ? 2 : 1;
+                    if (row > 0 && row + span > rows)
                     {
-                        x = groupLeft;
-                        y += rowHeight + itemPadding;
-                        rowHeight = 0;
-                        row++;
+                        x += columnWidth + itemPadding;
+                        row = 0;
+                        columnWidth = 0;
                     }
-                    tiles.Add(new KeyValuePair<Rectangle, TileItem>(new Rectangle(x, y, w, h), item));
-                    x += w + itemPadding;
-                    rowHeight = Math.Max(rowHeight, h);
-                    maxRight = Math.Max(maxRight, x);
+                    Rectangle r = new Rectangle(x, itemPadding + row * cell, w, span * itemSize + (span - 1) * itemPadding);
+                    tiles.Add(new KeyValuePair<Rectangle, TileItem>(r, item));
+                    bottom = Math.Max(bottom, r.Bottom);
+                    columnWidth = Math.Max(columnWidth, w);
+                    row += span;
+                    any = true;
                 }
-                y += rowHeight + itemPadding * 2;
-                rowHeight = 0;
+                if (any) x += columnWidth + itemPadding * 3;
             }
-            AutoScrollMinSize = new Size(maxRight, y);
+            AutoScrollMinSize = new Size(x, bottom + itemPadding);
             Invalidate();
         }
 
