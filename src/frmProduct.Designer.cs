@@ -714,8 +714,6 @@ namespace Quatetro
             // 
             // frmProduct
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 640);
             this.Controls.Add(this.groupProduct);
             this.Controls.Add(this.groupControl1);

@@ -26,7 +26,6 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.Selectable, false);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
             inner = CreateInnerControl();

@@ -35,22 +35,6 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    // The values handed out by XtraReport.TextAlignment (see there).
-    public class ReportTextAlignments
-    {
-        internal static readonly ReportTextAlignments Instance = new ReportTextAlignments();
-
-        public TextAlignment TopLeft { get { return DevExpress.XtraPrinting.TextAlignment.TopLeft; } }
-        public TextAlignment TopCenter { get { return DevExpress.XtraPrinting.TextAlignment.TopCenter; } }
-        public TextAlignment TopRight { get { return DevExpress.XtraPrinting.TextAlignment.TopRight; } }
-        public TextAlignment MiddleLeft { get { return DevExpress.XtraPrinting.TextAlignment.MiddleLeft; } }
-        public TextAlignment MiddleCenter { get { return DevExpress.XtraPrinting.TextAlignment.MiddleCenter; } }
-        public TextAlignment MiddleRight { get { return DevExpress.XtraPrinting.TextAlignment.MiddleRight; } }
-        public TextAlignment BottomLeft { get { return DevExpress.XtraPrinting.TextAlignment.BottomLeft; } }
-        public TextAlignment BottomCenter { get { return DevExpress.XtraPrinting.TextAlignment.BottomCenter; } }
-        public TextAlignment BottomRight { get { return DevExpress.XtraPrinting.TextAlignment.BottomRight; } }
-    }
-
     public class ReportDesignerOptions
     {
         public bool ShowDesignerHints { get; set; }
@@ -101,10 +85,6 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintMarginsWarning { get; set; }
         public bool ShowPreviewMarginLines { get; set; }
         public bool RequestParameters { get; set; }
-
-        // Report code reads TextAlignment.MiddleRight etc. unqualified, also in files that do not
-        // import DevExpress.XtraPrinting, so the name binds to this property and hands out the values.
-        public ReportTextAlignments TextAlignment { get { return ReportTextAlignments.Instance; } }
 
         // The lines of the last created document: "[BandName]" then the band's printed texts.
         public IList<string> DocumentLines { get { return documentLines.AsReadOnly(); } }
