@@ -56,3 +56,6 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
+
+-- Payment modes of member account entries (frmMemberAccount picks "Cash" by default).
+INSERT INTO tbl_Group (GroupType, GroupName) VALUES ('Member Pay', 'Cash'), ('Member Pay', 'Cheque'), ('Member Pay', 'Card');
