@@ -101,7 +101,8 @@ namespace DevExpress.XtraLayout
                 control = value;
                 if (control != null)
                 {
-                    control.Visible = Visibility == LayoutVisibility.Always;
+                    // A hidden item hides its control; a shown item keeps the control's own Visible.
+                    if (Visibility != LayoutVisibility.Always) control.Visible = false;
                     if (!enabled) control.Enabled = false;
                 }
             }

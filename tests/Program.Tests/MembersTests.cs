@@ -1,0 +1,185 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Quatetro;
+using Xunit;
+
+namespace Program.Tests
+{
+    // Members and money: frmCustomers, frmMemberAccount, frmCashInHand and the statement of account,
+    // each opened from Main as the administrator. Test members are named "MT ..."; they, their
+    // ledger entries and the "MT ..." cash movements are removed after each test.
+    [Collection("ui")]
+    public class MembersTests : IDisposable
+    {
+        static Main main;
+
+        public MembersTests()
+        {
+            XtraMessageBox.AutoAnswer = DialogResult.Yes;
+            XtraMessageBox.Shown.Clear();
+            if (main == null)
+            {
+                new Drop().OpenCompany("001");
+                main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
+                Ui.Show(main);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList()) f.Dispose();
+            Sql("DELETE a FROM tbl_MemberAccount a JOIN tbl_Member m ON m.MemberID = a.MemberID WHERE m.Company LIKE 'MT %'");
+            Sql("DELETE FROM tbl_Member WHERE Company LIKE 'MT %'");
+            Sql("DELETE FROM tbl_CashInHand WHERE Description LIKE 'MT %'");
+        }
+
+        static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
+
+        // Clicks Main's entry and returns the screen it opened.
+        static T Open<T>(string button) where T : Form
+        {
+            ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[button]).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static int Row(GridView view, string field, string value)
+        {
+            for (int i = 0; i < view.RowCount; i++)
+                if (Convert.ToString(view.GetRowCellValue(i, field)) == value) return i;
+            return -1;
+        }
+
+        // Moves the grid's focus to the row, as a click on it does.
+        static void Focus(GridView view, int row)
+        {
+            view.FocusedRowHandle = -1;
+            view.FocusedRowHandle = row;
+        }
+
+        // Registers a member through frmCustomers' own Add and returns its MemberID.
+        static string Register(frmCustomers f, string type, string name, string phone, string address = "")
+        {
+            Ui.Get<ComboBoxEdit>(f, "cmbMemberType").SelectedItem = type;
+            Ui.Get<TextEdit>(f, "txtCompany").Text = name;
+            Ui.Get<TextEdit>(f, "txtAddress1").Text = address;
+            Ui.Get<TextEdit>(f, "txtPH1").Text = phone;
+            Ui.Raise(f, "btnAdd_Click");
+            return Convert.ToString(Sql("SELECT MemberID FROM tbl_Member WHERE Company = @p0", name));
+        }
+
+        // ---- frmCustomers ----------------------------------------------------------------------
+
+        [Fact]
+        public void RegisterACustomerListsItWithANewMemberId()
+        {
+            var f = Open<frmCustomers>("btnMembers");
+            string id = Register(f, "Customer", "MT Ann", "0123456", "1 Main Road");
+
+            Assert.Equal("\" MT ANN\" Registered Successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(6, id.Length);
+            Assert.Equal("Customer|0123456|1 Main Road|1", Sql("SELECT CONCAT_WS('|', MemberType, PH1, Address1, Life) FROM tbl_Member WHERE MemberID = @p0", id));
+            var gv = Ui.Get<GridView>(f, "gvCustomer");
+            Assert.Equal("MT Ann", gv.GetRowCellValue(Row(gv, "ID", id), "Company"));
+            Assert.Equal("", Ui.Get<TextEdit>(f, "txtCompany").Text);
+        }
+
+        [Fact]
+        public void RegistrationNeedsNameAndPhoneAndAFreePhoneNumber()
+        {
+            var f = Open<frmCustomers>("btnMembers");
+            Register(f, "Supplier", "MT Acme", "");
+            Assert.Equal("Please Fill Everything Correctly", XtraMessageBox.Shown.Last());
+
+            Register(f, "Supplier", "MT Acme", "0199");
+            Register(f, "Supplier", "MT Other", "0199");
+            Assert.Equal("This Phone Number Already used by another member", XtraMessageBox.Shown.Last());
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tbl_Member WHERE PH1 = '0199' AND Company LIKE 'MT %'"));
+
+            // The same number may belong to a member of another type.
+            Assert.NotEqual("", Register(f, "Representative", "MT Rep", "0199"));
+        }
+
+        [Fact]
+        public void EditModeShowsAMemberAndUpdatesIt()
+        {
+            var f = Open<frmCustomers>("btnMembers");
+            string id = Register(f, "Supplier", "MT Acme", "0177");
+            Ui.Get<CheckEdit>(f, "chbUpdate").Checked = true;
+            var gv = Ui.Get<GridView>(f, "gvCustomer");
+            Focus(gv, Row(gv, "ID", id));
+            Assert.Equal("MT Acme", Ui.Get<TextEdit>(f, "txtCompany").Text);
+            Assert.Equal("0177", Ui.Get<TextEdit>(f, "txtPH1").Text);
+
+            Ui.Get<TextEdit>(f, "txtName").Text = "Mr Contact";
+            Ui.Get<ComboBoxEdit>(f, "cmbStatus").SelectedIndex = 0;
+            Ui.Raise(f, "btnUpdate_Click");
+
+            Assert.Equal("\" MT ACME\" Details Updated Successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal("Mr Contact|0", Sql("SELECT CONCAT_WS('|', Name, Life) FROM tbl_Member WHERE MemberID = @p0", id));
+        }
+
+        [Fact]
+        public void OnlyAMemberWithAZeroBalanceIsDeleted()
+        {
+            var f = Open<frmCustomers>("btnMembers");
+            string id = Register(f, "Customer", "MT Ann", "0155");
+            Sql("CALL spInsertMemberAccount(NULL, @p0, NULL, NULL, '-', 'MT due', '', '', 25, 0, NULL, '', '01', NULL, 'Cash', NULL, 'ADMIN', '4', NULL, NULL)", id);
+            Ui.Get<CheckEdit>(f, "chbUpdate").Checked = true;
+            var gv = Ui.Get<GridView>(f, "gvCustomer");
+            Focus(gv, Row(gv, "ID", id));
+            Ui.Raise(f, "btnDelete_Click");
+            Assert.StartsWith("Member Account Balance should be Zero", XtraMessageBox.Shown.Last());
+            Assert.Equal("1", Sql("SELECT Life FROM tbl_Member WHERE MemberID = @p0", id));
+
+            Sql("CALL spInsertMemberAccount(NULL, @p0, NULL, NULL, '-', 'MT paid', '', '', 0, 25, NULL, '', '01', NULL, 'Cash', NULL, 'ADMIN', '4', NULL, NULL)", id);
+            Ui.Raise(f, "btnDelete_Click");
+            Assert.Equal("Member Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal("2", Sql("SELECT Life FROM tbl_Member WHERE MemberID = @p0", id));
+            Assert.Equal(-1, Row(gv, "ID", id));
+        }
+
+        [Fact]
+        public void RefreshReloadsTheBankList()
+        {
+            var f = Open<frmCustomers>("btnMembers");
+            Sql("INSERT INTO tbl_Group (GroupType, GroupName) VALUES ('Bank', 'MT Bank')");
+            try
+            {
+                Ui.Raise(f, "groupControl1_CustomButtonClick", new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(null));
+                Assert.Contains("MT Bank", Ui.Get<ComboBoxEdit>(f, "cmbBank").Properties.Items.Cast<object>().Select(Convert.ToString));
+            }
+            finally { Sql("DELETE FROM tbl_Group WHERE GroupType = 'Bank' AND GroupName = 'MT Bank'"); }
+        }
+
+        [Fact]
+        public void EditModeNeedsTheEditRightOrAdministrator()
+        {
+            using (var f = new frmCustomers { passUser = "CLERK", passAdmin = false, passEdit = "0" })
+            {
+                Ui.Show(f);
+                Assert.False(Ui.Get<CheckEdit>(f, "chbUpdate").Visible);
+                Ui.Raise(f, "frmCustomers_KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.False(Ui.Get<CheckEdit>(f, "chbUpdate").Checked);
+            }
+            Assert.True(Ui.Get<CheckEdit>(Open<frmCustomers>("btnMembers"), "chbUpdate").Visible);
+        }
+
+        [Fact]
+        public void MembersCannotBeWrittenWhileTheCloudOwnsThem()
+        {
+            Sql("INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection) VALUES ('Member', 'Member', 1, '1')");
+            try
+            {
+                var f = Open<frmCustomers>("btnMembers");
+                Register(f, "Customer", "MT Ann", "0144");
+                Assert.Equal("Please Fill Everything Correctly", XtraMessageBox.Shown.Last());
+                Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_Member WHERE Company = 'MT Ann'"));
+            }
+            finally { Sql("DELETE FROM tbl_SyncSettings WHERE NameTable = 'Member'"); }
+        }
+    }
+}
