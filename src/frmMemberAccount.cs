@@ -223,7 +223,7 @@ namespace Quatetro
 
                         DueAmount();
                         MemberAccount();
-                        cmbPayment.SelectedIndex = 0;
+                        cmbPayment.SelectedItem = "Cash";
                         txtRecNo.Text = string.Empty;
                         XtraMessageBox.Show("Amount has been transferred to the Member Account",
                                        dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

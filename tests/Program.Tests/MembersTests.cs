@@ -181,5 +181,106 @@ namespace Program.Tests
             }
             finally { Sql("DELETE FROM tbl_SyncSettings WHERE NameTable = 'Member'"); }
         }
+
+        // ---- frmMemberAccount ------------------------------------------------------------------
+
+        static string NewMember(string type, string name, string phone)
+        {
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1) VALUES (@p0, @p1, @p2, @p3)", "90" + phone, type, name, phone);
+            return "90" + phone;
+        }
+
+        // Opens Member Accounts on the member's type and row.
+        static frmMemberAccount Account(string type, string id)
+        {
+            var f = Open<frmMemberAccount>("btnMemberAccounts");
+            Ui.Get<ComboBoxEdit>(f, "cmbMemberType").SelectedItem = type;
+            var gv = Ui.Get<GridView>(f, "gvMember");
+            Focus(gv, Row(gv, "ID", id));
+            return f;
+        }
+
+        // Enters an amount with the option (0 received/paid, 1 due) and proceeds.
+        static void Post(frmMemberAccount f, int option, string amount, string description)
+        {
+            Ui.Get<ComboBoxEdit>(f, "cmbOption").SelectedIndex = option;
+            Ui.Get<TextEdit>(f, "txtAmt").Text = amount;
+            Ui.Get<TextEdit>(f, "txtDescription").Text = description;
+            Ui.Raise(f, "btnProceed_Click");
+        }
+
+        static string LastBalance(frmMemberAccount f)
+        {
+            var gv = Ui.Get<GridView>(f, "gvAccount");
+            return string.Format("{0:0.00}", gv.GetRowCellValue(gv.RowCount - 1, "Balance"));
+        }
+
+        [Fact]
+        public void ADueAndAReceiptPostToTheCustomersAccount()
+        {
+            string id = NewMember("Customer", "MT Ann", "0111");
+            var f = Account("Customer", id);
+            Assert.Equal("MT Ann-" + id, Ui.Get<GroupControl>(f, "groupAccount").Text);
+
+            Post(f, 1, "100", "MT invoice");
+            Assert.Equal("Amount has been transferred to the Member Account", XtraMessageBox.Shown.Last());
+            Assert.Equal("100.00", LastBalance(f));
+            Post(f, 0, "30", "MT cash");
+            Assert.Equal("70.00", LastBalance(f));
+            Assert.Equal("100.000|30.000|Cash", Sql("SELECT CONCAT_WS('|', SUM(Debit), SUM(Credit), MIN(Payment)) FROM tbl_MemberAccount WHERE MemberID = @p0", id));
+            Assert.Equal(string.Format("{0:#,##0.00}", Sql("CALL spMemberDue('Customer')")), Ui.Get<TextEdit>(f, "txtDue").Text);
+        }
+
+        [Fact]
+        public void ASuppliersDueIsOwedAndAPaymentReducesIt()
+        {
+            string id = NewMember("Supplier", "MT Acme", "0112");
+            var f = Account("Supplier", id);
+            Post(f, 1, "200", "MT bill");
+            Post(f, 0, "50", "MT paid");
+            Assert.Equal("150.00", LastBalance(f));
+            Assert.Equal("50.000|200.000", Sql("SELECT CONCAT_WS('|', SUM(Debit), SUM(Credit)) FROM tbl_MemberAccount WHERE MemberID = @p0", id));
+            Assert.Equal("Due (RM)", Ui.Get<GridView>(f, "gvAccount").Columns["Credit"].Caption);
+        }
+
+        [Fact]
+        public void ATransactionIsLookedUpAndDeletedWithAReason()
+        {
+            string id = NewMember("Customer", "MT Ann", "0113");
+            var f = Account("Customer", id);
+            Post(f, 1, "80", "MT invoice");
+            string trans = Convert.ToString(Sql("SELECT TransNo FROM tbl_MemberAccount WHERE MemberID = @p0", id));
+
+            Ui.Get<ButtonEdit>(f, "txtTNo").Text = trans;
+            Ui.Raise(f, "txtTNo_KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.True(Ui.Get<PanelControl>(f, "panelDelete").Visible);
+            Assert.Equal("(Dr)RM : 80.00", Ui.Get<LabelControl>(f, "lblRM").Text);
+            Assert.Equal("MT invoice", Ui.Get<LabelControl>(f, "lblDesc").Text);
+
+            Ui.Raise(f, "btnDelete_Click");
+            Assert.Equal("Give Reason to Delete Your Record", XtraMessageBox.Shown.Last());
+            Ui.Get<TextEdit>(f, "txtReason").Text = "MT wrong entry";
+            Ui.Raise(f, "btnDelete_Click");
+            Assert.Equal("Given Transaction Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_MemberAccount WHERE TransNo = @p0", trans));
+            Assert.Equal(0, Ui.Get<GridView>(f, "gvAccount").RowCount);
+        }
+
+        [Fact]
+        public void LookupRefusesUnknownShortOrUnauthorisedNumbers()
+        {
+            var f = Open<frmMemberAccount>("btnMemberAccounts");
+            foreach (string no in new[] { "T9999999", "T1" })
+            {
+                Ui.Get<ButtonEdit>(f, "txtTNo").Text = no;
+                Ui.Raise(f, "txtTNo_KeyDown", new KeyEventArgs(Keys.Return));
+            }
+            f.passAdmin = false;
+            f.passEdit = "0";
+            Ui.Get<ButtonEdit>(f, "txtTNo").Text = "T0000001";
+            Ui.Raise(f, "txtTNo_KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "No Record Found !", "Incorrect Transaction No !", "Incorrect Transaction No !" }, XtraMessageBox.Shown);
+            Assert.False(Ui.Get<PanelControl>(f, "panelDelete").Visible);
+        }
     }
 }
