@@ -282,5 +282,90 @@ namespace Program.Tests
             Assert.Equal(new[] { "No Record Found !", "Incorrect Transaction No !", "Incorrect Transaction No !" }, XtraMessageBox.Shown);
             Assert.False(Ui.Get<PanelControl>(f, "panelDelete").Visible);
         }
+
+        // ---- frmCashInHand ---------------------------------------------------------------------
+
+        static string PrinterLog()
+        {
+            string log = Environment.GetEnvironmentVariable("BXLPDC_LOG");
+            if (string.IsNullOrEmpty(log)) log = System.IO.Path.Combine(Environment.GetEnvironmentVariable("TMPDIR") ?? "/tmp", "bxlpdc.log");
+            return System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log) : "";
+        }
+
+        static void Cash(frmCashInHand f, int mode, string amount, string remark)
+        {
+            Ui.Get<ComboBoxEdit>(f, "cmbMode").SelectedIndex = mode;
+            Ui.Get<TextEdit>(f, "txtAmt").Text = amount;
+            Ui.Get<TextEdit>(f, "txtRemark").Text = remark;
+            Ui.Raise(f, "btnOK_Click");
+        }
+
+        [Fact]
+        public void CashInIsRecordedAndItsSlipPrintedAndReprinted()
+        {
+            // A Bixolon receipt printer (brand "1") and the counter's CashHandPrint setting on.
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '1' WHERE CounterID = '01'");
+            Sql("INSERT INTO tbl_Config (KeyName, CounterID, KeyValue) VALUES ('CashHandPrint', '01', '1')");
+            try
+            {
+                var f = Open<frmCashInHand>("btnCashInHand");
+                Assert.True(Ui.Get<CheckEdit>(f, "chbPrint").Checked);
+                int before = PrinterLog().Length;
+                Cash(f, 0, "50", "MT float");
+
+                string hand = Convert.ToString(Sql("SELECT HandNo FROM tbl_CashInHand WHERE Description = 'MT float'"));
+                Assert.Equal("50.000|0.000|01|ADMIN", Sql("SELECT CONCAT_WS('|', CashIn, CashOut, Counter, EditBy) FROM tbl_CashInHand WHERE HandNo = @p0", hand));
+                string slip = PrinterLog().Substring(before);
+                Assert.Contains("CASH IN : RM50.00", slip);
+                Assert.Contains("REC :" + hand + "          CASHIER:ADMIN", slip);
+
+                var gv = Ui.Get<GridView>(f, "gvCashInHand");
+                Focus(gv, Row(gv, "Rec.No", hand));
+                var print = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)gv.Columns["CashOut"].ColumnEdit).Buttons[0];
+                before = PrinterLog().Length;
+                Ui.Raise(f, "btnPrint_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(print));
+                Assert.Contains("CASH IN : RM50.00", PrinterLog().Substring(before));
+            }
+            finally
+            {
+                Sql("UPDATE tbl_Counter SET PrinterBrand = '0' WHERE CounterID = '01'");
+                Sql("DELETE FROM tbl_Config WHERE KeyName = 'CashHandPrint'");
+            }
+        }
+
+        [Fact]
+        public void DropCashIsACashOutAndTheListTotalsByDateAndMonth()
+        {
+            var f = Open<frmCashInHand>("btnCashInHand");
+            var gv = Ui.Get<GridView>(f, "gvCashInHand");
+            int rows = gv.RowCount;
+            Cash(f, 2, "40", "MT add");
+            Cash(f, 1, "15", "MT drop");
+            Assert.Equal("0.000|15.000", Sql("SELECT CONCAT_WS('|', CashIn, CashOut) FROM tbl_CashInHand WHERE Description = 'MT drop'"));
+            Assert.Equal(rows + 2, gv.RowCount);
+
+            Ui.Get<ComboBoxEdit>(f, "cmbSearch").SelectedIndex = 0;
+            Ui.Raise(f, "btnReport_Click");
+            object sumIn = Sql("SELECT SUM(CashIn) FROM tbl_CashInHand WHERE Counter = '01' AND EditBy = 'ADMIN' AND YEAR(Dated) = YEAR(NOW()) AND MONTH(Dated) = MONTH(NOW())");
+            Assert.Equal(Convert.ToDecimal(sumIn), Convert.ToDecimal(gv.Columns["CashIn"].SummaryItem.SummaryValue));
+            Assert.NotEqual(-1, Row(gv, "Description", "MT drop"));
+
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            Ui.Raise(f, "btnExport_Click");
+            string doc = DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Last();
+            Assert.Contains("CASH IN HAND", doc);
+            Assert.Contains("MT drop", doc);
+        }
+
+        [Fact]
+        public void CashNeedsAPositiveAmount()
+        {
+            var f = Open<frmCashInHand>("btnCashInHand");
+            Cash(f, 0, "", "MT none");
+            Cash(f, 0, ".", "MT none");
+            Cash(f, 0, "0", "MT none");
+            Assert.Equal(new[] { "Please key-in everything correctly", "Please key-in everything correctly", "Amount Should be Greater Than Zero" }, XtraMessageBox.Shown);
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_CashInHand WHERE Description = 'MT none'"));
+        }
     }
 }
