@@ -39,6 +39,7 @@ namespace Quatetro
             AddEntry("Members", () => new frmCustomers { passUser = passUser, passAdmin = isAdmin, passEdit = isEdit });
             AddEntry("Member Accounts", () => { var f = new frmMemberAccount { passUser = passUser, passAdmin = isAdmin, passEdit = isEdit }; f.txtUser.Text = passUser; return f; });
             AddEntry("Cash In Hand", () => new frmCashInHand { passUser = passUser });
+            AddEntry("Statement of Account", () => new frmStatement());
             AddEntry("Sales Summary", () => { var f = new frmSalesSummary { passAdmin = isAdmin }; f.txtUser.Text = passUser; return f; });
             AddEntry("Stock Summary", () => new frmStockSummary());
             AddEntry("Dashboard", () => new frmDashBoard());

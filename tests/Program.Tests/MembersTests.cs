@@ -367,5 +367,62 @@ namespace Program.Tests
             Assert.Equal(new[] { "Please key-in everything correctly", "Please key-in everything correctly", "Amount Should be Greater Than Zero" }, XtraMessageBox.Shown);
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_CashInHand WHERE Description = 'MT none'"));
         }
+
+        // ---- Statement of account (rptAgingReport) ---------------------------------------------
+
+        static void Entry(string id, string dated, decimal debit, decimal credit, string description)
+        {
+            Sql("CALL spInsertMemberAccount(NULL, @p0, NULL, @p1, '-', @p2, '', '', @p3, @p4, NULL, '', '01', NULL, 'Cash', NULL, 'ADMIN', '4', NULL, NULL)", id, DateTime.Parse(dated), description, debit, credit);
+        }
+
+        static string Statement(string type, string member, string from, string to)
+        {
+            foreach (Form w in Application.OpenForms.Cast<Form>().Where(w => w.GetType().Name == "PreviewWindow").ToList()) w.Dispose();
+            var f = Open<frmStatement>("btnStatementofAccount");
+            Ui.Get<ComboBoxEdit>(f, "cmbMemberType").SelectedItem = type;
+            var list = Ui.Get<ComboBoxEdit>(f, "cmbMember");
+            list.SelectedItem = list.Properties.Items.Cast<object>().FirstOrDefault(i => i.ToString().EndsWith(member));
+            Ui.Get<DateEdit>(f, "dtFrom").DateTime = DateTime.Parse(from);
+            Ui.Get<DateEdit>(f, "dtTo").DateTime = DateTime.Parse(to);
+            Ui.Raise(f, "btnPreview_Click");
+            Form preview = Application.OpenForms.Cast<Form>().LastOrDefault(w => w.GetType().Name == "PreviewWindow");
+            return preview == null ? null : preview.Controls[0].Text;
+        }
+
+        [Fact]
+        public void TheStatementShowsThePeriodWithBalanceBroughtForward()
+        {
+            string id = NewMember("Customer", "MT Ann", "0121");
+            Entry(id, "2026-01-10", 500, 0, "MT old invoice");
+            Entry(id, "2026-02-05", 0, 200, "MT receipt");
+            Entry(id, "2026-02-20", 120, 0, "MT invoice");
+            Entry(id, "2026-03-01", 50, 0, "MT later");
+            string doc = Statement("Customer", id, "2026-02-01", "2026-02-28");
+
+            Assert.Contains("MT Ann", doc);
+            Assert.Contains("01-Feb-2026 To 28-Feb-2026", doc);
+            Assert.Contains("BALANCE B/F | 500.00", doc);
+            Assert.Contains("05-Feb-2026 | T", doc);
+            Assert.Contains("| MT receipt | 0.00 | 200.00 | 300.00", doc);
+            Assert.Contains("| MT invoice | 120.00 | 0.00 | 420.00", doc);
+            Assert.DoesNotContain("MT old invoice", doc);
+            Assert.DoesNotContain("MT later", doc);
+            Assert.Contains("BALANCE | 420.00", doc);
+        }
+
+        [Fact]
+        public void ASuppliersStatementCountsWhatIsOwedToThem()
+        {
+            string id = NewMember("Supplier", "MT Acme", "0122");
+            Entry(id, "2026-02-02", 0, 900, "MT bill");
+            Entry(id, "2026-02-03", 400, 0, "MT paid");
+            string doc = Statement("Supplier", id, "2026-02-01", "2026-02-28");
+            Assert.Contains("Purchase", doc);
+            Assert.Contains("| MT paid | 400.00 | 0.00 | 500.00", doc);
+            Assert.Contains("BALANCE | 500.00", doc);
+
+            Assert.Null(Statement("Supplier", "no such member", "2026-02-01", "2026-02-28"));
+            Assert.Equal("Please Select The Member", XtraMessageBox.Shown.Last());
+        }
     }
 }
