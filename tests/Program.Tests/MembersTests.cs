@@ -20,7 +20,7 @@ namespace Program.Tests
         {
             XtraMessageBox.AutoAnswer = DialogResult.Yes;
             XtraMessageBox.Shown.Clear();
-            if (main == null)
+            if (main == null || main.IsDisposed)
             {
                 new Drop().OpenCompany("001");
                 main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
@@ -241,6 +241,26 @@ namespace Program.Tests
             Assert.Equal("150.00", LastBalance(f));
             Assert.Equal("50.000|200.000", Sql("SELECT CONCAT_WS('|', SUM(Debit), SUM(Credit)) FROM tbl_MemberAccount WHERE MemberID = @p0", id));
             Assert.Equal("Due (RM)", Ui.Get<GridView>(f, "gvAccount").Columns["Credit"].Caption);
+        }
+
+        [Fact]
+        public void AnEntryNeedsAnAmountAndADescription()
+        {
+            string id = NewMember("Customer", "MT Ann", "0114");
+            var f = Account("Customer", id);
+            // The screen answers with a plain message box here: close it when it shows.
+            var closer = new Timer { Interval = 100 };
+            int closed = 0;
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(w => w.GetType().Name.Contains("MessageBox")).ToList()) { box.Close(); closed++; }
+            };
+            closer.Start();
+            Post(f, 1, "", "MT no amount");
+            Post(f, 1, "10", "");
+            closer.Stop();
+            Assert.Equal(2, closed);
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_MemberAccount WHERE MemberID = @p0", id));
         }
 
         [Fact]
