@@ -94,6 +94,11 @@ namespace Program.Tests
             Register(f, "Supplier", "MT Acme", "");
             Assert.Equal("Please Fill Everything Correctly", XtraMessageBox.Shown.Last());
 
+            // The phone boxes (NumberBox) take digits only.
+            var key = new KeyPressEventArgs('a');
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Ui.Get<NumberBox>(f, "txtPH1"), new object[] { key });
+            Assert.True(key.Handled);
+
             Register(f, "Supplier", "MT Acme", "0199");
             Register(f, "Supplier", "MT Other", "0199");
             Assert.Equal("This Phone Number Already used by another member", XtraMessageBox.Shown.Last());
@@ -261,6 +266,25 @@ namespace Program.Tests
             closer.Stop();
             Assert.Equal(2, closed);
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_MemberAccount WHERE MemberID = @p0", id));
+        }
+
+        [Fact]
+        public void OnlyAnEditorMayBackDateAnEntry()
+        {
+            string id = NewMember("Customer", "MT Ann", "0115");
+            var f = Account("Customer", id);
+            var date = Ui.Get<DateEdit>(f, "dtDate");
+            f.passAdmin = false;
+            f.passEdit = "0";
+            Ui.Raise(f, "dtDate_DoubleClick");
+            Assert.True(date.Properties.ReadOnly);
+
+            f.passEdit = "1";
+            Ui.Raise(f, "dtDate_DoubleClick");
+            Assert.False(date.Properties.ReadOnly);
+            date.DateTime = new DateTime(2026, 1, 15);
+            Post(f, 1, "10", "MT back-dated");
+            Assert.Equal(new DateTime(2026, 1, 15), ((DateTime)Sql("SELECT Dated FROM tbl_MemberAccount WHERE MemberID = @p0", id)).Date);
         }
 
         [Fact]
