@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Quatetro;
+using Xunit;
+
+namespace Program.Tests
+{
+    // Purchasing and stock: each screen is opened from Main's entry for ADMIN, as the program does.
+    // The fixture adds one supplier and one product (with a pack of 6) and removes everything
+    // the tests write.
+    [Collection("ui")]
+    public class PurchaseTests : IDisposable
+    {
+        const string Vendor = "TS0001", VendorText = "Test Supplier - TS0001", Product = "TP000001", Pack = "TP000002";
+
+        public PurchaseTests()
+        {
+            XtraMessageBox.AutoAnswer = DialogResult.Yes;
+            XtraMessageBox.Shown.Clear();
+            new Drop().OpenCompany("001"); // as the login does for the company of App.config
+            Cleanup();
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES (@p0, 'Supplier', 'Test Supplier', '1')", Vendor);
+            Sql("INSERT INTO tbl_TaxCode (TaxCode, CGST, SGST) VALUES ('TT10', 10, 0)");
+            Sql("INSERT INTO tbl_Product (ProductID, Barcode, SalesDescription, Unit, Price, UnitPrice, UnitPriceX, TaxCode2, Life) " +
+                "VALUES (@p0, '990001', 'Test Rice', 'KG', 6, 4, 4, 'TT10', '1')", Product);
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, Unit, Qty, DefaultProduct, Price, UnitPrice, Life) " +
+                "VALUES (@p0, 'Test Rice x6', 'BAG', 6, @p1, 30, 24, '1')", Pack, Product);
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty, ProfitPercent, isAutoPrice) VALUES (@p0, 10, 50, 1)", Product);
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, ProfitPercent, isAutoPrice) VALUES (@p0, 25, 1)", Pack);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Cleanup();
+            XtraMessageBox.AutoAnswer = null;
+        }
+
+        static void Cleanup()
+        {
+            Sql("DELETE FROM tbl_StockItem WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Stock WHERE VendorID = @p0", Vendor);
+            Sql("DELETE FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor);
+            Sql("DELETE FROM tbl_StockItemTemp");
+            Sql("DELETE FROM tbl_Price WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Batch WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_ProductDetails WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Product WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_TaxCode WHERE TaxCode = 'TT10'");
+            Sql("DELETE FROM tbl_Member WHERE MemberID = @p0", Vendor);
+        }
+
+        static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
+
+        static decimal Dec(string sql, params object[] values) { return Convert.ToDecimal(Sql(sql, values)); }
+
+        static decimal Stock() { return Dec("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Product); }
+
+        // Opens Main for ADMIN and clicks the screen's entry; returns the screen it opened.
+        static T Open<T>(string entry) where T : Form
+        {
+            var main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
+            Ui.Show(main);
+            ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[entry]).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static void Enter(object form, string handler, Control sender = null)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { sender ?? form, new KeyEventArgs(Keys.Return) });
+            Application.DoEvents();
+        }
+
+        // Picks a product in the all-products list and presses Enter on it.
+        static void AddProduct(object form, string productId)
+        {
+            var list = Ui.Get<GridView>(form, "gvPriceList");
+            for (int r = 0; r < list.RowCount; r++)
+                if (list.GetRowCellValue(r, "ProductID").ToString() == productId) { list.ClearSelection(); list.FocusedRowHandle = r; list.SelectRow(r); }
+            Enter(form, "gvPriceList_KeyDown");
+        }
+
+        static void SetCell(GridView view, int row, string column, object value)
+        {
+            view.FocusedRowHandle = row;
+            view.SetRowCellValue(row, view.Columns[column], value);
+            Application.DoEvents();
+        }
+
+        // A purchase of qty x rate of the product on the entry screen, saved with the Save button.
+        static frmStockEntry EnterPurchase(string billNo, decimal qty, decimal rate, string productId = Product)
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = billNo;
+            AddProduct(form, productId);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", qty);
+            SetCell(grid, 0, "UnitPrice", rate);
+            Ui.Raise(form, "btnRound_Click");
+            return form;
+        }
+
+        [Fact]
+        public void APurchaseIsSavedAndRaisesStockCostAndPrice()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Assert.Equal("55.00", Ui.Get<TextEdit>(form, "txtGTotal").Text);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("Purchase Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(55m, Dec("SELECT Total FROM tbl_Stock WHERE VendorID = @p0 AND BillNo = 'INV-1'", Vendor));
+            Assert.Equal(10m, Dec("SELECT PurchaseQty FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(20m, Stock());
+            // cost: (10 x 4 + 55) / 20 = 4.75; retail price 50% over cost; the pack of 6 at 25% over 6 x cost
+            Assert.Equal(4.75m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(7.13m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(35.63m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
+            Assert.Equal(55m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
+        }
+    }
+}
