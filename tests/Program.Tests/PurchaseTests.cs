@@ -69,11 +69,10 @@ namespace Program.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        static void Enter(object form, string handler, Control sender = null)
+        // Raises a KeyDown handler with the key (Enter by default).
+        static void Key(object form, string handler, Keys key = Keys.Return)
         {
-            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, new object[] { sender ?? form, new KeyEventArgs(Keys.Return) });
-            Application.DoEvents();
+            Ui.Raise(form, handler, new KeyEventArgs(key));
         }
 
         // Picks a product in the all-products list and presses Enter on it.
@@ -82,7 +81,7 @@ namespace Program.Tests
             var list = Ui.Get<GridView>(form, "gvPriceList");
             for (int r = 0; r < list.RowCount; r++)
                 if (list.GetRowCellValue(r, "ProductID").ToString() == productId) { list.ClearSelection(); list.FocusedRowHandle = r; list.SelectRow(r); }
-            Enter(form, "gvPriceList_KeyDown");
+            Key(form, "gvPriceList_KeyDown");
         }
 
         static void SetCell(GridView view, int row, string column, object value)
@@ -122,6 +121,23 @@ namespace Program.Tests
             Assert.Equal(35.63m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
             Assert.Equal(55m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
             Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
+        }
+    
+        [Fact]
+        public void APurchaseReturnIsSavedAndLowersStock()
+        {
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            AddProduct(form, Product);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 2m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Return Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            // two at the cost rate 4 plus 10% tax go back: 8.80 off what is owed
+            Assert.Equal(8.8m, Dec("SELECT Total FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor));
+            Assert.Equal(8m, Stock());
+            Assert.Equal(-8.8m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
         }
     }
 }

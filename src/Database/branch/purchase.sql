@@ -623,6 +623,253 @@ BEGIN
 END //
 
 
+-- ---------------------------------------------------------------------------------------------
+-- Purchase returns (frmPurchaseReturn): the lines go back to the supplier, so stock goes down
+-- ---------------------------------------------------------------------------------------------
+
+CREATE PROCEDURE spDeletePurchaseMemoTemp(IN Counter VARCHAR(10))
+BEGIN
+    DELETE FROM tbl_StockItemTemp WHERE tbl_StockItemTemp.Counter = Counter;
+END //
+
+CREATE PROCEDURE spDeletePurchaseItemMemoTemp(IN TempNo VARCHAR(20))
+BEGIN
+    DELETE FROM tbl_StockItemTemp WHERE tbl_StockItemTemp.TempNo = TempNo;
+END //
+
+CREATE PROCEDURE spUpdatePurchaseItemMemoTemp(IN TempNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchID VARCHAR(20),
+                                              IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                              IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3),
+                                              IN IGST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                              IN OtherCharges DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3),
+                                              IN isWarehouse BOOLEAN, IN isStock BOOLEAN, IN isFOC BOOLEAN,
+                                              IN Counter VARCHAR(10))
+BEGIN
+    CALL spUpdatePurchaseItemTemp(TempNo, ProductID, BatchID, BatchNo, PurchaseQty, MRP, UnitPrice, CGST, SGST, IGST,
+                                  Discount, OtherCharges, Rnd, Amt, isWarehouse, isStock, isFOC, Counter);
+END //
+
+-- The counter's return lines; ReturnLevel as the grid's choice text (Qty, Price, Both).
+CREATE PROCEDURE spTempPurchaseMemo(IN Counter VARCHAR(10))
+BEGIN
+    SELECT t.ProductName, CASE t.ReturnLevel WHEN '1' THEN 'Price' WHEN '2' THEN 'Both' ELSE 'Qty' END AS ReturnLevel,
+           t.ProductID, t.BatchNo, t.TaxCode, t.PurchaseQty, t.Unit, t.UnitPrice, t.Amt, t.CGST,
+           t.Amt - t.Discount + t.CGST + t.SGST AS Total, t.IGST, t.TempNo, t.Rnd, t.BatchID, p.Barcode,
+           t.isWarehouse, t.ItemNo AS RecNo, t.isStock, t.isFOC, t.OtherCharges, t.Discount, t.MRP, t.SGST
+    FROM tbl_StockItemTemp t
+    LEFT JOIN tbl_Product p ON p.ProductID = t.ProductID
+    WHERE t.Counter = Counter
+    ORDER BY t.TempNo;
+END //
+
+-- A purchase return: header (InvoiceNo: the purchase it returns against, if one was loaded) and
+-- the supplier's account entry (the return is taken off what is owed; a refund in any other
+-- payment mode is credited back as well). id: the return, idx: its debit-note number.
+CREATE PROCEDURE spInsertPurchaseMemo(IN CurDated DATE, IN BillNo VARCHAR(50), IN VendorID VARCHAR(20),
+                                      IN SalespersonID VARCHAR(20), IN PayMode VARCHAR(50), IN Total DECIMAL(18,3),
+                                      IN Rnd DECIMAL(18,3), IN Remark VARCHAR(500), IN Counter VARCHAR(10),
+                                      IN AC VARCHAR(50), IN EditBy VARCHAR(20), IN InvoiceNo VARCHAR(20),
+                                      IN Mode CHAR(1), IN Reason VARCHAR(200), IN Debit DECIMAL(18,3),
+                                      IN Credit DECIMAL(18,3), IN AC1 VARCHAR(50),
+                                      OUT id VARCHAR(20), OUT idx VARCHAR(20))
+BEGIN
+    DECLARE vYear CHAR(2) DEFAULT DATE_FORMAT(NOW(), '%y');
+    DECLARE vNext INT;
+    SELECT IFNULL(MAX(CAST(SUBSTRING(s.RecNo, 5) AS UNSIGNED)), 0) + 1 INTO vNext
+    FROM tbl_Stock s WHERE s.RecNo LIKE CONCAT(vYear, 'PR%');
+    SET id = CONCAT(vYear, 'PR', LPAD(vNext, 5, '0')), idx = CONCAT(vYear, 'DN', LPAD(vNext, 5, '0'));
+
+    INSERT INTO tbl_Stock (RecNo, InvoiceNo, CreditNotes, CurDated, BillNo, RefInvoiceNo, VendorID, SalespersonID,
+                           PayMode, Total, Rnd, Remark, Reason, Mode, AC, Counter, Status, EditBy)
+    VALUES (id, idx, '1', IFNULL(CurDated, CURDATE()), IFNULL(NULLIF(BillNo, ''), '-'), IFNULL(NULLIF(InvoiceNo, ''), '-'),
+            VendorID, IFNULL(NULLIF(SalespersonID, ''), '-'), PayMode, IFNULL(Total, 0), IFNULL(Rnd, 0), Remark,
+            Reason, IFNULL(Mode, '0'), AC, Counter, '1', EditBy);
+
+    INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Reason, Debit, Credit,
+                                   Payment, AC, Counter, EditBy)
+    VALUES (CONCAT('T', id), VendorID, 'Supplier', IFNULL(CurDated, CURDATE()), id,
+            CONCAT('Purchase Return ', idx), Reason, IFNULL(Debit, 0),
+            IFNULL(Credit, 0) + IF(PayMode = 'Credit', 0, IFNULL(Debit, 0)), PayMode, AC1, Counter, EditBy);
+END //
+
+CREATE PROCEDURE spInsertPurchaseItemMemo(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN ProductName VARCHAR(200),
+                                          IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                          IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3),
+                                          IN IGST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                          IN OtherCharges DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3),
+                                          IN isWarehouse BOOLEAN, IN isStock BOOLEAN, IN isFOC BOOLEAN,
+                                          IN ReturnLevel CHAR(1), IN RefNo VARCHAR(20))
+BEGIN
+    CALL spInsertPurchaseItem(RecNo, ProductID, ProductName, BatchNo, PurchaseQty, MRP, UnitPrice, CGST, SGST, IGST,
+                              Discount, OtherCharges, Rnd, Amt, isWarehouse, isStock, isFOC, RefNo);
+    UPDATE tbl_StockItem i SET i.ReturnLevel = IFNULL(ReturnLevel, '0') WHERE i.ItemNo = LAST_INSERT_ID();
+END //
+
+-- The 24.08 screens: the same line, with its stock and cost.
+CREATE PROCEDURE spInsertPurchaseItemMemoNew(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20),
+                                             IN ProductName VARCHAR(200), IN BatchNo VARCHAR(50),
+                                             IN PurchaseQty DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
+                                             IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3), IN IGST DECIMAL(18,3),
+                                             IN Discount DECIMAL(18,3), IN OtherCharges DECIMAL(18,3),
+                                             IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3), IN isStock BOOLEAN,
+                                             IN isFOC BOOLEAN, IN ReturnLevel CHAR(1), IN RefNo VARCHAR(20),
+                                             IN EditBy VARCHAR(20))
+BEGIN
+    CALL spInsertPurchaseItemMemo(RecNo, ProductID, ProductName, BatchNo, PurchaseQty, 0, UnitPrice, CGST, SGST, IGST,
+                                  Discount, OtherCharges, Rnd, Amt, 0, isStock, isFOC, ReturnLevel, RefNo);
+    IF IFNULL(isStock, 1) THEN
+        CALL spPurchaseLineStock(ProductID, RecNo, BatchNo, '2', 0, -IFNULL(PurchaseQty, 0),
+                                 -(IFNULL(Amt, 0) + IFNULL(CGST, 0) + IFNULL(SGST, 0) - IFNULL(Discount, 0) - IFNULL(OtherCharges, 0)),
+                                 UnitPrice, isFOC, EditBy);
+    END IF;
+END //
+
+-- Stock and cost of a return line: Qty units of ProductID go back to the supplier at the line
+-- cost UnitPrice (negative to take a return line back) - spSetPriceDefault the other way round.
+-- CQty: the units of the stock product returned.
+CREATE PROCEDURE spSetPriceDefaultReturn(IN ProductID VARCHAR(20), IN RecNo VARCHAR(20), IN BatchID VARCHAR(20),
+                                         IN Category CHAR(1), IN Mode CHAR(1), IN Qty DECIMAL(18,3),
+                                         IN UnitPrice DECIMAL(18,3), IN UnitPriceX DECIMAL(18,3), IN isFOC BOOLEAN,
+                                         IN EditBy VARCHAR(20), OUT SProductID VARCHAR(20), OUT CQty DECIMAL(18,3),
+                                         OUT CPrice DECIMAL(18,3))
+BEGIN
+    CALL spSetPriceDefault(ProductID, RecNo, BatchID, Category, Mode, 0, -IFNULL(Qty, 0), -IFNULL(UnitPrice, 0),
+                           UnitPriceX, isFOC, EditBy, SProductID, CQty, CPrice);
+    SET CQty = -CQty;
+END //
+
+-- Cost and automatic prices (as the product's details set them) of a sub-product after a return.
+CREATE PROCEDURE spSetPriceReturn1(IN ProductID VARCHAR(20), IN RecNo VARCHAR(20), IN Category CHAR(1),
+                                   IN Mode CHAR(1), IN StockID VARCHAR(20), IN Qty DECIMAL(18,3),
+                                   IN UnitPrice DECIMAL(18,3), IN ContainQty DECIMAL(18,3), IN isPurchase BOOLEAN,
+                                   IN isDefault BOOLEAN, IN isLoose BOOLEAN, IN isFOC BOOLEAN, IN EditBy VARCHAR(20))
+BEGIN
+    DECLARE vProfit, vMin, vW DECIMAL(18,3) DEFAULT 0;
+    DECLARE vAuto, vAutoW, vAutoMin BOOLEAN DEFAULT 0;
+    SELECT d.ProfitPercent, d.MinPricePercent, d.ProfitPercentw, d.isAutoPrice, d.isAutoWPrice, d.isAutoMinPrice
+    INTO vProfit, vMin, vW, vAuto, vAutoW, vAutoMin
+    FROM tbl_ProductDetails d WHERE d.ProductID = ProductID;
+    CALL spSetPriceSub(ProductID, RecNo, Category, Mode, StockID, Qty, UnitPrice, ContainQty, isPurchase, isDefault,
+                       isLoose, isFOC, vProfit, vMin, vW, vAuto, vAutoW, vAutoMin, EditBy);
+END //
+
+-- A purchase to return against (isEdit 0), or a saved return to edit (isEdit 1): header [0] date,
+-- [1] bill no, [2] supplier list text, [3] supplier id, [4] payment mode, [5] remark, [6] the
+-- number the screen continues with (the purchase, or the return being edited), [7] supplier id;
+-- active lines [0] ItemNo, [1] ProductID; the last return against the purchase [0] return no,
+-- [1] debit-note no, [2] date, [3] total.
+CREATE PROCEDURE spPurchaseMemoOldInitial(IN RecNo VARCHAR(20), IN isEdit BOOLEAN)
+BEGIN
+    SELECT s.CurDated, s.BillNo, CONCAT(IFNULL(m.Company, ''), ' - ', s.VendorID) AS Supplier, s.VendorID,
+           s.PayMode, s.Remark, s.RecNo, s.VendorID AS MemberID
+    FROM tbl_Stock s LEFT JOIN tbl_Member m ON m.MemberID = s.VendorID
+    WHERE s.RecNo = RecNo AND s.CreditNotes = IF(isEdit, '1', '0') AND s.Status = '1';
+    SELECT i.ItemNo, i.ProductID FROM tbl_StockItem i
+    WHERE i.RecNo = RecNo AND i.Status = '1' ORDER BY i.ItemNo;
+    SELECT r.RecNo, r.InvoiceNo, r.CurDated, r.Total
+    FROM tbl_Stock r
+    WHERE NOT IFNULL(isEdit, 0) AND r.RefInvoiceNo = RecNo AND r.CreditNotes = '1' AND r.Status = '1'
+    ORDER BY r.Dated DESC, r.RecNo DESC LIMIT 1;
+END //
+
+-- A line onto the counter's return lines: from the purchase (a new return line, "-" as its
+-- saved line) or from the return being edited.
+CREATE PROCEDURE spPurchaseItemMemoOldInitial(IN RecNo VARCHAR(20), IN ItemNo VARCHAR(20), IN MemberID VARCHAR(20),
+                                              IN ProductID VARCHAR(20), IN Counter VARCHAR(10), IN isEdit BOOLEAN)
+BEGIN
+    CALL spPurchaseItemOldInitial(RecNo, ItemNo, MemberID, ProductID, Counter);
+    IF NOT IFNULL(isEdit, 0) THEN
+        UPDATE tbl_StockItemTemp t SET t.RecNo = '-', t.ItemNo = '-', t.isNew = 1
+        WHERE t.TempNo = LAST_INSERT_ID();
+    END IF;
+END //
+
+-- A saved return line: [0] quantity, [1] line cost, [2] free goods.
+CREATE PROCEDURE spPurchaseItemMemoByID(IN ItemNo VARCHAR(20))
+BEGIN
+    CALL spPurchaseItemByID(ItemNo);
+END //
+
+CREATE PROCEDURE spUpdatePurchaseItemMemo1(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN ProductName VARCHAR(200),
+                                           IN BatchID VARCHAR(20), IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3),
+                                           IN MRP DECIMAL(18,3), IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3),
+                                           IN SGST DECIMAL(18,3), IN IGST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                           IN OtherCharges DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3),
+                                           IN isWarehouse BOOLEAN, IN isStock BOOLEAN, IN isFOC BOOLEAN,
+                                           IN Life CHAR(1), IN isNew BOOLEAN, IN ItemNo VARCHAR(20),
+                                           IN TempNo VARCHAR(20), IN Counter VARCHAR(10))
+BEGIN
+    CALL spUpdatePurchaseItem(RecNo, ProductID, ProductName, BatchID, BatchNo, PurchaseQty, MRP, UnitPrice, CGST,
+                              SGST, IGST, Discount, OtherCharges, Rnd, Amt, isWarehouse, isStock, isFOC, Life, isNew,
+                              ItemNo, TempNo, Counter);
+END //
+
+-- Header of an edited return, and its supplier account entry.
+CREATE PROCEDURE spUpdatePurchaseReturn1(IN CurDated DATE, IN BillNo VARCHAR(50), IN VendorID VARCHAR(20),
+                                         IN SalespersonID VARCHAR(20), IN PayMode VARCHAR(50), IN Total DECIMAL(18,3),
+                                         IN Rnd DECIMAL(18,3), IN Remark VARCHAR(500), IN Counter VARCHAR(10),
+                                         IN AC VARCHAR(50), IN EditBy VARCHAR(20), IN Mode CHAR(1), IN RecNo VARCHAR(20))
+BEGIN
+    UPDATE tbl_Stock s
+    SET s.CurDated = IFNULL(CurDated, s.CurDated), s.BillNo = IFNULL(NULLIF(BillNo, ''), '-'), s.VendorID = VendorID,
+        s.SalespersonID = IFNULL(NULLIF(SalespersonID, ''), '-'), s.PayMode = PayMode, s.Total = IFNULL(Total, 0),
+        s.Rnd = IFNULL(Rnd, 0), s.Counter = Counter, s.AC = AC, s.EditBy = EditBy, s.Dated = NOW()
+    WHERE s.RecNo = RecNo;
+    UPDATE tbl_MemberAccount a
+    SET a.MemberID = VendorID, a.Debit = IFNULL(Total, 0), a.Credit = IF(PayMode = 'Credit', 0, IFNULL(Total, 0)),
+        a.Payment = PayMode, a.EditBy = EditBy
+    WHERE a.TransNo = CONCAT('T', RecNo);
+END //
+
+CREATE PROCEDURE spDeletePurchaseReturn(IN RecNo VARCHAR(20), IN Remark VARCHAR(500), IN Counter VARCHAR(10),
+                                        IN AC VARCHAR(50), IN EditBy VARCHAR(20), IN Mode CHAR(1))
+BEGIN
+    CALL spDeletePurchase(RecNo, Remark, Counter, AC, EditBy, Mode);
+END //
+
+CREATE PROCEDURE spDeletePurchaseItemMemoSelected(IN ItemNo VARCHAR(20))
+BEGIN
+    DELETE FROM tbl_StockItem WHERE tbl_StockItem.ItemNo = ItemNo;
+END //
+
+CREATE PROCEDURE spDeletePurchaseItemMemoSelectedNew(IN TempNo VARCHAR(20), IN ItemNo VARCHAR(20), IN EditBy VARCHAR(20))
+BEGIN
+    CALL spDeletePurchaseItemSelectedNew(TempNo, ItemNo, EditBy);
+END //
+
+-- The 24.08 screens: saves one edited return line and moves stock by the difference (Status as
+-- spUpdatePurchaseItemNew).
+CREATE PROCEDURE spUpdatePurchaseItemMemoNew(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20),
+                                             IN ProductName VARCHAR(200), IN BatchID VARCHAR(20),
+                                             IN BatchNo VARCHAR(50), IN Qty DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
+                                             IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3), IN IGST DECIMAL(18,3),
+                                             IN Discount DECIMAL(18,3), IN OtherCharges DECIMAL(18,3),
+                                             IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3), IN isStock BOOLEAN,
+                                             IN isFOC BOOLEAN, IN ItemNo VARCHAR(20), IN TempNo VARCHAR(20),
+                                             IN Counter VARCHAR(10), IN EditBy VARCHAR(20), OUT Status CHAR(1))
+BEGIN
+    DECLARE vQty, vCost DECIMAL(18,3);
+    DECLARE vFOC BOOLEAN;
+    DECLARE vNew BOOLEAN DEFAULT (IFNULL(ItemNo, '-') = '-');
+    SELECT i.PurchaseQty, i.Amt + i.CGST + i.SGST - i.Discount - i.OtherCharges, i.isFOC INTO vQty, vCost, vFOC
+    FROM tbl_StockItem i WHERE i.ItemNo = ItemNo;
+    IF NOT vNew AND vFOC <> IFNULL(isFOC, 0) THEN
+        SET Status = '0';
+    ELSE
+        CALL spUpdatePurchaseItem(RecNo, ProductID, ProductName, BatchID, BatchNo, Qty, 0, UnitPrice, CGST, SGST, IGST,
+                                  Discount, OtherCharges, Rnd, Amt, 0, isStock, isFOC, '1', vNew, ItemNo, TempNo, Counter);
+        IF IFNULL(isStock, 1) THEN
+            IF NOT vNew THEN
+                CALL spPurchaseLineStock(ProductID, RecNo, BatchID, '3', 0, vQty, vCost, UnitPrice, isFOC, EditBy);
+            END IF;
+            CALL spPurchaseLineStock(ProductID, RecNo, BatchID, '3', 0, -IFNULL(Qty, 0),
+                                     -(IFNULL(Amt, 0) + IFNULL(CGST, 0) + IFNULL(SGST, 0) - IFNULL(Discount, 0) - IFNULL(OtherCharges, 0)),
+                                     UnitPrice, isFOC, EditBy);
+        END IF;
+        SET Status = '1';
+    END IF;
+END //
+
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
 -- takes its stock back out (a purchase) or puts it back (a return).
 CREATE TRIGGER trgStockItemCancel AFTER UPDATE ON tbl_StockItem FOR EACH ROW
