@@ -1,5 +1,7 @@
 // These members were written from their callers and from their twins in frmStockEntry and frmPurchaseReturn.
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -91,6 +93,46 @@ namespace Quatetro
                 txtShipAddress.Text = frmReference.pAddress;
                 frmReference.pMemberID = frmReference.pAddress = "";
             }
+        }
+
+        /// <summary>
+        /// Qty or Rate typed into an order line: works out its amount, taxes and total as
+        /// frmStockEntry does with "Multiple with Qty" (amount = qty x rate, taxes from the
+        /// product's rates on the amount less discount). The writes below change other columns, so
+        /// they do not come back here.
+        /// </summary>
+        private void gvPurchaseOrder_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column.FieldName != "PurchaseQty" && e.Column.FieldName != "UnitPrice") return;
+            isEditing = true;
+            decimal cgst = 0, sgst = 0;
+            try
+            {
+                dr.Open();
+                SqlDataAdapter sda = new SqlDataAdapter("spProductInfoByID", dr.connection);
+                sda.SelectCommand.CommandType = CommandType.StoredProcedure;
+                sda.SelectCommand.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = gvPurchaseOrder.GetRowCellValue(e.RowHandle, "ProductID").ToString();
+                DataSet ds = new DataSet();
+                sda.Fill(ds, "spProductInfoByID");
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    cgst = Convert.ToDecimal(ds.Tables[0].Rows[0][5]) / 100;
+                    sgst = Convert.ToDecimal(ds.Tables[0].Rows[0][6]) / 100;
+                }
+            }
+            catch { }
+            finally
+            {
+                if (dr.connection != null)
+                    dr.connection.Close();
+            }
+            decimal amt = Convert.ToDecimal(gvPurchaseOrder.GetRowCellValue(e.RowHandle, "PurchaseQty")) * Convert.ToDecimal(gvPurchaseOrder.GetRowCellValue(e.RowHandle, "UnitPrice"));
+            decimal disc = Convert.ToDecimal(gvPurchaseOrder.GetRowCellValue(e.RowHandle, "Discount"));
+            decimal tcgst = Math.Round((amt - disc) * cgst, 2), tsgst = Math.Round((amt - disc) * sgst, 2);
+            gvPurchaseOrder.SetRowCellValue(e.RowHandle, gvPurchaseOrder.Columns["Amt"], Math.Round(amt, 2));
+            gvPurchaseOrder.SetRowCellValue(e.RowHandle, gvPurchaseOrder.Columns["CGST"], tcgst);
+            gvPurchaseOrder.SetRowCellValue(e.RowHandle, gvPurchaseOrder.Columns["SGST"], tsgst);
+            gvPurchaseOrder.SetRowCellValue(e.RowHandle, gvPurchaseOrder.Columns["Total"], Math.Round(amt, 2) - disc + tcgst + tsgst);
         }
     }
 }

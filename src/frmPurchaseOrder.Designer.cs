@@ -174,6 +174,7 @@ namespace Quatetro
             this.gvPurchaseOrder.OptionsView.ShowFooter = true;
             this.gvPurchaseOrder.OptionsView.ShowGroupPanel = false;
             this.gvPurchaseOrder.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvPurchaseOrder_FocusedRowChanged);
+            this.gvPurchaseOrder.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPurchaseOrder_CellValueChanged);
             // 
             // labelControl16
             // 

@@ -30,6 +30,7 @@ namespace Program.Tests
                 "VALUES (@p0, 'Test Rice x6', 'BAG', 6, @p1, 30, 24, '1')", Pack, Product);
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty, ProfitPercent, isAutoPrice) VALUES (@p0, 10, 50, 1)", Product);
             Sql("INSERT INTO tbl_ProductDetails (ProductID, ProfitPercent, isAutoPrice) VALUES (@p0, 25, 1)", Pack);
+            Sql("INSERT INTO tbl_SupplierItem (MemberID, ProductID, ProductName) VALUES (@p0, @p1, 'Rice 1kg')", Vendor, Product);
         }
 
         public void Dispose()
@@ -45,6 +46,10 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Stock WHERE VendorID = @p0", Vendor);
             Sql("DELETE FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor);
             Sql("DELETE FROM tbl_StockItemTemp");
+            Sql("DELETE FROM tbl_PurchaseOrderItem WHERE ProductID = @p0", Product);
+            Sql("DELETE FROM tbl_PurchaseOrder WHERE VendorID = @p0", Vendor);
+            Sql("DELETE FROM tbl_PurchaseOrderItemTemp");
+            Sql("DELETE FROM tbl_SupplierItem WHERE MemberID = @p0", Vendor);
             Sql("DELETE FROM tbl_Price WHERE ProductID IN (@p0, @p1)", Product, Pack);
             Sql("DELETE FROM tbl_Batch WHERE ProductID IN (@p0, @p1)", Product, Pack);
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID IN (@p0, @p1)", Product, Pack);
@@ -82,6 +87,19 @@ namespace Program.Tests
             for (int r = 0; r < list.RowCount; r++)
                 if (list.GetRowCellValue(r, "ProductID").ToString() == productId) { list.ClearSelection(); list.FocusedRowHandle = r; list.SelectRow(r); }
             Key(form, "gvPriceList_KeyDown");
+        }
+
+        static void HeaderButton(object form, string group, string caption)
+        {
+            var button = Ui.Get<GroupControl>(form, group).CustomHeaderButtons.First(b => b.Properties.Caption == caption);
+            Ui.Raise(form, group + "_CustomButtonClick", new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+        }
+
+        static void Pick(GridView list, int row)
+        {
+            list.ClearSelection();
+            list.FocusedRowHandle = row;
+            list.SelectRow(row);
         }
 
         static void SetCell(GridView view, int row, string column, object value)
@@ -138,6 +156,34 @@ namespace Program.Tests
             Assert.Equal(8.8m, Dec("SELECT Total FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor));
             Assert.Equal(8m, Stock());
             Assert.Equal(-8.8m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+        }
+    
+        [Fact]
+        public void APurchaseOrderIsSavedAndLoadedAgainWithoutMovingStock()
+        {
+            var form = Open<frmPurchaseOrder>("btnPurchaseOrder");
+            HeaderButton(form, "groupCustomer", "Refresh");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            var supplierList = Ui.Get<GridView>(form, "gvProductListSupplier");
+            Assert.Equal("Rice 1kg", supplierList.GetRowCellValue(0, "ProductName"));
+            Pick(supplierList, 0);
+            Key(form, "gvProductListSupplier_KeyDown");
+            var grid = Ui.Get<GridView>(form, "gvPurchaseOrder");
+            SetCell(grid, 0, "PurchaseQty", 12m);
+            Assert.Equal(52.8m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Order Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            string po = Sql("SELECT RecNo FROM tbl_PurchaseOrder WHERE VendorID = @p0 AND Total = 52.8", Vendor).ToString();
+            Assert.Equal(12m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
+            Assert.Equal(10m, Stock());
+
+            // F8 edit mode, the picker hands back the order: it is loaded onto the screen again
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F8);
+            frmReference.pInvoiceNo = po;
+            form.orderClosed(null, null);
+            Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
+            Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
         }
     }
 }

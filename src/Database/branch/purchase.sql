@@ -870,6 +870,176 @@ BEGIN
     END IF;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Purchase orders (frmPurchaseOrder): no stock moves
+-- ---------------------------------------------------------------------------------------------
+
+CREATE PROCEDURE spDeletePurchaseOrderTemp(IN Counter VARCHAR(10))
+BEGIN
+    DELETE FROM tbl_PurchaseOrderItemTemp WHERE tbl_PurchaseOrderItemTemp.Counter = Counter;
+END //
+
+CREATE PROCEDURE spDeletePurchaseOrderItemTemp(IN TempNo VARCHAR(20))
+BEGIN
+    DELETE FROM tbl_PurchaseOrderItemTemp WHERE tbl_PurchaseOrderItemTemp.TempNo = TempNo;
+END //
+
+-- The counter's order lines; RecNo is the saved line (ItemNo), "-" for a new line.
+CREATE PROCEDURE spTempPurchaseOrder(IN Counter VARCHAR(10))
+BEGIN
+    SELECT t.ProductName, t.ProductID, t.BatchNo, IFNULL(NULLIF(p.TaxCode2, ''), p.TaxCode1) AS TaxCode,
+           t.PurchaseQty, p.Unit, t.UnitPrice, t.Amt, t.CGST, t.Amt - t.Discount + t.CGST + t.SGST AS Total,
+           t.Discount, t.OtherCharges, t.isStock, t.isFOC, t.ItemNo AS RecNo, t.isWarehouse, p.Barcode, t.BatchID,
+           t.Rnd, t.IGST, t.TempNo, IFNULL(p.isExpire, 0) AS isExpire, t.MRP, t.SGST
+    FROM tbl_PurchaseOrderItemTemp t
+    LEFT JOIN tbl_Product p ON p.ProductID = t.ProductID
+    WHERE t.Counter = Counter
+    ORDER BY t.TempNo;
+END //
+
+-- Adds a product to the counter's order: one unit at its cost rate, with the tax of its tax code.
+-- isExist: it is on the order already (not added again).
+CREATE PROCEDURE spInsertPurchaseOrderItemTemp(IN ProductID VARCHAR(20), IN ProductName VARCHAR(200),
+                                               IN Counter VARCHAR(10), OUT isExist BOOLEAN)
+BEGIN
+    SET isExist = EXISTS (SELECT 1 FROM tbl_PurchaseOrderItemTemp t WHERE t.Counter = Counter AND t.ProductID = ProductID);
+    IF NOT isExist THEN
+        INSERT INTO tbl_PurchaseOrderItemTemp (Counter, ProductID, ProductName, PurchaseQty, MRP, UnitPrice, CGST, SGST,
+                                               Amt, isStock, isNew)
+        SELECT Counter, p.ProductID,
+               IFNULL(NULLIF(ProductName, ''), IFNULL(NULLIF(p.PurchaseDescription, ''), p.SalesDescription)), 1, p.MRP,
+               p.UnitPriceX, ROUND(p.UnitPriceX * IFNULL(t.CGST, 0) / 100, 2), ROUND(p.UnitPriceX * IFNULL(t.SGST, 0) / 100, 2),
+               p.UnitPriceX, p.isGoods, 1
+        FROM tbl_Product p
+        LEFT JOIN tbl_TaxCode t ON t.TaxCode = IFNULL(NULLIF(p.TaxCode2, ''), p.TaxCode1)
+        WHERE p.ProductID = ProductID;
+    END IF;
+END //
+
+CREATE PROCEDURE spUpdatePurchaseOrderItemTemp(IN TempNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchID VARCHAR(20),
+                                               IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3),
+                                               IN MRP DECIMAL(18,3), IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3),
+                                               IN SGST DECIMAL(18,3), IN IGST DECIMAL(18,3),
+                                               IN Discount DECIMAL(18,3), IN OtherCharges DECIMAL(18,3),
+                                               IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3), IN isWarehouse BOOLEAN,
+                                               IN isStock BOOLEAN, IN isFOC BOOLEAN, IN Counter VARCHAR(10))
+BEGIN
+    UPDATE tbl_PurchaseOrderItemTemp t
+    SET t.BatchID = IFNULL(NULLIF(BatchID, ''), '-'), t.BatchNo = IFNULL(NULLIF(BatchNo, ''), '-'),
+        t.PurchaseQty = IFNULL(PurchaseQty, 0), t.MRP = IFNULL(MRP, 0), t.UnitPrice = IFNULL(UnitPrice, 0),
+        t.CGST = IFNULL(CGST, 0), t.SGST = IFNULL(SGST, 0), t.IGST = IFNULL(IGST, 0),
+        t.Discount = IFNULL(Discount, 0), t.OtherCharges = IFNULL(OtherCharges, 0), t.Rnd = IFNULL(Rnd, 0),
+        t.Amt = IFNULL(Amt, 0), t.isWarehouse = IFNULL(isWarehouse, 0), t.isStock = IFNULL(isStock, 1),
+        t.isFOC = IFNULL(isFOC, 0)
+    WHERE t.TempNo = TempNo;
+END //
+
+-- A purchase order (id "yyPO00001"); isBillingAddress and ShipID as the screen sends them.
+CREATE PROCEDURE spInsertPurchaseOrder(IN CurDated DATE, IN VendorID VARCHAR(20), IN Total DECIMAL(18,3),
+                                       IN Rnd DECIMAL(18,3), IN Remark VARCHAR(500), IN isBillingAddress BOOLEAN,
+                                       IN ShipID VARCHAR(20), IN Counter VARCHAR(10), IN EditBy VARCHAR(20),
+                                       OUT id VARCHAR(20))
+BEGIN
+    DECLARE vYear CHAR(2) DEFAULT DATE_FORMAT(NOW(), '%y');
+    SELECT CONCAT(vYear, 'PO', LPAD(IFNULL(MAX(CAST(SUBSTRING(o.RecNo, 5) AS UNSIGNED)), 0) + 1, 5, '0')) INTO id
+    FROM tbl_PurchaseOrder o WHERE o.RecNo LIKE CONCAT(vYear, 'PO%');
+    INSERT INTO tbl_PurchaseOrder (RecNo, CurDated, VendorID, Total, Rnd, Remark, isBillingAddress, ShipID, Counter,
+                                   Status, EditBy)
+    VALUES (id, IFNULL(CurDated, CURDATE()), VendorID, IFNULL(Total, 0), IFNULL(Rnd, 0), Remark,
+            IFNULL(isBillingAddress, 0), IFNULL(NULLIF(ShipID, ''), '-'), Counter, '1', EditBy);
+END //
+
+CREATE PROCEDURE spInsertPurchaseOrderItem(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN ProductName VARCHAR(200),
+                                           IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                           IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3),
+                                           IN IGST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                           IN OtherCharges DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3),
+                                           IN isWarehouse BOOLEAN, IN isStock BOOLEAN, IN isFOC BOOLEAN)
+BEGIN
+    INSERT INTO tbl_PurchaseOrderItem (RecNo, ProductID, ProductName, BatchNo, PurchaseQty, MRP, UnitPrice, CGST, SGST,
+                                       IGST, Discount, OtherCharges, Rnd, Amt, isWarehouse, isStock, isFOC)
+    VALUES (RecNo, ProductID, ProductName, IFNULL(NULLIF(BatchNo, ''), '-'), IFNULL(PurchaseQty, 0), IFNULL(MRP, 0),
+            IFNULL(UnitPrice, 0), IFNULL(CGST, 0), IFNULL(SGST, 0), IFNULL(IGST, 0), IFNULL(Discount, 0),
+            IFNULL(OtherCharges, 0), IFNULL(Rnd, 0), IFNULL(Amt, 0), IFNULL(isWarehouse, 0), IFNULL(isStock, 1),
+            IFNULL(isFOC, 0));
+END //
+
+-- A saved order to edit: [0] date, [1] supplier list text, [2] remark, [3] isBillingAddress,
+-- [4] ShipID; its active lines [0] ItemNo.
+CREATE PROCEDURE spPurchaseOrderOldInitial(IN RecNo VARCHAR(20))
+BEGIN
+    SELECT o.CurDated, CONCAT(IFNULL(m.Company, ''), ' - ', o.VendorID) AS Supplier, o.Remark, o.isBillingAddress, o.ShipID
+    FROM tbl_PurchaseOrder o LEFT JOIN tbl_Member m ON m.MemberID = o.VendorID
+    WHERE o.RecNo = RecNo AND o.Status = '1';
+    SELECT i.ItemNo FROM tbl_PurchaseOrderItem i WHERE i.RecNo = RecNo AND i.Status = '1' ORDER BY i.ItemNo;
+END //
+
+CREATE PROCEDURE spPurchaseOrderItemOldInitial(IN RecNo VARCHAR(20), IN ItemNo VARCHAR(20), IN Counter VARCHAR(10))
+BEGIN
+    INSERT INTO tbl_PurchaseOrderItemTemp (Counter, RecNo, ItemNo, ProductID, ProductName, BatchID, BatchNo, PurchaseQty,
+                                           MRP, UnitPrice, CGST, SGST, IGST, Discount, OtherCharges, Rnd, Amt,
+                                           isWarehouse, isStock, isFOC, isNew)
+    SELECT Counter, i.RecNo, i.ItemNo, i.ProductID, i.ProductName, i.BatchID, i.BatchNo, i.PurchaseQty, i.MRP,
+           i.UnitPrice, i.CGST, i.SGST, i.IGST, i.Discount, i.OtherCharges, i.Rnd, i.Amt, i.isWarehouse, i.isStock,
+           i.isFOC, 0
+    FROM tbl_PurchaseOrderItem i WHERE i.ItemNo = ItemNo AND i.RecNo = RecNo;
+END //
+
+-- Saves one edited line of a saved order (isNew: a line added while editing).
+CREATE PROCEDURE spUpdatePurchaseOrderItem(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN ProductName VARCHAR(200),
+                                           IN BatchID VARCHAR(20), IN BatchNo VARCHAR(50), IN PurchaseQty DECIMAL(18,3),
+                                           IN MRP DECIMAL(18,3), IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3),
+                                           IN SGST DECIMAL(18,3), IN IGST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                           IN OtherCharges DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Amt DECIMAL(18,3),
+                                           IN isWarehouse BOOLEAN, IN isStock BOOLEAN, IN isFOC BOOLEAN,
+                                           IN Life CHAR(1), IN isNew BOOLEAN, IN ItemNo VARCHAR(20),
+                                           IN TempNo VARCHAR(20), IN Counter VARCHAR(10))
+BEGIN
+    IF IFNULL(isNew, 0) THEN
+        CALL spInsertPurchaseOrderItem(RecNo, ProductID, ProductName, BatchNo, PurchaseQty, MRP, UnitPrice, CGST, SGST,
+                                       IGST, Discount, OtherCharges, Rnd, Amt, isWarehouse, isStock, isFOC);
+        UPDATE tbl_PurchaseOrderItemTemp t SET t.RecNo = RecNo, t.ItemNo = LAST_INSERT_ID(), t.isNew = 0
+        WHERE t.TempNo = TempNo;
+    ELSE
+        UPDATE tbl_PurchaseOrderItem i
+        SET i.PurchaseQty = IFNULL(PurchaseQty, 0), i.MRP = IFNULL(MRP, 0), i.UnitPrice = IFNULL(UnitPrice, 0),
+            i.CGST = IFNULL(CGST, 0), i.SGST = IFNULL(SGST, 0), i.IGST = IFNULL(IGST, 0),
+            i.Discount = IFNULL(Discount, 0), i.OtherCharges = IFNULL(OtherCharges, 0), i.Rnd = IFNULL(Rnd, 0),
+            i.Amt = IFNULL(Amt, 0), i.isWarehouse = IFNULL(isWarehouse, 0), i.isStock = IFNULL(isStock, 1),
+            i.isFOC = IFNULL(isFOC, 0)
+        WHERE i.ItemNo = ItemNo;
+        UPDATE tbl_PurchaseOrderItemTemp t
+        SET t.PurchaseQty = IFNULL(PurchaseQty, 0), t.UnitPrice = IFNULL(UnitPrice, 0), t.Amt = IFNULL(Amt, 0),
+            t.CGST = IFNULL(CGST, 0), t.SGST = IFNULL(SGST, 0), t.Discount = IFNULL(Discount, 0)
+        WHERE t.TempNo = TempNo;
+    END IF;
+END //
+
+CREATE PROCEDURE spUpdatePurchaseOrder(IN CurDated DATE, IN VendorID VARCHAR(20), IN Total DECIMAL(18,3),
+                                       IN Rnd DECIMAL(18,3), IN Remark VARCHAR(500), IN isBillingAddress BOOLEAN,
+                                       IN ShipID VARCHAR(20), IN Counter VARCHAR(10), IN EditBy VARCHAR(20),
+                                       IN RecNo VARCHAR(20))
+BEGIN
+    UPDATE tbl_PurchaseOrder o
+    SET o.CurDated = IFNULL(CurDated, o.CurDated), o.VendorID = VendorID, o.Total = IFNULL(Total, 0),
+        o.Rnd = IFNULL(Rnd, 0), o.Remark = Remark, o.isBillingAddress = IFNULL(isBillingAddress, 0),
+        o.ShipID = IFNULL(NULLIF(ShipID, ''), '-'), o.Counter = Counter, o.EditBy = EditBy, o.Dated = NOW()
+    WHERE o.RecNo = RecNo;
+END //
+
+-- An order whose lines were all taken out while editing.
+CREATE PROCEDURE spDeletePurchaseOrder(IN RecNo VARCHAR(20), IN Remark VARCHAR(500), IN Counter VARCHAR(10),
+                                       IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_PurchaseOrder o SET o.Status = '2', o.Remark = Remark, o.EditBy = EditBy, o.Dated = NOW()
+    WHERE o.RecNo = RecNo;
+END //
+
+CREATE PROCEDURE spDeletePurchaseOrderItemSelected(IN ItemNo VARCHAR(20))
+BEGIN
+    UPDATE tbl_PurchaseOrderItem i SET i.Status = '2' WHERE i.ItemNo = ItemNo;
+END //
+
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
 -- takes its stock back out (a purchase) or puts it back (a return).
 CREATE TRIGGER trgStockItemCancel AFTER UPDATE ON tbl_StockItem FOR EACH ROW
