@@ -29,7 +29,7 @@ namespace Quatetro
             AddEntry("Purchase Entry", () => new frmStockEntry { passUser = passUser, passAdmin = isAdmin, passEditBills = isEditBills, passEditDate = isEditDate });
             AddEntry("Purchase Order", () => new frmPurchaseOrder { passUser = passUser, passAdmin = isAdmin, passEditBills = isEditBills });
             AddEntry("Purchase Return", () => new frmPurchaseReturn { passUser = passUser, passAdmin = isAdmin, passEditBills = isEditBills, passEditDate = isEditDate });
-            AddEntry("Stock Adjustment", () => new frmStockAdjust { passAdmin = isAdmin, passEdit = isEdit });
+            AddEntry("Stock Adjustment", () => { var f = new frmStockAdjust { passAdmin = isAdmin, passEdit = isEdit }; f.txtUser.Text = passUser; return f; });
             AddEntry("Opening Stock", () => { var f = new frmPreStock { passAdmin = isAdmin, passEditPrice = isEditPrice }; f.txtUser.Text = passUser; return f; });
             AddEntry("New Product", () => new frmProduct { passUser = passUser });
             AddEntry("Products", () => { var f = new frmProductProfile { passAdmin = isAdmin, passEdit = isEdit }; f.txtUser.Text = passUser; return f; });

@@ -46,6 +46,7 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Stock WHERE VendorID = @p0", Vendor);
             Sql("DELETE FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor);
             Sql("DELETE FROM tbl_StockItemTemp");
+            Sql("DELETE FROM tbl_StockAdjustment WHERE ProductID IN (@p0, @p1)", Product, Pack);
             Sql("DELETE FROM tbl_PurchaseOrderItem WHERE ProductID = @p0", Product);
             Sql("DELETE FROM tbl_PurchaseOrder WHERE VendorID = @p0", Vendor);
             Sql("DELETE FROM tbl_PurchaseOrderItemTemp");
@@ -184,6 +185,31 @@ namespace Program.Tests
             form.orderClosed(null, null);
             Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
             Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+        }
+    
+        // Clicks the product's row (first another one, when it is the row focused already).
+        static void FocusProduct(GridView list, string column, string productId)
+        {
+            if (list.GetRowCellValue(list.FocusedRowHandle, column).ToString() == productId) Pick(list, list.FocusedRowHandle == 0 ? 1 : 0);
+            for (int r = 0; r < list.RowCount; r++)
+                if (list.GetRowCellValue(r, column).ToString() == productId) Pick(list, r);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AStockTakeSetsTheCountedStock()
+        {
+            var form = Open<frmStockAdjust>("btnStockAdjustment");
+            FocusProduct(Ui.Get<GridView>(form, "gvPriceList"), "PLU Code", Product);
+            Assert.Equal("10", Ui.Get<TextEdit>(form, "txtComputer").Text);
+            Ui.Get<TextEdit>(form, "txtManual").Text = "7";
+            Ui.Get<TextEdit>(form, "txtDesc").Text = "Damaged";
+            Ui.Raise(form, "btnAdjust_Click");
+            Assert.Equal("Stock Adjustment made Successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(7m, Stock());
+            Assert.Equal("ADMIN", Sql("SELECT EditBy FROM tbl_StockAdjustment WHERE ProductID = @p0", Product));
+            var latest = Ui.Get<GridView>(form, "gvAdjust");
+            Assert.Equal(3m, Convert.ToDecimal(latest.GetRowCellValue(0, "C")) - Convert.ToDecimal(latest.GetRowCellValue(0, "M")));
         }
     }
 }

@@ -1040,6 +1040,95 @@ BEGIN
     UPDATE tbl_PurchaseOrderItem i SET i.Status = '2' WHERE i.ItemNo = ItemNo;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Stock adjustment (frmStockAdjust)
+-- ---------------------------------------------------------------------------------------------
+
+-- The products to count: "PLU Code", name, barcode, unit, "UpdatedOn" (last adjustment), isExpire.
+CREATE PROCEDURE spAdjustList()
+BEGIN
+    SELECT p.ProductID AS `PLU Code`, p.SalesDescription AS `Product Name`, p.Barcode, p.Unit,
+           (SELECT MAX(a.Dated) FROM tbl_StockAdjustment a WHERE a.ProductID = p.ProductID) AS UpdatedOn,
+           p.isExpire
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.isHamper = 0 AND p.isGoods = 1
+    ORDER BY p.SalesDescription, p.ProductID;
+END //
+
+-- The latest adjustments: PLU, product, computed (C) and counted (M) stock, value of the
+-- difference (Total = (C - M) x price), date, reason.
+CREATE PROCEDURE spStockAdjustmentLatest()
+BEGIN
+    SELECT a.ProductID AS PLU, p.SalesDescription AS Product, a.ComputerStock AS C, a.ManualStock AS M,
+           (a.ComputerStock - a.ManualStock) * a.Price AS Total, a.Dated AS Date, a.Reason
+    FROM tbl_StockAdjustment a LEFT JOIN tbl_Product p ON p.ProductID = a.ProductID
+    ORDER BY a.AdjustNo DESC LIMIT 50;
+END //
+
+-- Stock of a product in its own units (its stock product's stock over its pack quantity) and its
+-- cost; Available is the same stock (what is not yet taken is counted by the caller's hampers).
+CREATE PROCEDURE spCurrentStock(IN ProductID VARCHAR(20), OUT CurrentStock DECIMAL(18,3),
+                                OUT CurrentCost DECIMAL(18,3), OUT Available DECIMAL(18,3))
+BEGIN
+    SELECT IFNULL(d.CurQty, 0) / IF(p.DefaultProduct = '-', 1, IFNULL(NULLIF(p.Qty, 0), 1)), p.UnitPrice
+    INTO CurrentStock, CurrentCost
+    FROM tbl_Product p
+    LEFT JOIN tbl_ProductDetails d ON d.ProductID = IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct)
+    WHERE p.ProductID = ProductID;
+    SET CurrentStock = IFNULL(CurrentStock, 0), CurrentCost = IFNULL(CurrentCost, 0), Available = CurrentStock;
+END //
+
+-- Stock of one batch of a product: bought less returned, sold and adjusted in that batch.
+CREATE PROCEDURE spCurrentStockBatch(IN ProductID VARCHAR(20), IN BatchID VARCHAR(20),
+                                     OUT CurrentStock DECIMAL(18,3), OUT CurrentCost DECIMAL(18,3))
+BEGIN
+    SELECT IFNULL(SUM(IF(s.CreditNotes = '1', -i.PurchaseQty, i.PurchaseQty)), 0) INTO CurrentStock
+    FROM tbl_StockItem i JOIN tbl_Stock s ON s.RecNo = i.RecNo
+    WHERE i.ProductID = ProductID AND i.BatchID = BatchID AND i.Status = '1' AND s.Status = '1';
+    SET CurrentStock = CurrentStock
+        - IFNULL((SELECT SUM(si.ItemQty) FROM tbl_SalesItem si
+                  WHERE si.ProductID = ProductID AND si.BatchNo = BatchID AND si.Life = '1'), 0)
+        + IFNULL((SELECT SUM(a.ManualStock - a.ComputerStock) FROM tbl_StockAdjustment a
+                  WHERE a.ProductID = ProductID AND a.BatchID = BatchID), 0);
+    SELECT IFNULL(MAX(p.UnitPrice), 0) INTO CurrentCost FROM tbl_Product p WHERE p.ProductID = ProductID;
+END //
+
+-- Hampers that hold the product: [0] product, [1] hamper, [2] hamper name, [3] quantity per hamper.
+CREATE PROCEDURE spCurrentStockFindHamper(IN ProductID VARCHAR(20))
+BEGIN
+    SELECT h.ProductID, h.HamperID, p.SalesDescription, h.Qty
+    FROM tbl_Hamper h JOIN tbl_Product p ON p.ProductID = h.HamperID
+    WHERE h.ProductID = ProductID AND p.Life = '1';
+END //
+
+-- HamperQty: units of a component (Qty per hamper) held by hampers ProductID now on the counters'
+-- sales.
+CREATE PROCEDURE spCurrentStockFindHamperOnSales(IN ProductID VARCHAR(20), IN Qty DECIMAL(18,3),
+                                                 OUT HamperQty DECIMAL(18,3))
+BEGIN
+    SELECT IFNULL(SUM(t.Qty), 0) * IFNULL(Qty, 0) INTO HamperQty
+    FROM tbl_SalesItemTemp t WHERE t.ProductID = ProductID;
+END //
+
+-- Records a stock take of a product (or batch) and sets its stock to the counted quantity: the
+-- stock product moves by (ManualStock - ComputerStock) x pack quantity.
+CREATE PROCEDURE spInsertStockAdjustment(IN ProductID VARCHAR(20), IN BatchID VARCHAR(20),
+                                         IN ComputerStock DECIMAL(18,3), IN ManualStock DECIMAL(18,3),
+                                         IN Price DECIMAL(18,3), IN CGST DECIMAL(18,3), IN SGST DECIMAL(18,3),
+                                         IN Reason VARCHAR(200), IN AC VARCHAR(50), IN EditBy VARCHAR(20))
+BEGIN
+    INSERT INTO tbl_StockAdjustment (ProductID, BatchID, ComputerStock, ManualStock, Price, CGST, SGST, Reason, AC,
+                                     EditBy)
+    VALUES (ProductID, IFNULL(NULLIF(BatchID, ''), '-'), IFNULL(ComputerStock, 0), IFNULL(ManualStock, 0),
+            IFNULL(Price, 0), IFNULL(CGST, 0), IFNULL(SGST, 0), Reason, AC, EditBy);
+    INSERT IGNORE INTO tbl_ProductDetails (ProductID)
+    SELECT IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct) FROM tbl_Product p WHERE p.ProductID = ProductID;
+    UPDATE tbl_ProductDetails d JOIN tbl_Product p ON d.ProductID = IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct)
+    SET d.CurQty = d.CurQty + (IFNULL(ManualStock, 0) - IFNULL(ComputerStock, 0)) * IF(p.DefaultProduct = '-', 1, p.Qty),
+        d.CurDate = NOW(), d.EditBy = EditBy
+    WHERE p.ProductID = ProductID;
+END //
+
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
 -- takes its stock back out (a purchase) or puts it back (a return).
 CREATE TRIGGER trgStockItemCancel AFTER UPDATE ON tbl_StockItem FOR EACH ROW
