@@ -211,5 +211,23 @@ namespace Program.Tests
             var latest = Ui.Get<GridView>(form, "gvAdjust");
             Assert.Equal(3m, Convert.ToDecimal(latest.GetRowCellValue(0, "C")) - Convert.ToDecimal(latest.GetRowCellValue(0, "M")));
         }
+    
+        [Fact]
+        public void OpeningStockIsSavedIntoStockAndCost()
+        {
+            var form = Open<frmPreStock>("btnOpeningStock");
+            var grid = Ui.Get<GridView>(form, "gvPriceList");
+            FocusProduct(grid, "ProductID", Product);
+            HeaderButton(form, "groupPreStock", "Edit [F3]");
+            SetCell(grid, grid.FocusedRowHandle, "Qty", 5m);
+            SetCell(grid, grid.FocusedRowHandle, "PreRate", 2m);
+            HeaderButton(form, "groupPreStock", "Save [F2]");
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Assert.Equal(15m, Stock());
+            Assert.Equal(5m, Dec("SELECT PreQty FROM tbl_ProductDetails WHERE ProductID = @p0", Product));
+            // cost (10 x 4 + 5 x 2) / 15; the pack follows at 6 x cost
+            Assert.Equal(3.333m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(19.998m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Pack));
+        }
     }
 }

@@ -138,7 +138,7 @@ BEGIN
 
         UPDATE tbl_Product p JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
         SET p.UnitPrice = vCost, p.UnitPriceFOC = vFOCCost,
-            p.UnitPriceX = IF(IFNULL(isFOC, 0) OR CQty <= 0, p.UnitPriceX, IFNULL(UnitPriceX, 0) / vPack),
+            p.UnitPriceX = IF(IFNULL(isFOC, 0) OR CQty <= 0 OR UnitPriceX IS NULL, p.UnitPriceX, UnitPriceX / vPack),
             p.Price = IF(d.isAutoPrice AND NOT d.isPriceLock, ROUND(vCost * (1 + d.ProfitPercent / 100), 2), p.Price),
             p.WPrice = IF(d.isAutoWPrice AND NOT d.isPriceLock, ROUND(vCost * (1 + d.ProfitPercentw / 100), 2), p.WPrice),
             p.MinPrice = IF(d.isAutoMinPrice AND NOT d.isPriceLock, ROUND(vCost * (1 + d.MinPricePercent / 100), 2), p.MinPrice),
@@ -1127,6 +1127,57 @@ BEGIN
     SET d.CurQty = d.CurQty + (IFNULL(ManualStock, 0) - IFNULL(ComputerStock, 0)) * IF(p.DefaultProduct = '-', 1, p.Qty),
         d.CurDate = NOW(), d.EditBy = EditBy
     WHERE p.ProductID = ProductID;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Opening stock (frmPreStock)
+-- ---------------------------------------------------------------------------------------------
+
+-- Stock products with their opening stock: Qty, PreRate, Total, ProductID, TaxCode1, Barcode,
+-- Group, "Product Name", UOM, UpdatedOn (as the text dd-MM-yyyy the screen writes into it after a save).
+CREATE PROCEDURE spPreStock()
+BEGIN
+    SELECT IFNULL(d.PreQty, 0) AS Qty, IFNULL(d.PreRate, 0) AS PreRate,
+           IFNULL(d.PreQty, 0) * IFNULL(d.PreRate, 0) AS Total, p.ProductID, p.TaxCode1, p.Barcode, p.`Group`,
+           p.SalesDescription AS `Product Name`, p.Unit AS UOM, DATE_FORMAT(d.PreDate, '%d-%m-%Y') AS UpdatedOn
+    FROM tbl_Product p LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+    WHERE p.Life = '1' AND p.DefaultProduct = '-' AND p.isHamper = 0 AND p.isGoods = 1
+    ORDER BY p.SalesDescription, p.ProductID;
+END //
+
+-- The opening stock saved for a product: [0] quantity, [1] its value (quantity x rate), which
+-- is what spSetPriceDefaultPreStock takes back out.
+CREATE PROCEDURE spPreRate(IN ProductID VARCHAR(20))
+BEGIN
+    SELECT d.PreQty, d.PreQty * d.PreRate AS PreValue FROM tbl_ProductDetails d WHERE d.ProductID = ProductID;
+END //
+
+CREATE PROCEDURE spUpdatePreQty(IN ProductID VARCHAR(20), IN PreQty DECIMAL(18,3), IN PreRate DECIMAL(18,3),
+                                IN EditBy VARCHAR(20))
+BEGIN
+    INSERT IGNORE INTO tbl_ProductDetails (ProductID) VALUES (ProductID);
+    UPDATE tbl_ProductDetails d
+    SET d.PreQty = IFNULL(PreQty, 0), d.PreRate = IFNULL(PreRate, 0), d.PreDate = NOW(), d.EditBy = EditBy
+    WHERE d.ProductID = ProductID;
+END //
+
+-- Opening stock into (or, negative, back out of) stock and cost: Qty units worth UnitPrice in
+-- all, as a purchase would. CPrice: the product's cost per unit now.
+CREATE PROCEDURE spSetPriceDefaultPreStock(IN ProductID VARCHAR(20), IN Qty DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
+                                           IN EditBy VARCHAR(20), OUT CPrice DECIMAL(18,3))
+BEGIN
+    DECLARE vStock VARCHAR(20);
+    DECLARE vQty DECIMAL(18,3);
+    CALL spSetPriceDefault(ProductID, '-', '-', '4', '0', 0, Qty, UnitPrice, NULL, 0, EditBy, vStock, vQty, CPrice);
+END //
+
+-- Cost and automatic prices of a sub-product after the opening stock of its stock product.
+CREATE PROCEDURE spSetPriceSubPreStock(IN ProductID VARCHAR(20), IN StockID VARCHAR(20), IN UnitPrice DECIMAL(18,3),
+                                       IN ContainQty DECIMAL(18,3), IN isPurchase BOOLEAN, IN isDefault BOOLEAN,
+                                       IN isLoose BOOLEAN, IN EditBy VARCHAR(20))
+BEGIN
+    CALL spSetPriceReturn1(ProductID, '-', '4', '0', StockID, 0, UnitPrice, ContainQty, isPurchase, isDefault, isLoose,
+                           0, EditBy);
 END //
 
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
