@@ -620,8 +620,8 @@ namespace Quatetro
 
         /// <summary>
         /// Opens the invoice for the focused row. It needs rows and exactly one selected row. Only
-        /// filter 0, which sends "Purchase", and filter 1, which sends "Return", open a form. The
-        /// other filters do nothing.
+        /// filter 0, which sends "Purchase", and filter 2 (Purchase Return), which sends "Return", open
+        /// a form. The other filters do nothing.
         /// </summary>
         public void PurchaseInvoice()
         {
@@ -638,7 +638,7 @@ namespace Quatetro
                     frm.pFooter = chbFooter.Checked;
                     frm.ShowDialog();
                 }
-                else if (cmbFilter.SelectedIndex == 1)
+                else if (cmbFilter.SelectedIndex == 2)
                 {
                     frmBillReport frm = new frmBillReport();
                     frm.pType = "Return";

@@ -38,6 +38,7 @@ namespace Program.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Cleanup();
             XtraMessageBox.AutoAnswer = null;
+            DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = false;
         }
 
         static void Cleanup()
@@ -228,6 +229,44 @@ namespace Program.Tests
             // cost (10 x 4 + 5 x 2) / 15; the pack follows at 6 x cost
             Assert.Equal(3.333m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
             Assert.Equal(19.998m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Pack));
+        }
+    
+        // Runs a handler that opens a modal form of type T; act gets that form once it is shown and
+        // must close it.
+        static void WithDialog<T>(Action<T> act, Action open) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f != null && f.Visible) { timer.Stop(); act(f); }
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+        }
+
+        [Fact]
+        public void ThePurchaseReportListsTheBillAndPrintsIt()
+        {
+            Ui.Raise(EnterPurchase("INV-9", 3, 5), "btnSave_Click");
+            string recNo = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0", Vendor).ToString();
+            var form = Open<frmStockSummary>("btnStockSummary");
+            Ui.Get<ComboBoxEdit>(form, "cmbFilter").SelectedIndex = 0;
+            Ui.Get<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 1;
+            Ui.Raise(form, "btnReport_Click");
+            var grid = Ui.Get<GridView>(form, "gvStockSummary");
+            Assert.Equal(recNo, grid.GetRowCellValue(0, "RecNo"));
+            Assert.Equal(16.5m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+
+            DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = true;
+            DevExpress.XtraReports.UI.XtraReport.Printed.Clear();
+            Pick(grid, 0);
+            WithDialog<frmBillReport>(bill => { Ui.Raise(bill, "btnPrint_Click"); bill.Close(); }, () => Ui.Raise(form, "btnBillReport_Click"));
+            string printed = Assert.Single(DevExpress.XtraReports.UI.XtraReport.Printed);
+            Assert.Contains(recNo, printed);
+            Assert.Contains("INV-9", printed);
+            Assert.Contains("Test Rice", printed);
         }
     }
 }

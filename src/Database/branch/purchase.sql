@@ -1180,6 +1180,91 @@ BEGIN
                            0, EditBy);
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Stock reports (frmStockSummary) and the purchase bill (rptPurchaseInvoice)
+-- ---------------------------------------------------------------------------------------------
+
+-- Lines of the purchases (CreditNotes '0') or returns ('1') of a month (isDate 0: Year, Month)
+-- or of a date range (isDate 1: Date1 to Date2), active only or with the cancelled ones (isAll,
+-- which then adds a Status column).
+CREATE PROCEDURE spStockLineReport(IN CreditNotes CHAR(1), IN isAll BOOLEAN, IN Date1 DATETIME, IN Date2 DATETIME,
+                                   IN Year INT, IN Month INT, IN isDate BOOLEAN)
+BEGIN
+    SELECT s.RecNo, s.CurDated AS Date, s.BillNo, CONCAT(IFNULL(m.Company, ''), ' - ', s.VendorID) AS Supplier,
+           i.ProductID, i.ProductName AS `Product Name`, i.BatchNo, p.TaxCode1, i.PurchaseQty AS Qty,
+           i.UnitPrice AS Rate, i.Amt, i.CGST, i.SGST, i.Discount, i.OtherCharges,
+           i.Amt - i.Discount + i.CGST + i.SGST AS Total, s.EditBy,
+           IF(s.Status = '1' AND i.Status = '1', 'Active', 'Cancelled') AS Status
+    FROM tbl_Stock s
+    JOIN tbl_StockItem i ON i.RecNo = s.RecNo
+    LEFT JOIN tbl_Member m ON m.MemberID = s.VendorID
+    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    WHERE s.CreditNotes = CreditNotes AND (isAll OR (s.Status = '1' AND i.Status = '1'))
+      AND IF(IFNULL(isDate, 0), s.CurDated BETWEEN DATE(Date1) AND DATE(Date2),
+             YEAR(s.CurDated) = Year AND MONTH(s.CurDated) = Month)
+    ORDER BY s.CurDated, s.RecNo, i.ItemNo;
+END //
+
+CREATE PROCEDURE spPurchaseSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN Year INT, IN Month INT, IN isDate BOOLEAN)
+BEGIN
+    CALL spStockLineReport('0', 0, Date1, Date2, Year, Month, isDate);
+END //
+
+CREATE PROCEDURE spPurchaseSummaryAll(IN Date1 DATETIME, IN Date2 DATETIME, IN Year INT, IN Month INT, IN isDate BOOLEAN)
+BEGIN
+    CALL spStockLineReport('0', 1, Date1, Date2, Year, Month, isDate);
+END //
+
+CREATE PROCEDURE spPurchaseReturnSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN Year INT, IN Month INT,
+                                         IN isDate BOOLEAN)
+BEGIN
+    CALL spStockLineReport('1', 0, Date1, Date2, Year, Month, isDate);
+END //
+
+CREATE PROCEDURE spPurchaseReturnSummaryAll(IN Date1 DATETIME, IN Date2 DATETIME, IN Year INT, IN Month INT,
+                                            IN isDate BOOLEAN)
+BEGIN
+    CALL spStockLineReport('1', 1, Date1, Date2, Year, Month, isDate);
+END //
+
+-- Stock takes of the period: "PLU Code", product, Date, "Computerized Stock", ManualStock,
+-- Difference (counted - computed), Rate, Total (value of the difference), reason, user.
+CREATE PROCEDURE spStockAdjustmentSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN Year INT, IN Month INT,
+                                          IN isDate BOOLEAN)
+BEGIN
+    SELECT a.ProductID AS `PLU Code`, p.SalesDescription AS `Product Name`, a.Dated AS Date,
+           a.ComputerStock AS `Computerized Stock`, a.ManualStock, a.ManualStock - a.ComputerStock AS Difference,
+           a.Price AS Rate, (a.ManualStock - a.ComputerStock) * a.Price AS Total, a.Reason, a.EditBy
+    FROM tbl_StockAdjustment a LEFT JOIN tbl_Product p ON p.ProductID = a.ProductID
+    WHERE IF(IFNULL(isDate, 0), DATE(a.Dated) BETWEEN DATE(Date1) AND DATE(Date2),
+             YEAR(a.Dated) = Year AND MONTH(a.Dated) = Month)
+    ORDER BY a.Dated, a.AdjustNo;
+END //
+
+-- A purchase or purchase return for its bill: header [0] number, [1] date, [2] supplier's bill
+-- no, [3] supplier id, [4] supplier, [5] payment, [6] total, [7] rounding, ... [16] user;
+-- lines [0] product, [1] description, [2] unit, [3] qty, [4] rate, [5] amount, [6] tax,
+-- [7] line total.
+CREATE PROCEDURE spPurchase(IN RecNo VARCHAR(20))
+BEGIN
+    SELECT s.RecNo, s.CurDated, s.BillNo, s.VendorID, m.Company AS Supplier, s.PayMode, s.Total, s.Rnd, s.Remark,
+           s.InvoiceNo, s.RefInvoiceNo, s.SalespersonID, s.DueDate, s.Mode, s.Counter, s.Status, s.EditBy
+    FROM tbl_Stock s LEFT JOIN tbl_Member m ON m.MemberID = s.VendorID
+    WHERE s.RecNo = RecNo;
+    SELECT i.ProductID, i.ProductName, p.Unit, i.PurchaseQty, i.UnitPrice, i.Amt, i.CGST + i.SGST AS Tax,
+           i.Amt - i.Discount + i.CGST + i.SGST AS Total
+    FROM tbl_StockItem i LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    WHERE i.RecNo = RecNo AND i.Status = '1'
+    ORDER BY i.ItemNo;
+END //
+
+-- A member's record in tbl_Member's column order (the bills read the company, GST no, phone and
+-- address by position).
+CREATE PROCEDURE spSelectAllMember(IN MemberID VARCHAR(20))
+BEGIN
+    SELECT m.* FROM tbl_Member m WHERE m.MemberID = MemberID;
+END //
+
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
 -- takes its stock back out (a purchase) or puts it back (a return).
 CREATE TRIGGER trgStockItemCancel AFTER UPDATE ON tbl_StockItem FOR EACH ROW
