@@ -313,7 +313,7 @@ namespace Quatetro
                         tileTotalItem.Elements[1].Text = CURRENCY + " 0.00";
                         cmbVendor.SelectedIndex = -1;
                         if (gridControl2.DataSource != null) gridControl2.DataSource = null;
-                        gvStock.Columns.Clear();
+                        PurchaseItemNew();
 
                         txtEntryNo.Focus();
                     }

@@ -303,10 +303,10 @@ namespace Quatetro
                     // The header and all its item rows share the same RecNo.
                     SqlCommand cmd = new SqlCommand("UPDATE tbl_Stock SET Status = '2',Remark = @Remark WHERE RecNo = @RecNo  ", dr.connection);
                     cmd.Parameters.AddWithValue("@Remark", txtReason.Text);
-                    cmd.Parameters.AddWithValue("@RecNo", txtEntryNo.Text);
+                    cmd.Parameters.AddWithValue("@RecNo", _INVOICE);
                     cmd.ExecuteNonQuery();
                     SqlCommand cmd2 = new SqlCommand("UPDATE tbl_StockItem SET Status = '2' WHERE RecNo = @RecNo  ", dr.connection);
-                    cmd2.Parameters.AddWithValue("@RecNo", txtEntryNo.Text);
+                    cmd2.Parameters.AddWithValue("@RecNo", _INVOICE);
                     cmd2.ExecuteNonQuery();
                     #endregion
                     XtraMessageBox.Show("Given Purchase Details Deleted Permanently", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -258,9 +258,9 @@ namespace Quatetro
                         tileTotalItem.Elements[1].Text = CURRENCY + " 0.00";
                         cmbVendor.SelectedIndex = -1;
                         if (gridControl2.DataSource != null) gridControl2.DataSource = null;
-                        // Clearing the columns and the data source empties the grid for the next
-                        // entry.
-                        gvStock.Columns.Clear();
+                        // PurchaseItemNew empties the grid and sets its columns up again for the
+                        // next entry.
+                        PurchaseItemNew();
 
                         txtBillNo.Focus();
                     }

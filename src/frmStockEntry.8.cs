@@ -345,13 +345,13 @@ namespace Quatetro
 				{
 					dr.Open(); 
 					// Rows are marked with Status '2' rather than removed. Both header and items
-					// are matched by the entry number in txtEntryNo.
+					// are matched by the loaded purchase's number, _INVOICE.
 					SqlCommand docDeleteReps = new SqlCommand("UPDATE tbl_Stock SET Status = '2',Remark = @Remark WHERE RecNo = @RecNo  ", dr.connection);
 					docDeleteReps.Parameters.AddWithValue("@Remark", txtRemarks.Text);
-					docDeleteReps.Parameters.AddWithValue("@RecNo", txtEntryNo.Text);
+					docDeleteReps.Parameters.AddWithValue("@RecNo", _INVOICE);
 					docDeleteReps.ExecuteNonQuery(); 
 					SqlCommand docDeleteRepsItem = new SqlCommand("UPDATE tbl_StockItem SET Status = '2' WHERE RecNo = @RecNo  ", dr.connection);
-					docDeleteRepsItem.Parameters.AddWithValue("@RecNo", txtEntryNo.Text);
+					docDeleteRepsItem.Parameters.AddWithValue("@RecNo", _INVOICE);
 					docDeleteRepsItem.ExecuteNonQuery(); 
 					XtraMessageBox.Show("Given Purchase Details Deleted Permanently", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					gvStock.SelectAll(); gvStock.DeleteSelectedRows(); gvStock.PostEditor(); gvStock.UpdateTotalSummary();

@@ -58,6 +58,8 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Product WHERE ProductID IN (@p0, @p1)", Product, Pack);
             Sql("DELETE FROM tbl_TaxCode WHERE TaxCode = 'TT10'");
             Sql("DELETE FROM tbl_Member WHERE MemberID = @p0", Vendor);
+            Sql("UPDATE tbl_Setup SET BusinessType = '0'");
+            Sql("UPDATE tbl_Company SET VersionNo = NULL");
         }
 
         static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
@@ -267,6 +269,161 @@ namespace Program.Tests
             Assert.Contains(recNo, printed);
             Assert.Contains("INV-9", printed);
             Assert.Contains("Test Rice", printed);
+        }
+    
+        static string SavedPurchase() { return Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '0'", Vendor).ToString(); }
+
+        // F8 (edit mode), then the saved purchase's number typed into the entry box with Enter.
+        static void LoadSaved(Form form, string recNo)
+        {
+            Key(form, "frmStockEntry_KeyDown", Keys.F8);
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+        }
+
+        [Fact]
+        public void ASavedPurchaseIsEditedOnlyWithTheRightsAndMovesStockByTheChange()
+        {
+            using (var clerk = new frmStockEntry { passUser = "ADMIN", passAdmin = false, passEditBills = "0", passEditDate = "0" })
+            {
+                Ui.Show(clerk);
+                Key(clerk, "frmStockEntry_KeyDown", Keys.F8);
+                bool dateOpen = Ui.Get<Control>(clerk, "dtDate").Enabled;
+                Ui.Raise(clerk, "lblDate_DoubleClick");
+                Assert.False(Ui.Get<Control>(clerk, "txtEntryNo").Visible);
+                Assert.Equal(dateOpen, Ui.Get<Control>(clerk, "dtDate").Enabled);
+            }
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            LoadSaved(form, SavedPurchase());
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            Assert.Equal(10m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+            SetCell(grid, 0, "PurchaseQty", 12m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            // the saved 10 at 55 come out and 12 at 66 go in: 22 at (10 x 4 + 66) / 22
+            Assert.Equal(22m, Stock());
+            Assert.Equal(4.818m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(66m, Dec("SELECT Total FROM tbl_Stock WHERE RecNo = @p0", SavedPurchase()));
+            Assert.Equal(66m, Dec("SELECT Credit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+        }
+
+        [Fact]
+        public void CancellingASavedPurchaseTakesItsStockBackOut()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal(20m, Stock());
+            LoadSaved(form, SavedPurchase());
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Give Reason to Delete Your Record", XtraMessageBox.Shown.Last());
+            Ui.Get<TextEdit>(form, "txtRemarks").Text = "Wrong bill";
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Given Purchase Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(10m, Stock());
+        }
+
+        [Fact]
+        public void ABillNumberTheSupplierHasAlreadyUsedIsReported()
+        {
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = "INV-2";
+            Key(form, "txtBillNo_KeyDown");
+            Assert.Empty(XtraMessageBox.Shown);
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = "INV-1";
+            Key(form, "txtBillNo_KeyDown");
+            Assert.Equal("Bill No Already Exists", Assert.Single(XtraMessageBox.Shown));
+        }
+
+        [Fact]
+        public void BatchesAreRecordedWithTheirExpiryOnceAndExpiryProductsNeedOne()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnBatch_Click");
+            Ui.Get<TextEdit>(form, "txtBatch").Text = "LOT-1";
+            Ui.Get<DateEdit>(form, "dtEXP").DateTime = new DateTime(2030, 1, 31);
+            Ui.Raise(form, "btnBatchOK_Click");
+            Assert.Equal("LOT-1", Ui.Get<GridView>(form, "gvStock").GetRowCellValue(0, "BatchNo"));
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("LOT-1", Sql("SELECT BatchNo FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(new DateTime(2030, 1, 31), Sql("SELECT b.ExpDate FROM tbl_Batch b JOIN tbl_StockItem i ON i.BatchID = b.BatchID WHERE i.ProductID = @p0", Product));
+
+            form = EnterPurchase("INV-2", 1, 5);
+            Ui.Raise(form, "btnBatch_Click");
+            Ui.Get<TextEdit>(form, "txtBatch").Text = "LOT-1";
+            Ui.Raise(form, "btnBatchOK_Click");
+            Assert.Equal("This Batch No Already Included! ", Ui.Get<LabelControl>(form, "lblMessage").Text);
+
+            // Pharmacy (business type 2): an expiry product is not saved without a batch.
+            Sql("UPDATE tbl_Setup SET BusinessType = '2'");
+            Sql("UPDATE tbl_Product SET isExpire = 1 WHERE ProductID = @p0", Product);
+            form = EnterPurchase("INV-3", 1, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Please Key-in Batch No For Expiry Product", XtraMessageBox.Shown.Last());
+            Assert.Equal(1m, Dec("SELECT COUNT(*) FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+        }
+
+        [Fact]
+        public void AReturnAgainstASavedPurchaseTakesItsLines()
+        {
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            string purchase = SavedPurchase();
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = purchase;
+            Key(form, "txtEntryNo_KeyDown");
+            Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 4m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal(purchase, Sql("SELECT RefInvoiceNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor));
+            Assert.Equal(16m, Stock());
+            // a second return against the same purchase asks first
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = purchase;
+            Key(form, "txtEntryNo_KeyDown");
+            Assert.StartsWith("Last Purchase Return Info", XtraMessageBox.Shown.Last());
+        }
+
+        [Fact]
+        public void IncompleteEntriesAndUnknownNumbersAreRefused()
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            AddProduct(form, Product);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("Please Key-in Correct Info", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            LoadSaved(form, "26PI99999");
+            Assert.Equal("No Record Found", XtraMessageBox.Shown.Last());
+
+            var adjust = Open<frmStockAdjust>("btnStockAdjustment");
+            FocusProduct(Ui.Get<GridView>(adjust, "gvPriceList"), "PLU Code", Product);
+            Ui.Get<TextEdit>(adjust, "txtManual").Text = "7";
+            Ui.Raise(adjust, "btnAdjust_Click");
+            Assert.Equal(10m, Stock());
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+        }
+    
+        [Fact]
+        public void Version2408SavesThroughItsOwnProceduresAndRefusesADuplicateBill()
+        {
+            Sql("UPDATE tbl_Company SET VersionNo = '24.08'");
+            var form = EnterPurchase("INV-1", 10, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(20m, Stock());
+            Assert.Equal(4.75m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(35.63m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
+
+            form = EnterPurchase("INV-1", 1, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Bill No Already Exists", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(20m, Stock());
         }
     }
 }
