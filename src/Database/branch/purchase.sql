@@ -13,24 +13,15 @@
 -- it away, adjustments set it to the counted quantity, opening stock adds PreQty.
 -- Numbers: purchase "yyPI00001" (InvoiceNo "yyGR00001"), purchase return "yyPR00001" (InvoiceNo
 -- "yyDN00001"), purchase order "yyPO00001", batch "B000001".
--- Not here: spListPurchase, spListPurchaseReturn, spListPurchaseOrder and spListShippingAddress
--- (frmReference, orders.sql); spActiveMemberDropdown, spCompany, spSetup, spSetupCounter,
--- spConfigSearch (common.sql).
+-- Not here: spListPurchase, spListPurchaseReturn, spListPurchaseOrder, spListShippingAddress
+-- (frmReference) and spSyncModeFilter (orders.sql); spSelectAllMember (members.sql);
+-- spActiveMemberDropdown, spCompany, spSetup, spSetupCounter, spConfigSearch (common.sql).
 
 DELIMITER //
 
 -- ---------------------------------------------------------------------------------------------
 -- Shared by the purchasing screens
 -- ---------------------------------------------------------------------------------------------
-
--- Sync mode of a table (frmStockEntry, frmPurchaseReturn, frmStockAdjust open only when it is
--- off): [0] the table is synchronised; second result [0] it is still waiting to be brought up
--- to date (a table synchronised and up to date may be used here).
-CREATE PROCEDURE spSyncModeFilter(IN NameTable VARCHAR(50))
-BEGIN
-    SELECT s.isSync FROM tbl_SyncSettings s WHERE s.NameTable = NameTable;
-    SELECT (s.SyncDate IS NULL) AS isPending FROM tbl_SyncSettings s WHERE s.NameTable = NameTable AND s.isSync = 1;
-END //
 
 -- The products a purchase may take: isMode 1 the stock products (main products and the packs
 -- marked to be bought), isMode 0 every active product.
@@ -1256,13 +1247,6 @@ BEGIN
     FROM tbl_StockItem i LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
     WHERE i.RecNo = RecNo AND i.Status = '1'
     ORDER BY i.ItemNo;
-END //
-
--- A member's record in tbl_Member's column order (the bills read the company, GST no, phone and
--- address by position).
-CREATE PROCEDURE spSelectAllMember(IN MemberID VARCHAR(20))
-BEGIN
-    SELECT m.* FROM tbl_Member m WHERE m.MemberID = MemberID;
 END //
 
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
