@@ -39,6 +39,7 @@ namespace Program.Tests
             Cleanup();
             XtraMessageBox.AutoAnswer = null;
             DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = false;
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = false;
         }
 
         static void Cleanup()
@@ -231,6 +232,13 @@ namespace Program.Tests
             // cost (10 x 4 + 5 x 2) / 15; the pack follows at 6 x cost
             Assert.Equal(3.333m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
             Assert.Equal(19.998m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Pack));
+
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
+            HeaderButton(form, "groupPreStock", "Export [F1]");
+            string list = Assert.Single(DevExpress.XtraPrinting.PrintableComponentLink.Previewed);
+            Assert.Contains("PREVIOUS STOCK REPORT", list);
+            Assert.Contains("Test Rice", list);
         }
     
         // Runs a handler that opens a modal form of type T; act gets that form once it is shown and
@@ -260,6 +268,10 @@ namespace Program.Tests
             var grid = Ui.Get<GridView>(form, "gvStockSummary");
             Assert.Equal(recNo, grid.GetRowCellValue(0, "RecNo"));
             Assert.Equal(16.5m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
+            Ui.Raise(form, "btnExport_Click");
+            Assert.Contains("PURCHASE REPORT", Assert.Single(DevExpress.XtraPrinting.PrintableComponentLink.Previewed));
 
             DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = true;
             DevExpress.XtraReports.UI.XtraReport.Printed.Clear();
@@ -424,6 +436,19 @@ namespace Program.Tests
             Key(form, "frmStockEntry_KeyDown", Keys.F5);
             Assert.Equal("Bill No Already Exists", Ui.Get<LabelControl>(form, "lblMessage").Text);
             Assert.Equal(20m, Stock());
+        }
+    
+        [Fact]
+        public void TheSupplierItemListFillsTheBillAndALineCanBeTakenOut()
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Raise(form, "btnItemList_Click");
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(4.4m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            Ui.Raise(form, "btnClear_Click");
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
         }
     }
 }
