@@ -107,8 +107,10 @@ namespace Program.Tests
             list.SelectRow(row);
         }
 
+        // Puts a value into a cell, as a user does: the cell open in the editor is left first.
         static void SetCell(GridView view, int row, string column, object value)
         {
+            view.CloseEditor();
             view.FocusedRowHandle = row;
             view.SetRowCellValue(row, view.Columns[column], value);
             Application.DoEvents();
@@ -189,6 +191,16 @@ namespace Program.Tests
             form.orderClosed(null, null);
             Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
             Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+
+            // the line changed and saved [F7], then the order [F5]
+            SetCell(grid, 0, "PurchaseQty", 15m);
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Order Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(66m, Dec("SELECT Total FROM tbl_PurchaseOrder WHERE RecNo = @p0", po));
+            Assert.Equal(15m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
         }
     
         // Clicks the product's row (first another one, when it is the row focused already).
