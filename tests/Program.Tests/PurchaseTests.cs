@@ -392,6 +392,16 @@ namespace Program.Tests
             Key(form, "frmStockEntry_KeyDown", Keys.F5);
             Assert.Equal("Please Key-in Batch No For Expiry Product", XtraMessageBox.Shown.Last());
             Assert.Equal(1m, Dec("SELECT COUNT(*) FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+
+            // ... and its stock take counts the batch picked in the batch list
+            var adjust = Open<frmStockAdjust>("btnStockAdjustment");
+            WithDialog<frmBatchSales>(pick =>
+            {
+                frmBatchSales.pBatchID = Sql("SELECT BatchID FROM tbl_StockItem WHERE ProductID = @p0", Product).ToString();
+                frmBatchSales.pProductID = Product;
+                pick.Close();
+            }, () => FocusProduct(Ui.Get<GridView>(adjust, "gvPriceList"), "PLU Code", Product));
+            Assert.Equal("10", Ui.Get<TextEdit>(adjust, "txtComputer").Text);
         }
 
         [Fact]
@@ -461,6 +471,41 @@ namespace Program.Tests
             Assert.Equal(4.4m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
             Ui.Raise(form, "btnClear_Click");
             Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
+        }
+    
+        [Fact]
+        public void ASavedReturnIsEditedAndCancelledWithItsStock()
+        {
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            AddProduct(form, Product);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 2m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            string recNo = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor).ToString();
+            Assert.Equal(8m, Stock());
+
+            HeaderButton(form, "groupCustomer", "Edit [F8]");
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+            SetCell(grid, 0, "PurchaseQty", 3m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Assert.Equal(7m, Stock());
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Return Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(13.2m, Dec("SELECT Total FROM tbl_Stock WHERE RecNo = @p0", recNo));
+            Assert.Equal(13.2m, Dec("SELECT Debit FROM tbl_MemberAccount WHERE RecNo = @p0", recNo));
+
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+            Ui.Get<TextEdit>(form, "txtReason").Text = "Supplier took none back";
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Given Purchase Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE RecNo = @p0", recNo));
+            Assert.Equal(10m, Stock());
         }
     }
 }
