@@ -350,6 +350,17 @@ namespace Program.Tests
             Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE VendorID = @p0", Vendor));
             Assert.Equal("2", Sql("SELECT Status FROM tbl_StockItem WHERE ProductID = @p0", Product));
             Assert.Equal(10m, Stock());
+
+            // or by taking its lines out while editing it [F6] and saving it empty [F5]
+            form = EnterPurchase("INV-2", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            string second = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND Status = '1'", Vendor).ToString();
+            LoadSaved(form, second);
+            Key(form, "frmStockEntry_KeyDown", Keys.F6);
+            Assert.Equal(10m, Stock());
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details have been Deleted Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE RecNo = @p0", second));
         }
 
         [Fact]
