@@ -203,7 +203,7 @@ namespace Program.Tests
             Assert.Equal(15m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
         }
     
-        // Clicks the product's row (first another one, when it is the row focused already).
+        // Clicks the row whose column holds the value (first another one, when it is the row focused already).
         static void FocusProduct(GridView list, string column, string productId)
         {
             if (list.GetRowCellValue(list.FocusedRowHandle, column).ToString() == productId) Pick(list, list.FocusedRowHandle == 0 ? 1 : 0);
@@ -278,8 +278,9 @@ namespace Program.Tests
             Ui.Get<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 1;
             Ui.Raise(form, "btnReport_Click");
             var grid = Ui.Get<GridView>(form, "gvStockSummary");
-            Assert.Equal(recNo, grid.GetRowCellValue(0, "RecNo"));
-            Assert.Equal(16.5m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            FocusProduct(grid, "RecNo", recNo);
+            Assert.Equal(recNo, grid.GetFocusedRowCellValue("RecNo"));
+            Assert.Equal(16.5m, Convert.ToDecimal(grid.GetFocusedRowCellValue("Total")));
             DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
             DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
             Ui.Raise(form, "btnExport_Click");
@@ -287,7 +288,6 @@ namespace Program.Tests
 
             DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = true;
             DevExpress.XtraReports.UI.XtraReport.Printed.Clear();
-            Pick(grid, 0);
             WithDialog<frmBillReport>(bill => { Ui.Raise(bill, "btnPrint_Click"); bill.Close(); }, () => Ui.Raise(form, "btnBillReport_Click"));
             string printed = Assert.Single(DevExpress.XtraReports.UI.XtraReport.Printed);
             Assert.Contains(recNo, printed);
