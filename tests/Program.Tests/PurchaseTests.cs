@@ -1,0 +1,522 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Quatetro;
+using Xunit;
+
+namespace Program.Tests
+{
+    // Purchasing and stock: each screen is opened from Main's entry for ADMIN, as the program does.
+    // The fixture adds one supplier and one product (with a pack of 6) and removes everything
+    // the tests write.
+    [Collection("ui")]
+    public class PurchaseTests : IDisposable
+    {
+        const string Vendor = "TS0001", VendorText = "Test Supplier - TS0001", Product = "TP000001", Pack = "TP000002";
+
+        public PurchaseTests()
+        {
+            XtraMessageBox.AutoAnswer = DialogResult.Yes;
+            XtraMessageBox.Shown.Clear();
+            new Drop().OpenCompany("001"); // as the login does for the company of App.config
+            Cleanup();
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES (@p0, 'Supplier', 'Test Supplier', '1')", Vendor);
+            Sql("INSERT INTO tbl_TaxCode (TaxCode, CGST, SGST) VALUES ('TT10', 10, 0)");
+            Sql("INSERT INTO tbl_Product (ProductID, Barcode, SalesDescription, Unit, Price, UnitPrice, UnitPriceX, TaxCode2, Life) " +
+                "VALUES (@p0, '990001', 'Test Rice', 'KG', 6, 4, 4, 'TT10', '1')", Product);
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, Unit, Qty, DefaultProduct, Price, UnitPrice, Life) " +
+                "VALUES (@p0, 'Test Rice x6', 'BAG', 6, @p1, 30, 24, '1')", Pack, Product);
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty, ProfitPercent, isAutoPrice) VALUES (@p0, 10, 50, 1)", Product);
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, ProfitPercent, isAutoPrice) VALUES (@p0, 25, 1)", Pack);
+            Sql("INSERT INTO tbl_SupplierItem (MemberID, ProductID, ProductName) VALUES (@p0, @p1, 'Rice 1kg')", Vendor, Product);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Cleanup();
+            XtraMessageBox.AutoAnswer = null;
+            DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = false;
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = false;
+        }
+
+        static void Cleanup()
+        {
+            Sql("DELETE FROM tbl_StockItem WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Stock WHERE VendorID = @p0", Vendor);
+            Sql("DELETE FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor);
+            Sql("DELETE FROM tbl_StockItemTemp");
+            Sql("DELETE FROM tbl_StockAdjustment WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_PurchaseOrderItem WHERE ProductID = @p0", Product);
+            Sql("DELETE FROM tbl_PurchaseOrder WHERE VendorID = @p0", Vendor);
+            Sql("DELETE FROM tbl_PurchaseOrderItemTemp");
+            Sql("DELETE FROM tbl_SupplierItem WHERE MemberID = @p0", Vendor);
+            Sql("DELETE FROM tbl_Price WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Batch WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_ProductDetails WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Product WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_TaxCode WHERE TaxCode = 'TT10'");
+            Sql("DELETE FROM tbl_Member WHERE MemberID = @p0", Vendor);
+            Sql("UPDATE tbl_Setup SET BusinessType = '0'");
+            Sql("UPDATE tbl_Company SET VersionNo = NULL");
+        }
+
+        static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
+
+        static decimal Dec(string sql, params object[] values) { return Convert.ToDecimal(Sql(sql, values)); }
+
+        static decimal Stock() { return Dec("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Product); }
+
+        // Opens Main for ADMIN and clicks the screen's entry; returns the screen it opened.
+        static T Open<T>(string entry) where T : Form
+        {
+            var main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
+            Ui.Show(main);
+            ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[entry]).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // Raises a KeyDown handler with the key (Enter by default).
+        static void Key(object form, string handler, Keys key = Keys.Return)
+        {
+            Ui.Raise(form, handler, new KeyEventArgs(key));
+        }
+
+        // Picks a product in the all-products list and presses Enter on it.
+        static void AddProduct(object form, string productId)
+        {
+            var list = Ui.Get<GridView>(form, "gvPriceList");
+            for (int r = 0; r < list.RowCount; r++)
+                if (list.GetRowCellValue(r, "ProductID").ToString() == productId) { list.ClearSelection(); list.FocusedRowHandle = r; list.SelectRow(r); }
+            Key(form, "gvPriceList_KeyDown");
+        }
+
+        static void HeaderButton(object form, string group, string caption)
+        {
+            var button = Ui.Get<GroupControl>(form, group).CustomHeaderButtons.First(b => b.Properties.Caption == caption);
+            Ui.Raise(form, group + "_CustomButtonClick", new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+        }
+
+        static void Pick(GridView list, int row)
+        {
+            list.ClearSelection();
+            list.FocusedRowHandle = row;
+            list.SelectRow(row);
+        }
+
+        // Puts a value into a cell, as a user does: the cell open in the editor is left first.
+        static void SetCell(GridView view, int row, string column, object value)
+        {
+            view.CloseEditor();
+            view.FocusedRowHandle = row;
+            view.SetRowCellValue(row, view.Columns[column], value);
+            Application.DoEvents();
+        }
+
+        // A purchase of qty x rate of the product on the entry screen, saved with the Save button.
+        static frmStockEntry EnterPurchase(string billNo, decimal qty, decimal rate, string productId = Product)
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = billNo;
+            AddProduct(form, productId);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", qty);
+            SetCell(grid, 0, "UnitPrice", rate);
+            Ui.Raise(form, "btnRound_Click");
+            return form;
+        }
+
+        [Fact]
+        public void APurchaseIsSavedAndRaisesStockCostAndPrice()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Assert.Equal("55.00", Ui.Get<TextEdit>(form, "txtGTotal").Text);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("Purchase Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(55m, Dec("SELECT Total FROM tbl_Stock WHERE VendorID = @p0 AND BillNo = 'INV-1'", Vendor));
+            Assert.Equal(10m, Dec("SELECT PurchaseQty FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(20m, Stock());
+            // cost: (10 x 4 + 55) / 20 = 4.75; retail price 50% over cost; the pack of 6 at 25% over 6 x cost
+            Assert.Equal(4.75m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(7.13m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(35.63m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
+            Assert.Equal(55m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
+        }
+    
+        [Fact]
+        public void APurchaseReturnIsSavedAndLowersStock()
+        {
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            AddProduct(form, Product);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 2m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Return Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            // two at the cost rate 4 plus 10% tax go back: 8.80 off what is owed
+            Assert.Equal(8.8m, Dec("SELECT Total FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor));
+            Assert.Equal(8m, Stock());
+            Assert.Equal(-8.8m, Dec("SELECT Credit - Debit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+        }
+    
+        [Fact]
+        public void APurchaseOrderIsSavedAndLoadedAgainWithoutMovingStock()
+        {
+            var form = Open<frmPurchaseOrder>("btnPurchaseOrder");
+            HeaderButton(form, "groupCustomer", "Refresh");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            var supplierList = Ui.Get<GridView>(form, "gvProductListSupplier");
+            Assert.Equal("Rice 1kg", supplierList.GetRowCellValue(0, "ProductName"));
+            Pick(supplierList, 0);
+            Key(form, "gvProductListSupplier_KeyDown");
+            var grid = Ui.Get<GridView>(form, "gvPurchaseOrder");
+            SetCell(grid, 0, "PurchaseQty", 12m);
+            Assert.Equal(52.8m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Order Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            string po = Sql("SELECT RecNo FROM tbl_PurchaseOrder WHERE VendorID = @p0 AND Total = 52.8", Vendor).ToString();
+            Assert.Equal(12m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
+            Assert.Equal(10m, Stock());
+
+            // F8 edit mode, the picker hands back the order: it is loaded onto the screen again
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F8);
+            frmReference.pInvoiceNo = po;
+            form.orderClosed(null, null);
+            Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
+            Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+
+            // the line changed and saved [F7], then the order [F5]
+            SetCell(grid, 0, "PurchaseQty", 15m);
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Order Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(66m, Dec("SELECT Total FROM tbl_PurchaseOrder WHERE RecNo = @p0", po));
+            Assert.Equal(15m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
+        }
+    
+        // Clicks the row whose column holds the value (first another one, when it is the row focused already).
+        static void FocusProduct(GridView list, string column, string productId)
+        {
+            if (list.GetRowCellValue(list.FocusedRowHandle, column).ToString() == productId) Pick(list, list.FocusedRowHandle == 0 ? 1 : 0);
+            for (int r = 0; r < list.RowCount; r++)
+                if (list.GetRowCellValue(r, column).ToString() == productId) Pick(list, r);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AStockTakeSetsTheCountedStock()
+        {
+            var form = Open<frmStockAdjust>("btnStockAdjustment");
+            FocusProduct(Ui.Get<GridView>(form, "gvPriceList"), "PLU Code", Product);
+            Assert.Equal("10", Ui.Get<TextEdit>(form, "txtComputer").Text);
+            Ui.Get<TextEdit>(form, "txtManual").Text = "7";
+            Ui.Get<TextEdit>(form, "txtDesc").Text = "Damaged";
+            Ui.Raise(form, "btnAdjust_Click");
+            Assert.Equal("Stock Adjustment made Successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(7m, Stock());
+            Assert.Equal("ADMIN", Sql("SELECT EditBy FROM tbl_StockAdjustment WHERE ProductID = @p0", Product));
+            var latest = Ui.Get<GridView>(form, "gvAdjust");
+            Assert.Equal(3m, Convert.ToDecimal(latest.GetRowCellValue(0, "C")) - Convert.ToDecimal(latest.GetRowCellValue(0, "M")));
+        }
+    
+        [Fact]
+        public void OpeningStockIsSavedIntoStockAndCost()
+        {
+            var form = Open<frmPreStock>("btnOpeningStock");
+            var grid = Ui.Get<GridView>(form, "gvPriceList");
+            FocusProduct(grid, "ProductID", Product);
+            HeaderButton(form, "groupPreStock", "Edit [F3]");
+            SetCell(grid, grid.FocusedRowHandle, "Qty", 5m);
+            SetCell(grid, grid.FocusedRowHandle, "PreRate", 2m);
+            HeaderButton(form, "groupPreStock", "Save [F2]");
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Assert.Equal(15m, Stock());
+            Assert.Equal(5m, Dec("SELECT PreQty FROM tbl_ProductDetails WHERE ProductID = @p0", Product));
+            // cost (10 x 4 + 5 x 2) / 15; the pack follows at 6 x cost
+            Assert.Equal(3.333m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(19.998m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Pack));
+
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
+            HeaderButton(form, "groupPreStock", "Export [F1]");
+            string list = Assert.Single(DevExpress.XtraPrinting.PrintableComponentLink.Previewed);
+            Assert.Contains("PREVIOUS STOCK REPORT", list);
+            Assert.Contains("Test Rice", list);
+        }
+    
+        // Runs a handler that opens a modal form of type T; act gets that form once it is shown and
+        // must close it.
+        static void WithDialog<T>(Action<T> act, Action open) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f != null && f.Visible) { timer.Stop(); act(f); }
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+        }
+
+        [Fact]
+        public void ThePurchaseReportListsTheBillAndPrintsIt()
+        {
+            Ui.Raise(EnterPurchase("INV-9", 3, 5), "btnSave_Click");
+            string recNo = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0", Vendor).ToString();
+            var form = Open<frmStockSummary>("btnStockSummary");
+            Ui.Get<ComboBoxEdit>(form, "cmbFilter").SelectedIndex = 0;
+            Ui.Get<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 1;
+            Ui.Raise(form, "btnReport_Click");
+            var grid = Ui.Get<GridView>(form, "gvStockSummary");
+            FocusProduct(grid, "RecNo", recNo);
+            Assert.Equal(recNo, grid.GetFocusedRowCellValue("RecNo"));
+            Assert.Equal(16.5m, Convert.ToDecimal(grid.GetFocusedRowCellValue("Total")));
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
+            Ui.Raise(form, "btnExport_Click");
+            Assert.Contains("PURCHASE REPORT", Assert.Single(DevExpress.XtraPrinting.PrintableComponentLink.Previewed));
+
+            DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = true;
+            DevExpress.XtraReports.UI.XtraReport.Printed.Clear();
+            WithDialog<frmBillReport>(bill => { Ui.Raise(bill, "btnPrint_Click"); bill.Close(); }, () => Ui.Raise(form, "btnBillReport_Click"));
+            string printed = Assert.Single(DevExpress.XtraReports.UI.XtraReport.Printed);
+            Assert.Contains(recNo, printed);
+            Assert.Contains("INV-9", printed);
+            Assert.Contains("Test Rice", printed);
+        }
+    
+        static string SavedPurchase() { return Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '0'", Vendor).ToString(); }
+
+        // F8 (edit mode), then the saved purchase's number typed into the entry box with Enter.
+        static void LoadSaved(Form form, string recNo)
+        {
+            Key(form, "frmStockEntry_KeyDown", Keys.F8);
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+        }
+
+        [Fact]
+        public void ASavedPurchaseIsEditedOnlyWithTheRightsAndMovesStockByTheChange()
+        {
+            using (var clerk = new frmStockEntry { passUser = "ADMIN", passAdmin = false, passEditBills = "0", passEditDate = "0" })
+            {
+                Ui.Show(clerk);
+                Key(clerk, "frmStockEntry_KeyDown", Keys.F8);
+                bool dateOpen = Ui.Get<Control>(clerk, "dtDate").Enabled;
+                Ui.Raise(clerk, "lblDate_DoubleClick");
+                Assert.False(Ui.Get<Control>(clerk, "txtEntryNo").Visible);
+                Assert.Equal(dateOpen, Ui.Get<Control>(clerk, "dtDate").Enabled);
+            }
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            LoadSaved(form, SavedPurchase());
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            Assert.Equal(10m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+            SetCell(grid, 0, "PurchaseQty", 12m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            // the saved 10 at 55 come out and 12 at 66 go in: 22 at (10 x 4 + 66) / 22
+            Assert.Equal(22m, Stock());
+            Assert.Equal(4.818m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(66m, Dec("SELECT Total FROM tbl_Stock WHERE RecNo = @p0", SavedPurchase()));
+            Assert.Equal(66m, Dec("SELECT Credit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+        }
+
+        [Fact]
+        public void CancellingASavedPurchaseTakesItsStockBackOut()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal(20m, Stock());
+            LoadSaved(form, SavedPurchase());
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Give Reason to Delete Your Record", XtraMessageBox.Shown.Last());
+            Ui.Get<TextEdit>(form, "txtRemarks").Text = "Wrong bill";
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Given Purchase Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(10m, Stock());
+
+            // or by taking its lines out while editing it [F6] and saving it empty [F5]
+            form = EnterPurchase("INV-2", 10, 5);
+            Ui.Raise(form, "btnSave_Click");
+            string second = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND Status = '1'", Vendor).ToString();
+            LoadSaved(form, second);
+            Key(form, "frmStockEntry_KeyDown", Keys.F6);
+            Assert.Equal(10m, Stock());
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details have been Deleted Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE RecNo = @p0", second));
+        }
+
+        [Fact]
+        public void ABillNumberTheSupplierHasAlreadyUsedIsReported()
+        {
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = "INV-2";
+            Key(form, "txtBillNo_KeyDown");
+            Assert.Empty(XtraMessageBox.Shown);
+            Ui.Get<TextEdit>(form, "txtBillNo").Text = "INV-1";
+            Key(form, "txtBillNo_KeyDown");
+            Assert.Equal("Bill No Already Exists", Assert.Single(XtraMessageBox.Shown));
+        }
+
+        [Fact]
+        public void BatchesAreRecordedWithTheirExpiryOnceAndExpiryProductsNeedOne()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            Ui.Raise(form, "btnBatch_Click");
+            Ui.Get<TextEdit>(form, "txtBatch").Text = "LOT-1";
+            Ui.Get<DateEdit>(form, "dtEXP").DateTime = new DateTime(2030, 1, 31);
+            Ui.Raise(form, "btnBatchOK_Click");
+            Assert.Equal("LOT-1", Ui.Get<GridView>(form, "gvStock").GetRowCellValue(0, "BatchNo"));
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("LOT-1", Sql("SELECT BatchNo FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(new DateTime(2030, 1, 31), Sql("SELECT b.ExpDate FROM tbl_Batch b JOIN tbl_StockItem i ON i.BatchID = b.BatchID WHERE i.ProductID = @p0", Product));
+
+            form = EnterPurchase("INV-2", 1, 5);
+            Ui.Raise(form, "btnBatch_Click");
+            Ui.Get<TextEdit>(form, "txtBatch").Text = "LOT-1";
+            Ui.Raise(form, "btnBatchOK_Click");
+            Assert.Equal("This Batch No Already Included! ", Ui.Get<LabelControl>(form, "lblMessage").Text);
+
+            // Pharmacy (business type 2): an expiry product is not saved without a batch.
+            Sql("UPDATE tbl_Setup SET BusinessType = '2'");
+            Sql("UPDATE tbl_Product SET isExpire = 1 WHERE ProductID = @p0", Product);
+            form = EnterPurchase("INV-3", 1, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Please Key-in Batch No For Expiry Product", XtraMessageBox.Shown.Last());
+            Assert.Equal(1m, Dec("SELECT COUNT(*) FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+
+            // ... and its stock take counts the batch picked in the batch list
+            var adjust = Open<frmStockAdjust>("btnStockAdjustment");
+            WithDialog<frmBatchSales>(pick =>
+            {
+                frmBatchSales.pBatchID = Sql("SELECT BatchID FROM tbl_StockItem WHERE ProductID = @p0", Product).ToString();
+                frmBatchSales.pProductID = Product;
+                pick.Close();
+            }, () => FocusProduct(Ui.Get<GridView>(adjust, "gvPriceList"), "PLU Code", Product));
+            Assert.Equal("10", Ui.Get<TextEdit>(adjust, "txtComputer").Text);
+        }
+
+        [Fact]
+        public void AReturnAgainstASavedPurchaseTakesItsLines()
+        {
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            string purchase = SavedPurchase();
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = purchase;
+            Key(form, "txtEntryNo_KeyDown");
+            Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 4m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal(purchase, Sql("SELECT RefInvoiceNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor));
+            Assert.Equal(16m, Stock());
+            // a second return against the same purchase asks first
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = purchase;
+            Key(form, "txtEntryNo_KeyDown");
+            Assert.StartsWith("Last Purchase Return Info", XtraMessageBox.Shown.Last());
+        }
+
+        [Fact]
+        public void IncompleteEntriesAndUnknownNumbersAreRefused()
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            AddProduct(form, Product);
+            Ui.Raise(form, "btnSave_Click");
+            Assert.Equal("Please Key-in Correct Info", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            LoadSaved(form, "26PI99999");
+            Assert.Equal("No Record Found", XtraMessageBox.Shown.Last());
+
+            var adjust = Open<frmStockAdjust>("btnStockAdjustment");
+            FocusProduct(Ui.Get<GridView>(adjust, "gvPriceList"), "PLU Code", Product);
+            Ui.Get<TextEdit>(adjust, "txtManual").Text = "7";
+            Ui.Raise(adjust, "btnAdjust_Click");
+            Assert.Equal(10m, Stock());
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_Stock WHERE VendorID = @p0", Vendor));
+        }
+    
+        [Fact]
+        public void Version2408SavesThroughItsOwnProceduresAndRefusesADuplicateBill()
+        {
+            Sql("UPDATE tbl_Company SET VersionNo = '24.08'");
+            var form = EnterPurchase("INV-1", 10, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(20m, Stock());
+            Assert.Equal(4.75m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(35.63m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
+
+            form = EnterPurchase("INV-1", 1, 5);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Bill No Already Exists", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(20m, Stock());
+        }
+    
+        [Fact]
+        public void TheSupplierItemListFillsTheBillAndALineCanBeTakenOut()
+        {
+            var form = Open<frmStockEntry>("btnPurchaseEntry");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            Ui.Raise(form, "btnItemList_Click");
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(4.4m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
+            Ui.Raise(form, "btnClear_Click");
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM tbl_StockItemTemp"));
+        }
+    
+        [Fact]
+        public void ASavedReturnIsEditedAndCancelledWithItsStock()
+        {
+            var form = Open<frmPurchaseReturn>("btnPurchaseReturn");
+            Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem = VendorText;
+            AddProduct(form, Product);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            SetCell(grid, 0, "PurchaseQty", 2m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            string recNo = Sql("SELECT RecNo FROM tbl_Stock WHERE VendorID = @p0 AND CreditNotes = '1'", Vendor).ToString();
+            Assert.Equal(8m, Stock());
+
+            HeaderButton(form, "groupCustomer", "Edit [F8]");
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+            SetCell(grid, 0, "PurchaseQty", 3m);
+            Key(form, "frmStockEntry_KeyDown", Keys.F7);
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            Assert.Equal(7m, Stock());
+            Key(form, "frmStockEntry_KeyDown", Keys.F4);
+            Key(form, "frmStockEntry_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Return Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            Assert.Equal(13.2m, Dec("SELECT Total FROM tbl_Stock WHERE RecNo = @p0", recNo));
+            Assert.Equal(13.2m, Dec("SELECT Debit FROM tbl_MemberAccount WHERE RecNo = @p0", recNo));
+
+            Ui.Get<TextEdit>(form, "txtEntryNo").Text = recNo;
+            Key(form, "txtEntryNo_KeyDown");
+            Ui.Get<TextEdit>(form, "txtReason").Text = "Supplier took none back";
+            Ui.Raise(form, "btnDelete_Click");
+            Assert.Equal("Given Purchase Details Deleted Permanently", XtraMessageBox.Shown.Last());
+            Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE RecNo = @p0", recNo));
+            Assert.Equal(10m, Stock());
+        }
+    }
+}
