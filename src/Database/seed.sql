@@ -56,3 +56,6 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
+
+-- A product group and a unit, so the product screens can save a first product.
+INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL', '1'), ('Unit', 'UNIT', '1');

@@ -435,6 +435,19 @@ CREATE TABLE tbl_SupplierItem (
     PRIMARY KEY (MemberID, ProductID)
 );
 
+-- Products waiting to be imported (filled outside the program): frmProduct's bulk import
+-- (spXProduct, spProductListImport) and its barcode check (spExistProduct with @isImport).
+CREATE TABLE tbl_ProductImport (
+    Barcode      VARCHAR(50)   NOT NULL PRIMARY KEY,
+    Description  VARCHAR(200)  NULL,
+    Brand        VARCHAR(100)  NULL,
+    Unit         VARCHAR(25)   NULL,
+    Price        DECIMAL(18,3) NULL,
+    TaxCode1     VARCHAR(20)   NULL,
+    TaxCode2     VARCHAR(20)   NULL,
+    GroupName    VARCHAR(100)  NULL
+);
+
 -- Discount schemes (spInsertDiscount, spUpdateDiscount, spDeleteDiscount, spDiscountByProduct,
 -- spDiscountSchemeList, spInsertSalesItemDiscount). ProductIDY is the product given (or '-');
 -- quantity range FromQty-ToQty, stock AvailableQty/CurQty given so far, AmtSpent threshold,

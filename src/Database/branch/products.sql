@@ -1,0 +1,386 @@
+-- Branch database: the procedures of the product screens (frmProduct, frmProductProfile,
+-- frmGroupProduct, frmPriceBook, frmProductInfo) and of the barcode label entry of Main, MariaDB
+-- dialect. Load with the mariadb client (DELIMITER).
+-- Written from the callers: parameter names as the code passes them (without @), result columns
+-- in the order the callers read them by index and with the names they read by name or bind to
+-- grid columns. Positions no caller reads are named ReservedN. Columns are always qualified, so a
+-- parameter never stands for a column. Shared conventions (display texts, "-", Life) are described
+-- at the top of tables.sql.
+-- Product ids: eight digits ("00000001"), the next number after the highest id; the screens cut a
+-- product's id from the last 8 characters of its list text.
+-- Also here, because these screens need them and no other file has them yet: spSyncModeFilter
+-- (frmSalesOrder group) and spSetupNew (frmSalespot group).
+-- Not here: spGroupProductList's call without parameters (frmGroupProduct.GroupProductList, which
+-- nothing calls) is served by the same procedure; spProductListHamper (HamperList, which nothing
+-- calls).
+
+DELIMITER //
+
+-- ---------------------------------------------------------------------------------------------
+-- Settings read by the product screens
+-- ---------------------------------------------------------------------------------------------
+
+-- Sync mode of a table: [0] whether this branch syncs with a cloud database at all (any table
+-- set to sync); second result set [0] whether the table named is synced (then the cloud owns it
+-- and the screens are read only). No row in the second set: not synced.
+CREATE PROCEDURE spSyncModeFilter(IN NameTable VARCHAR(50))
+BEGIN
+    SELECT EXISTS (SELECT 1 FROM tbl_SyncSettings s WHERE s.isSync = 1) AS isSync;
+
+    SELECT s.isSync
+    FROM tbl_SyncSettings s
+    WHERE s.NameTable = NameTable;
+END //
+
+-- General settings with the newer columns: [45] weighing-scale barcode prefix, [47] PLU export
+-- file name, [48] its separator, [49] whether the export writes a header line. The first columns
+-- are spSetup's.
+CREATE PROCEDURE spSetupNew()
+BEGIN
+    SELECT s.SetupID, s.BusinessType, s.Dollar, s.Cent, s.Country, s.Currency, s.Language,
+           s.StateCode, s.LengthInvoice, s.LengthMemberID, s.LengthProductID, s.isGSTRegistered,
+           s.isIncGST, s.isPoints, s.isWarehouse,
+           CAST(NULL AS CHAR(1)) AS Reserved15, CAST(NULL AS CHAR(1)) AS Reserved16,
+           s.isDiscount,
+           CAST(NULL AS CHAR(1)) AS Reserved18, CAST(NULL AS CHAR(1)) AS Reserved19,
+           CAST(NULL AS CHAR(1)) AS Reserved20, CAST(NULL AS CHAR(1)) AS Reserved21,
+           CAST(NULL AS CHAR(1)) AS Reserved22, CAST(NULL AS CHAR(1)) AS Reserved23,
+           CAST(NULL AS CHAR(1)) AS Reserved24, CAST(NULL AS CHAR(1)) AS Reserved25,
+           CAST(NULL AS CHAR(1)) AS Reserved26, CAST(NULL AS CHAR(1)) AS Reserved27,
+           CAST(NULL AS CHAR(1)) AS Reserved28, CAST(NULL AS CHAR(1)) AS Reserved29,
+           CAST(NULL AS CHAR(1)) AS Reserved30, CAST(NULL AS CHAR(1)) AS Reserved31,
+           CAST(NULL AS CHAR(1)) AS Reserved32, CAST(NULL AS CHAR(1)) AS Reserved33,
+           CAST(NULL AS CHAR(1)) AS Reserved34, CAST(NULL AS CHAR(1)) AS Reserved35,
+           CAST(NULL AS CHAR(1)) AS Reserved36,
+           s.ScanOption,
+           CAST(NULL AS CHAR(1)) AS Reserved38, CAST(NULL AS CHAR(1)) AS Reserved39,
+           CAST(NULL AS CHAR(1)) AS Reserved40, CAST(NULL AS CHAR(1)) AS Reserved41,
+           CAST(NULL AS CHAR(1)) AS Reserved42, CAST(NULL AS CHAR(1)) AS Reserved43,
+           CAST(NULL AS CHAR(1)) AS Reserved44,
+           s.BarcodeFlag,
+           CAST(NULL AS CHAR(1)) AS Reserved46,
+           s.PLUName, s.PLUSeparator, s.isPrintHeader
+    FROM tbl_Setup s
+    ORDER BY s.SetupID
+    LIMIT 1;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Groups, units and tax codes (frmProduct.AddGroup, frmSetup.AddGroup, TaxCodeSearch,
+-- PurchaseTaxCode)
+-- ---------------------------------------------------------------------------------------------
+
+-- Adds a group of the type ('Product', 'Unit', 'Bank', ...); isExist: the name is already there
+-- (a deleted group of that name comes back to life instead).
+CREATE PROCEDURE spInsertGroup(IN GroupType VARCHAR(50), IN GroupName VARCHAR(100),
+                               IN ShortKey VARCHAR(20), IN CreditLimit DECIMAL(18,3),
+                               IN EditBy VARCHAR(20), OUT isExist BOOLEAN)
+BEGIN
+    SET isExist = EXISTS (SELECT 1 FROM tbl_Group g
+                          WHERE g.GroupType = GroupType AND g.GroupName = GroupName AND g.Life = '1');
+    IF NOT isExist THEN
+        INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit, Life, EditBy, Dated)
+        VALUES (GroupType, GroupName, IFNULL(ShortKey, ''), IFNULL(CreditLimit, 0), '1', EditBy, NOW())
+        ON DUPLICATE KEY UPDATE ShortKey = VALUES(ShortKey), CreditLimit = VALUES(CreditLimit),
+                                Life = '1', EditBy = VALUES(EditBy), Dated = VALUES(Dated);
+    END IF;
+END //
+
+-- A tax code: [0] code, [1]-[2] descriptions, [3] type, [4] CGST rate, [5] SGST rate (percent).
+CREATE PROCEDURE spTaxCodeSearch(IN TaxCode VARCHAR(20))
+BEGIN
+    SELECT t.TaxCode, t.Description1, t.Description2, t.Type, t.CGST, t.SGST
+    FROM tbl_TaxCode t
+    WHERE t.TaxCode = TaxCode;
+END //
+
+-- The main product picked for a new sub-product: [0] its sales tax code, [1] its group.
+CREATE PROCEDURE spPurchaseTaxCode(IN ProductID VARCHAR(20))
+BEGIN
+    SELECT p.TaxCode1, p.`Group`
+    FROM tbl_Product p
+    WHERE p.ProductID = ProductID;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- New products (frmProduct)
+-- ---------------------------------------------------------------------------------------------
+
+-- A barcode scanned on the new-product screen: isExist '1' when a product has it (ProductName,
+-- Price, Group, Unit are then that product's); otherwise '0', and with isImport the import list
+-- (tbl_ProductImport) is looked up: isExistImport '1' and its name, price, group and unit.
+CREATE PROCEDURE spExistProduct(IN Barcode VARCHAR(50), IN isImport BOOLEAN,
+                                OUT isExist CHAR(1), OUT isExistImport CHAR(1),
+                                OUT ProductName VARCHAR(100), OUT Price DECIMAL(18,3),
+                                OUT `Group` VARCHAR(25), OUT Unit VARCHAR(25))
+BEGIN
+    SET isExist = '0', isExistImport = '0', ProductName = '', Price = 0, `Group` = '', Unit = '';
+    IF EXISTS (SELECT 1 FROM tbl_Product p WHERE p.Barcode = Barcode AND p.Life <> '2') THEN
+        SET isExist = '1';
+        SELECT LEFT(p.SalesDescription, 100), p.Price, LEFT(p.`Group`, 25), p.Unit
+        INTO ProductName, Price, `Group`, Unit
+        FROM tbl_Product p
+        WHERE p.Barcode = Barcode AND p.Life <> '2'
+        ORDER BY p.ProductID
+        LIMIT 1;
+    ELSEIF isImport AND EXISTS (SELECT 1 FROM tbl_ProductImport i WHERE i.Barcode = Barcode) THEN
+        SET isExistImport = '1';
+        SELECT LEFT(i.Description, 100), IFNULL(i.Price, 0), LEFT(IFNULL(i.GroupName, ''), 25),
+               IFNULL(i.Unit, '')
+        INTO ProductName, Price, `Group`, Unit
+        FROM tbl_ProductImport i
+        WHERE i.Barcode = Barcode
+        LIMIT 1;
+    END IF;
+END //
+
+-- Adds a product and its details row. Called by name (AddProduct, ImportProduct) and by
+-- position with the older argument list first (frmProduct.simpleButton1_Click: ProductID ...
+-- UnderProduct); the older names stand in where the newer ones are not given (Description for
+-- SalesDescription, Price1 for Price, TaxCode/TaxCodeP, Sign for EditBy, the '0'/'1' flags).
+-- A non-empty barcode must be new: else isExist '1'. A stock-default sub-product (isDefault with
+-- a main product) needs a main product without one: else isExist '2'. Added: isExist '0', pID.
+CREATE PROCEDURE spInsertProduct(IN ProductID VARCHAR(20), IN Barcode VARCHAR(50), IN Description VARCHAR(200),
+                                 IN `Group` VARCHAR(100), IN VendorID VARCHAR(20), IN Qty DECIMAL(18,3),
+                                 IN Unit VARCHAR(25), IN Size VARCHAR(50), IN Color VARCHAR(50),
+                                 IN Warranty VARCHAR(100), IN Manufacture VARCHAR(100), IN Model VARCHAR(100),
+                                 IN Brand VARCHAR(100), IN GST DECIMAL(18,3), IN Discount DECIMAL(18,3),
+                                 IN Tax DECIMAL(18,3), IN MfgDate DATETIME, IN ExpDate DATETIME,
+                                 IN FOC VARCHAR(20), IN Price1 DECIMAL(18,3), IN Price2 DECIMAL(18,3),
+                                 IN Price3 DECIMAL(18,3), IN Price4 DECIMAL(18,3), IN BarStatus VARCHAR(5),
+                                 IN Sign VARCHAR(20), IN Favourite VARCHAR(5), IN Loose VARCHAR(5),
+                                 IN TaxCode VARCHAR(20), IN TaxCodeP VARCHAR(20), IN LooseFor VARCHAR(20),
+                                 IN Weight VARCHAR(5), IN MinPrice DECIMAL(18,3), IN Remark VARCHAR(500),
+                                 IN PricePercent DECIMAL(18,3), IN PriceLock CHAR(1), IN UnitPrice DECIMAL(18,3),
+                                 IN PreQty DECIMAL(18,3), IN PreRate DECIMAL(18,3), IN CurQty DECIMAL(18,3),
+                                 IN RemindQty DECIMAL(18,3), IN UnderProduct VARCHAR(20),
+                                 IN SalesDescription VARCHAR(200), IN PurchaseDescription VARCHAR(200),
+                                 IN SalesDescriptionTA VARCHAR(200), IN PrintDescription VARCHAR(200),
+                                 IN Price DECIMAL(18,3), IN WPrice DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                 IN UnitPriceX DECIMAL(18,3), IN TaxCode1 VARCHAR(20), IN TaxCode2 VARCHAR(20),
+                                 IN DefaultProduct VARCHAR(20), IN isOwnProduct BOOLEAN, IN isDefault BOOLEAN,
+                                 IN isPurchase BOOLEAN, IN isLoose BOOLEAN, IN isHamper BOOLEAN,
+                                 IN isExpire BOOLEAN, IN isFavourite BOOLEAN, IN isWeight BOOLEAN,
+                                 IN isGoods BOOLEAN, IN isPriceLock BOOLEAN, IN isAge BOOLEAN,
+                                 IN EditBy VARCHAR(20), OUT pID VARCHAR(20), OUT isExist CHAR(1))
+BEGIN
+    DECLARE vMain VARCHAR(20) DEFAULT IFNULL(NULLIF(DefaultProduct, ''), IFNULL(NULLIF(UnderProduct, ''), '-'));
+    DECLARE vDefault BOOLEAN DEFAULT IFNULL(isDefault, 1);
+    SET pID = '';
+    IF IFNULL(Barcode, '') <> '' AND EXISTS (SELECT 1 FROM tbl_Product p
+                                             WHERE p.Barcode = Barcode AND p.Life <> '2') THEN
+        SET isExist = '1';
+    ELSEIF vMain <> '-' AND vDefault AND EXISTS (SELECT 1 FROM tbl_Product p
+                                                 WHERE p.DefaultProduct = vMain AND p.isDefault = 1
+                                                   AND p.Life <> '2') THEN
+        SET isExist = '2';
+    ELSE
+        SELECT LPAD(IFNULL(MAX(CAST(p.ProductID AS UNSIGNED)), 0) + 1, 8, '0') INTO pID FROM tbl_Product p;
+        INSERT INTO tbl_Product (ProductID, Barcode, `Group`, SalesDescription, PurchaseDescription,
+                                 SalesDescriptionTA, PrintDescription, Qty, Unit, Discount, Price, WPrice,
+                                 MRP, MinPrice, UnitPrice, UnitPriceX, TaxCode1, TaxCode2, DefaultProduct,
+                                 isOwnProduct, isDefault, isPurchase, isLoose, isHamper, isExpire,
+                                 isFavourite, isWeight, isGoods, Dated, Life, EditBy, UnitPriceFOC)
+        VALUES (pID, IFNULL(Barcode, ''), `Group`, IFNULL(SalesDescription, Description),
+                IFNULL(PurchaseDescription, ''), IFNULL(SalesDescriptionTA, ''),
+                IFNULL(PrintDescription, IFNULL(SalesDescription, Description)), IFNULL(Qty, 1), Unit,
+                IFNULL(Discount, 0), IFNULL(Price, IFNULL(Price1, 0)), IFNULL(WPrice, IFNULL(Price2, 0)),
+                IFNULL(MRP, 0), IFNULL(MinPrice, 0), IFNULL(UnitPrice, 0), IFNULL(UnitPriceX, IFNULL(UnitPrice, 0)),
+                IFNULL(NULLIF(TaxCode1, ''), IFNULL(NULLIF(TaxCode, ''), '-')),
+                IFNULL(NULLIF(TaxCode2, ''), IFNULL(NULLIF(TaxCodeP, ''), '-')), vMain,
+                IFNULL(isOwnProduct, 0), vDefault, IFNULL(isPurchase, vMain = '-'),
+                IFNULL(isLoose, IFNULL(Loose, '0') = '1'), IFNULL(isHamper, 0), IFNULL(isExpire, 0),
+                IFNULL(isFavourite, IFNULL(Favourite, '0') = '1'), IFNULL(isWeight, IFNULL(Weight, '0') = '1'),
+                IFNULL(isGoods, 1), NOW(), '1', IFNULL(EditBy, Sign), IFNULL(UnitPrice, 0));
+        INSERT INTO tbl_ProductDetails (ProductID, Model, Brand, Color, Size, Warranty, Manufacture,
+                                        ProfitPercent, isPriceLock, isAge, PreQty, PreRate, PreDate,
+                                        CurQty, CurDate, RemindQty, Remark, Dated, EditBy)
+        VALUES (pID, IFNULL(Model, ''), IFNULL(Brand, ''), IFNULL(Color, ''), IFNULL(Size, ''),
+                IFNULL(Warranty, ''), IFNULL(Manufacture, ''), IFNULL(PricePercent, 0),
+                IFNULL(isPriceLock, IFNULL(PriceLock, '0') = '1'), IFNULL(isAge, 0), IFNULL(PreQty, 0),
+                IFNULL(PreRate, 0), IF(IFNULL(PreQty, 0) <> 0, NOW(), NULL),
+                IFNULL(CurQty, IFNULL(PreQty, 0)), NOW(), IFNULL(RemindQty, 0), IFNULL(Remark, ''),
+                NOW(), IFNULL(EditBy, Sign));
+        SET isExist = '0';
+    END IF;
+END //
+
+-- The same for frmProduct.AddProductLatest (version 24.08), whose sub-products may all be
+-- sold by default: only a duplicate barcode is refused (isExist '1').
+CREATE PROCEDURE spInsertProductNew(IN Barcode VARCHAR(50), IN `Group` VARCHAR(100),
+                                    IN SalesDescription VARCHAR(200), IN PurchaseDescription VARCHAR(200),
+                                    IN SalesDescriptionTA VARCHAR(200), IN PrintDescription VARCHAR(200),
+                                    IN Qty DECIMAL(18,3), IN Unit VARCHAR(25), IN Discount DECIMAL(18,3),
+                                    IN Price DECIMAL(18,3), IN WPrice DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                    IN MinPrice DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
+                                    IN UnitPriceX DECIMAL(18,3), IN TaxCode1 VARCHAR(20), IN TaxCode2 VARCHAR(20),
+                                    IN DefaultProduct VARCHAR(20), IN isOwnProduct BOOLEAN, IN isDefault BOOLEAN,
+                                    IN isPurchase BOOLEAN, IN isLoose BOOLEAN, IN isHamper BOOLEAN,
+                                    IN isExpire BOOLEAN, IN isFavourite BOOLEAN, IN isWeight BOOLEAN,
+                                    IN isGoods BOOLEAN, IN isPriceLock BOOLEAN, IN isAge BOOLEAN,
+                                    IN Brand VARCHAR(100), IN Size VARCHAR(50), IN EditBy VARCHAR(20),
+                                    OUT pID VARCHAR(20), OUT isExist CHAR(1))
+BEGIN
+    SET pID = '';
+    IF IFNULL(Barcode, '') <> '' AND EXISTS (SELECT 1 FROM tbl_Product p
+                                             WHERE p.Barcode = Barcode AND p.Life <> '2') THEN
+        SET isExist = '1';
+    ELSE
+        SELECT LPAD(IFNULL(MAX(CAST(p.ProductID AS UNSIGNED)), 0) + 1, 8, '0') INTO pID FROM tbl_Product p;
+        INSERT INTO tbl_Product (ProductID, Barcode, `Group`, SalesDescription, PurchaseDescription,
+                                 SalesDescriptionTA, PrintDescription, Qty, Unit, Discount, Price, WPrice,
+                                 MRP, MinPrice, UnitPrice, UnitPriceX, TaxCode1, TaxCode2, DefaultProduct,
+                                 isOwnProduct, isDefault, isPurchase, isLoose, isHamper, isExpire,
+                                 isFavourite, isWeight, isGoods, Dated, Life, EditBy, UnitPriceFOC)
+        VALUES (pID, IFNULL(Barcode, ''), `Group`, SalesDescription, IFNULL(PurchaseDescription, ''),
+                IFNULL(SalesDescriptionTA, ''), IFNULL(PrintDescription, SalesDescription), IFNULL(Qty, 1),
+                Unit, IFNULL(Discount, 0), IFNULL(Price, 0), IFNULL(WPrice, 0), IFNULL(MRP, 0),
+                IFNULL(MinPrice, 0), IFNULL(UnitPrice, 0), IFNULL(UnitPriceX, 0),
+                IFNULL(NULLIF(TaxCode1, ''), '-'), IFNULL(NULLIF(TaxCode2, ''), '-'),
+                IFNULL(NULLIF(DefaultProduct, ''), '-'), IFNULL(isOwnProduct, 0), IFNULL(isDefault, 0),
+                IFNULL(isPurchase, 0), IFNULL(isLoose, 0), IFNULL(isHamper, 0), IFNULL(isExpire, 0),
+                IFNULL(isFavourite, 0), IFNULL(isWeight, 0), IFNULL(isGoods, 1), NOW(), '1', EditBy,
+                IFNULL(UnitPrice, 0));
+        INSERT INTO tbl_ProductDetails (ProductID, Brand, Size, isPriceLock, isAge, CurDate, Dated, EditBy)
+        VALUES (pID, IFNULL(Brand, ''), IFNULL(Size, ''), IFNULL(isPriceLock, 0), IFNULL(isAge, 0),
+                NOW(), NOW(), EditBy);
+        SET isExist = '0';
+    END IF;
+END //
+
+-- The product lists of frmProduct and frmProductProfile: every product not deleted.
+CREATE PROCEDURE spProductList()
+BEGIN
+    SELECT p.ProductID, p.SalesDescription, p.Barcode, p.`Group`, p.Unit, p.Price
+    FROM tbl_Product p
+    WHERE p.Life <> '2'
+    ORDER BY p.ProductID;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Product maintenance (frmProductProfile)
+-- ---------------------------------------------------------------------------------------------
+
+-- [0] active products, [1] all products (not deleted).
+CREATE PROCEDURE spTotalProduct()
+BEGIN
+    SELECT CAST(IFNULL(SUM(p.Life = '1'), 0) AS SIGNED) AS Active, COUNT(*) AS Total
+    FROM tbl_Product p
+    WHERE p.Life <> '2';
+END //
+
+-- One product for the maintenance screen: [0]-[33] the product row in tbl_Product's order, except
+-- [18], the product whose stock it counts (itself for a main product, else its main product);
+-- [34]-[81] its details row in tbl_ProductDetails' order; [82] the main product's name.
+CREATE PROCEDURE spProductDetails(IN ProductID VARCHAR(20))
+BEGIN
+    SELECT p.ProductID, p.Barcode, p.`Group`, p.SalesDescription, p.PurchaseDescription,
+           p.SalesDescriptionTA, p.PrintDescription, p.Qty, p.Unit, p.Discount, p.Price, p.WPrice,
+           p.MRP, p.MinPrice, p.UnitPrice, p.UnitPriceX, p.TaxCode1, p.TaxCode2,
+           IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct) AS MainProduct,
+           p.isOwnProduct, p.isDefault, p.isPurchase, p.isLoose, p.isHamper, p.isExpire,
+           p.isFavourite, p.isWeight, p.isGoods, p.Dated, p.SyncNew, p.SyncUpdate, p.Life, p.EditBy,
+           p.UnitPriceFOC,
+           d.ProductID AS DetailsID, d.Model, d.Brand, d.Color, d.Size, d.Width, d.Height, d.Depth,
+           d.Weigh, d.Warranty, d.Manufacture, d.Charges, d.ProfitPercent, d.ProfitPercentw,
+           d.MinPricePercent, d.isAutoPrice, d.isAutoWPrice, d.isAutoMinPrice, d.isPriceLock, d.isAge,
+           d.PreQty, d.PreRate, d.PreDate, d.WarehouseQty, d.CurQty, d.CurDate, d.RemindQty,
+           d.FloorNo, d.RackNo, d.DiskNo, d.isNegative, d.isPoison, d.Remark, d.Dated AS DetailsDated,
+           d.SyncNew AS DetailsSyncNew, d.SyncUpdate AS DetailsSyncUpdate, d.EditBy AS DetailsEditBy,
+           d.RemindExpDate, d.EstimateTime, d.isRenameProduct, d.isField1, d.isField2, d.Value1,
+           d.Value2, d.Date1, d.Date2, d.Remark1, d.Remark2,
+           IFNULL(m.SalesDescription, p.SalesDescription) AS MainProductName
+    FROM tbl_Product p
+    JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+    LEFT JOIN tbl_Product m ON m.ProductID = p.DefaultProduct
+    WHERE p.ProductID = ProductID;
+END //
+
+-- Updates a product and its details. isExist: another product has the barcode (nothing is
+-- changed). Otherwise the product is updated, a changed price or cost goes into the price book,
+-- and isReload (the list shows the new values) and isActive (the active count may change) are set.
+CREATE PROCEDURE spUpdateProduct(IN ProductID VARCHAR(20), IN Barcode VARCHAR(50), IN `Group` VARCHAR(100),
+                                 IN SalesDescription VARCHAR(200), IN PurchaseDescription VARCHAR(200),
+                                 IN SalesDescriptionTA VARCHAR(200), IN PrintDescription VARCHAR(200),
+                                 IN Qty DECIMAL(18,3), IN Unit VARCHAR(25), IN Discount DECIMAL(18,3),
+                                 IN Price DECIMAL(18,3), IN WPrice DECIMAL(18,3), IN MRP DECIMAL(18,3),
+                                 IN MinPrice DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
+                                 IN UnitPriceFOC DECIMAL(18,3), IN TaxCode1 VARCHAR(20), IN TaxCode2 VARCHAR(20),
+                                 IN isExpire BOOLEAN, IN isFavourite BOOLEAN, IN isWeight BOOLEAN,
+                                 IN isGoods BOOLEAN, IN isPriceLock BOOLEAN, IN isAge BOOLEAN,
+                                 IN ProfitPercent DECIMAL(18,3), IN ProfitPercentw DECIMAL(18,3),
+                                 IN MinPricePercent DECIMAL(18,3), IN isAutoPrice BOOLEAN,
+                                 IN isAutoWPrice BOOLEAN, IN isAutoMinPrice BOOLEAN, IN FloorNo VARCHAR(50),
+                                 IN RackNo VARCHAR(50), IN DiskNo VARCHAR(50), IN isNegative BOOLEAN,
+                                 IN isPoison BOOLEAN, IN RemindQty DECIMAL(18,3), IN Remark VARCHAR(500),
+                                 IN Model VARCHAR(100), IN Brand VARCHAR(100), IN Color VARCHAR(50),
+                                 IN Size VARCHAR(50), IN Width VARCHAR(20), IN Height VARCHAR(20),
+                                 IN Depth VARCHAR(20), IN Weigh VARCHAR(20), IN Warranty VARCHAR(100),
+                                 IN Manufacture VARCHAR(100), IN Life CHAR(1), IN EditBy VARCHAR(20),
+                                 IN RemindExpDate INT, IN isField1 BOOLEAN, IN Remark1 VARCHAR(500),
+                                 OUT isReload BOOLEAN, OUT isActive BOOLEAN, OUT isExist BOOLEAN)
+BEGIN
+    DECLARE vOldPrice, vOldCost DECIMAL(18,3);
+    SET isReload = 0, isActive = 0;
+    SET isExist = IFNULL(Barcode, '') <> '' AND EXISTS (SELECT 1 FROM tbl_Product p
+                                                       WHERE p.Barcode = Barcode AND p.ProductID <> ProductID
+                                                         AND p.Life <> '2');
+    IF NOT isExist THEN
+        SELECT p.Price, p.UnitPrice INTO vOldPrice, vOldCost FROM tbl_Product p WHERE p.ProductID = ProductID;
+        UPDATE tbl_Product p
+        SET p.Barcode = IFNULL(Barcode, ''), p.`Group` = `Group`, p.SalesDescription = SalesDescription,
+            p.PurchaseDescription = PurchaseDescription, p.SalesDescriptionTA = SalesDescriptionTA,
+            p.PrintDescription = PrintDescription, p.Qty = Qty, p.Unit = Unit, p.Discount = Discount,
+            p.Price = Price, p.WPrice = WPrice, p.MRP = MRP, p.MinPrice = MinPrice, p.UnitPrice = UnitPrice,
+            p.UnitPriceFOC = UnitPriceFOC, p.TaxCode1 = IFNULL(NULLIF(TaxCode1, ''), '-'),
+            p.TaxCode2 = IFNULL(NULLIF(TaxCode2, ''), p.TaxCode2), p.isExpire = isExpire,
+            p.isFavourite = isFavourite, p.isWeight = isWeight, p.isGoods = isGoods, p.Life = Life,
+            p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+        WHERE p.ProductID = ProductID;
+        UPDATE tbl_ProductDetails d
+        SET d.isPriceLock = isPriceLock, d.isAge = isAge, d.ProfitPercent = ProfitPercent,
+            d.ProfitPercentw = ProfitPercentw, d.MinPricePercent = MinPricePercent,
+            d.isAutoPrice = isAutoPrice, d.isAutoWPrice = isAutoWPrice, d.isAutoMinPrice = isAutoMinPrice,
+            d.FloorNo = FloorNo, d.RackNo = RackNo, d.DiskNo = DiskNo, d.isNegative = isNegative,
+            d.isPoison = isPoison, d.RemindQty = RemindQty, d.Remark = Remark, d.Model = Model,
+            d.Brand = Brand, d.Color = Color, d.Size = Size, d.Width = Width, d.Height = Height,
+            d.Depth = Depth, d.Weigh = Weigh, d.Warranty = Warranty, d.Manufacture = Manufacture,
+            d.RemindExpDate = IFNULL(RemindExpDate, 0), d.isField1 = isField1, d.Remark1 = Remark1,
+            d.SyncUpdate = 1, d.EditBy = EditBy, d.Dated = NOW()
+        WHERE d.ProductID = ProductID;
+        IF vOldPrice <> Price OR vOldCost <> UnitPrice THEN
+            INSERT INTO tbl_Price (ProductID, Category, Mode, OldCost, OldPrice, NewCost, NewPrice,
+                                   ProfitPercent, MinPrice, isPending, Remarks, Life, EditBy, Dated)
+            VALUES (ProductID, '0', '0', vOldCost, vOldPrice, UnitPrice, Price, ProfitPercent, MinPrice,
+                    0, 'Product Update', '1', EditBy, NOW());
+        END IF;
+        SET isReload = 1, isActive = 1;
+    END IF;
+END //
+
+-- Deletes a product that nothing refers to: no sale, purchase, order, return, adjustment, held
+-- or open line, no sub-product and no hamper holding it. isExist: it is in use (kept).
+CREATE PROCEDURE spDeleteProduct(IN ProductID VARCHAR(20), IN EditBy VARCHAR(20), OUT isExist BOOLEAN)
+BEGIN
+    SET isExist = EXISTS (SELECT 1 FROM tbl_SalesItem i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_SalesItemTemp i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_StockItem i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_StockItemTemp i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_PurchaseOrderItem i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_SalesOrderItem i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_SalesItemMemo i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_StockAdjustment i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_HoldItem i WHERE i.ProductID = ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_Product s WHERE s.DefaultProduct = ProductID AND s.ProductID <> ProductID)
+               OR EXISTS (SELECT 1 FROM tbl_Hamper h WHERE h.ProductID = ProductID AND h.HamperID <> ProductID);
+    IF NOT isExist THEN
+        DELETE FROM tbl_Hamper WHERE tbl_Hamper.HamperID = ProductID;
+        DELETE FROM tbl_SupplierItem WHERE tbl_SupplierItem.ProductID = ProductID;
+        DELETE FROM tbl_Discount WHERE tbl_Discount.ProductID = ProductID OR tbl_Discount.ProductIDY = ProductID;
+        DELETE FROM tbl_Price WHERE tbl_Price.ProductID = ProductID;
+        DELETE FROM tbl_ProductDetails WHERE tbl_ProductDetails.ProductID = ProductID;
+        DELETE FROM tbl_Product WHERE tbl_Product.ProductID = ProductID;
+    END IF;
+END //
+
+DELIMITER ;
