@@ -83,5 +83,76 @@ namespace Program.Tests
             Assert.Equal(0m, Db("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", id));
             Assert.Equal(string.Empty, Ui.Get<TextEdit>(form, "txtProductName").Text);
         }
+    
+        // Focuses the row of the product in a grid view, as a click on it does.
+        static void Focus(DevExpress.XtraGrid.Views.Grid.GridView view, string column, string value)
+        {
+            for (int i = 0; i < view.RowCount; i++)
+                if (Convert.ToString(view.GetRowCellValue(i, column)) == value) { view.FocusedRowHandle = i; Application.DoEvents(); return; }
+            throw new InvalidOperationException(value + " is not in the grid");
+        }
+
+        [Fact]
+        public void ProductMaintenanceShowsTheFocusedProductAndUpdatesIt()
+        {
+            string id = Product("Sugar 1kg", 3.20m, 2.50m, "9555000000028");
+            var form = Open<frmProductProfile>("btnProducts");
+            var grid = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvPriceList");
+            Focus(grid, "ProductID", id);
+            Assert.Equal("Sugar 1kg", Ui.Get<TextEdit>(form, "txtProductName").Text);
+            Assert.Equal("3.20", Ui.Get<Control>(form, "txtPrice").Text);
+            Assert.Equal(Db("SELECT CONCAT(SUM(Life = '1'), '/', COUNT(*)) FROM tbl_Product WHERE Life <> '2'"), Ui.Get<TextEdit>(form, "txtActiveProducts").Text);
+
+            Ui.Get<TextEdit>(form, "txtProductName").Text = "Sugar 1kg Fine";
+            Ui.Get<Control>(form, "txtPrice").Text = "3.50";
+            Ui.Get<Control>(form, "txtWholesalePrice").Text = "3.30";
+            Ui.Get<TextEdit>(form, "txtRack").Text = "R2";
+            Ui.Raise(form, "btnUpdate_Click");
+
+            Assert.Equal(new[] { "Do You Want To Update Your Product Info?", "Selected Product Info Updated Successfully" }, XtraMessageBox.Shown);
+            Assert.Equal("Sugar 1kg Fine|3.500|3.300|R2", Db("SELECT CONCAT_WS('|', p.SalesDescription, p.Price, p.WPrice, d.RackNo) FROM tbl_Product p JOIN tbl_ProductDetails d USING (ProductID) WHERE p.ProductID = @p0", id));
+            Assert.Equal("3.200>3.500", Db("SELECT CONCAT(OldPrice, '>', NewPrice) FROM tbl_Price WHERE ProductID = @p0", id));
+        }
+
+        [Fact]
+        public void ProductUpdateRefusesPricesBelowCostAndAnotherProductsBarcode()
+        {
+            Product("Salt", 1.00m, 0.50m, "9555000000035");
+            string id = Product("Flour", 4.00m, 3.00m, "9555000000042");
+            var form = Open<frmProductProfile>("btnProducts");
+            Focus(Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvPriceList"), "ProductID", id);
+
+            Ui.Get<Control>(form, "txtPrice").Text = "2.90";
+            Ui.Raise(form, "btnUpdate_Click");
+            Assert.StartsWith("Error(s):\r\nSelling Price Should be Greater Than Cost Price", XtraMessageBox.Shown.Last());
+
+            Ui.Get<Control>(form, "txtPrice").Text = "4.00";
+            Ui.Get<TextEdit>(form, "txtBarcode").Text = "9555000000035";
+            Ui.Raise(form, "btnUpdate_Click");
+            Assert.Equal("This Barcode Already Exists", XtraMessageBox.Shown.Last());
+            Assert.Equal("9555000000042|4.000", Db("SELECT CONCAT_WS('|', Barcode, Price) FROM tbl_Product WHERE ProductID = @p0", id));
+        }
+
+        [Fact]
+        public void ProductDeleteRemovesAnUnusedProductAndKeepsOneInUse()
+        {
+            string used = Product("Tea", 5m), unused = Product("Coffee", 9m);
+            Db("INSERT INTO tbl_SalesItem (RecNo, ProductID, ItemQty) VALUES ('T-PRODUCTS', @p0, 1)", used);
+            try
+            {
+                var form = Open<frmProductProfile>("btnProducts");
+                var grid = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvPriceList");
+                Focus(grid, "ProductID", used);
+                Ui.Raise(form, "btnDelete_Click");
+                Assert.Equal("Selected Product Already in use. Can not be Deleted", XtraMessageBox.Shown.Last());
+
+                Focus(grid, "ProductID", unused);
+                Ui.Raise(form, "btnDelete_Click");
+                Assert.Equal("Selected Product Deleted Permanently", XtraMessageBox.Shown.Last());
+                Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Product WHERE ProductID = @p0", unused));
+                Assert.Equal(1L, Db("SELECT COUNT(*) FROM tbl_Product WHERE ProductID = @p0", used));
+            }
+            finally { Db("DELETE FROM tbl_SalesItem WHERE RecNo = 'T-PRODUCTS'"); }
+        }
     }
 }
