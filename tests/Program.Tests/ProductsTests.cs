@@ -154,5 +154,82 @@ namespace Program.Tests
             }
             finally { Db("DELETE FROM tbl_SalesItem WHERE RecNo = 'T-PRODUCTS'"); }
         }
+    
+        static DevExpress.XtraBars.Docking2010.BaseButtonEventArgs Header(Form form, string group, string caption)
+        {
+            foreach (DevExpress.XtraEditors.ButtonPanel.IBaseButton b in Ui.Get<GroupControl>(form, group).CustomHeaderButtons)
+                if (b.Properties.Caption == caption) return new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(b);
+            throw new InvalidOperationException(caption);
+        }
+
+        static DevExpress.XtraGrid.Views.Grid.GridView View(Form form, string name)
+        {
+            return Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, name);
+        }
+
+        [Fact]
+        public void SubProductsAreAddedToAMainProductWithTheirPackQuantityAndPrice()
+        {
+            string rice = Product("Rice 10kg", 50m, 40m), pack = Product("Rice 1kg", 6m, 4m), bag = Product("Rice 25kg", 110m, 90m);
+            var form = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<ComboBoxEdit>(form, "cmbGroupProduct").SelectedIndex = 0;
+            Ui.Get<ComboBoxEdit>(form, "cmbMainProduct").SelectedItem = "Rice 10kg-" + rice;
+            var sub = View(form, "gvSubProduct");
+            Assert.Equal("Purchase & Stock Default", sub.GetRowCellValue(0, "ProductType"));
+
+            Focus(View(form, "gvGroupProduct"), "PLU", pack);
+            Ui.Raise(form, "gvGroupProduct_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(2, sub.RowCount);
+            sub.SetRowCellValue(1, sub.Columns["Qty"], 10m);
+            sub.SetRowCellValue(1, sub.Columns["Price"], 6.50m);
+            Ui.Raise(form, "groupSubProduct_CustomButtonClick", Header(form, "groupSubProduct", "Save [F2]"));
+
+            Assert.Equal("Group Product updated successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(rice + "|10.000|6.500|1|0|0", Db("SELECT CONCAT_WS('|', DefaultProduct, Qty, Price, isLoose, isDefault, isPurchase) FROM tbl_Product WHERE ProductID = @p0", pack));
+            Assert.Equal("-|1|1", Db("SELECT CONCAT_WS('|', DefaultProduct, isDefault, isPurchase) FROM tbl_Product WHERE ProductID = @p0", rice));
+
+            // A group needs exactly one purchase default; a product that has sub-products cannot become one.
+            sub.SetRowCellValue(1, sub.Columns["ProductType"], "Purchase Default");
+            Ui.Raise(form, "groupSubProduct_CustomButtonClick", Header(form, "groupSubProduct", "Save [F2]"));
+            Assert.Equal("Multiple Product is not allowed for Purchase Default\r\n", XtraMessageBox.Shown.Last());
+            Ui.Get<ComboBoxEdit>(form, "cmbMainProduct").SelectedItem = "Rice 25kg-" + bag;
+            Focus(View(form, "gvGroupProduct"), "PLU", rice);
+            Ui.Raise(form, "gvGroupProduct_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("Selected Product should not has Sub Product(s)", XtraMessageBox.Shown.Last());
+        }
+    
+        [Fact]
+        public void AHamperIsCreatedFilledAndEmptied()
+        {
+            string tea = Product("Tea Box", 12m, 8m);
+            var form = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<ComboBoxEdit>(form, "cmbGroupProduct").SelectedIndex = 1;
+            Ui.Raise(form, "groupSubProduct_CustomButtonClick", Header(form, "groupSubProduct", "New Hamper [F3]"));
+            Ui.Get<TextEdit>(form, "txtProductName").Text = "Gift Box";
+            Ui.Get<ComboBoxEdit>(form, "cmbGroup").SelectedItem = "GENERAL";
+            Ui.Get<ComboBoxEdit>(form, "cmbUnit").SelectedItem = "UNIT";
+            Ui.Get<Control>(form, "txtPrice").Text = "30";
+            Ui.Raise(form, "btnHamper_Click");
+
+            string hamper = (string)Db("SELECT ProductID FROM tbl_Product WHERE SalesDescription = 'Gift Box' AND isHamper = 1");
+            Assert.Equal("Gift Box-" + hamper, Ui.Get<ComboBoxEdit>(form, "cmbMainProduct").Text);
+            var sub = View(form, "gvSubProduct");
+            Assert.Equal(hamper, sub.GetRowCellValue(0, "PLU"));
+
+            Focus(View(form, "gvProductList"), "PLU", tea);
+            Ui.Raise(form, "gvProductList_KeyDown", new KeyEventArgs(Keys.Enter));
+            sub.SetRowCellValue(1, sub.Columns["Qty"], 2m);
+            Ui.Raise(form, "groupSubProduct_CustomButtonClick", Header(form, "groupSubProduct", "Save [F2]"));
+            Assert.Equal("Hamper Product updated successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(hamper + ":1.000@30.000," + tea + ":2.000@0.000", Db("SELECT GROUP_CONCAT(CONCAT(ProductID, ':', Qty, '@', Price) ORDER BY ProductID <> HamperID) FROM tbl_Hamper WHERE HamperID = @p0", hamper));
+
+            sub.FocusedRowHandle = 0;
+            Ui.Raise(form, "gvSubProduct_KeyDown", new KeyEventArgs(Keys.Delete | Keys.Control));
+            Assert.Equal("This is a Hamper Default. So can not remove this item", XtraMessageBox.Shown.Last());
+            sub.FocusedRowHandle = 1;
+            Ui.Raise(form, "gvSubProduct_KeyDown", new KeyEventArgs(Keys.Delete | Keys.Control));
+            Assert.Equal(1, sub.RowCount);
+            Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Hamper WHERE HamperID = @p0 AND ProductID = @p1", hamper, tea));
+        }
     }
 }

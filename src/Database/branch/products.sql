@@ -383,4 +383,288 @@ BEGIN
     END IF;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Grouped products: sub-products (packs, loose units) of a main product, hampers, supplier items
+-- (frmGroupProduct)
+-- ---------------------------------------------------------------------------------------------
+
+-- The pickers of the grouping screen, one result set each:
+-- 0: products that can join a main product's group ("Main Product": the group they are in);
+-- 1: products that can go into a hamper; 2: products for the supplier and discount pickers
+-- ("ProductName" without a space); 3: every product with its group and hamper flag.
+CREATE PROCEDURE spProductListGrouping()
+BEGIN
+    SELECT p.ProductID AS PLU, p.SalesDescription AS `Product Name`, p.Qty AS `Qty Per Pack`, p.Barcode,
+           IFNULL(m.SalesDescription, p.SalesDescription) AS `Main Product`
+    FROM tbl_Product p
+    LEFT JOIN tbl_Product m ON m.ProductID = p.DefaultProduct
+    WHERE p.Life = '1' AND p.isHamper = 0
+    ORDER BY `Main Product`, p.ProductID;
+
+    SELECT p.ProductID AS PLU, p.SalesDescription AS `Product Name`, p.Barcode
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.isHamper = 0
+    ORDER BY p.SalesDescription, p.ProductID;
+
+    SELECT p.ProductID AS PLU, p.SalesDescription AS ProductName, p.Barcode
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.isHamper = 0
+    ORDER BY p.SalesDescription, p.ProductID;
+
+    SELECT p.ProductID AS PLU, p.SalesDescription AS `Product Name`, p.Qty AS `Qty Per Pack`, p.Barcode,
+           p.isHamper, IFNULL(m.SalesDescription, p.SalesDescription) AS `Main Product`
+    FROM tbl_Product p
+    LEFT JOIN tbl_Product m ON m.ProductID = p.DefaultProduct
+    WHERE p.Life = '1'
+    ORDER BY `Main Product`, p.ProductID;
+END //
+
+-- [0] list text "name-id" of the groups of the type: GroupType '1' hampers; otherwise ('0', or
+-- "-1" before a type is chosen) main products (products that are neither sub-products nor hampers).
+CREATE PROCEDURE spGroupProduct(IN GroupType VARCHAR(2))
+BEGIN
+    SELECT CONCAT(IFNULL(p.SalesDescription, ''), '-', p.ProductID) AS Product
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.DefaultProduct = '-' AND p.isHamper = (GroupType = '1')
+    ORDER BY p.SalesDescription, p.ProductID;
+END //
+
+-- The rows of a group. GroupType false: the main product and its sub-products, with their
+-- prices, flags and ProductType (the kind of default the flags make). GroupType true: the
+-- hamper itself (isHamper, the hamper default row) and the products it holds with their
+-- quantities. A second result set lists the products that may be added.
+CREATE PROCEDURE spGroupProductList(IN ProductID VARCHAR(20), IN GroupType BOOLEAN)
+BEGIN
+    IF IFNULL(GroupType, 0) = 0 THEN
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP, p.Qty, p.UnitPrice, d.ProfitPercent,
+               p.Price, d.MinPricePercent, p.MinPrice, p.isPurchase, p.isDefault, p.isLoose,
+               d.isAutoPrice, d.isAutoMinPrice,
+               CASE WHEN p.isPurchase AND p.isDefault THEN 'Purchase & Stock Default'
+                    WHEN p.isPurchase AND p.isLoose THEN 'Purchase with Sub'
+                    WHEN p.isPurchase THEN 'Purchase Default'
+                    WHEN p.isDefault THEN 'Stock Default'
+                    WHEN p.isLoose THEN 'Loose Sales'
+                    ELSE '-' END AS ProductType,
+               p.isHamper
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE (p.ProductID = ProductID OR p.DefaultProduct = ProductID) AND p.Life <> '2'
+        ORDER BY p.ProductID <> ProductID, p.ProductID;
+    ELSE
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP,
+               IFNULL((SELECT h.Qty FROM tbl_Hamper h WHERE h.HamperID = ProductID AND h.ProductID = ProductID), 1) AS Qty,
+               p.UnitPrice, d.ProfitPercent, p.Price, d.MinPricePercent, p.MinPrice, p.isPurchase,
+               p.isDefault, p.isLoose, d.isAutoPrice, d.isAutoMinPrice, 'Hamper' AS ProductType,
+               TRUE AS isHamper
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE p.ProductID = ProductID
+        UNION ALL
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP, h.Qty, p.UnitPrice, d.ProfitPercent,
+               p.Price, d.MinPricePercent, p.MinPrice, p.isPurchase, p.isDefault, p.isLoose,
+               d.isAutoPrice, d.isAutoMinPrice, 'Item' AS ProductType, FALSE AS isHamper
+        FROM tbl_Hamper h
+        JOIN tbl_Product p ON p.ProductID = h.ProductID
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE h.HamperID = ProductID AND h.ProductID <> ProductID;
+    END IF;
+
+    SELECT p.ProductID AS PLU, p.SalesDescription AS `Product Name`, p.Barcode
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.isHamper = 0
+    ORDER BY p.SalesDescription, p.ProductID;
+END //
+
+-- The same rows for version 24.08 (one result set).
+CREATE PROCEDURE spGroupProductListNew(IN ProductID VARCHAR(20), IN GroupType BOOLEAN)
+BEGIN
+    IF IFNULL(GroupType, 0) = 0 THEN
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP, p.Qty, p.UnitPrice, d.ProfitPercent,
+               p.Price, d.MinPricePercent, p.MinPrice, p.isPurchase, p.isDefault, p.isLoose,
+               d.isAutoPrice, d.isAutoMinPrice,
+               IF(p.ProductID = ProductID, 'Main Product', 'Sub Product') AS ProductType, p.isHamper
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE (p.ProductID = ProductID OR p.DefaultProduct = ProductID) AND p.Life <> '2'
+        ORDER BY p.ProductID <> ProductID, p.ProductID;
+    ELSE
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP, IFNULL(h.Qty, 1) AS Qty, p.UnitPrice,
+               d.ProfitPercent, p.Price, d.MinPricePercent, p.MinPrice, p.isPurchase, p.isDefault,
+               p.isLoose, d.isAutoPrice, d.isAutoMinPrice, 'Hamper' AS ProductType,
+               (p.ProductID = ProductID) AS isHamper
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        LEFT JOIN tbl_Hamper h ON h.HamperID = ProductID AND h.ProductID = p.ProductID
+        WHERE p.ProductID = ProductID OR h.HamperID IS NOT NULL
+        ORDER BY p.ProductID <> ProductID, p.ProductID;
+    END IF;
+END //
+
+-- A product picked to join a group. GroupType false (sub-product): [0] id, or "No" when other
+-- products are already its sub-products, [1] barcode, [2] name, [3] MRP, [4] qty per pack,
+-- [5] cost, [6] profit %, [7] price, [8] min. price %, [9] min. price, [10]-[12] purchase /
+-- default / loose flags, [13]-[14] auto price flags, [15] product type. GroupType true (hamper
+-- item): [0] id, [1] barcode, [2] name, [3] MRP, [4] quantity 1, [5] price, [6] cost,
+-- [7] auto min. price flag.
+CREATE PROCEDURE spProductAddSub(IN ProductID VARCHAR(20), IN GroupType BOOLEAN)
+BEGIN
+    IF IFNULL(GroupType, 0) = 0 THEN
+        SELECT IF(EXISTS (SELECT 1 FROM tbl_Product s WHERE s.DefaultProduct = p.ProductID AND s.Life <> '2'),
+                  'No', p.ProductID) AS ProductID,
+               p.Barcode, p.SalesDescription, p.MRP, p.Qty, p.UnitPrice, d.ProfitPercent, p.Price,
+               d.MinPricePercent, p.MinPrice, FALSE AS isPurchase, FALSE AS isDefault, TRUE AS isLoose,
+               d.isAutoPrice, d.isAutoMinPrice, 'Loose Sales' AS ProductType
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE p.ProductID = ProductID;
+    ELSE
+        SELECT p.ProductID, p.Barcode, p.SalesDescription, p.MRP, CAST(1 AS DECIMAL(18,3)) AS Qty,
+               p.Price, p.UnitPrice, d.isAutoMinPrice
+        FROM tbl_Product p
+        JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+        WHERE p.ProductID = ProductID;
+    END IF;
+END //
+
+-- Saves one row of a group (frmGroupProduct.SaveGroupProduct): quantity per pack, prices,
+-- default flags, and the main product it belongs to (DefaultProduct; '-' for the main
+-- product itself). A changed price goes into the price book.
+CREATE PROCEDURE spUpdateGroupProduct(IN ProductID VARCHAR(20), IN MRP DECIMAL(18,3), IN Qty DECIMAL(18,3),
+                                      IN ProfitPercent DECIMAL(18,3), IN Price DECIMAL(18,3),
+                                      IN MinPricePercent DECIMAL(18,3), IN MinPrice DECIMAL(18,3),
+                                      IN isPurchase BOOLEAN, IN isDefault BOOLEAN, IN isLoose BOOLEAN,
+                                      IN DefaultProduct VARCHAR(20), IN EditBy VARCHAR(20))
+BEGIN
+    DECLARE vOldPrice DECIMAL(18,3);
+    SELECT p.Price INTO vOldPrice FROM tbl_Product p WHERE p.ProductID = ProductID;
+    UPDATE tbl_Product p
+    SET p.MRP = MRP, p.Qty = IF(p.ProductID = DefaultProduct, 1, Qty), p.Price = Price, p.MinPrice = MinPrice,
+        p.isPurchase = isPurchase, p.isDefault = isDefault, p.isLoose = isLoose,
+        p.DefaultProduct = IF(p.ProductID = DefaultProduct OR IFNULL(DefaultProduct, '') = '', '-', DefaultProduct),
+        p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+    WHERE p.ProductID = ProductID;
+    UPDATE tbl_ProductDetails d
+    SET d.ProfitPercent = ProfitPercent, d.MinPricePercent = MinPricePercent, d.SyncUpdate = 1,
+        d.EditBy = EditBy, d.Dated = NOW()
+    WHERE d.ProductID = ProductID;
+    IF vOldPrice <> Price THEN
+        INSERT INTO tbl_Price (ProductID, Category, Mode, OldCost, OldPrice, NewCost, NewPrice,
+                               ProfitPercent, MinPrice, isPending, Remarks, Life, EditBy, Dated)
+        SELECT p.ProductID, '0', '0', p.UnitPrice, vOldPrice, p.UnitPrice, Price, ProfitPercent, MinPrice,
+               0, 'Group Product', '1', EditBy, NOW()
+        FROM tbl_Product p WHERE p.ProductID = ProductID;
+    END IF;
+END //
+
+-- The same for version 24.08 (SaveGroupProductLatest), without the default flags.
+CREATE PROCEDURE spUpdateGroupProductNew(IN ProductID VARCHAR(20), IN DefaultProduct VARCHAR(20),
+                                         IN MRP DECIMAL(18,3), IN Qty DECIMAL(18,3),
+                                         IN ProfitPercent DECIMAL(18,3), IN Price DECIMAL(18,3),
+                                         IN MinPricePercent DECIMAL(18,3), IN MinPrice DECIMAL(18,3),
+                                         IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_Product p
+    SET p.MRP = MRP, p.Qty = IF(p.ProductID = DefaultProduct, 1, Qty), p.Price = Price, p.MinPrice = MinPrice,
+        p.DefaultProduct = IF(p.ProductID = DefaultProduct OR IFNULL(DefaultProduct, '') = '', '-', DefaultProduct),
+        p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+    WHERE p.ProductID = ProductID;
+    UPDATE tbl_ProductDetails d
+    SET d.ProfitPercent = ProfitPercent, d.MinPricePercent = MinPricePercent, d.SyncUpdate = 1,
+        d.EditBy = EditBy, d.Dated = NOW()
+    WHERE d.ProductID = ProductID;
+END //
+
+-- Adds a hamper product (sold as itself, made of other products) with its own hamper default
+-- row in tbl_Hamper. isExist: a product has the (non-empty) barcode.
+CREATE PROCEDURE spInsertProductHamp(IN Barcode VARCHAR(50), IN `Group` VARCHAR(100),
+                                     IN SalesDescription VARCHAR(200), IN PrintDescription VARCHAR(200),
+                                     IN Qty DECIMAL(18,3), IN Unit VARCHAR(25), IN Price DECIMAL(18,3),
+                                     IN MRP DECIMAL(18,3), IN TaxCode1 VARCHAR(20), IN TaxCode2 VARCHAR(20),
+                                     IN EditBy VARCHAR(20), OUT isExist BOOLEAN, OUT pID VARCHAR(9))
+BEGIN
+    SET pID = '';
+    SET isExist = IFNULL(Barcode, '') <> '' AND EXISTS (SELECT 1 FROM tbl_Product p
+                                                       WHERE p.Barcode = Barcode AND p.Life <> '2');
+    IF NOT isExist THEN
+        SELECT LPAD(IFNULL(MAX(CAST(p.ProductID AS UNSIGNED)), 0) + 1, 8, '0') INTO pID FROM tbl_Product p;
+        INSERT INTO tbl_Product (ProductID, Barcode, `Group`, SalesDescription, PrintDescription, Qty, Unit,
+                                 Price, MRP, TaxCode1, TaxCode2, DefaultProduct, isOwnProduct, isDefault,
+                                 isHamper, Dated, Life, EditBy)
+        VALUES (pID, IFNULL(Barcode, ''), `Group`, SalesDescription, IFNULL(PrintDescription, SalesDescription),
+                IFNULL(Qty, 1), Unit, IFNULL(Price, 0), IFNULL(MRP, 0), IFNULL(NULLIF(TaxCode1, ''), '-'),
+                IFNULL(NULLIF(TaxCode2, ''), '-'), '-', 1, 1, 1, NOW(), '1', EditBy);
+        INSERT INTO tbl_ProductDetails (ProductID, CurDate, Dated, EditBy) VALUES (pID, NOW(), NOW(), EditBy);
+        INSERT INTO tbl_Hamper (HamperID, ProductID, Qty, Price, EditBy, Dated)
+        VALUES (pID, pID, IFNULL(Qty, 1), IFNULL(Price, 0), EditBy, NOW());
+    END IF;
+END //
+
+-- Saves one row of a hamper. Type false: the hamper's own row, with its quantity and price
+-- (the hamper's selling price). Type true: a product the hamper holds, with its quantity (a
+-- price already kept for the row stays).
+CREATE PROCEDURE spUpdateHamper(IN HamperID VARCHAR(20), IN ProductID VARCHAR(20), IN Qty DECIMAL(18,3),
+                                IN Price DECIMAL(18,3), IN EditBy VARCHAR(20), IN Type BOOLEAN)
+BEGIN
+    IF IFNULL(Type, 1) THEN
+        INSERT INTO tbl_Hamper (HamperID, ProductID, Qty, Price, EditBy, Dated)
+        VALUES (HamperID, ProductID, Qty, IFNULL(Price, 0), EditBy, NOW())
+        ON DUPLICATE KEY UPDATE Qty = VALUES(Qty), EditBy = VALUES(EditBy), Dated = VALUES(Dated);
+    ELSE
+        INSERT INTO tbl_Hamper (HamperID, ProductID, Qty, Price, EditBy, Dated)
+        VALUES (HamperID, ProductID, Qty, IFNULL(Price, 0), EditBy, NOW())
+        ON DUPLICATE KEY UPDATE Qty = VALUES(Qty), Price = VALUES(Price), EditBy = VALUES(EditBy),
+                                Dated = VALUES(Dated);
+        UPDATE tbl_Product p
+        SET p.Price = IFNULL(Price, p.Price), p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+        WHERE p.ProductID = HamperID;
+    END IF;
+END //
+
+-- Takes a product out of a hamper; Exist: how many rows went (0 when it was not saved in it).
+CREATE PROCEDURE spDeleteHamperItem(IN ProductID VARCHAR(20), IN HamperID VARCHAR(20),
+                                    IN EditBy VARCHAR(20), OUT Exist INT)
+BEGIN
+    DELETE FROM tbl_Hamper
+    WHERE tbl_Hamper.HamperID = HamperID AND tbl_Hamper.ProductID = ProductID AND tbl_Hamper.ProductID <> HamperID;
+    SET Exist = ROW_COUNT();
+END //
+
+-- A supplier's products: "PLU", "Barcode", "ProductName" (the supplier's name for it),
+-- "Description" (the shop's own name), "Unit" (the supplier's unit), "ItemCode".
+CREATE PROCEDURE spSupplierItem(IN MemberID VARCHAR(20))
+BEGIN
+    SELECT s.ProductID AS PLU, p.Barcode, s.ProductName, p.SalesDescription AS Description,
+           s.UOM AS Unit, s.ItemCode
+    FROM tbl_SupplierItem s
+    JOIN tbl_Product p ON p.ProductID = s.ProductID
+    WHERE s.MemberID = MemberID
+    ORDER BY s.ProductID;
+END //
+
+-- A product picked for a supplier's list: [0] id, [1] barcode, [2] name, [3] unit.
+CREATE PROCEDURE spProductAddSupplier(IN ProductID VARCHAR(20))
+BEGIN
+    SELECT p.ProductID, p.Barcode, p.SalesDescription, p.Unit
+    FROM tbl_Product p
+    WHERE p.ProductID = ProductID;
+END //
+
+-- Saves a product of a supplier's list (added or changed).
+CREATE PROCEDURE spInsertSupplierItem(IN MemberID VARCHAR(20), IN ProductID VARCHAR(20),
+                                      IN ProductName VARCHAR(200), IN UOM VARCHAR(25),
+                                      IN ItemCode VARCHAR(50), IN EditBy VARCHAR(20))
+BEGIN
+    INSERT INTO tbl_SupplierItem (MemberID, ProductID, ProductName, UOM, ItemCode, EditBy, Dated)
+    VALUES (MemberID, ProductID, ProductName, UOM, ItemCode, EditBy, NOW())
+    ON DUPLICATE KEY UPDATE ProductName = VALUES(ProductName), UOM = VALUES(UOM),
+                            ItemCode = VALUES(ItemCode), EditBy = VALUES(EditBy), Dated = VALUES(Dated);
+END //
+
+-- Takes a product off a supplier's list.
+CREATE PROCEDURE spDeleteSupplierItem(IN MemberID VARCHAR(20), IN ProductID VARCHAR(20), IN EditBy VARCHAR(20))
+BEGIN
+    DELETE FROM tbl_SupplierItem
+    WHERE tbl_SupplierItem.MemberID = MemberID AND tbl_SupplierItem.ProductID = ProductID;
+END //
+
 DELIMITER ;
