@@ -231,5 +231,60 @@ namespace Program.Tests
             Assert.Equal(1, sub.RowCount);
             Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Hamper WHERE HamperID = @p0 AND ProductID = @p1", hamper, tea));
         }
+    
+        [Fact]
+        public void ASuppliersProductListIsSavedAndAnItemRemoved()
+        {
+            string oil = Product("Palm Oil 2L", 11m, 9m, "9555000000059");
+            Db("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES ('S99001', 'Supplier', 'Acme Foods', '1')");
+            try
+            {
+                var form = Open<frmGroupProduct>("btnGroupProducts");
+                Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Ui.Get<ComboBoxEdit>(form, "cmbCompany").SelectedItem = "Acme Foods - S99001";
+                Focus(View(form, "gvProductListCompany"), "PLU", oil);
+                Ui.Raise(form, "gvProductListCompany_KeyDown", new KeyEventArgs(Keys.Enter));
+                var items = View(form, "gvComProduct");
+                items.SetRowCellValue(0, items.Columns["ItemCode"], "AC-77");
+                Ui.Raise(form, "groupSupplier_CustomButtonClick", Header(form, "groupSupplier", "Save [F2]"));
+                Assert.Equal("Supplier Product Saved successfully", XtraMessageBox.Shown.Last());
+                Assert.Equal("Palm Oil 2L|UNIT|AC-77", Db("SELECT CONCAT_WS('|', ProductName, UOM, ItemCode) FROM tbl_SupplierItem WHERE MemberID = 'S99001' AND ProductID = @p0", oil));
+
+                Ui.Raise(form, "gvComProduct_KeyDown", new KeyEventArgs(Keys.Delete | Keys.Control));
+                Assert.Equal(0, items.RowCount);
+                Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_SupplierItem WHERE MemberID = 'S99001'"));
+            }
+            finally { Db("DELETE FROM tbl_Member WHERE MemberID = 'S99001'"); }
+        }
+
+        [Fact]
+        public void ADiscountSchemeForAProductIsSavedListedAndDeleted()
+        {
+            string soap = Product("Soap", 2.50m, 1.50m);
+            var form = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex = 2;
+            Ui.Get<ComboBoxEdit>(form, "cmbDiscountType").SelectedIndex = 1;
+            Ui.Raise(form, "btnSaveDiscount_Click");
+            Assert.Equal("Please Key-in Everything Correctly", XtraMessageBox.Shown.Last());
+
+            Focus(View(form, "gvProductListCompany"), "PLU", soap);
+            Ui.Raise(form, "gvProductListCompany_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("Soap-" + soap, Ui.Get<Control>(form, "txtItemCode").Text);
+            Ui.Get<Control>(form, "txtDiscountName").Text = "Soap week";
+            Ui.Get<Control>(form, "txtDiscount").Text = "10";
+            Ui.Get<ComboBoxEdit>(form, "cmbDiscount").SelectedIndex = 1;
+            Ui.Get<ComboBoxEdit>(form, "cmbCustomer").SelectedIndex = 0;
+            Ui.Raise(form, "btnSaveDiscount_Click");
+
+            Assert.Equal("New Discount Applied Successfully! ", XtraMessageBox.Shown.Last());
+            Assert.Equal("Soap week|1|10.000|1|0", Db("SELECT CONCAT_WS('|', DiscountName, DiscountType, Discount, isPercentage, CustomerType) FROM tbl_Discount WHERE ProductID = @p0 AND Life = '1'", soap));
+            var list = View(form, "gvDiscount");
+            Assert.Equal(1, list.RowCount);
+            Assert.Equal("Soap", list.GetRowCellValue(0, "Name"));
+
+            Ui.Raise(form, "groupPLU_CustomButtonClick", Header(form, "groupPLU", "Delete"));
+            Assert.Equal("Selected Discount Scheme is Deleted Succeessfully!", XtraMessageBox.Shown.Last());
+            Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Discount WHERE ProductID = @p0 AND Life = '1'", soap));
+        }
     }
 }

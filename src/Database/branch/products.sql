@@ -667,4 +667,97 @@ BEGIN
     WHERE tbl_SupplierItem.MemberID = MemberID AND tbl_SupplierItem.ProductID = ProductID;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Discount schemes (frmGroupProduct discount tab). DiscountType as the screen's type combo:
+-- '0' spend money, '1' specific product, '2' buy X get Y (ToQty: the quantity of ProductIDY
+-- given), '3' all products (privilege, optionally for one member). CustomerType: '0' all,
+-- '1' regular (members), '2' walk-in.
+-- ---------------------------------------------------------------------------------------------
+
+-- Adds a scheme. SaveDiscount1 passes no type: it is then taken from what the row holds.
+CREATE PROCEDURE spInsertDiscount(IN DiscountName VARCHAR(100), IN ProductID VARCHAR(20),
+                                  IN ProductIDY VARCHAR(20), IN FromQty DECIMAL(18,3), IN ToQty VARCHAR(20),
+                                  IN AvailableQty DECIMAL(18,3), IN CurQty DECIMAL(18,3),
+                                  IN AmtSpent DECIMAL(18,3), IN Discount DECIMAL(18,3), IN StartDate DATETIME,
+                                  IN EndDate DATETIME, IN DiscountType CHAR(1), IN isPercentage BOOLEAN,
+                                  IN isQtyRange BOOLEAN, IN isAvailableQty BOOLEAN, IN isDateRange BOOLEAN,
+                                  IN CustomerType CHAR(1), IN MemberID VARCHAR(20), IN EditBy VARCHAR(20),
+                                  IN isSpecificProduct BOOLEAN, IN isAmtSpent BOOLEAN)
+BEGIN
+    DECLARE vProduct VARCHAR(20) DEFAULT IFNULL(NULLIF(ProductID, ''), '-');
+    DECLARE vType CHAR(1) DEFAULT IFNULL(DiscountType,
+                                         IF(IFNULL(isAmtSpent, 0), '0', IF(vProduct <> '-', '1', '3')));
+    INSERT INTO tbl_Discount (DiscountName, ProductID, ProductIDY, FromQty, ToQty, AvailableQty, CurQty,
+                              AmtSpent, Discount, StartDate, EndDate, DiscountType, isPercentage,
+                              isQtyRange, isAvailableQty, isDateRange, isSpecificProduct, isAmtSpent,
+                              CustomerType, MemberID, Life, EditBy, Dated)
+    VALUES (DiscountName, vProduct, IFNULL(NULLIF(ProductIDY, ''), '-'), IFNULL(FromQty, 0),
+            CAST(IFNULL(NULLIF(ToQty, ''), '0') AS DECIMAL(18,3)), IFNULL(AvailableQty, 0), IFNULL(CurQty, 0),
+            IFNULL(AmtSpent, 0), IFNULL(Discount, 0), StartDate, EndDate, vType, IFNULL(isPercentage, 0),
+            IFNULL(isQtyRange, 0), IFNULL(isAvailableQty, 0), IFNULL(isDateRange, 0),
+            IFNULL(isSpecificProduct, vType IN ('1', '2')), IFNULL(isAmtSpent, vType = '0'),
+            IFNULL(NULLIF(CustomerType, ''), '0'), IFNULL(NULLIF(MemberID, ''), '-'), '1', EditBy, NOW());
+END //
+
+-- The schemes of a list: DiscountList '1' specific products (ProductIDX's, or all), '3' all-product
+-- schemes (MemberID's, or all), '0' buy X get Y for ProductIDX and ProductIDY when both are given,
+-- else spend-money schemes. [0] id, [1] name, [2] product, [3] product given, [4] from qty,
+-- [5] to qty, [6] quantity offered, [7] quantity left, [8] amount to spend, [9] discount,
+-- [10]-[11] dates, [12] rule text, [13] percentage, [14] qty range, [15] offered qty,
+-- [16] date range flags, [17] customer type, [18] member, [24] the product's or member's name.
+CREATE PROCEDURE spDiscountByProduct(IN ProductIDX VARCHAR(20), IN ProductIDY VARCHAR(20),
+                                     IN MemberID VARCHAR(20), IN DiscountList CHAR(1))
+BEGIN
+    SELECT d.GroupID, d.DiscountName, d.ProductID, d.ProductIDY, d.FromQty, d.ToQty, d.AvailableQty,
+           d.CurQty, d.AmtSpent, d.Discount, d.StartDate, d.EndDate,
+           CASE d.DiscountType WHEN '0' THEN 'Spend Money' WHEN '1' THEN 'Specific Product'
+                               WHEN '2' THEN 'Buy X Get Y' ELSE 'All Product' END AS Rules,
+           d.isPercentage, d.isQtyRange, d.isAvailableQty, d.isDateRange, d.CustomerType, d.MemberID,
+           CAST(NULL AS CHAR(1)) AS Reserved19, CAST(NULL AS CHAR(1)) AS Reserved20,
+           CAST(NULL AS CHAR(1)) AS Reserved21, CAST(NULL AS CHAR(1)) AS Reserved22,
+           CAST(NULL AS CHAR(1)) AS Reserved23,
+           IF(d.DiscountType = '3', IFNULL(m.Company, ''), IFNULL(p.SalesDescription, '')) AS Name
+    FROM tbl_Discount d
+    LEFT JOIN tbl_Product p ON p.ProductID = d.ProductID
+    LEFT JOIN tbl_Member m ON m.MemberID = d.MemberID
+    WHERE d.Life = '1'
+      AND CASE DiscountList
+            WHEN '1' THEN d.DiscountType = '1' AND (IFNULL(ProductIDX, '') = '' OR d.ProductID = ProductIDX)
+            WHEN '3' THEN d.DiscountType = '3' AND (IFNULL(MemberID, '') = '' OR d.MemberID = MemberID)
+            ELSE IF(IFNULL(ProductIDX, '') <> '' AND IFNULL(ProductIDY, '') <> '',
+                    d.DiscountType = '2' AND d.ProductID = ProductIDX AND d.ProductIDY = ProductIDY,
+                    d.DiscountType = '0')
+          END
+    ORDER BY d.GroupID;
+END //
+
+-- Changes a scheme from the list's edit form (UpdateMode: the list's type; empty product ids
+-- keep the scheme's products).
+CREATE PROCEDURE spUpdateDiscount(IN GroupID VARCHAR(20), IN DiscountName VARCHAR(100), IN ProductID VARCHAR(20),
+                                  IN ProductIDY VARCHAR(20), IN FromQty DECIMAL(18,3), IN ToQty DECIMAL(18,3),
+                                  IN AvailableQty DECIMAL(18,3), IN CurQty DECIMAL(18,3),
+                                  IN AmtSpent DECIMAL(18,3), IN Discount DECIMAL(18,3), IN StartDate DATETIME,
+                                  IN EndDate DATETIME, IN isPercentage BOOLEAN, IN isQtyRange BOOLEAN,
+                                  IN isAvailableQty BOOLEAN, IN isDateRange BOOLEAN, IN MemberID VARCHAR(20),
+                                  IN CustomerType CHAR(1), IN UpdateMode CHAR(1), IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_Discount d
+    SET d.DiscountName = DiscountName, d.ProductID = IFNULL(NULLIF(ProductID, ''), d.ProductID),
+        d.ProductIDY = IFNULL(NULLIF(ProductIDY, ''), d.ProductIDY), d.FromQty = FromQty, d.ToQty = ToQty,
+        d.AvailableQty = AvailableQty, d.CurQty = CurQty, d.AmtSpent = AmtSpent, d.Discount = Discount,
+        d.StartDate = StartDate, d.EndDate = EndDate, d.isPercentage = isPercentage,
+        d.isQtyRange = isQtyRange, d.isAvailableQty = isAvailableQty, d.isDateRange = isDateRange,
+        d.MemberID = IFNULL(NULLIF(MemberID, ''), '-'), d.CustomerType = CustomerType, d.EditBy = EditBy,
+        d.Dated = NOW()
+    WHERE d.GroupID = GroupID;
+END //
+
+-- Deletes a scheme (it leaves every list).
+CREATE PROCEDURE spDeleteDiscount(IN GroupID VARCHAR(20), IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_Discount d
+    SET d.Life = '2', d.EditBy = EditBy, d.Dated = NOW()
+    WHERE d.GroupID = GroupID;
+END //
+
 DELIMITER ;
