@@ -286,5 +286,74 @@ namespace Program.Tests
             Assert.Equal("Selected Discount Scheme is Deleted Succeessfully!", XtraMessageBox.Shown.Last());
             Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Discount WHERE ProductID = @p0 AND Life = '1'", soap));
         }
+    
+        [Fact]
+        public void PriceBookListsPricesAndSavesAnEditedPriceInItsHistory()
+        {
+            string milk = Product("Milk 1L", 6m, 4.20m, "9555000000066");
+            var form = Open<frmPriceBook>("btnPriceBook");
+            var grid = View(form, "gvPriceList");
+            Focus(grid, "PLU Code", milk);
+            Assert.Equal("Milk 1L", grid.GetFocusedRowCellValue("Product Name"));
+            Assert.Equal("Price (RM)", grid.Columns["Price"].Caption);
+
+            Ui.Raise(form, "groupPriceBook_CustomButtonChecked", Header(form, "groupPriceBook", "Edit"));
+            Assert.False(grid.Columns["Price"].OptionsColumn.ReadOnly);
+            grid.SetRowCellValue(grid.FocusedRowHandle, grid.Columns["Price"], 4.00m);
+            Assert.Equal("Selling Price Should be Greater Than Cost Price", XtraMessageBox.Shown.Last());
+            grid.SetRowCellValue(grid.FocusedRowHandle, grid.Columns["Price"], 6.40m);
+            Assert.Equal(6.40m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", milk));
+
+            Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "History"));
+            Focus(grid, "PLU Code", milk);
+            Assert.Equal(6.40m, grid.GetFocusedRowCellValue("Pricing"));
+            Assert.Equal("ADMIN", grid.GetFocusedRowCellValue("EditBy"));
+        }
+
+        [Fact]
+        public void PendingPricesAreAppliedOrCancelled()
+        {
+            string jam = Product("Jam", 7m, 5m), honey = Product("Honey", 15m, 10m), syrup = Product("Syrup", 9m, 6m);
+            Db("INSERT INTO tbl_Price (ProductID, PurchaseNo, Category, OldCost, OldPrice, NewCost, NewPrice, isPending) VALUES (@p0, 'P-1', '1', 5, 7, 5.5, 7.7, 1), (@p1, 'P-1', '1', 10, 15, 16, 15, 1), (@p2, 'P-1', '1', 6, 9, 6, 9.9, 1)", jam, honey, syrup);
+            var form = Open<frmPriceBook>("btnPriceBook");
+            Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "Auto Price"));
+            var grid = View(form, "gvPriceList");
+            var buttons = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)grid.Columns["PurchaseNo"].ColumnEdit).Buttons;
+
+            Focus(grid, "PLU Code", honey);
+            Ui.Raise(form, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[0]));
+            Assert.StartsWith("Error(s):\r\nSelling Price Should be Greater Than Cost Price", XtraMessageBox.Shown.Last());
+
+            Focus(grid, "PLU Code", jam);
+            Assert.Equal(40m, Math.Round((decimal)grid.GetFocusedRowCellValue("Profit %")));
+            Ui.Raise(form, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[0]));
+            Assert.Equal("Succeed", XtraMessageBox.Shown.Last());
+            Assert.Equal(7.70m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", jam));
+
+            Focus(grid, "PLU Code", syrup);
+            Ui.Raise(form, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[1]));
+            Assert.Equal("Cancelled", XtraMessageBox.Shown.Last());
+            Assert.Equal(honey, Db("SELECT GROUP_CONCAT(ProductID) FROM tbl_Price WHERE isPending = 1 AND Life = '1' AND ProductID IN (@p0, @p1, @p2)", jam, honey, syrup));
+            Assert.Equal(9m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", syrup));
+        }
+
+        [Fact]
+        public void PendingPricesNeedThePriceRight()
+        {
+            string jam = Product("Jam", 7m, 5m);
+            Db("INSERT INTO tbl_Price (ProductID, Category, OldCost, OldPrice, NewCost, NewPrice, isPending) VALUES (@p0, '1', 5, 7, 5.5, 7.7, 1)", jam);
+            // Main's entry for a user who is no administrator and may not edit prices.
+            var form = new frmPriceBook { passUser = "CLERK", passAdmin = false, passEditPrice = "0" };
+            screen = form;
+            Ui.Show(form);
+            Assert.False(Ui.Get<Control>(form, "btnSave").Visible);
+            Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "Auto Price"));
+            var grid = View(form, "gvPriceList");
+            Focus(grid, "PLU Code", jam);
+            var buttons = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)grid.Columns["PurchaseNo"].ColumnEdit).Buttons;
+            Ui.Raise(form, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[0]));
+            Assert.Empty(XtraMessageBox.Shown);
+            Assert.Equal(7m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", jam));
+        }
     }
 }

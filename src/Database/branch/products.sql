@@ -760,4 +760,96 @@ BEGIN
     WHERE d.GroupID = GroupID;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Price book (frmPriceBook). tbl_Price Category: '0' a price set by hand (screens), '1' a price
+-- a purchase proposes (pending until applied); Location: the counter or screen it came from.
+-- ---------------------------------------------------------------------------------------------
+
+-- Every active product with its prices: "Price" (retail), "W.Price" (wholesale), "MinPrice",
+-- "Cost" (the cost the screens work with, editable here), "CostAvg" (cost before tax and
+-- discount), the sales tax code ("HSN Code") and its rates.
+CREATE PROCEDURE spPriceList()
+BEGIN
+    SELECT p.ProductID AS `PLU Code`, p.Barcode, p.`Group`, p.SalesDescription AS `Product Name`, p.Unit,
+           p.Price, p.WPrice AS `W.Price`, p.TaxCode1 AS `HSN Code`, p.UnitPrice AS Cost,
+           IFNULL(t.CGST, 0) AS CGST, IFNULL(t.SGST, 0) AS SGST, p.MinPrice, p.UnitPriceX AS CostAvg
+    FROM tbl_Product p
+    LEFT JOIN tbl_TaxCode t ON t.TaxCode = p.TaxCode1
+    WHERE p.Life = '1'
+    ORDER BY p.ProductID;
+END //
+
+-- A changed price or cost goes into the book as one entry.
+CREATE PROCEDURE spUpdatePrice(IN ProductID VARCHAR(20), IN Price DECIMAL(18,3), IN EditBy VARCHAR(20))
+BEGIN
+    INSERT INTO tbl_Price (ProductID, Category, Mode, Location, OldCost, OldPrice, NewCost, NewPrice,
+                           MinPrice, isPending, Remarks, Life, EditBy, Dated)
+    SELECT p.ProductID, '0', '0', 'Price Book', p.UnitPrice, p.Price, p.UnitPrice, Price, p.MinPrice,
+           0, 'Price', '1', EditBy, NOW()
+    FROM tbl_Product p WHERE p.ProductID = ProductID;
+    UPDATE tbl_Product p
+    SET p.Price = Price, p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+    WHERE p.ProductID = ProductID;
+END //
+
+-- The same for the cost (Price here is the new cost).
+CREATE PROCEDURE spUpdatePrice1(IN ProductID VARCHAR(20), IN Price DECIMAL(18,3), IN EditBy VARCHAR(20))
+BEGIN
+    INSERT INTO tbl_Price (ProductID, Category, Mode, Location, OldCost, OldPrice, NewCost, NewPrice,
+                           MinPrice, isPending, Remarks, Life, EditBy, Dated)
+    SELECT p.ProductID, '0', '1', 'Price Book', p.UnitPrice, p.Price, Price, p.Price, p.MinPrice,
+           0, 'Cost', '1', EditBy, NOW()
+    FROM tbl_Product p WHERE p.ProductID = ProductID;
+    UPDATE tbl_Product p
+    SET p.UnitPrice = Price, p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+    WHERE p.ProductID = ProductID;
+END //
+
+-- Prices waiting for approval: "PriceNo", "PurchaseNo", "Date", "PLU Code", "Product Name",
+-- "Old Cost", "Old Price", "New Cost", "New Price", "Profit %" (of the new price over the new
+-- cost), "CPD" / "SPD" (how much the cost / the price would change).
+CREATE PROCEDURE spPricePending()
+BEGIN
+    SELECT r.PriceNo, r.PurchaseNo, DATE(r.Dated) AS Date, r.ProductID AS `PLU Code`,
+           p.SalesDescription AS `Product Name`, r.OldCost AS `Old Cost`, r.OldPrice AS `Old Price`,
+           r.NewCost AS `New Cost`, r.NewPrice AS `New Price`,
+           CAST(IF(r.NewCost > 0, (r.NewPrice / r.NewCost - 1) * 100, 0) AS DECIMAL(18,3)) AS `Profit %`,
+           r.NewCost - r.OldCost AS CPD, r.NewPrice - r.OldPrice AS SPD
+    FROM tbl_Price r
+    JOIN tbl_Product p ON p.ProductID = r.ProductID
+    WHERE r.isPending = 1 AND r.Life = '1'
+    ORDER BY r.PriceNo;
+END //
+
+-- Applies a pending price (isPending false: the product takes Price, and MinPrice when one is
+-- given) or cancels it (Life '2'); either way it leaves the pending list.
+CREATE PROCEDURE spUpdatePriceAuto(IN PriceNo VARCHAR(20), IN ProductID VARCHAR(20), IN Price DECIMAL(18,3),
+                                   IN MinPrice DECIMAL(18,3), IN isPending BOOLEAN, IN Remarks VARCHAR(200),
+                                   IN Life CHAR(1), IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_Price r
+    SET r.isPending = isPending, r.Remarks = Remarks, r.Life = Life, r.EditBy = EditBy
+    WHERE r.PriceNo = PriceNo;
+    IF Life = '1' THEN
+        UPDATE tbl_Product p
+        SET p.Price = Price, p.MinPrice = IF(IFNULL(MinPrice, 0) > 0, MinPrice, p.MinPrice),
+            p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+        WHERE p.ProductID = ProductID;
+    END IF;
+END //
+
+-- Price changes, newest first: "Date", "Time", "PLU Code", "Barcode", "Product Name", "Pricing"
+-- (the new price), "Category" (what changed it), "Location", "EditBy".
+CREATE PROCEDURE spPriceEntry()
+BEGIN
+    SELECT DATE(r.Dated) AS Date, TIME_FORMAT(r.Dated, '%H:%i:%s') AS Time, r.ProductID AS `PLU Code`,
+           p.Barcode, p.SalesDescription AS `Product Name`, r.NewPrice AS Pricing,
+           CONCAT(IF(r.Category = '1', 'Purchase', 'Manual'), ' - ', IFNULL(r.Remarks, '')) AS Category,
+           IFNULL(r.Location, '') AS Location, r.EditBy
+    FROM tbl_Price r
+    JOIN tbl_Product p ON p.ProductID = r.ProductID
+    WHERE r.isPending = 0 AND r.Life = '1'
+    ORDER BY r.Dated DESC, r.PriceNo DESC;
+END //
+
 DELIMITER ;

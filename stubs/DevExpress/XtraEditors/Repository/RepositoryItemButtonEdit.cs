@@ -17,6 +17,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             buttons.CollectionChanged += delegate { OnPropertiesChanged(); };
+            if (GetType() == typeof(RepositoryItemButtonEdit))
+                buttons.Add(buttons.DefaultButton = new EditorButton());
         }
 
         public EditorButtonCollection Buttons { get { return buttons; } }
