@@ -355,5 +355,53 @@ namespace Program.Tests
             Assert.Empty(XtraMessageBox.Shown);
             Assert.Equal(7m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", jam));
         }
+    
+        [Fact]
+        public void ProductInfoListsProductsAndPrintsTheReport()
+        {
+            string bread = Product("Bread", 3.60m, 2m);
+            var form = Open<frmProductInfo>("btnProductInfo");
+            Ui.Get<ComboBoxEdit>(form, "cmbFilter").SelectedIndex = 0;
+            var grid = View(form, "gvProduct");
+            Focus(grid, "PLU Code", bread);
+            Assert.Equal(3.60m, grid.GetFocusedRowCellValue("Price"));
+            Assert.False(grid.Columns["W.Price"].Visible);
+
+            DevExpress.XtraPrinting.PrintableComponentLink.AutoClosePreview = true;
+            DevExpress.XtraPrinting.PrintableComponentLink.Previewed.Clear();
+            Ui.Raise(form, "frmProductInfo_KeyDown", new KeyEventArgs(Keys.F1));
+            string report = Assert.Single(DevExpress.XtraPrinting.PrintableComponentLink.Previewed);
+            Assert.StartsWith("Point of Sale | PRODUCT INFO REPORT", report);
+            Assert.Contains(bread + " | ", report);
+        }
+
+        [Fact]
+        public void WeighedProductsAreExportedAsThePluFileOfTheScale()
+        {
+            string cheese = Product("Cheese", 42.50m, 30m, "2100001");
+            Db("UPDATE tbl_Product SET isWeight = 1 WHERE ProductID = @p0", cheese);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "plu-products") + "/";
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.Delete(dir + "plu.csv");
+            Db("UPDATE tbl_Counter SET PLUPath = @p0 WHERE CounterID = '01'", dir);
+            Db("UPDATE tbl_Setup SET PLUName = 'plu.csv', PLUSeparator = ',', isPrintHeader = 0");
+            try
+            {
+                var form = Open<frmProductInfo>("btnProductInfo");
+                Ui.Get<ComboBoxEdit>(form, "cmbFilter").SelectedIndex = 0;
+                Ui.Raise(form, "frmProductInfo_KeyDown", new KeyEventArgs(Keys.F2));
+                Assert.Equal("Select Weighing Product Option to Export PLU File", XtraMessageBox.Shown.Last());
+
+                Ui.Get<ComboBoxEdit>(form, "cmbFilter").SelectedIndex = 1;
+                Ui.Raise(form, "groupProductInfo_CustomButtonClick", Header(form, "groupProductInfo", "Export PLU [F2]"));
+                Assert.Equal("The Export PLU Was Successful !!!", XtraMessageBox.Shown.Last());
+                Assert.Contains(cheese + ",2100001,Cheese,42.5", System.IO.File.ReadAllText(dir + "plu.csv"));
+            }
+            finally
+            {
+                Db("UPDATE tbl_Counter SET PLUPath = '' WHERE CounterID = '01'");
+                Db("UPDATE tbl_Setup SET PLUName = NULL, PLUSeparator = NULL");
+            }
+        }
     }
 }

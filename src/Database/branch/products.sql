@@ -852,4 +852,76 @@ BEGIN
     ORDER BY r.Dated DESC, r.PriceNo DESC;
 END //
 
+-- ---------------------------------------------------------------------------------------------
+-- Product information (frmProductInfo): one summary per view of its filter combo
+-- ---------------------------------------------------------------------------------------------
+
+-- Every active product: codes, name, group, unit, prices, tax codes and rates, weighing flag and
+-- current stock.
+CREATE PROCEDURE spProductSummaryAll()
+BEGIN
+    SELECT p.ProductID AS `PLU Code`, p.Barcode, p.SalesDescription AS `Product Name`, p.`Group`, p.Unit,
+           p.Price, p.WPrice AS `W.Price`, p.TaxCode1 AS `HSN Code`, IFNULL(t.CGST, 0) AS CGST,
+           IFNULL(t.SGST, 0) AS SGST, p.TaxCode2 AS `Taxcode Purchasing`, IF(p.isWeight, 'Yes', 'No') AS Weight,
+           d.CurQty AS Stock
+    FROM tbl_Product p
+    JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+    LEFT JOIN tbl_TaxCode t ON t.TaxCode = p.TaxCode1
+    WHERE p.Life = '1'
+    ORDER BY p.ProductID;
+END //
+
+-- The same for the products that are not weighed.
+CREATE PROCEDURE spProductSummaryNormal()
+BEGIN
+    SELECT p.ProductID AS `PLU Code`, p.Barcode, p.SalesDescription AS `Product Name`, p.`Group`, p.Unit,
+           p.Price, p.WPrice AS `W.Price`, p.TaxCode1 AS `HSN Code`, IFNULL(t.CGST, 0) AS CGST,
+           IFNULL(t.SGST, 0) AS SGST, p.TaxCode2 AS `Taxcode Purchasing`, IF(p.isWeight, 'Yes', 'No') AS Weight,
+           d.CurQty AS Stock
+    FROM tbl_Product p
+    JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+    LEFT JOIN tbl_TaxCode t ON t.TaxCode = p.TaxCode1
+    WHERE p.Life = '1' AND p.isWeight = 0
+    ORDER BY p.ProductID;
+END //
+
+-- The weighing-scale PLU list (the columns of the exported PLU file): PLU number, barcode, the
+-- name printed on the scale label and the price per unit.
+CREATE PROCEDURE spProductSummaryWeight()
+BEGIN
+    SELECT p.ProductID AS PLU, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS `Product Name`,
+           p.Price AS `Unit Price`
+    FROM tbl_Product p
+    WHERE p.Life = '1' AND p.isWeight = 1
+    ORDER BY p.ProductID;
+END //
+
+-- Where the products are kept: floor, rack and shelf, with price and stock.
+CREATE PROCEDURE spProductSummaryLocation()
+BEGIN
+    SELECT IFNULL(NULLIF(d.FloorNo, ''), '-') AS Floor, IFNULL(NULLIF(d.RackNo, ''), '-') AS Rack,
+           IFNULL(NULLIF(d.DiskNo, ''), '-') AS Shelf, p.ProductID AS `PLU Code`,
+           p.SalesDescription AS `Product Name`, p.Price, d.CurQty AS Stock
+    FROM tbl_Product p
+    JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+    WHERE p.Life = '1'
+    ORDER BY Floor, Rack, Shelf, p.ProductID;
+END //
+
+-- Costs against price: average cost of the purchases (the product's cost when none), the cost
+-- counting free goods, the latest cost and the profit over it.
+CREATE PROCEDURE spProductSummaryPurchase()
+BEGIN
+    SELECT p.ProductID AS `PLU Code`, p.SalesDescription AS `Product Name`, p.`Group`, p.Price,
+           CAST(IFNULL((SELECT AVG(i.UnitPrice) FROM tbl_StockItem i
+                        JOIN tbl_Stock s ON s.RecNo = i.RecNo AND s.CreditNotes = '0' AND s.Status = '1'
+                        WHERE i.ProductID = p.ProductID AND i.Status = '1' AND i.isFOC = 0), p.UnitPrice)
+                AS DECIMAL(18,3)) AS `Cost Avg`,
+           p.UnitPriceFOC AS `Cost Avg FOC`, p.UnitPrice AS `Latest Cost Price`,
+           CAST(IF(p.UnitPrice > 0, (p.Price / p.UnitPrice - 1) * 100, 0) AS DECIMAL(18,3)) AS `Profit Percent`
+    FROM tbl_Product p
+    WHERE p.Life = '1'
+    ORDER BY p.`Group`, p.ProductID;
+END //
+
 DELIMITER ;
