@@ -36,6 +36,7 @@ namespace Quatetro
             AddEntry("Group Products", () => new frmGroupProduct { passUser = passUser });
             AddEntry("Price Book", () => new frmPriceBook { passUser = passUser, passAdmin = isAdmin, passEditPrice = isEditPrice });
             AddEntry("Product Info", () => { var f = new frmProductInfo(); f.txtUser.Text = passUser; return f; });
+            AddEntry("Barcode Label", BarcodeLabel);
             AddEntry("Members", () => new frmCustomers { passUser = passUser, passAdmin = isAdmin, passEdit = isEdit });
             AddEntry("Member Accounts", () => { var f = new frmMemberAccount { passUser = passUser, passAdmin = isAdmin, passEdit = isEdit }; f.txtUser.Text = passUser; return f; });
             AddEntry("Cash In Hand", () => new frmCashInHand { passUser = passUser });

@@ -403,5 +403,35 @@ namespace Program.Tests
                 Db("UPDATE tbl_Setup SET PLUName = NULL, PLUSeparator = NULL");
             }
         }
+    
+        // Shows the label of the product chosen on Main's label entry and returns the preview's text.
+        string Label(Form form, string product)
+        {
+            ((ComboBoxEdit)form.Controls["cmbProduct"]).SelectedItem = product;
+            ((SimpleButton)form.Controls["btnShow"]).PerformClick();
+            Application.DoEvents();
+            Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "PreviewWindow");
+            string text = preview.Controls[0].Text;
+            preview.Close();
+            return text;
+        }
+
+        [Fact]
+        public void BarcodeLabelsPrintTheMakersCodeOrThePlu()
+        {
+            string choc = Product("Chocolate", 4.90m, 3m, "9555000000073"), cake = Product("Cake Slice", 6m, 3m);
+            DevExpress.XtraReports.UI.XtraReport.AutoClosePreview = false;
+            var form = Open<XtraForm>("btnBarcodeLabel");
+            Assert.Equal("Barcode Label", form.Text);
+            ((SimpleButton)form.Controls["btnShow"]).PerformClick();
+            Assert.Equal("Please Choose a Product", XtraMessageBox.Shown.Last());
+
+            string label = Label(form, "Chocolate - " + choc);
+            Assert.Contains("Point of Sale", label);
+            Assert.Contains("Chocolate", label);
+            Assert.Contains("[EAN13] 9555000000073", label);
+            Assert.Contains("4.90", label);
+            Assert.Contains("[Code128] " + cake, Label(form, "Cake Slice - " + cake));
+        }
     }
 }

@@ -9,7 +9,8 @@
 -- Product ids: eight digits ("00000001"), the next number after the highest id; the screens cut a
 -- product's id from the last 8 characters of its list text.
 -- Also here, because these screens need them and no other file has them yet: spSyncModeFilter
--- (frmSalesOrder group) and spSetupNew (frmSalespot group).
+-- (frmSalesOrder group) and spSetupNew (frmSalespot group); and spBarcodeNameList and
+-- spCheckBarcodeProfile (Drop), which Main's barcode label entry reaches.
 -- Not here: spGroupProductList's call without parameters (frmGroupProduct.GroupProductList, which
 -- nothing calls) is served by the same procedure; spProductListHamper (HamperList, which nothing
 -- calls).
@@ -922,6 +923,29 @@ BEGIN
     FROM tbl_Product p
     WHERE p.Life = '1'
     ORDER BY p.`Group`, p.ProductID;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Barcode and shelf labels (Main's label entry: Drop.BarcodeNameList, Drop.CheckBarcodeProfile)
+-- ---------------------------------------------------------------------------------------------
+
+-- "BarcodeName": the list text of every active product a label can be printed for; it ends with
+-- the 8-character ProductID.
+CREATE PROCEDURE spBarcodeNameList()
+BEGIN
+    SELECT CONCAT(IFNULL(p.SalesDescription, ''), ' - ', p.ProductID) AS BarcodeName
+    FROM tbl_Product p
+    WHERE p.Life = '1'
+    ORDER BY p.SalesDescription, p.ProductID;
+END //
+
+-- [0] the label profile of a product: 1 when the barcode given is the product's own (the maker's
+-- code is printed), 0 when it has none (its PLU is printed as the code).
+CREATE PROCEDURE spCheckBarcodeProfile(IN Barcode VARCHAR(50), IN ProductID VARCHAR(20))
+BEGIN
+    SELECT CAST(IFNULL(Barcode, '') <> '' AND EXISTS (SELECT 1 FROM tbl_Product p
+                                                     WHERE p.ProductID = ProductID AND p.Barcode = Barcode)
+                AS SIGNED) AS Profile;
 END //
 
 DELIMITER ;
