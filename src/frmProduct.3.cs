@@ -344,9 +344,8 @@ namespace Quatetro
                     {
                         dr.Open();
 
-                        // The tax codes start as "-" and are declared outside the loop. A row with
-                        // an empty or null tax code, or a null price, therefore keeps the value
-                        // from the previous row, not the default.
+                        // The tax codes start as "-" and the price as 0 for every row, so a row
+                        // with an empty or null tax code, or a null price, gets the default.
                         string Barcode = string.Empty, SalesDescription = string.Empty, Unit = string.Empty, GroupName = string.Empty, TaxCode1 = "-", TaxCode2 = "-";
                         decimal Price = 0;
                         SqlDataAdapter com = new SqlDataAdapter("spProductListImport", dr.connection);
@@ -358,6 +357,7 @@ namespace Quatetro
                         {
                             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                             {
+                                TaxCode1 = TaxCode2 = "-"; Price = 0;
                                 Barcode = ds.Tables[0].Rows[i][0].ToString();
                                 SalesDescription = ds.Tables[0].Rows[i][1].ToString();
                                 Unit = ds.Tables[0].Rows[i][2].ToString();

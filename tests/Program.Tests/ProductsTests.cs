@@ -433,5 +433,62 @@ namespace Program.Tests
             Assert.Contains("4.90", label);
             Assert.Contains("[Code128] " + cake, Label(form, "Cake Slice - " + cake));
         }
+    
+        [Fact]
+        public void ScannedBarcodesAreCheckedAndPrefilledFromTheImportListAndTheOnlineCatalogue()
+        {
+            Product("Salt", 1m, 0.5m, "9555000000080");
+            Db("INSERT INTO tbl_ProductImport (Barcode, Description, Unit, Price, GroupName) VALUES ('9555000000097', 'Pepper 100g', 'UNIT', 12.5, 'GENERAL')");
+            Ui.Scalar("PrileVel", "INSERT INTO tbl_ProductOnline (Barcode, Description) VALUES ('9555000000103', 'Vinegar 500ml')");
+            try
+            {
+                var form = Open<frmProduct>("btnNewProduct");
+                var barcode = Ui.Get<TextEdit>(form, "txtBarcode");
+                barcode.Text = "9555000000080";
+                Ui.Raise(form, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal("This Barcode Already Exists\nProduct Name:\nSalt\nPrice: 1.00", XtraMessageBox.Shown.Last());
+                Ui.Get<TextEdit>(form, "txtProductName").Text = "Salt again";
+                Ui.Raise(form, "btnAdd_Click");
+                Assert.Equal("This Barcode Already Exists", XtraMessageBox.Shown.Last());
+
+                barcode.Text = "9555000000097";
+                Ui.Raise(form, "txtBarcode_KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal("Pepper 100g", Ui.Get<TextEdit>(form, "txtProductName").Text);
+                Assert.Equal("12.50", Ui.Get<Control>(form, "txtPrice").Text);
+
+                barcode.Text = "9555000000103";
+                Ui.Raise(form, "btnGo_Click");
+                Assert.Equal("Vinegar 500ml", Ui.Get<TextEdit>(form, "txtProductName").Text);
+            }
+            finally
+            {
+                Db("DELETE FROM tbl_ProductImport");
+                Ui.Scalar("PrileVel", "DELETE FROM tbl_ProductOnline WHERE Barcode = '9555000000103'");
+            }
+        }
+
+        [Fact]
+        public void TheImportListIsImportedWithF8()
+        {
+            Db("INSERT INTO tbl_ProductImport (Barcode, Description, Unit, Price, TaxCode1, GroupName) VALUES ('9555000000110', 'Oats', 'PACK', 8.9, 'SR', 'CEREAL'), ('9555000000127', 'Corn Flakes', 'PACK', 11, '', 'CEREAL')");
+            try
+            {
+                var form = Open<frmProduct>("btnNewProduct");
+                Ui.Get<TextEdit>(form, "txtBarcode").Text = "Import-Product";
+                Ui.Get<CheckEdit>(form, "chbGoods").Checked = false;
+                // The program confirms with a plain message box: close it once it shows.
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "" && f.Modal).ToList()) f.Close(); };
+                closer.Start();
+                Ui.Raise(form, "frmProduct_KeyDown", new KeyEventArgs(Keys.F8));
+                closer.Stop();
+
+                Assert.Equal("Oats|PACK|8.900|SR|CEREAL,Corn Flakes|PACK|11.000|-|CEREAL",
+                    Db("SELECT GROUP_CONCAT(CONCAT_WS('|', SalesDescription, Unit, Price, TaxCode1, `Group`) ORDER BY Barcode) FROM tbl_Product WHERE Barcode IN ('9555000000110', '9555000000127')"));
+                Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_ProductImport"));
+                Assert.Equal(2L, Db("SELECT COUNT(*) FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"));
+            }
+            finally { Db("DELETE FROM tbl_ProductImport"); Db("DELETE FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"); }
+        }
     }
 }

@@ -249,6 +249,49 @@ BEGIN
     END IF;
 END //
 
+-- The import list (tbl_ProductImport) of barcodes that are not products yet, for F8's import:
+-- [0] barcode, [1] name, [2] unit, [3] price, [4] sales tax code, [5] purchase tax code, [6] group.
+CREATE PROCEDURE spProductListImport()
+BEGIN
+    SELECT i.Barcode, i.Description, i.Unit, i.Price, i.TaxCode1, i.TaxCode2, i.GroupName
+    FROM tbl_ProductImport i
+    WHERE NOT EXISTS (SELECT 1 FROM tbl_Product p WHERE p.Barcode = i.Barcode AND p.Life <> '2')
+    ORDER BY i.Barcode;
+END //
+
+-- The same list for the Import button: [0] barcode, [1] name, [2] tax code, [3] price,
+-- [4] unit, [5] group, [6] brand.
+CREATE PROCEDURE spXProduct()
+BEGIN
+    SELECT i.Barcode, i.Description, i.TaxCode1, i.Price, i.Unit, i.GroupName, i.Brand
+    FROM tbl_ProductImport i
+    WHERE NOT EXISTS (SELECT 1 FROM tbl_Product p WHERE p.Barcode = i.Barcode AND p.Life <> '2')
+    ORDER BY i.Barcode;
+END //
+
+-- Imports one product of the import list as a main product (sold and bought by default); its
+-- group and unit join the lists when new, and the barcode leaves the import list. A barcode
+-- that is already a product is skipped.
+CREATE PROCEDURE spImportProduct(IN Barcode VARCHAR(50), IN SalesDescription VARCHAR(200), IN Unit VARCHAR(25),
+                                 IN Price DECIMAL(18,3), IN TaxCode1 VARCHAR(20), IN TaxCode2 VARCHAR(20),
+                                 IN GroupName VARCHAR(100), IN EditBy VARCHAR(20))
+BEGIN
+    DECLARE vID VARCHAR(20);
+    IF NOT EXISTS (SELECT 1 FROM tbl_Product p WHERE p.Barcode = Barcode AND p.Life <> '2') THEN
+        SELECT LPAD(IFNULL(MAX(CAST(p.ProductID AS UNSIGNED)), 0) + 1, 8, '0') INTO vID FROM tbl_Product p;
+        INSERT INTO tbl_Product (ProductID, Barcode, `Group`, SalesDescription, PrintDescription, Unit, Price,
+                                 TaxCode1, TaxCode2, DefaultProduct, isDefault, isPurchase, Dated, Life, EditBy)
+        VALUES (vID, Barcode, GroupName, SalesDescription, SalesDescription, Unit, IFNULL(Price, 0),
+                IFNULL(NULLIF(TaxCode1, ''), '-'), IFNULL(NULLIF(TaxCode2, ''), '-'), '-', 1, 1, NOW(), '1', EditBy);
+        INSERT INTO tbl_ProductDetails (ProductID, CurDate, Dated, EditBy) VALUES (vID, NOW(), NOW(), EditBy);
+        INSERT IGNORE INTO tbl_Group (GroupType, GroupName, Life, EditBy, Dated)
+        SELECT 'Product', GroupName, '1', EditBy, NOW() FROM DUAL WHERE IFNULL(GroupName, '') <> '';
+        INSERT IGNORE INTO tbl_Group (GroupType, GroupName, Life, EditBy, Dated)
+        SELECT 'Unit', Unit, '1', EditBy, NOW() FROM DUAL WHERE IFNULL(Unit, '') <> '';
+    END IF;
+    DELETE FROM tbl_ProductImport WHERE tbl_ProductImport.Barcode = Barcode;
+END //
+
 -- The product lists of frmProduct and frmProductProfile: every product not deleted.
 CREATE PROCEDURE spProductList()
 BEGIN
