@@ -441,6 +441,8 @@ namespace Quatetro
                     groupPriceBook.CustomHeaderButtons[0].Properties.Visible = true;
                     chbEditPrice.Visible = true;
                 }
+                else
+                    groupPriceBook.CustomHeaderButtons[0].Properties.Visible = false;
 
                 if (passAdmin)
                     btnSave.Visible = btnRestore.Visible = true;

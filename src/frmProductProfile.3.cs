@@ -101,10 +101,8 @@ namespace Quatetro {
                 if (_FORMAT == "2") lblCostFOC.Visible = txtCostFOC.Visible = true;
 
                 // Update and delete buttons appear for admins or for users whose edit permission
-                // is "1".
-                if (passAdmin || (!passAdmin && passEdit == "1")) {
-                    btnUpdate.Visible = btnDelete.Visible = true;
-                }
+                // is "1"; the designer shows them, so they are hidden for everyone else.
+                btnUpdate.Visible = btnDelete.Visible = passAdmin || (!passAdmin && passEdit == "1");
 
                 PrinterList(cmbPrinter);
 

@@ -347,6 +347,7 @@ namespace Program.Tests
             screen = form;
             Ui.Show(form);
             Assert.False(Ui.Get<Control>(form, "btnSave").Visible);
+            Assert.False(Header(form, "groupPriceBook", "Edit").Button.Properties.Visible);
             Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "Auto Price"));
             var grid = View(form, "gvPriceList");
             Focus(grid, "PLU Code", jam);
@@ -489,6 +490,127 @@ namespace Program.Tests
                 Assert.Equal(2L, Db("SELECT COUNT(*) FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"));
             }
             finally { Db("DELETE FROM tbl_ProductImport"); Db("DELETE FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"); }
+        }
+    
+        static void Press(Form form, string handler, ComboBoxEdit combo, int button)
+        {
+            Ui.Raise(form, handler, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(combo.Properties.Buttons[button]));
+        }
+
+        [Fact]
+        public void GroupsAndUnitsAreAddedInlineAndTaxCodesLookedUp()
+        {
+            Db("INSERT INTO tbl_TaxCode (TaxCode, CGST, SGST) VALUES ('SR6', 6, 0)");
+            try
+            {
+                var form = Open<frmProduct>("btnNewProduct");
+                var group = Ui.Get<ComboBoxEdit>(form, "cmbGroup");
+                Press(form, "cmbGroup_ButtonPressed", group, 2);
+                group.Text = "GENERAL";
+                Press(form, "cmbGroup_ButtonPressed", group, 1);
+                Assert.Equal("This Name Already Exists", XtraMessageBox.Shown.Last());
+                group.Text = "DRINKS";
+                Press(form, "cmbGroup_ButtonPressed", group, 1);
+                Assert.Equal("DRINKS", group.SelectedItem);
+                var unit = Ui.Get<ComboBoxEdit>(form, "cmbUnit");
+                Press(form, "cmbUnit_ButtonPressed", unit, 2);
+                unit.Text = "BOTTLE";
+                Press(form, "cmbUnit_ButtonPressed", unit, 1);
+                Assert.Equal("BOTTLE", unit.SelectedItem);
+                Assert.Equal(2L, Db("SELECT COUNT(*) FROM tbl_Group WHERE (GroupType, GroupName) IN (('Product', 'DRINKS'), ('Unit', 'BOTTLE')) AND EditBy = 'ADMIN'"));
+
+                Ui.Raise(form, "frmProduct_KeyDown", new KeyEventArgs(Keys.F5));
+                Ui.Get<ComboBoxEdit>(form, "cmbTaxCode1").SelectedItem = "SR6";
+                Assert.Equal("6.00", Ui.Get<Control>(form, "txtCGST").Text);
+            }
+            finally { Db("DELETE FROM tbl_TaxCode WHERE TaxCode = 'SR6'"); Db("DELETE FROM tbl_Group WHERE GroupName IN ('DRINKS', 'BOTTLE')"); }
+        }
+
+        [Fact]
+        public void ASubProductNeedsItsMainProductAndOneStockDefault()
+        {
+            string rice = Product("Rice 10kg", 50m, 40m);
+            Db("UPDATE tbl_Product SET TaxCode1 = 'ZR' WHERE ProductID = @p0", rice);
+            Db("INSERT INTO tbl_TaxCode (TaxCode) VALUES ('ZR')");
+            try { SubProduct(rice); }
+            finally { Db("DELETE FROM tbl_TaxCode WHERE TaxCode = 'ZR'"); }
+        }
+
+        // frmProduct with a sub-product of the main product entered twice (the second is refused).
+        void SubProduct(string rice)
+        {
+            var form = Open<frmProduct>("btnNewProduct");
+            Ui.Get<ComboBoxEdit>(form, "cmbProductType").SelectedIndex = 0;
+            Ui.Get<TextEdit>(form, "txtProductName").Text = "Rice 1kg";
+            Ui.Raise(form, "btnAdd_Click");
+            Assert.Equal("Please Fill Everything Correctly", XtraMessageBox.Shown.Last());
+
+            var search = Ui.Get<SearchLookUpEdit>(form, "searchProduct");
+            for (int n = 0; n < 2; n++)
+            {
+                search.ShowPopup();
+                Focus(search.Properties.View, "PLU", rice);
+                search.EditValue = search.Properties.View.GetFocusedDataRow();
+                search.ClosePopup();
+                Assert.Equal("Rice 10kg - " + rice, search.Text);
+                Ui.Get<TextEdit>(form, "txtProductName").Text = "Rice 1kg";
+                Ui.Get<Control>(form, "txtQty").Text = "10";
+                Ui.Get<Control>(form, "txtPrice").Text = "5.50";
+                Ui.Raise(form, "btnAdd_Click");
+            }
+            Assert.Equal("This Main Product Already Has a Stock Default Product\r\nMultiple Stock Default is not acceptable", XtraMessageBox.Shown.Last());
+            Assert.Equal(rice + "|10.000|5.500|1|ZR", Db("SELECT GROUP_CONCAT(CONCAT_WS('|', DefaultProduct, Qty, Price, isDefault, TaxCode1)) FROM tbl_Product WHERE SalesDescription = 'Rice 1kg'"));
+        }
+    
+        [Fact]
+        public void ProductMaintenanceWorksOutPricesFromProfitPercentages()
+        {
+            string cola = Product("Cola", 12m, 10m);
+            var form = Open<frmProductProfile>("btnProducts");
+            Focus(View(form, "gvPriceList"), "ProductID", cola);
+            var press = new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton());
+            Ui.Get<Control>(form, "txtProfit").Text = "25";
+            Ui.Raise(form, "btnApplyProfit_ButtonPressed", press);
+            Ui.Get<Control>(form, "txtMinProfit").Text = "10";
+            Ui.Raise(form, "btnApplyMinProfit_ButtonPressed", press);
+            Ui.Get<Control>(form, "txtProfitWholesale").Text = "20";
+            Ui.Raise(form, "btnApplyProfitWholesale_ButtonPressed", press);
+            Assert.Equal(new[] { "12.50", "11.00", "12.00" }, new[] { "txtPrice", "txtMinPrice", "txtWholesalePrice" }.Select(n => Ui.Get<Control>(form, n).Text));
+            Ui.Raise(form, "txtPrice_KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal("25", Ui.Get<Control>(form, "txtCurProfit").Text);
+        }
+
+        [Fact]
+        public void ProductMaintenanceNeedsTheEditRightToChangeProducts()
+        {
+            // Main's entry for a user who is no administrator and may not edit.
+            var form = new frmProductProfile { passAdmin = false, passEdit = "0" };
+            form.txtUser.Text = "CLERK";
+            screen = form;
+            Ui.Show(form);
+            Assert.False(Ui.Get<Control>(form, "btnUpdate").Visible);
+            Assert.False(Ui.Get<Control>(form, "btnDelete").Visible);
+        }
+
+        [Fact]
+        public void TheProductListsReloadWithNewProducts()
+        {
+            var profile = Open<frmProductProfile>("btnProducts");
+            var group = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<ComboBoxEdit>(group, "cmbGroupProduct").SelectedIndex = 0;
+            string juice = Product("Juice", 4m, 3m);
+            try
+            {
+                Ui.Raise(profile, "groupControl1_CustomButtonClick", Header(profile, "groupControl1", "Refresh"));
+                Focus(View(profile, "gvPriceList"), "ProductID", juice);
+                Assert.Equal("Juice", Ui.Get<TextEdit>(profile, "txtProductName").Text);
+
+                Ui.Raise(group, "btnRefreshGroupProduct_Click");
+                Focus(View(group, "gvGroupProduct"), "PLU", juice);
+                Ui.Raise(group, "frmGroupProduct_KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.Contains("Juice-" + juice, Ui.Get<ComboBoxEdit>(group, "cmbMainProduct").Properties.Items.Cast<object>());
+            }
+            finally { profile.Dispose(); }
         }
     }
 }
