@@ -8,9 +8,9 @@
 -- at the top of tables.sql.
 -- Product ids: eight digits ("00000001"), the next number after the highest id; the screens cut a
 -- product's id from the last 8 characters of its list text.
--- Also here, because these screens need them and no other file has them yet: spSyncModeFilter
--- (frmSalesOrder group) and spSetupNew (frmSalespot group); and spBarcodeNameList and
--- spCheckBarcodeProfile (Drop), which Main's barcode label entry reaches.
+-- Also here, because these screens need them and no other file has them yet: spSetupNew
+-- (frmSalespot group); and spBarcodeNameList and spCheckBarcodeProfile (Drop), which Main's
+-- barcode label entry reaches. Elsewhere: spSyncModeFilter (orders.sql), spInsertGroup (admin.sql).
 -- Not here: spGroupProductList's call without parameters (frmGroupProduct.GroupProductList, which
 -- nothing calls) is served by the same procedure; spProductListHamper (HamperList, which nothing
 -- calls).
@@ -20,18 +20,6 @@ DELIMITER //
 -- ---------------------------------------------------------------------------------------------
 -- Settings read by the product screens
 -- ---------------------------------------------------------------------------------------------
-
--- Sync mode of a table: [0] whether this branch syncs with a cloud database at all (any table
--- set to sync); second result set [0] whether the table named is synced (then the cloud owns it
--- and the screens are read only). No row in the second set: not synced.
-CREATE PROCEDURE spSyncModeFilter(IN NameTable VARCHAR(50))
-BEGIN
-    SELECT EXISTS (SELECT 1 FROM tbl_SyncSettings s WHERE s.isSync = 1) AS isSync;
-
-    SELECT s.isSync
-    FROM tbl_SyncSettings s
-    WHERE s.NameTable = NameTable;
-END //
 
 -- General settings with the newer columns: [45] weighing-scale barcode prefix, [47] PLU export
 -- file name, [48] its separator, [49] whether the export writes a header line. The first columns
@@ -67,25 +55,8 @@ BEGIN
 END //
 
 -- ---------------------------------------------------------------------------------------------
--- Groups, units and tax codes (frmProduct.AddGroup, frmSetup.AddGroup, TaxCodeSearch,
--- PurchaseTaxCode)
+-- Tax codes (TaxCodeSearch, PurchaseTaxCode)
 -- ---------------------------------------------------------------------------------------------
-
--- Adds a group of the type ('Product', 'Unit', 'Bank', ...); isExist: the name is already there
--- (a deleted group of that name comes back to life instead).
-CREATE PROCEDURE spInsertGroup(IN GroupType VARCHAR(50), IN GroupName VARCHAR(100),
-                               IN ShortKey VARCHAR(20), IN CreditLimit DECIMAL(18,3),
-                               IN EditBy VARCHAR(20), OUT isExist BOOLEAN)
-BEGIN
-    SET isExist = EXISTS (SELECT 1 FROM tbl_Group g
-                          WHERE g.GroupType = GroupType AND g.GroupName = GroupName AND g.Life = '1');
-    IF NOT isExist THEN
-        INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit, Life, EditBy, Dated)
-        VALUES (GroupType, GroupName, IFNULL(ShortKey, ''), IFNULL(CreditLimit, 0), '1', EditBy, NOW())
-        ON DUPLICATE KEY UPDATE ShortKey = VALUES(ShortKey), CreditLimit = VALUES(CreditLimit),
-                                Life = '1', EditBy = VALUES(EditBy), Dated = VALUES(Dated);
-    END IF;
-END //
 
 -- A tax code: [0] code, [1]-[2] descriptions, [3] type, [4] CGST rate, [5] SGST rate (percent).
 CREATE PROCEDURE spTaxCodeSearch(IN TaxCode VARCHAR(20))
