@@ -612,5 +612,68 @@ namespace Program.Tests
             }
             finally { profile.Dispose(); }
         }
+    
+        [Fact]
+        public void ABuyXGetYSchemeNamesBothProducts()
+        {
+            string soap = Product("Soap", 2.50m, 1.50m), towel = Product("Towel", 8m, 5m);
+            var form = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex = 2;
+            Ui.Get<ComboBoxEdit>(form, "cmbDiscountType").SelectedIndex = 2;
+            var picker = View(form, "gvProductListCompany");
+            Focus(picker, "PLU", soap);
+            Ui.Raise(form, "gvProductListCompany_KeyDown", new KeyEventArgs(Keys.Enter));
+            Ui.Raise(form, "txtItemCode1_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(Ui.Get<ButtonEdit>(form, "txtItemCode1").Properties.Buttons[2]));
+            Focus(picker, "PLU", towel);
+            Ui.Raise(form, "gvProductListCompany_KeyDown", new KeyEventArgs(Keys.Enter));
+            Ui.Get<Control>(form, "txtQtyFrom").Text = "3";
+            Ui.Get<Control>(form, "txtQtyFOC").Text = "1";
+            Ui.Raise(form, "btnSaveDiscount_Click");
+
+            Assert.Equal("New Discount Applied Successfully! ", XtraMessageBox.Shown.Last());
+            Assert.Equal("2|" + towel + "|3.000|1.000", Db("SELECT CONCAT_WS('|', DiscountType, ProductIDY, FromQty, ToQty) FROM tbl_Discount WHERE ProductID = @p0 AND Life = '1'", soap));
+            Assert.Equal(towel, View(form, "gvDiscount").GetRowCellValue(0, "GetProduct"));
+        }
+
+        [Fact]
+        public void Version2408SavesMainAndSubProductsAndTheirGroup()
+        {
+            Db("UPDATE tbl_Company SET VersionNo = '24.08'");
+            try
+            {
+                var form = Open<frmProduct>("btnNewProduct");
+                Assert.Equal("Main Product", Ui.Get<ComboBoxEdit>(form, "cmbProductType").Text);
+                Ui.Get<TextEdit>(form, "txtProductName").Text = "Eggs 30";
+                Ui.Get<Control>(form, "txtPrice").Text = "15";
+                Ui.Raise(form, "txtPrice_KeyDown", new KeyEventArgs(Keys.Return));
+                string eggs = (string)Db("SELECT ProductID FROM tbl_Product WHERE SalesDescription = 'Eggs 30'");
+                Assert.NotNull(eggs);
+                Assert.Empty(XtraMessageBox.Shown);
+
+                Ui.Raise(form, "frmProduct_KeyDown", new KeyEventArgs(Keys.F5));
+                Ui.Get<ComboBoxEdit>(form, "cmbProductType").SelectedIndex = 1;
+                var search = Ui.Get<SearchLookUpEdit>(form, "searchProduct");
+                search.ShowPopup();
+                Focus(search.Properties.View, "PLU", eggs);
+                search.EditValue = search.Properties.View.GetFocusedDataRow();
+                search.ClosePopup();
+                Ui.Get<TextEdit>(form, "txtProductName").Text = "Egg";
+                Ui.Get<Control>(form, "txtQty").Text = "30";
+                Ui.Get<Control>(form, "txtPrice").Text = "0.60";
+                Ui.Raise(form, "btnAdd_Click");
+                Assert.Equal(eggs + "|30.000|1", Db("SELECT CONCAT_WS('|', DefaultProduct, Qty, isLoose) FROM tbl_Product WHERE SalesDescription = 'Egg'"));
+
+                var group = Open<frmGroupProduct>("btnGroupProducts");
+                Ui.Get<ComboBoxEdit>(group, "cmbGroupProduct").SelectedIndex = 0;
+                Ui.Get<ComboBoxEdit>(group, "cmbMainProduct").SelectedItem = "Eggs 30-" + eggs;
+                var sub = View(group, "gvSubProduct");
+                Assert.Equal(new object[] { "Main Product", "Sub Product" }, new[] { sub.GetRowCellValue(0, "ProductType"), sub.GetRowCellValue(1, "ProductType") });
+                sub.SetRowCellValue(1, sub.Columns["Price"], 0.65m);
+                Ui.Raise(group, "groupSubProduct_CustomButtonClick", Header(group, "groupSubProduct", "Save [F2]"));
+                Assert.Equal("Group Product updated successfully", XtraMessageBox.Shown.Last());
+                Assert.Equal(0.65m, Db("SELECT Price FROM tbl_Product WHERE SalesDescription = 'Egg'"));
+            }
+            finally { Db("UPDATE tbl_Company SET VersionNo = NULL"); }
+        }
     }
 }
