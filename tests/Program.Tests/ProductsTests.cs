@@ -675,5 +675,25 @@ namespace Program.Tests
             }
             finally { Db("UPDATE tbl_Company SET VersionNo = NULL"); }
         }
+    
+        [Fact]
+        public void PriceBookLayoutIsSavedAndResetByTheAdministrator()
+        {
+            Product("Butter", 9m, 7m);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pricebook-products") + "/";
+            System.IO.Directory.CreateDirectory(dir);
+            Db("UPDATE tbl_Counter SET ImagePath = @p0 WHERE CounterID = '01'", dir);
+            try
+            {
+                var form = Open<frmPriceBook>("btnPriceBook");
+                Ui.Raise(form, "frmPriceBook_KeyDown", new KeyEventArgs(Keys.F7));
+                Assert.Equal("Layout Saved Successfully!", XtraMessageBox.Shown.Last());
+                System.IO.File.Copy(dir + "PriceBook.xml", dir + "Default_PriceBook.xml", true);
+                System.IO.File.Delete(dir + "PriceBook.xml");
+                Ui.Raise(form, "btnRestore_Click");
+                Assert.True(System.IO.File.Exists(dir + "PriceBook.xml"));
+            }
+            finally { Db("UPDATE tbl_Counter SET ImagePath = '' WHERE CounterID = '01'"); }
+        }
     }
 }
