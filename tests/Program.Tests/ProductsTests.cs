@@ -488,6 +488,11 @@ namespace Program.Tests
                     Db("SELECT GROUP_CONCAT(CONCAT_WS('|', SalesDescription, Unit, Price, TaxCode1, `Group`) ORDER BY Barcode) FROM tbl_Product WHERE Barcode IN ('9555000000110', '9555000000127')"));
                 Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_ProductImport"));
                 Assert.Equal(2L, Db("SELECT COUNT(*) FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"));
+
+                // The Import button takes the list as it is (its tax codes are fixed by the program).
+                Db("INSERT INTO tbl_ProductImport (Barcode, Description, Unit, Price, GroupName, Brand) VALUES ('9555000000134', 'Muesli', 'PACK', 15, 'CEREAL', 'Alpen')");
+                Ui.Raise(form, "simpleButton1_Click");
+                Assert.Equal("Muesli|15.000|ZL|ZP|Alpen", Db("SELECT CONCAT_WS('|', p.SalesDescription, p.Price, p.TaxCode1, p.TaxCode2, d.Brand) FROM tbl_Product p JOIN tbl_ProductDetails d USING (ProductID) WHERE p.Barcode = '9555000000134'"));
             }
             finally { Db("DELETE FROM tbl_ProductImport"); Db("DELETE FROM tbl_Group WHERE GroupName IN ('CEREAL', 'PACK')"); }
         }

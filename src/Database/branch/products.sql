@@ -11,9 +11,7 @@
 -- Also here, because these screens need them and no other file has them yet: spSetupNew
 -- (frmSalespot group); and spBarcodeNameList and spCheckBarcodeProfile (Drop), which Main's
 -- barcode label entry reaches. Elsewhere: spSyncModeFilter (orders.sql), spInsertGroup (admin.sql).
--- Not here: spGroupProductList's call without parameters (frmGroupProduct.GroupProductList, which
--- nothing calls) is served by the same procedure; spProductListHamper (HamperList, which nothing
--- calls).
+-- Not here: spProductListHamper (frmGroupProduct.HamperList, which nothing calls).
 
 DELIMITER //
 
