@@ -59,3 +59,6 @@ VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
 
 -- Payment modes of member account entries (frmMemberAccount picks "Cash" by default).
 INSERT INTO tbl_Group (GroupType, GroupName) VALUES ('Member Pay', 'Cash'), ('Member Pay', 'Cheque'), ('Member Pay', 'Card');
+
+-- A product group and a unit, so the product screens can save a first product.
+INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL', '1'), ('Unit', 'UNIT', '1');
