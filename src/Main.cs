@@ -42,6 +42,9 @@ namespace Quatetro
             AddEntry("Sales Summary", () => { var f = new frmSalesSummary { passAdmin = isAdmin }; f.txtUser.Text = passUser; return f; });
             AddEntry("Stock Summary", () => new frmStockSummary());
             AddEntry("Dashboard", () => new frmDashBoard());
+            AddEntry("Closing Report", () => new frmReportFilter { passReport = "Closing", passUser = passUser });
+            AddEntry("Daily Sales Report", () => new frmReportFilter { passReport = "Sales" });
+            AddEntry("Daily Purchase Report", () => new frmReportFilter { passReport = "Purchase" });
             AddEntry("Settings", () => { var f = new frmSetup { passUser = passUser }; f.txtUser.Text = passUser; return f; });
             AddEntry("Backup", () => new frmBackUp());
             AddEntry("My Profile", () => { var f = new frmChangePwd(); f.txtUser.Text = passUser; return f; });

@@ -1233,9 +1233,9 @@ namespace Quatetro
         private void frmDashBoard_Load(object sender, EventArgs e)
         {
             String _company = ConfigurationManager.AppSettings["Company"];
-            // Drops the last four characters of the configured company name. The setting must
-            // exist and be at least four characters long, or this throws.
-            tileControl1.Text = _company.Substring(0, _company.Length - 4);
+            // Drops the last four characters of the configured company name; a shorter setting
+            // leaves an empty title.
+            tileControl1.Text = _company.Substring(0, Math.Max(0, _company.Length - 4));
             dr.Open();
             tItemGSTVendor.Elements[2].Text = "RM " + String.Format("{0:#,##0.00}", GSTVendorValue()[3]);
             tItemGSTConsumer.Elements[2].Text = "RM " + String.Format("{0:#,##0.00}", GSTConsumerValue()[3]);

@@ -56,3 +56,6 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
+
+-- The named layout of the full sales report (frmSalesSummary "Sales Full", file SalesSummaryFull.xml).
+INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('Sales', 'Sales Full', 'SalesSummaryFull', 1);
