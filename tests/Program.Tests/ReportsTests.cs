@@ -70,13 +70,13 @@ namespace Program.Tests
                  "VALUES (@p0, 'RT000001', @p1, 50, 30, 25, @p2, @p2, @p3)", recNo, qty, qty * 3, when);
         }
 
-        // A credit note for one RT000001 returned from sale invoice.
+        // A credit note for one RT000001 at 50.00, 6 % CGST and 6 % SGST, returned from sale invoice.
         static void CreditNote(string recNo, string invoice)
         {
             Exec("INSERT INTO tbl_SalesMemo (RecNo, InvoiceNo, Memo, CurDated, CustomerName, Payment, Total, Counter, EditBy) " +
                  "VALUES (@p0, @p1, '1', NOW(), 'WALK IN', 'Cash', 56, '01', 'ADMIN')", recNo, invoice);
             Exec("INSERT INTO tbl_SalesItemMemo (RecNo, ProductID, ItemQty, UnitPrice, CostPrice, CGST, SGST) " +
-                 "VALUES (@p0, 'RT000001', 1, 50, 30, 3, 3)", recNo);
+                 "VALUES (@p0, 'RT000001', 1, 50, 30, 6, 6)", recNo);
         }
 
         // A purchase of 10 RT000001 at 20.00 with 2.00 discount and 8.00 tax in all, total 206.00.
@@ -166,20 +166,22 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ByMonthTheSummaryTakesTheWholeMonthAndTheExportPrintsTheGrid()
+        public void ByMonthTheSummaryTakesTheWholeMonthWithDiscountsAndTheExportPrintsTheGrid()
         {
             Sale("RT00001", "Cash", 1, new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1, 9, 0, 0));
+            Exec("UPDATE tbl_SalesItem SET Discount = 10 WHERE RecNo = 'RT00001'");
             using (var f = Open<frmSalesSummary>("btnSalesSummary"))
             {
                 Ui.Get<ComboBoxEdit>(f, "cmbFilter").SelectedIndex = 0;
                 Ui.Get<ComboBoxEdit>(f, "cmbSearch").SelectedIndex = 0;
                 Ui.Raise(f, "btnReport_Click");
-                Assert.Single(Grid(f).Select("Invoice = 'RT00001'"));
+                DataRow row = Grid(f).Select("Invoice = 'RT00001'").Single();
+                Assert.Equal(new[] { 50m, 5m, 51m, 15m }, new[] { "Amt", "Discount", "Total", "Profit" }.Select(c => Convert.ToDecimal(row[c])));
                 PrintableComponentLink.Previewed.Clear();
                 Ui.Raise(f, "btnExport_Click");
                 string page = PrintableComponentLink.Previewed.Single();
                 Assert.Contains("SALES REPORT\r\n" + DateTime.Now.ToString("MMMM").ToUpper() + " " + DateTime.Now.Year, page);
-                Assert.Contains("RT000001 | 56.00 | 0.00 | 50.00", page);
+                Assert.Contains("RT000001 | 51.00 | 5.00 | 50.00", page);
             }
         }
 

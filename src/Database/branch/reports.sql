@@ -5,17 +5,18 @@
 -- in the order the callers read them by index and with the names they read by name or bind to
 -- grid columns. Columns are always qualified, so a parameter never stands for a column.
 --
--- Amounts, as tables.sql keeps them:
---   * a sale, credit-note or order line: ItemQty at UnitPrice (per unit, without tax) is the
---     line's amount Amt; Discount is taken off it and the tax amounts CGST + SGST are added:
---     line total = Amt - Discount + CGST + SGST. Its cost is ItemQty * CostPrice
---     (CostPriceFOC counting free goods); IGST of a sale line carries the FOC cost, not tax.
+-- Amounts, as the procedures that save them keep them (sales.sql, orders.sql, purchase.sql):
+--   * a line of a sale, credit note or sales order: ItemQty at UnitPrice (the rate without tax),
+--     less Discount percent, is the amount before tax; a sale line keeps its tax amounts in
+--     CGST / SGST (and the FOC cost in IGST), a credit-note or order line keeps tax rates in
+--     percent there. Its cost is ItemQty * CostPrice (CostPriceFOC counting free goods).
 --   * a purchase line: Amt is the line's amount, Discount is taken off it, CGST + SGST are added.
 --   * a document's Total is its bill total after the rounding Rnd.
 -- Active documents: tbl_Sales / tbl_SalesMemo Life '1', tbl_Stock Status '1'; sales orders that
 -- are not cancelled (StatusLevel '2').
 -- Not here: spCompany, spCompanySetup, spSetup, spSetupCounter (login.sql), spReportTitleList
--- (common.sql), spSelectAllMember (members.sql); spDBProfitDay/Month/Year are left out (only
+-- (common.sql), spSelectAllMember (members.sql), spSales (sales.sql), spSalesReturn and
+-- spSalesOrder (orders.sql); spDBProfitDay/Month/Year are left out (only
 -- frmDashBoard.ProfitValue, which nothing calls, reaches them).
 
 DELIMITER //
@@ -53,135 +54,166 @@ BEGIN
     WHERE r.ReportGroup = ReportGroup AND r.ReportTitle = ReportTitle;
 END //
 
--- Sales lines of the month (isDate false) or between the two times, grouped by the grid on
--- Invoice (the sale's RecNo, which frmTaxInvoice prints) and Date. CN No: the credit note a
--- "Cash+" sale was paid with.
+-- The lines of the month (isDate false) or between the two times, one per sold, returned or
+-- ordered line, with its money worked out as the files that save them keep it (see the top).
+-- Sales lines: Invoice is the sale's RecNo (frmTaxInvoice prints it), CN No the credit note a
+-- "Cash+" sale was paid with; the grid groups on Invoice and Date.
 CREATE PROCEDURE spSalesSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                 IN isDate BOOLEAN)
 BEGIN
-    SELECT s.RecNo AS Invoice, DATE(s.CurDated) AS `Date`, i.ProductID AS `PLU Code`,
-           i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total, i.Discount,
-           i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate,
-           i.CostPrice AS `Cost Price`, i.ItemQty * i.CostPrice AS `Cost Total`,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS Profit, i.ItemQty AS Qty,
-           IFNULL(p.TaxCode1, '') AS `HSN Code`, i.BatchNo, DATE_FORMAT(s.CurDated, '%H:%i') AS `Time`,
-           i.ItemQty * (i.UnitPrice - i.CostPriceFOC) - i.Discount AS `Profit With FOC`,
-           i.ItemQty * i.CostPriceFOC AS `Cost Total FOC`, i.CostPriceFOC AS `Cost Price FOC`,
-           IF(i.CostPrice * i.ItemQty = 0, 0,
-              (i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount) * 100 / (i.CostPrice * i.ItemQty)) AS `Profit Percent`,
-           IFNULL(sp.Company, i.SalespersonID) AS Salesperson, s.RefID AS `CN No`, s.OrderNo AS `Order No`,
-           s.Counter
-    FROM tbl_Sales s
-    JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE s.Life = '1'
-      AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)
-    ORDER BY s.CurDated, s.RecNo, i.ItemNo;
+    SELECT l.Invoice, DATE(l.CurDated) AS `Date`, l.ProductID AS `PLU Code`, l.Net + l.CGST + l.SGST AS Total,
+           l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST, l.CGST, l.UnitPrice AS Rate, l.CostPrice AS `Cost Price`,
+           l.Qty * l.CostPrice AS `Cost Total`, l.Net - l.Qty * l.CostPrice AS Profit, l.Qty,
+           l.TaxCode AS `HSN Code`, l.BatchNo, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`,
+           l.Net - l.Qty * l.CostPriceFOC AS `Profit With FOC`, l.Qty * l.CostPriceFOC AS `Cost Total FOC`,
+           l.CostPriceFOC AS `Cost Price FOC`,
+           CAST(IF(l.Qty * l.CostPrice = 0, 0, (l.Net - l.Qty * l.CostPrice) * 100 / (l.Qty * l.CostPrice)) AS DECIMAL(18,2)) AS `Profit Percent`,
+           l.Salesperson, l.RefID AS `CN No`, l.OrderNo AS `Order No`, l.Counter
+    FROM (SELECT s.RecNo AS Invoice, s.CurDated, s.RefID, s.OrderNo, s.Counter, i.ItemNo, i.ProductID, i.BatchNo,
+                 i.ItemQty AS Qty, i.UnitPrice, i.CostPrice, i.CostPriceFOC, i.CGST, i.SGST,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_Sales s
+          JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE s.Life = '1'
+            AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.Invoice, l.ItemNo;
 END //
 
 -- The same lines, every column in its own place (no grouping), time first.
 CREATE PROCEDURE spSalesSummaryFull(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                     IN isDate BOOLEAN)
 BEGIN
-    SELECT s.RecNo AS Invoice, DATE_FORMAT(s.CurDated, '%H:%i') AS `Time`, DATE(s.CurDated) AS `Date`,
-           i.ProductID AS `PLU Code`, i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total,
-           i.Discount, i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate,
-           i.ItemQty * (i.UnitPrice - i.CostPriceFOC) - i.Discount AS `Profit With FOC`,
-           i.ItemQty * i.CostPriceFOC AS `Cost Total FOC`, i.CostPriceFOC AS `Cost Price FOC`,
-           IF(i.CostPrice * i.ItemQty = 0, 0,
-              (i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount) * 100 / (i.CostPrice * i.ItemQty)) AS `Profit Percent`,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS Profit,
-           i.ItemQty * i.CostPrice AS `Cost Total`, i.CostPrice AS `Cost Price`, i.ItemQty AS Qty,
-           IFNULL(p.TaxCode1, '') AS `HSN Code`, IFNULL(sp.Company, i.SalespersonID) AS Salesperson,
-           i.BatchNo, s.RefID AS `CN No`, s.OrderNo AS `Order No`, s.Counter
-    FROM tbl_Sales s
-    JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE s.Life = '1'
-      AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)
-    ORDER BY s.CurDated, s.RecNo, i.ItemNo;
+    SELECT l.Invoice, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, DATE(l.CurDated) AS `Date`, l.ProductID AS `PLU Code`,
+           l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST, l.CGST,
+           l.UnitPrice AS Rate, l.Net - l.Qty * l.CostPriceFOC AS `Profit With FOC`,
+           l.Qty * l.CostPriceFOC AS `Cost Total FOC`, l.CostPriceFOC AS `Cost Price FOC`,
+           CAST(IF(l.Qty * l.CostPrice = 0, 0, (l.Net - l.Qty * l.CostPrice) * 100 / (l.Qty * l.CostPrice)) AS DECIMAL(18,2)) AS `Profit Percent`,
+           l.Net - l.Qty * l.CostPrice AS Profit, l.Qty * l.CostPrice AS `Cost Total`, l.CostPrice AS `Cost Price`,
+           l.Qty, l.TaxCode AS `HSN Code`, l.Salesperson, l.BatchNo, l.RefID AS `CN No`, l.OrderNo AS `Order No`,
+           l.Counter
+    FROM (SELECT s.RecNo AS Invoice, s.CurDated, s.RefID, s.OrderNo, s.Counter, i.ItemNo, i.ProductID, i.BatchNo,
+                 i.ItemQty AS Qty, i.UnitPrice, i.CostPrice, i.CostPriceFOC, i.CGST, i.SGST,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_Sales s
+          JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE s.Life = '1'
+            AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.Invoice, l.ItemNo;
 END //
 
--- Credit-note lines (Memo '1'), grouped by the grid on CN No (the note's RecNo, which
--- frmTaxInvoice prints) and Date. Order No: the order of the sale returned against.
+-- Credit-note lines (Memo '1'): CN No is the note's RecNo (frmTaxInvoice prints it), Order No the
+-- order of the sale returned against; the grid groups on CN No and Date. A credit note keeps no
+-- FOC cost, so Profit With FOC is the profit.
 CREATE PROCEDURE spSalesMemoSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                     IN isDate BOOLEAN)
 BEGIN
-    SELECT m.RecNo AS `CN No`, DATE(m.CurDated) AS `Date`, i.ProductID AS `PLU Code`,
-           i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total, i.Discount,
-           i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate, i.ItemQty AS Qty,
-           IFNULL(p.TaxCode1, '') AS `HSN Code`, i.BatchNo, DATE_FORMAT(m.CurDated, '%H:%i') AS `Time`,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS `Profit With FOC`,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS Profit,
-           IFNULL(sp.Company, i.SalespersonID) AS Salesperson, IFNULL(s.OrderNo, '-') AS `Order No`,
-           i.CostPrice AS `Cost Price`, m.Counter
-    FROM tbl_SalesMemo m
-    JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE m.Memo = '1' AND m.Life = '1'
-      AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)
-    ORDER BY m.CurDated, m.RecNo, i.ItemNo;
+    SELECT l.CNNo AS `CN No`, DATE(l.CurDated) AS `Date`, l.ProductID AS `PLU Code`, l.Net + l.CGST + l.SGST AS Total,
+           l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST, l.CGST, l.UnitPrice AS Rate, l.Qty, l.TaxCode AS `HSN Code`,
+           l.BatchNo, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, l.Net - l.Qty * l.CostPrice AS `Profit With FOC`,
+           l.Net - l.Qty * l.CostPrice AS Profit, l.Salesperson, l.OrderNo AS `Order No`, l.CostPrice AS `Cost Price`,
+           l.Counter
+    FROM (SELECT m.RecNo AS CNNo, m.CurDated, m.Counter, IFNULL(s.OrderNo, '-') AS OrderNo, i.ItemNo, i.ProductID,
+                 i.BatchNo, i.ItemQty AS Qty, i.UnitPrice, i.CostPrice,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_SalesMemo m
+          JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE m.Memo = '1' AND m.Life = '1'
+            AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.CNNo, l.ItemNo;
 END //
 
 CREATE PROCEDURE spSalesMemoSummaryFull(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                         IN isDate BOOLEAN)
 BEGIN
-    SELECT m.RecNo AS `CN No`, DATE_FORMAT(m.CurDated, '%H:%i') AS `Time`, DATE(m.CurDated) AS `Date`,
-           i.ProductID AS `PLU Code`, i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total,
-           i.Discount, i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS `Profit With FOC`,
-           i.ItemQty * (i.UnitPrice - i.CostPrice) - i.Discount AS Profit, i.ItemQty AS Qty,
-           IFNULL(p.TaxCode1, '') AS `HSN Code`, IFNULL(sp.Company, i.SalespersonID) AS Salesperson,
-           i.BatchNo, IFNULL(s.OrderNo, '-') AS `Order No`, i.CostPrice AS `Cost Price`, m.Counter
-    FROM tbl_SalesMemo m
-    JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE m.Memo = '1' AND m.Life = '1'
-      AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)
-    ORDER BY m.CurDated, m.RecNo, i.ItemNo;
+    SELECT l.CNNo AS `CN No`, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, DATE(l.CurDated) AS `Date`,
+           l.ProductID AS `PLU Code`, l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST,
+           l.CGST, l.UnitPrice AS Rate, l.Net - l.Qty * l.CostPrice AS `Profit With FOC`,
+           l.Net - l.Qty * l.CostPrice AS Profit, l.Qty, l.TaxCode AS `HSN Code`, l.Salesperson, l.BatchNo,
+           l.OrderNo AS `Order No`, l.CostPrice AS `Cost Price`, l.Counter
+    FROM (SELECT m.RecNo AS CNNo, m.CurDated, m.Counter, IFNULL(s.OrderNo, '-') AS OrderNo, i.ItemNo, i.ProductID,
+                 i.BatchNo, i.ItemQty AS Qty, i.UnitPrice, i.CostPrice,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_SalesMemo m
+          JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE m.Memo = '1' AND m.Life = '1'
+            AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.CNNo, l.ItemNo;
 END //
 
--- Sales-order lines (OrderType '0', not cancelled), grouped by the grid on Order No (the order's
--- RecNo) and Date.
+-- Sales-order lines (OrderType '0', not cancelled): Order No is the order's RecNo; the grid groups
+-- on Order No and Date.
 CREATE PROCEDURE spSalesOrderSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                      IN isDate BOOLEAN)
 BEGIN
-    SELECT o.RecNo AS `Order No`, DATE(o.CurDated) AS `Date`, i.ProductID AS `PLU Code`,
-           i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total, i.Discount,
-           i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate,
-           i.CostPrice AS `Cost Price`, i.ItemQty AS Qty, IFNULL(p.TaxCode1, '') AS `HSN Code`, i.BatchNo,
-           DATE_FORMAT(o.CurDated, '%H:%i') AS `Time`, IFNULL(sp.Company, i.SalespersonID) AS Salesperson,
-           o.Counter
-    FROM tbl_SalesOrder o
-    JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
-      AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)
-    ORDER BY o.CurDated, o.RecNo, i.ItemNo;
+    SELECT l.OrderNo AS `Order No`, DATE(l.CurDated) AS `Date`, l.ProductID AS `PLU Code`,
+           l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST, l.CGST,
+           l.UnitPrice AS Rate, l.CostPrice AS `Cost Price`, l.Qty, l.TaxCode AS `HSN Code`, l.BatchNo,
+           DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, l.Salesperson, l.Counter
+    FROM (SELECT o.RecNo AS OrderNo, o.CurDated, o.Counter, i.ItemNo, i.ProductID, i.BatchNo, i.ItemQty AS Qty,
+                 i.UnitPrice, i.CostPrice,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_SalesOrder o
+          JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
+            AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.OrderNo, l.ItemNo;
 END //
 
 CREATE PROCEDURE spSalesOrderSummaryFull(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
                                          IN isDate BOOLEAN)
 BEGIN
-    SELECT o.RecNo AS `Order No`, DATE_FORMAT(o.CurDated, '%H:%i') AS `Time`, DATE(o.CurDated) AS `Date`,
-           i.ProductID AS `PLU Code`, i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total,
-           i.Discount, i.ItemQty * i.UnitPrice AS Amt, i.SGST, i.CGST, i.UnitPrice AS Rate,
-           i.CostPrice AS `Cost Price`, i.ItemQty AS Qty, IFNULL(p.TaxCode1, '') AS `HSN Code`,
-           IFNULL(sp.Company, i.SalespersonID) AS Salesperson, i.BatchNo, o.Counter
-    FROM tbl_SalesOrder o
-    JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-    WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
-      AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)
-    ORDER BY o.CurDated, o.RecNo, i.ItemNo;
+    SELECT l.OrderNo AS `Order No`, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, DATE(l.CurDated) AS `Date`,
+           l.ProductID AS `PLU Code`, l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt,
+           l.SGST, l.CGST, l.UnitPrice AS Rate, l.CostPrice AS `Cost Price`, l.Qty, l.TaxCode AS `HSN Code`,
+           l.Salesperson, l.BatchNo, l.Counter
+    FROM (SELECT o.RecNo AS OrderNo, o.CurDated, o.Counter, i.ItemNo, i.ProductID, i.BatchNo, i.ItemQty AS Qty,
+                 i.UnitPrice, i.CostPrice,
+                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+          FROM tbl_SalesOrder o
+          JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
+          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+          WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
+            AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)) l
+    ORDER BY l.CurDated, l.OrderNo, l.ItemNo;
 END //
 
 -- Reserved items: the lines being rung up on the counters now, Qty at UnitPrice, grouped by the
@@ -407,96 +439,6 @@ BEGIN
     LEFT JOIN (SELECT i.RecNo, SUM(i.Amt - i.Discount) AS Amt, SUM(i.CGST + i.SGST) AS Tax, SUM(i.Discount) AS Disc
                FROM tbl_StockItem i GROUP BY i.RecNo) x ON x.RecNo = s.RecNo
     WHERE s.CreditNotes = CreditNotes AND s.Status = '1' AND s.CurDated BETWEEN DATE(Date1) AND DATE(Date2);
-END //
-
--- ---------------------------------------------------------------------------------------------
--- The documents the invoice and credit-note reports print (rptTaxInvoice*, rptDotMatrix1,
--- rptSalesDotMatrix1, rptCreditNotes*), also read by the receipt printouts.
--- ---------------------------------------------------------------------------------------------
-
--- A sale (RecNo): header, lines, totals, tax by rate, sales-order reference.
--- Header: [0] RecNo, [1] date, [2] customer id, [3] customer name, [4] salesperson id, [7] payment
--- mode, [8] amount paid, [9] rounding, [10] total, [12] second number, [13] counter, [14] order,
--- [17] cashier.
--- Lines: [0] product, [2] description, [5] unit, [6] tax rate (percent), [7] quantity, [8] unit
--- price, [9] unit price with tax, [10] tax, [12] discount, [13] line total, [15] salesperson,
--- [20] amount after discount before tax.
--- Totals: [0] before tax, [1] tax, [2] SGST, [3] with tax before rounding, [4] discount.
--- Tax by rate: [0] rate, [1] amount before tax, [2] CGST, [3] SGST, [4] with tax.
--- Order: [0] the sales order the sale completes (no row without one).
-CREATE PROCEDURE spSales(IN RecNo VARCHAR(20))
-BEGIN
-    SELECT s.RecNo, s.CurDated, s.CustomerID, IFNULL(s.Customer, '') AS Customer, s.SalespersonID, s.DoctorID,
-           s.RefID, s.Payment, s.Paid, s.Rnd, s.Total, s.Cheque, s.InvoiceNo, s.Counter, s.OrderNo, s.Remark,
-           s.Mode, s.EditBy
-    FROM tbl_Sales s
-    WHERE s.RecNo = RecNo;
-
-    SELECT i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS Description,
-           i.BatchNo, p.TaxCode1 AS TaxCode, p.Unit,
-           IF(i.ItemQty * i.UnitPrice - i.Discount = 0, 0,
-              ROUND((i.CGST + i.SGST) * 100 / (i.ItemQty * i.UnitPrice - i.Discount), 2)) AS Rate,
-           i.ItemQty, i.UnitPrice,
-           IF(i.ItemQty = 0, 0, (i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST) / i.ItemQty) AS PriceWithTax,
-           i.CGST + i.SGST AS Tax, i.CGST, i.Discount, i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total,
-           i.MRP, i.SalespersonID, i.CostPrice, i.OrderNo, i.ItemNo, i.SGST,
-           i.ItemQty * i.UnitPrice - i.Discount AS Amt
-    FROM tbl_SalesItem i
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    WHERE i.RecNo = RecNo AND i.Life = '1'
-    ORDER BY i.ItemNo;
-
-    SELECT IFNULL(SUM(i.ItemQty * i.UnitPrice - i.Discount), 0) AS Amt, IFNULL(SUM(i.CGST + i.SGST), 0) AS Tax,
-           IFNULL(SUM(i.SGST), 0) AS SGST, IFNULL(SUM(i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST), 0) AS Total,
-           IFNULL(SUM(i.Discount), 0) AS Discount
-    FROM tbl_SalesItem i
-    WHERE i.RecNo = RecNo AND i.Life = '1';
-
-    SELECT x.Rate, SUM(x.Amt) AS Amt, SUM(x.CGST) AS CGST, SUM(x.SGST) AS SGST, SUM(x.Amt + x.CGST + x.SGST) AS Total
-    FROM (SELECT IF(i.ItemQty * i.UnitPrice - i.Discount = 0, 0,
-                    ROUND((i.CGST + i.SGST) * 100 / (i.ItemQty * i.UnitPrice - i.Discount), 2)) AS Rate,
-                 i.ItemQty * i.UnitPrice - i.Discount AS Amt, i.CGST, i.SGST
-          FROM tbl_SalesItem i
-          WHERE i.RecNo = RecNo AND i.Life = '1') x
-    GROUP BY x.Rate
-    ORDER BY x.Rate;
-
-    SELECT s.OrderNo FROM tbl_Sales s WHERE s.RecNo = RecNo AND s.OrderNo <> '-';
-END //
-
--- A credit or debit note (RecNo): header, lines (as spSales' lines), totals (as spSales').
--- Header: [0] RecNo, [1] the sale returned against, [2] date, [3] customer id, [4] customer name,
--- [5] attender, [8]-[9] address, [10] phone, [11] salesperson id, [14] phone, [15] GST number,
--- [16] payment mode, [17] rounding, [18] paid, [19] total, [24] user.
-CREATE PROCEDURE spSalesReturn(IN RecNo VARCHAR(20))
-BEGIN
-    SELECT m.RecNo, m.InvoiceNo, m.CurDated, m.CustomerID, IFNULL(m.CustomerName, '') AS CustomerName,
-           IFNULL(m.AttenderName, '') AS AttenderName, m.RegNo, m.GSTNo, IFNULL(m.Address1, '') AS Address1,
-           IFNULL(m.Address2, '') AS Address2, IFNULL(m.PH, '') AS PH, m.SalespersonID, m.DoctorID, m.RefID,
-           m.PH AS Phone, m.GSTNo AS GSTNumber, m.Payment, m.Rnd, m.Paid, m.Total, m.Reason, m.Counter, m.Sign,
-           m.SoldBy, m.EditBy
-    FROM tbl_SalesMemo m
-    WHERE m.RecNo = RecNo;
-
-    SELECT i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS Description,
-           i.BatchNo, p.TaxCode1 AS TaxCode, p.Unit,
-           IF(i.ItemQty * i.UnitPrice - i.Discount = 0, 0,
-              ROUND((i.CGST + i.SGST) * 100 / (i.ItemQty * i.UnitPrice - i.Discount), 2)) AS Rate,
-           i.ItemQty, i.UnitPrice,
-           IF(i.ItemQty = 0, 0, (i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST) / i.ItemQty) AS PriceWithTax,
-           i.CGST + i.SGST AS Tax, i.CGST, i.Discount, i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST AS Total,
-           i.MRP, i.SalespersonID, i.CostPrice, i.ReturnLevel, i.ItemNo, i.SGST,
-           i.ItemQty * i.UnitPrice - i.Discount AS Amt
-    FROM tbl_SalesItemMemo i
-    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-    WHERE i.RecNo = RecNo AND i.Life = '1'
-    ORDER BY i.ItemNo;
-
-    SELECT IFNULL(SUM(i.ItemQty * i.UnitPrice - i.Discount), 0) AS Amt, IFNULL(SUM(i.CGST + i.SGST), 0) AS Tax,
-           IFNULL(SUM(i.SGST), 0) AS SGST, IFNULL(SUM(i.ItemQty * i.UnitPrice - i.Discount + i.CGST + i.SGST), 0) AS Total,
-           IFNULL(SUM(i.Discount), 0) AS Discount
-    FROM tbl_SalesItemMemo i
-    WHERE i.RecNo = RecNo AND i.Life = '1';
 END //
 
 DELIMITER ;
