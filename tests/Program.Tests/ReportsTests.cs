@@ -282,6 +282,35 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void WithoutADocumentTheInvoiceWindowOffersTheLatestOfEachKindAndPrintsASalesOrder()
+        {
+            Sale("RT00001", "Cash", 1, DateTime.Now);
+            Exec("INSERT INTO tbl_SalesOrder (RecNo, OrderNo, CurDated, OrderType, Customer, Total, Counter, StatusLevel, EditBy) " +
+                 "VALUES ('RTSO0001', 'RTSO0001', NOW(), '0', 'ORDER CUSTOMER', 112, '01', '0', 'ADMIN')");
+            Exec("INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, ItemQty, UnitPrice, CGST, SGST) VALUES ('RTSO0001', 'RT000001', 2, 50, 6, 6)");
+            try
+            {
+                using (var f = new frmTaxInvoice())
+                {
+                    Ui.Show(f);
+                    Assert.Equal("RT00001", Ui.Get<TextEdit>(f, "txtInvoice").Text);
+                    Ui.Get<ComboBoxEdit>(f, "cmbDocument").SelectedIndex = 2;
+                    Assert.Equal("RTSO0001", Ui.Get<TextEdit>(f, "txtInvoice").Text);
+                    Ui.Raise(f, "btnPrint_Click");
+                    string printed = XtraReport.Printed.Single();
+                    Assert.Contains("SALES ORDER", printed);
+                    Assert.Contains(Item, printed);
+                    Assert.Contains("112.00", printed);
+                }
+            }
+            finally
+            {
+                Exec("DELETE FROM tbl_SalesOrderItem WHERE RecNo = 'RTSO0001'");
+                Exec("DELETE FROM tbl_SalesOrder WHERE RecNo = 'RTSO0001'");
+            }
+        }
+
+        [Fact]
         public void TheInvoiceWindowRefusesAnEmptyOrUnknownNumber()
         {
             using (var f = new frmTaxInvoice { passSource = "Sales Summary", passInvoice = "" })
