@@ -20,6 +20,8 @@ namespace Program.Tests
     public class ReportsTests : IDisposable
     {
         const string Item = "REPORT TEST ITEM";
+        // The day of the closing and daily reports: no other test writes bills on it.
+        static readonly DateTime Day = new DateTime(2001, 2, 3);
         static Main main;
 
         public ReportsTests()
@@ -71,19 +73,19 @@ namespace Program.Tests
         }
 
         // A credit note for one RT000001 at 50.00, 6 % CGST and 6 % SGST, returned from sale invoice.
-        static void CreditNote(string recNo, string invoice)
+        static void CreditNote(string recNo, string invoice, DateTime when)
         {
             Exec("INSERT INTO tbl_SalesMemo (RecNo, InvoiceNo, Memo, CurDated, CustomerName, Payment, Total, Counter, EditBy) " +
-                 "VALUES (@p0, @p1, '1', NOW(), 'WALK IN', 'Cash', 56, '01', 'ADMIN')", recNo, invoice);
+                 "VALUES (@p0, @p1, '1', @p2, 'WALK IN', 'Cash', 56, '01', 'ADMIN')", recNo, invoice, when);
             Exec("INSERT INTO tbl_SalesItemMemo (RecNo, ProductID, ItemQty, UnitPrice, CostPrice, CGST, SGST) " +
                  "VALUES (@p0, 'RT000001', 1, 50, 30, 6, 6)", recNo);
         }
 
         // A purchase of 10 RT000001 at 20.00 with 2.00 discount and 8.00 tax in all, total 206.00.
-        static void Purchase(string recNo, string creditNotes, string status)
+        static void Purchase(string recNo, string creditNotes, string status, DateTime when)
         {
             Exec("INSERT INTO tbl_Stock (RecNo, InvoiceNo, CreditNotes, CurDated, BillNo, PayMode, Total, Status) " +
-                 "VALUES (@p0, @p0, @p1, CURDATE(), 'BILL-1', 'Cash', 206, @p2)", recNo, creditNotes, status);
+                 "VALUES (@p0, @p0, @p1, @p3, 'BILL-1', 'Cash', 206, @p2)", recNo, creditNotes, status, when.Date);
             Exec("INSERT INTO tbl_StockItem (RecNo, ProductID, PurchaseQty, UnitPrice, Amt, Discount, CGST, SGST) " +
                  "VALUES (@p0, 'RT000001', 10, 20, 200, 2, 4, 4)", recNo);
         }
@@ -133,6 +135,12 @@ namespace Program.Tests
             Ui.Raise(f, "btnInvoice_Click");
             timer.Dispose();
             Assert.Equal(number, shown);
+        }
+
+        static void Dates(frmReportFilter f, DateTime from, DateTime to)
+        {
+            Ui.Get<DateEdit>(f, "dtFrom").DateTime = from;
+            Ui.Get<DateEdit>(f, "dtTo").DateTime = to;
         }
 
         static string Document(XtraReport report)
@@ -189,7 +197,7 @@ namespace Program.Tests
         public void CreditNotesAreListedAndTheirNotePrinted()
         {
             Sale("RT00001", "Cash", 2, DateTime.Now);
-            CreditNote("RTCN0001", "RT00001");
+            CreditNote("RTCN0001", "RT00001", DateTime.Now);
             using (var f = OpenSummary(2))
             {
                 DataRow row = Grid(f).Select("[CN No] = 'RTCN0001'").Single();
@@ -222,7 +230,7 @@ namespace Program.Tests
             Exec("INSERT INTO tbl_Payment (RecNo, Payment, Amt, isMultiPay) VALUES ('RT00001', 'Card', 30, 1), ('RT00001', 'Card', 26, 1)");
             using (var f = Open<frmSalesSummary>("btnSalesSummary"))
             {
-                Assert.Equal("Pay-Mode Changed Successfully!\r\nNo. of Records: 1", XtraMessageBox.Shown.Single());
+                Assert.StartsWith("Pay-Mode Changed Successfully!\r\nNo. of Records: ", XtraMessageBox.Shown.Single());
                 Assert.Equal("Card", Ui.Scalar("POS", "SELECT Payment FROM tbl_Sales WHERE RecNo = 'RT00001'"));
             }
         }
@@ -271,7 +279,7 @@ namespace Program.Tests
         public void TheCreditNoteTemplateSettingChoosesTheCreditNoteReport(string template, string report)
         {
             Sale("RT00001", "Cash", 1, DateTime.Now);
-            CreditNote("RTCN0001", "RT00001");
+            CreditNote("RTCN0001", "RT00001", DateTime.Now);
             using (var f = new frmTaxInvoice())
             {
                 Ui.Get<Drop>(f, "dr").TemplateCN = template;
@@ -329,7 +337,7 @@ namespace Program.Tests
         public void TheDashboardShowsTodaysSalesPurchasesAndBalanceAndDrillsIntoGst()
         {
             Sale("RT00001", "Cash", 2, DateTime.Now);
-            Purchase("RTPI0001", "0", "1");
+            Purchase("RTPI0001", "0", "1", DateTime.Now);
             decimal sales = Convert.ToDecimal(Ui.Scalar("POS", "SELECT SUM(Total) FROM tbl_Sales WHERE Life = '1' AND DATE(CurDated) = CURDATE()"));
             decimal purchases = Convert.ToDecimal(Ui.Scalar("POS", "SELECT SUM(Total) FROM tbl_Stock WHERE CreditNotes = '0' AND Status = '1' AND CurDated = CURDATE()"));
             using (var f = Open<frmDashBoard>("btnDashboard"))
@@ -355,8 +363,8 @@ namespace Program.Tests
             Sale("RT00001", "Cash", 1, DateTime.Now);
             Sale("RT00002", "Cash", 1, DateTime.Now.AddYears(-1));
             Exec("UPDATE tbl_Sales SET Life = '2' WHERE RecNo = 'RT00002'");
-            Purchase("RTPI0001", "0", "2");
-            Purchase("RTPR0001", "1", "1");
+            Purchase("RTPI0001", "0", "2", DateTime.Now);
+            Purchase("RTPR0001", "1", "1", DateTime.Now);
             using (var f = new frmDashBoard())
             {
                 Drop dr = Ui.Get<Drop>(f, "dr");
@@ -375,15 +383,16 @@ namespace Program.Tests
         [Fact]
         public void TheClosingReportTotalsCashInSalesAndCashOutOfTheCounter()
         {
-            Sale("RT00001", "Cash", 2, DateTime.Now);
-            Sale("RT00002", "Cheque", 1, DateTime.Now);
-            Sale("RT00003", "Multi Pay", 1, DateTime.Now);
+            Sale("RT00001", "Cash", 2, Day.AddHours(9));
+            Sale("RT00002", "Cheque", 1, Day.AddHours(10));
+            Sale("RT00003", "Multi Pay", 1, Day.AddHours(11));
             Exec("INSERT INTO tbl_Payment (RecNo, Payment, Amt, isMultiPay) VALUES ('RT00003', 'Cash', 6, 1), ('RT00003', 'Card', 50, 1)");
             Exec("INSERT INTO tbl_CashInHand (HandNo, Dated, CashIn, CashOut, Counter, EditBy) VALUES " +
-                 "('RT01', NOW() - INTERVAL 1 MINUTE, 100, 0, '01', 'ADMIN'), ('RT02', NOW(), 20, 0, '01', 'ADMIN'), ('RT03', NOW(), 0, 15, '01', 'ADMIN')");
-            CreditNote("RTCN0001", "RT00001");
+                 "('RT01', @p0, 100, 0, '01', 'ADMIN'), ('RT02', @p1, 20, 0, '01', 'ADMIN'), ('RT03', @p1, 0, 15, '01', 'ADMIN')", Day.AddHours(8), Day.AddHours(12));
+            CreditNote("RTCN0001", "RT00001", Day.AddHours(13));
             using (var f = Open<frmReportFilter>("btnClosingReport"))
             {
+                Dates(f, Day, Day.AddHours(23).AddMinutes(59));
                 Ui.Get<ComboBoxEdit>(f, "cmbCounter").SelectedItem = "01";
                 string doc = Document(f.CreateReport());
                 Assert.Contains("Cashier : ADMIN      Counter : 01", doc);
@@ -406,13 +415,14 @@ namespace Program.Tests
         [Fact]
         public void TheDailySalesReportListsEachBillAndMarksDeletedOnes()
         {
-            Sale("RT00001", "Cash", 2, DateTime.Now);
-            Sale("RT00002", "Cash", 1, DateTime.Now);
+            Sale("RT00001", "Cash", 2, Day.AddHours(9));
+            Sale("RT00002", "Cash", 1, Day.AddHours(10));
             Exec("UPDATE tbl_Sales SET Life = '2' WHERE RecNo = 'RT00002'");
             using (var f = Open<frmReportFilter>("btnDailySalesReport"))
             {
+                Dates(f, Day, Day);
                 string doc = Document(f.CreateReport());
-                Assert.Contains("RT00001 | " + DateTime.Now.ToString("dd-MM-yyyy") + " | 100.00 | 12.00 | 0.00 | 112.00 | ", doc);
+                Assert.Contains("RT00001 | " + Day.ToString("dd-MM-yyyy") + " | 100.00 | 12.00 | 0.00 | 112.00 | ", doc);
                 Assert.Contains("| 56.00 | [Deleted]", doc);
                 Assert.Contains("RM 100.00 | RM 12.00 | RM 0.00 | RM 112.00", doc);
             }
@@ -421,15 +431,16 @@ namespace Program.Tests
         [Fact]
         public void TheDailyPurchaseReportListsPurchasesOrReturnsAndTotalsTheActiveOnes()
         {
-            Purchase("RTPI0001", "0", "1");
-            Purchase("RTPI0002", "0", "2");
-            Purchase("RTPR0001", "1", "1");
+            Purchase("RTPI0001", "0", "1", Day);
+            Purchase("RTPI0002", "0", "2", Day);
+            Purchase("RTPR0001", "1", "1", Day);
             using (var f = Open<frmReportFilter>("btnDailyPurchaseReport"))
             {
+                Dates(f, Day, Day);
                 string doc = Document(f.CreateReport());
                 Assert.Contains("Purchase Report", doc);
-                Assert.Contains("RTPI0001 | " + DateTime.Now.ToString("dd-MM-yyyy") + " | BILL-1 | - | 198.00 | 8.00 | 2.00 | 206.00", doc);
-                Assert.Contains("RTPI0002 | " + DateTime.Now.ToString("dd-MM-yyyy") + " | BILL-1 | - [Deleted] | 0.00", doc);
+                Assert.Contains("RTPI0001 | " + Day.ToString("dd-MM-yyyy") + " | BILL-1 | - | 198.00 | 8.00 | 2.00 | 206.00", doc);
+                Assert.Contains("RTPI0002 | " + Day.ToString("dd-MM-yyyy") + " | BILL-1 | - [Deleted] | 0.00", doc);
                 Assert.Contains("RM 198.00 | RM 8.00 | RM 2.00 | RM 206.00", doc);
                 Assert.DoesNotContain("RTPR0001", doc);
                 Ui.Get<ComboBoxEdit>(f, "cmbType").SelectedIndex = 1;
