@@ -354,6 +354,13 @@ namespace Program.Tests
                 Ui.Raise(f, "GSTBack_ItemClick", new TileItemEventArgs(vendor.Items[0]));
                 Assert.False(vendor.Visible);
                 Assert.True(Ui.Get<TileGroup>(f, "tileGST").Visible);
+                foreach (var drill in new[] { new[] { "tItemGSTConsumer_ItemClick", "tItemGSTConsumer", "tileGSTConsumer" },
+                                              new[] { "tItemGSTPayable_ItemClick", "tItemGST", "tileGSTPayable" } })
+                {
+                    Ui.Raise(f, drill[0], new TileItemEventArgs(Ui.Get<TileItem>(f, drill[1])));
+                    Assert.True(Ui.Get<TileGroup>(f, drill[2]).Visible);
+                    Assert.Equal(4, Ui.Get<TileGroup>(f, drill[2]).Items.Count);
+                }
             }
         }
 
