@@ -62,3 +62,6 @@ INSERT INTO tbl_Group (GroupType, GroupName) VALUES ('Member Pay', 'Cash'), ('Me
 
 -- A product group and a unit, so the product screens can save a first product.
 INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL', '1'), ('Unit', 'UNIT', '1');
+
+-- The named layout of the full sales report (frmSalesSummary "Sales Full", file SalesSummaryFull.xml).
+INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('Sales', 'Sales Full', 'SalesSummaryFull', 1);
