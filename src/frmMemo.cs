@@ -390,7 +390,7 @@ namespace Quatetro
 
                         yaxis = yaxis + ImageN1 + 5;
                         ImageN1 = BXLAPI.PrintDeviceFont(xaxis, yaxis, "FontA1x1", 9, "DATE: " + string.Format("{0:dd-MMM-yyyy HH:mm}",
-                            ds.Tables[0].Rows[0][1]).ToUpper() + "   PAYMENT:"
+                            ds.Tables[0].Rows[0][2]).ToUpper() + "   PAYMENT:"
                             + _PAYMENT.ToUpper());
 
                         yaxis = yaxis + ImageN1 + 5;

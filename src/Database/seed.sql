@@ -56,3 +56,7 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
+
+-- Payment modes of sales and credit notes, and the reasons a credit note may give (frmMemo).
+INSERT IGNORE INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Sales Pay', 'Cash', '1'), ('Sales Pay', 'Credit', '1');
+INSERT IGNORE INTO tbl_Category1 (category, item) VALUES ('Credit Note Reason', 'Damaged'), ('Credit Note Reason', 'Wrong Item');

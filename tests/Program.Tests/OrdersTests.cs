@@ -313,5 +313,185 @@ namespace Program.Tests
                 Assert.Contains("Order Test Customer", printed);
             }
         }
+        // The sale the returns are made against: 4 pens at 2.50 and a book at 12.00 to the customer, paid in cash.
+        static void EnterSale()
+        {
+            Exec("INSERT INTO tbl_Sales (RecNo, InvoiceNo, CurDated, CustomerID, Customer, SalespersonID, Payment, Total, Paid, Counter, Life, EditBy) " +
+                 "VALUES ('OTS00001', 'OTS00001', NOW(), 'OC0001', 'Order Test Customer', 'OR0001', 'Cash', 22, 22, '01', '1', 'ADMIN')");
+            Exec("INSERT INTO tbl_SalesItem (RecNo, ProductID, ItemQty, UnitPrice, CostPrice, SalespersonID, Life) VALUES " +
+                 "('OTS00001', 'OT0001', 4, 2.50, 1.00, 'OR0001', '1'), ('OTS00001', 'OT0002', 1, 12.00, 8.00, 'OR0001', '1')");
+        }
+
+        static frmMemo OpenSalesReturn()
+        {
+            var form = new frmMemo { passUser = "ADMIN" };
+            Ui.Show(form);
+            return form;
+        }
+
+        // Loads the sale by its number, the way Enter in the invoice box does.
+        static GridView LoadSale(frmMemo form)
+        {
+            Ui.Get<ButtonEdit>(form, "txtInvoiceNo").Text = Sale;
+            Key(form, "txtInvoiceNo_KeyDown", Keys.Enter);
+            return Ui.Get<GridView>(form, "gvSalesItem");
+        }
+
+        static void Return(GridView grid, int row, decimal qty)
+        {
+            grid.FocusedRowHandle = row;
+            grid.SetRowCellValue(row, grid.Columns["RetQty"], qty);
+        }
+
+        static string PrinterLog()
+        {
+            string path = Environment.GetEnvironmentVariable("BXLPDC_LOG");
+            if (string.IsNullOrEmpty(path)) path = System.IO.Path.Combine(Environment.GetEnvironmentVariable("TMPDIR") ?? "/tmp", "bxlpdc.log");
+            return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : "";
+        }
+
+        [Fact]
+        public void ACreditNoteReturnsGoodsToStockRefundsAndPrints()
+        {
+            EnterSale();
+            using (var form = OpenSalesReturn())
+            {
+                Assert.Equal(2, Ui.Get<ComboBoxEdit>(form, "cmbReason").Properties.Items.Count);
+                Assert.Equal("Cash", Ui.Get<ComboBoxEdit>(form, "cmbPayment").SelectedItem);
+
+                // F2: the sale is picked from the list of sales.
+                using (OnDialog<frmReference>(d =>
+                {
+                    var list = Ui.Get<GridView>(d, "gvMemberList");
+                    list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "InvoiceNo").ToString() == Sale);
+                    Key(d, "gvMemberList_KeyDown", Keys.Enter);
+                }))
+                    Key(form, "frmMemo_KeyDown", Keys.F2);
+                var grid = Ui.Get<GridView>(form, "gvSalesItem");
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal("Order Test Customer", Ui.Get<TextEdit>(form, "txtName").Text);
+
+                Return(grid, 0, 3m);
+                Assert.Equal("RM 7.50", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
+                Key(form, "frmMemo_KeyDown", Keys.F6);
+                Assert.Equal(1, grid.RowCount);
+
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Damaged";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.True(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+                Assert.Equal("7.50", Ui.Get<TextEdit>(form, "txtPaid").Text);
+
+                int printed = PrinterLog().Length;
+                Key(form, "frmMemo_KeyDown", Keys.F2);
+                Assert.Equal("Successful", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                string note = (string)Scalar("SELECT RecNo FROM tbl_SalesMemo WHERE InvoiceNo = @p0", Sale);
+                Assert.Matches("^[0-9]{2}CN[0-9]{5}$", note);
+                Assert.Equal(7.5m, Convert.ToDecimal(Scalar("SELECT Total FROM tbl_SalesMemo WHERE RecNo = @p0 AND Paid = 7.5 AND Payment = 'Cash' AND Reason = 'Damaged'", note)));
+                Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT SUM(ItemQty) FROM tbl_SalesItemMemo WHERE RecNo = @p0 AND ProductID = @p1", note, Pen)));
+                Assert.Equal(13m, Convert.ToDecimal(Scalar("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Pen)));
+                string slip = PrinterLog().Substring(printed);
+                Assert.Contains(note, slip);
+                Assert.Contains("ORDER TEST PEN", slip.ToUpper());
+                Assert.Contains("DATE: " + DateTime.Now.ToString("dd-MMM-yyyy").ToUpper(), slip);
+                Assert.Equal(0, grid.RowCount);
+
+                // Ctrl+L: the viewer, on credit notes, shows this one and prints it.
+                using (OnDialog<frmTaxInvoice>(d =>
+                {
+                    Ui.Get<ComboBoxEdit>(d, "cmbDocument").SelectedIndex = 1;
+                    Assert.Equal(note, Ui.Get<TextEdit>(d, "txtInvoice").Text);
+                    Ui.Raise(d, "btnPrint_Click");
+                }))
+                    Key(form, "frmMemo_KeyDown", Keys.L | Keys.Control);
+                Assert.Contains("Order Test Pen", Assert.Single(XtraReport.Printed));
+            }
+        }
+
+        [Fact]
+        public void OnlyWhatIsStillReturnableMayBeReturned()
+        {
+            EnterSale();
+            Exec("INSERT INTO tbl_SalesMemo (RecNo, InvoiceNo, Memo, Total, Life) VALUES ('OTCN0001', 'OTS00001', '1', 7.5, '1')");
+            Exec("INSERT INTO tbl_SalesItemMemo (RecNo, ProductID, ItemQty, UnitPrice, ReturnLevel, Life) VALUES ('OTCN0001', 'OT0001', 3, 2.50, '0', '1')");
+            using (var form = OpenSalesReturn())
+            {
+                var grid = LoadSale(form);
+                Assert.Equal(3m, Convert.ToDecimal(grid.GetRowCellValue(0, "RetdQty")));
+                Return(grid, 0, 2m);
+                Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT RetQty FROM tbl_SalesItemMemoTemp WHERE Counter = '01' AND ProductID = @p0", Pen)));
+                Assert.Equal("RM 0.00", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
+                Return(grid, 0, 1m);
+                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT RetQty FROM tbl_SalesItemMemoTemp WHERE Counter = '01' AND ProductID = @p0", Pen)));
+                Assert.Equal("RM 2.50", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
+
+                // The line not returned must go (F6) and a reason be given before the total.
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.Equal("Please Fill Everything To Continue", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Wrong Item";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.Equal("Please Delete Unwanted Row(s) From Item List", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.False(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+            }
+        }
+
+        [Fact]
+        public void ACreditRefundGoesToTheCustomersAccountAndCashMustCoverTheTotal()
+        {
+            EnterSale();
+            using (var form = OpenSalesReturn())
+            {
+                var grid = LoadSale(form);
+                Return(grid, 1, 1m);
+                Key(form, "frmMemo_KeyDown", Keys.F6);
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Damaged";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+
+                Ui.Get<TextEdit>(form, "txtPaid").Text = "10.00";
+                Key(form, "frmMemo_KeyDown", Keys.F1);
+                Assert.Equal("Check Total", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM tbl_SalesMemo WHERE InvoiceNo = @p0", Sale));
+
+                Ui.Get<ComboBoxEdit>(form, "cmbPayment").SelectedItem = "Credit";
+                Ui.Get<TextEdit>(form, "txtPaid").Text = "12.00";
+                Key(form, "frmMemo_KeyDown", Keys.F1);
+                Assert.Equal("Successful", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.Equal(12m, Convert.ToDecimal(Scalar("SELECT Credit FROM tbl_MemberAccount a JOIN tbl_SalesMemo m ON m.TransNo = a.TransNo WHERE m.InvoiceNo = @p0 AND a.MemberID = @p1", Sale, Customer)));
+                Assert.Equal(6m, Convert.ToDecimal(Scalar("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Book)));
+            }
+        }
+
+        [Fact]
+        public void TheNextNoteNumberShowsForTheKindChosen()
+        {
+            using (var form = OpenSalesReturn())
+            {
+                string year = DateTime.Now.ToString("yy");
+                var number = Ui.Get<LabelControl>(form, "lblCNNo");
+                Ui.Raise(form, "lblCNNo_Click");
+                Assert.Equal(year + "CN" + (1 + Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tbl_SalesMemo WHERE Memo = '1' AND LEFT(RecNo, 2) = @p0", year))).ToString("00000"), number.Text);
+                Ui.Raise(form, "lblCNNo_Click");
+                Assert.Equal("CN / DN No", number.Text);
+                Ui.Get<ComboBoxEdit>(form, "cmbCN").SelectedIndex = 0;
+                Ui.Raise(form, "lblCNNo_Click");
+                Assert.StartsWith(year + "DN", number.Text);
+            }
+        }
+
+        [Fact]
+        public void TheMiscellaneousInvoiceListsTheSales()
+        {
+            EnterSale();
+            using (var form = OpenSalesReturn())
+            {
+                bool listed = false;
+                using (OnDialog<frmMiscInvoice>(d =>
+                {
+                    var list = Ui.Get<GridView>(d, "gvInvoice");
+                    listed = Enumerable.Range(0, list.RowCount).Any(i => list.GetRowCellValue(i, "InvoiceNo").ToString() == Sale);
+                }))
+                    Ui.Raise(form, "btnMiscInvoice_Click");
+                Assert.True(listed);
+            }
+        }
     }
 }

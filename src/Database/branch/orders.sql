@@ -494,7 +494,8 @@ END //
 -- A sale to return against, for Counter's return screen. Header: [0] number, [1] date, [2] customer id, [3] customer
 -- name, [4] salesperson id. Lines: [0] product, [3] batch, [4] expiry, [5] unit, [6] MRP, [7] quantity sold, [8]-[9]
 -- costs, [10] rate charged, [11] rate without tax, [12]-[13] tax rates, [14] discount %, [18] salesperson.
--- Then [0] paid by several modes. Then the customer's member record (tbl_Member's columns in order).
+-- Then [0] paid by several modes. Then the customer: [2] member type, [3] name, [4] contact (the name when there is
+-- none), [5] and [7] registration no, [8] GST no, [9] phone, [11]-[13] address lines.
 CREATE PROCEDURE spSalesMemoInitial(IN RecNo VARCHAR(20), IN Counter VARCHAR(10))
 BEGIN
     DECLARE vInc BOOLEAN DEFAULT IFNULL((SELECT s.isIncGST FROM tbl_Setup s ORDER BY s.SetupID LIMIT 1), 0);
@@ -517,7 +518,8 @@ BEGIN
     FROM tbl_Sales s
     WHERE s.RecNo = RecNo AND s.Life = '1';
 
-    SELECT m.*
+    SELECT m.MemberID, m.CurDated, m.MemberType, m.Company, IFNULL(NULLIF(m.Name, ''), m.Company) AS Name, m.REGNo,
+           m.IDProof1, m.REGNo AS RegNo, m.GSTNo, m.PH1, m.PH2, m.Address1, m.Address2, m.Address3, m.Address4
     FROM tbl_Member m
     JOIN tbl_Sales s ON s.CustomerID = m.MemberID
     WHERE s.RecNo = RecNo;
@@ -614,7 +616,7 @@ END //
 
 -- A credit note against the sale InvoiceNo: @id gets its number ("yyCN00001"), @idx the same (the number its lines
 -- refer to). A credit refund to a member (Transaction) books Credit/Debit on the member's account; @TransNo gets
--- that entry's number. The note's Total follows its lines.
+-- that entry's number (the ledger's "T0000001" numbering). The note's Total follows its lines.
 CREATE PROCEDURE spInsertSalesMemo(IN InvoiceNo VARCHAR(20), IN CustomerID VARCHAR(20), IN CustomerName VARCHAR(200),
                                    IN AttenderName VARCHAR(200), IN RegNo VARCHAR(50), IN GSTNo VARCHAR(50),
                                    IN Address1 VARCHAR(200), IN Address2 VARCHAR(200), IN PH VARCHAR(50),
@@ -636,10 +638,10 @@ BEGIN
     SET idx = id, TransNo = '-';
 
     IF IFNULL(`Transaction`, 0) AND IFNULL(CustomerID, '-') <> '-' THEN
-        SELECT CONCAT(DATE_FORMAT(NOW(), '%y'), 'TR', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 5) AS UNSIGNED)), 0) + 1, 5, '0'))
+        SELECT CONCAT('T', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 2) AS UNSIGNED)), 0) + 1, 7, '0'))
         INTO TransNo
         FROM tbl_MemberAccount a
-        WHERE a.TransNo LIKE CONCAT(DATE_FORMAT(NOW(), '%y'), 'TR%');
+        WHERE a.TransNo LIKE 'T%';
         INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Cheque, Reason, Debit,
                                        Credit, Payment, AC, Counter, Life, EditBy)
         VALUES (TransNo, CustomerID, 'Customer', NOW(), id, CONCAT('Credit Note ', id), Cheque, Reason,
