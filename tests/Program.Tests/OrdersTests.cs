@@ -54,7 +54,10 @@ namespace Program.Tests
             Exec("DELETE FROM tbl_SalesItemMemoTemp WHERE Counter = '01'");
             Exec("DELETE FROM tbl_ProductDetails WHERE ProductID IN ('OT0001', 'OT0002')");
             Exec("DELETE FROM tbl_Product WHERE ProductID IN ('OT0001', 'OT0002')");
-            Exec("DELETE FROM tbl_Member WHERE MemberID IN ('OC0001', 'OR0001')");
+            Exec("DELETE FROM tbl_Member WHERE MemberID IN ('OC0001', 'OR0001', 'OS0001')");
+            Exec("DELETE FROM tbl_Stock WHERE RecNo IN ('OTP00001', 'OTR00001')");
+            Exec("DELETE FROM tbl_PurchaseOrder WHERE RecNo = 'OTPO0001'");
+            Exec("DELETE FROM tbl_ShippingAddress WHERE ShipID = 'OTSH01'");
         }
 
         static void Exec(string sql, params object[] values)
@@ -141,8 +144,14 @@ namespace Program.Tests
                 for (int i = 0; i < 9; i++) Scan(form, Pen);
                 Assert.Equal(8m, Convert.ToDecimal(grid.GetRowCellValue(0, "Qty")));
                 Assert.Contains(XtraMessageBox.Shown, m => m.StartsWith("Sorry,That Product is Out of Stock Right Now") && m.EndsWith("Reserved Qty : 2"));
+                NoErrors();
             }
         }
+        static void NoErrors()
+        {
+            Assert.DoesNotContain(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
+        }
+
         static string SaveOrder(frmSalesOrder form, Keys key = Keys.F3)
         {
             ChooseCustomerAndRep(form);
@@ -217,6 +226,7 @@ namespace Program.Tests
                 Key(form, "frmSalespot_KeyDown", Keys.F10);
                 for (int i = 0; i < 10; i++) Scan(form, Pen);
                 Assert.Equal(10m, Convert.ToDecimal(grid.GetRowCellValue(0, "Qty")));
+                NoErrors();
             }
         }
 
@@ -404,6 +414,7 @@ namespace Program.Tests
                 }))
                     Key(form, "frmMemo_KeyDown", Keys.L | Keys.Control);
                 Assert.Contains("Order Test Pen", Assert.Single(XtraReport.Printed));
+                NoErrors();
             }
         }
 
@@ -492,6 +503,49 @@ namespace Program.Tests
                     Ui.Raise(form, "btnMiscInvoice_Click");
                 Assert.True(listed);
             }
+        }
+        [Fact]
+        public void ThePickerListsEachKindOfDocumentAndHandsBackThePickedOne()
+        {
+            EnterSale();
+            Exec("INSERT INTO tbl_SalesMemo (RecNo, InvoiceNo, Memo, CustomerID, CustomerName, Total, Life) VALUES ('OTCN0001', 'OTS00001', '1', 'OC0001', 'Order Test Customer', 7.5, '1')");
+            Exec("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES ('OS0001', 'Supplier', 'Order Test Supplier', '1')");
+            Exec("INSERT INTO tbl_Stock (RecNo, CreditNotes, CurDated, VendorID, Total, Status) VALUES ('OTP00001', '0', CURDATE(), 'OS0001', 50, '1'), ('OTR00001', '1', CURDATE(), 'OS0001', 20, '1')");
+            Exec("INSERT INTO tbl_PurchaseOrder (RecNo, CurDated, VendorID, Total, Status) VALUES ('OTPO0001', CURDATE(), 'OS0001', 30, '1')");
+            Exec("INSERT INTO tbl_ShippingAddress (ShipID, Name, PH1, Address1, Life) VALUES ('OTSH01', 'Order Test Warehouse', '0355', 'Lot 5', '1')");
+            var kinds = new[]
+            {
+                new { Order = "Sales", Member = "", No = Sale, Total = "22.00" },
+                new { Order = "Sales List", Member = Customer, No = Sale, Total = "22.00" },
+                new { Order = "Sales Return", Member = "", No = "OTCN0001", Total = "7.50" },
+                new { Order = "Purchase", Member = "", No = "OTP00001", Total = "50.00" },
+                new { Order = "Purchase List", Member = "OS0001", No = "OTP00001", Total = "50.00" },
+                new { Order = "Purchase Return", Member = "", No = "OTR00001", Total = "20.00" },
+                new { Order = "Purchase Order", Member = "", No = "OTPO0001", Total = "30.00" },
+            };
+            foreach (var kind in kinds)
+                using (var picker = new frmReference { passUser = "ADMIN", passOrder = kind.Order, passMemberID = kind.Member })
+                {
+                    Ui.Show(picker);
+                    var list = Ui.Get<GridView>(picker, "gvMemberList");
+                    string column = kind.Order == "Purchase Return" ? "Invoice" : "InvoiceNo";
+                    list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, column).ToString() == kind.No);
+                    Key(picker, "gvMemberList_KeyDown", Keys.Enter);
+                    Assert.Equal(kind.No, frmReference.pInvoiceNo);
+                    Assert.Equal(kind.Total, frmReference.pTotal);
+                }
+
+            using (var picker = new frmReference { passUser = "ADMIN", passOrder = "Shipping Address" })
+            {
+                Ui.Show(picker);
+                var list = Ui.Get<GridView>(picker, "gvMemberList");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "ID").ToString() == "OTSH01");
+                Ui.Raise(picker, "btnShip_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                    new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = "   Go   " }));
+                Assert.Equal("OTSH01", frmReference.pMemberID);
+                Assert.Contains("Lot 5", frmReference.pAddress);
+            }
+            Assert.Empty(XtraMessageBox.Shown);
         }
     }
 }
