@@ -97,11 +97,19 @@ namespace Program.Tests
             return timer;
         }
 
+        // Opens a screen through its entry in Main, as the administrator.
+        static T FromMain<T>(string entry) where T : Form
+        {
+            var main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
+            Ui.Show(main);
+            ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[entry]).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
         static frmSalesOrder OpenSalesOrder()
         {
-            var form = new frmSalesOrder { passUser = "ADMIN" };
-            Ui.Show(form);
-            return form;
+            return FromMain<frmSalesOrder>("btnSalesOrder");
         }
 
         static void Scan(frmSalesOrder form, string code)
@@ -147,6 +155,7 @@ namespace Program.Tests
                 NoErrors();
             }
         }
+
         static void NoErrors()
         {
             Assert.DoesNotContain(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
@@ -334,9 +343,7 @@ namespace Program.Tests
 
         static frmMemo OpenSalesReturn()
         {
-            var form = new frmMemo { passUser = "ADMIN" };
-            Ui.Show(form);
-            return form;
+            return FromMain<frmMemo>("btnSalesReturn");
         }
 
         // Loads the sale by its number, the way Enter in the invoice box does.
@@ -442,6 +449,22 @@ namespace Program.Tests
                 Key(form, "frmMemo_KeyDown", Keys.F3);
                 Assert.Equal("Please Delete Unwanted Row(s) From Item List", Ui.Get<LabelControl>(form, "lblMessage").Text);
                 Assert.False(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+
+                // The line's delete button takes it off; then the total goes through.
+                grid.FocusedRowHandle = 1;
+                Ui.Raise(form, "gvSalesItem_RowCellClick", new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 1, grid.Columns["Delete"], null));
+                Assert.Equal(1, grid.RowCount);
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.True(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+                Assert.Equal("2.50", Ui.Get<TextEdit>(form, "txtPaid").Text);
+
+                // An unknown invoice loads no lines.
+                Key(form, "frmMemo_KeyDown", Keys.F6);
+                Ui.Get<ButtonEdit>(form, "txtInvoiceNo").Text = "NO-SUCH-SALE";
+                Key(form, "txtInvoiceNo_KeyDown", Keys.Enter);
+                Assert.Equal(0, grid.RowCount);
+                Assert.Equal("RM 0.00", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
+                NoErrors();
             }
         }
 
@@ -546,6 +569,34 @@ namespace Program.Tests
                 Assert.Contains("Lot 5", frmReference.pAddress);
             }
             Assert.Empty(XtraMessageBox.Shown);
+        }
+        [Fact]
+        public void ProductsComeFromThePriceListAndTheCustomerFromTheCustomerList()
+        {
+            using (var form = OpenSalesOrder())
+            {
+                var prices = Ui.Get<GridView>(form, "gvPriceList");
+                prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).First(i => prices.GetRowCellValue(i, "PLU Code").ToString() == Book);
+                Key(form, "gvPriceList_KeyDown", Keys.Enter);
+                var grid = Ui.Get<GridView>(form, "gvSales");
+                Assert.Equal(Book, Assert.Single(Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "PLU"))));
+
+                // Ctrl+F9: the customer is picked from the customer list.
+                using (OnDialog<frmCustomer>(d =>
+                {
+                    var list = Ui.Get<GridView>(d, "gvMemberList");
+                    list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "ID").ToString() == Customer);
+                    Key(d, "gvMemberList_KeyDown", Keys.Enter);
+                }))
+                    Key(form, "frmSalespot_KeyDown", Keys.F9 | Keys.Control);
+                Assert.Equal("Order Test Customer", Ui.Get<TextEdit>(form, "txtCustomerName").Text);
+                Assert.True(Ui.Get<TextEdit>(form, "txtCustomerName").ReadOnly);
+
+                // Ctrl+W: back to a walk-in customer.
+                Key(form, "frmSalespot_KeyDown", Keys.W | Keys.Control);
+                Assert.Equal("", Ui.Get<TextEdit>(form, "txtCustomerName").Text);
+                NoErrors();
+            }
         }
     }
 }
