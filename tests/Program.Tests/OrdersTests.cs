@@ -39,6 +39,8 @@ namespace Program.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Clean();
             Exec("UPDATE tbl_Counter SET isShowSalesperson = 0, isShowMember = 0, PrinterBrand = '0' WHERE CounterID = '01'");
+            Exec("UPDATE tbl_Setup SET isGSTRegistered = 0");
+            Exec("DELETE FROM tbl_TaxCode WHERE TaxCode = 'OTSST'");
         }
 
         static void Clean()
@@ -596,6 +598,33 @@ namespace Program.Tests
                 Key(form, "frmSalespot_KeyDown", Keys.W | Keys.Control);
                 Assert.Equal("", Ui.Get<TextEdit>(form, "txtCustomerName").Text);
                 NoErrors();
+            }
+        }
+        [Fact]
+        public void ARegisteredShopChargesTaxOnOrdersAndGivesItBackOnReturns()
+        {
+            Exec("UPDATE tbl_Setup SET isGSTRegistered = 1");
+            Exec("INSERT INTO tbl_TaxCode (TaxCode, CGST, SGST, Life) VALUES ('OTSST', 6, 0, '1')");
+            Exec("UPDATE tbl_Product SET TaxCode1 = 'OTSST' WHERE ProductID = @p0", Pen);
+            using (var form = OpenSalesOrder())
+            {
+                Scan(form, Pen);
+                Scan(form, Pen);
+                Assert.Equal("SST (RM) :0.30", Ui.Get<LabelControl>(form, "lblGST").Text);
+                string order = SaveOrder(form);
+                Assert.Equal(5.3m, Convert.ToDecimal(Scalar("SELECT Total FROM tbl_SalesOrder WHERE RecNo = @p0", order)));
+                Assert.Equal(0.3m, Convert.ToDecimal(Scalar("SELECT CGST FROM tbl_SalesOrderItem WHERE RecNo = @p0", order)));
+            }
+
+            // A taxed sale line (4 pens, 0.60 tax) returned in part: the tax goes back with the goods.
+            EnterSale();
+            Exec("UPDATE tbl_SalesItem SET CGST = 0.60 WHERE RecNo = @p0 AND ProductID = @p1", Sale, Pen);
+            using (var form = OpenSalesReturn())
+            {
+                var grid = LoadSale(form);
+                Assert.Equal(6m, Convert.ToDecimal(grid.GetRowCellValue(0, "GST1")));
+                Return(grid, 0, 2m);
+                Assert.Equal("RM 5.30", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
             }
         }
     }

@@ -5,10 +5,12 @@
 -- reads are named ReservedN. Columns are always qualified, so a parameter never stands for a column.
 --
 -- Conventions of this file:
---   * A line's money: UnitPrice is the rate typed/charged per unit; Price the rate without tax (equal to UnitPrice
---     unless tbl_Setup.isIncGST); GST1/GST2 (and the CGST/SGST that the order and memo item procedures get) are tax
---     rates in percent; Disc(ount) is a percentage of the line. The line's amount without tax is
---     Qty * Price * (1 - Disc/100), its tax that amount times the rates, its Total the two together.
+--   * A line's money, as in sales.sql: UnitPrice is the rate typed/charged per unit; Price the rate without tax
+--     (equal to UnitPrice unless tbl_Setup.isIncGST); GST1/GST2 (and the CGST/SGST that the order and memo item
+--     procedures get) are the tax rates in percent of the product's sales tax code, charged only when the shop is
+--     GST registered; Disc(ount) is a percentage of the line. The line's amount without tax is
+--     Qty * Price * (1 - Disc/100), its tax that amount times the rates, its Total the two together. A saved order
+--     or credit-note line keeps UnitPrice = the rate without tax and CGST/SGST as tax amounts (as a sale line does).
 --   * Stock is tbl_ProductDetails.CurQty of the stock product (the main product of a sub-product, counted in the
 --     main product's units: a sub-product's quantity times its pack Qty). A pending sales order (OrderType '0',
 --     StatusLevel '0') reserves the quantity of its lines not yet sold (ItemQty - SoldQty): the stock a new line
@@ -60,10 +62,11 @@ BEGIN
 
     SET isExist = 0, isExceed = 0, ReservedQty = 0;
     SELECT p.ProductID, IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct), IF(p.DefaultProduct = '-', 1, p.Qty),
-           IF(IFNULL(isWholeSale, 0) AND p.WPrice > 0, p.WPrice, p.Price), IFNULL(t.CGST, 0), IFNULL(t.SGST, 0),
-           IFNULL(d.isNegative, 0), p.isGoods
+           IF(IFNULL(isWholeSale, 0) AND p.WPrice > 0, p.WPrice, p.Price), IF(s.isGSTRegistered, IFNULL(t.CGST, 0), 0),
+           IF(s.isGSTRegistered, IFNULL(t.SGST, 0), 0), IFNULL(d.isNegative, 0), p.isGoods
     INTO vID, vStock, vPack, vPrice, vG1, vG2, vNeg, vGoods
     FROM tbl_Product p
+    LEFT JOIN tbl_Setup s ON s.SetupID = (SELECT MIN(s2.SetupID) FROM tbl_Setup s2)
     LEFT JOIN tbl_TaxCode t ON t.TaxCode = p.TaxCode1
     LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
     WHERE (p.ProductID = ProductID OR p.Barcode = ProductID) AND p.Life = '1'
@@ -234,9 +237,11 @@ BEGIN
         FROM tbl_SalesOrderItemTemp o
         WHERE o.Counter = Counter AND o.OrderItemNo = ItemNo;
         UPDATE tbl_SalesOrderItemTemp o
-        JOIN tbl_SalesOrderItem i ON i.ItemNo = ItemNo
-        SET o.Price = i.UnitPrice, o.GST1 = i.CGST, o.GST2 = i.SGST, o.Discount = i.Discount,
-            o.UnitPrice = IF(IFNULL(isIncGST, 0), i.UnitPrice * (1 + (i.CGST + i.SGST) / 100), i.UnitPrice),
+        JOIN (SELECT i.*, i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS Net FROM tbl_SalesOrderItem i) i
+          ON i.ItemNo = ItemNo
+        SET o.Price = i.UnitPrice, o.Discount = i.Discount,
+            o.GST1 = IF(i.Net <> 0, i.CGST * 100 / i.Net, 0), o.GST2 = IF(i.Net <> 0, i.SGST * 100 / i.Net, 0),
+            o.UnitPrice = IF(IFNULL(isIncGST, 0) AND i.Net <> 0, i.UnitPrice * (1 + (i.CGST + i.SGST) / i.Net), i.UnitPrice),
             o.SalespersonID = i.SalespersonID, o.MRP = i.MRP, o.CostPrice = i.CostPrice, o.CostPriceX = i.CostPriceX
         WHERE o.TempNo = vTemp;
         UPDATE tbl_SalesOrderItemTemp o
@@ -396,8 +401,8 @@ BEGIN
     END IF;
 END //
 
--- One line of the order RecNo. UnitPrice is the rate without tax, CGST/SGST the tax rates, IGST the free-goods
--- cost. The order's Total follows its lines. isHamper: the product is a hamper.
+-- One line of the order RecNo. UnitPrice is the rate without tax, CGST/SGST the tax rates (kept as the line's tax
+-- amounts), IGST the free-goods cost. The order's Total follows its lines. isHamper: the product is a hamper.
 CREATE PROCEDURE spInsertSalesItemOrderNew(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchNo VARCHAR(50),
                                            IN ItemQty DECIMAL(18,3), IN MRP DECIMAL(18,3), IN CostPrice DECIMAL(18,3),
                                            IN CostPriceX DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
@@ -405,14 +410,17 @@ CREATE PROCEDURE spInsertSalesItemOrderNew(IN RecNo VARCHAR(20), IN ProductID VA
                                            IN Discount DECIMAL(18,3), IN SalespersonID VARCHAR(20),
                                            IN EditBy VARCHAR(20), IN OrderNo VARCHAR(20), OUT isHamper BOOLEAN)
 BEGIN
+    DECLARE vNet DECIMAL(18,3) DEFAULT ItemQty * IFNULL(UnitPrice, 0) * (1 - IFNULL(Discount, 0) / 100);
+
     INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, BatchNo, ItemQty, MRP, CostPrice, CostPriceX, UnitPrice, CGST, SGST,
                                     IGST, Discount, SalespersonID, OrderNo, SoldQty, Life, EditBy, Dated)
     VALUES (RecNo, ProductID, IFNULL(NULLIF(BatchNo, ''), '-'), ItemQty, IFNULL(MRP, 0), IFNULL(CostPrice, 0),
-            IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), IFNULL(CGST, 0), IFNULL(SGST, 0), IFNULL(IGST, 0),
-            IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'), IFNULL(OrderNo, '-'), 0, '1', EditBy, NOW());
+            IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), vNet * IFNULL(CGST, 0) / 100, vNet * IFNULL(SGST, 0) / 100,
+            IFNULL(IGST, 0), IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'), IFNULL(OrderNo, '-'), 0, '1',
+            EditBy, NOW());
 
     UPDATE tbl_SalesOrder o
-    SET o.Total = o.Rnd + (SELECT IFNULL(SUM(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * (1 + (i.CGST + i.SGST) / 100)), 0)
+    SET o.Total = o.Rnd + (SELECT IFNULL(SUM(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) + i.CGST + i.SGST), 0)
                            FROM tbl_SalesOrderItem i
                            WHERE i.RecNo = RecNo AND i.Life = '1')
     WHERE o.RecNo = RecNo;
@@ -450,11 +458,13 @@ BEGIN
     DROP TEMPORARY TABLE IF EXISTS tmp_SalesOrderLine;
     CREATE TEMPORARY TABLE tmp_SalesOrderLine AS
         SELECT i.ItemNo, i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS ProductName,
-               i.BatchNo, p.Unit, i.CGST AS Rate1, i.SGST AS Rate2, i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1,
-               i.CostPrice, i.MRP, i.SalespersonID, i.SoldQty,
+               i.BatchNo, p.Unit, CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+                                        i.CGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate1,
+               CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+                       i.SGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate2,
+               i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1, i.CostPrice, i.MRP, i.SalespersonID, i.SoldQty,
                CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Amount,
-               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS Tax1,
-               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS Tax2
+               i.CGST AS Tax1, i.SGST AS Tax2
         FROM tbl_SalesOrderItem i
         LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
         WHERE i.RecNo = RecNo AND i.Life = '1';
@@ -493,7 +503,8 @@ END //
 
 -- A sale to return against, for Counter's return screen. Header: [0] number, [1] date, [2] customer id, [3] customer
 -- name, [4] salesperson id. Lines: [0] product, [3] batch, [4] expiry, [5] unit, [6] MRP, [7] quantity sold, [8]-[9]
--- costs, [10] rate charged, [11] rate without tax, [12]-[13] tax rates, [14] discount %, [18] salesperson.
+-- costs, [10] rate charged, [11] rate without tax, [12]-[13] tax rates (from the line's tax amounts), [14] discount %,
+-- [18] salesperson.
 -- Then [0] paid by several modes. Then the customer: [2] member type, [3] name, [4] contact (the name when there is
 -- none), [5] and [7] registration no, [8] GST no, [9] phone, [11]-[13] address lines.
 CREATE PROCEDURE spSalesMemoInitial(IN RecNo VARCHAR(20), IN Counter VARCHAR(10))
@@ -505,8 +516,15 @@ BEGIN
     WHERE s.RecNo = RecNo AND s.Life = '1';
 
     SELECT i.ProductID, p.SalesDescription, p.Barcode, i.BatchNo, b.ExpDate, p.Unit, i.MRP, i.ItemQty, i.CostPrice,
-           i.CostPriceX, IF(vInc, i.UnitPrice * (1 + (i.CGST + i.SGST) / 100), i.UnitPrice) AS Rate, i.UnitPrice, i.CGST,
-           i.SGST, i.Discount, i.ItemNo, i.RefNo, i.OrderNo, i.SalespersonID
+           i.CostPriceX,
+           IF(vInc AND i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+              i.UnitPrice * (1 + (i.CGST + i.SGST) / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100))), i.UnitPrice) AS Rate,
+           i.UnitPrice,
+           IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+              i.CGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS CGST,
+           IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+              i.SGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS SGST,
+           i.Discount, i.ItemNo, i.RefNo, i.OrderNo, i.SalespersonID
     FROM tbl_SalesItem i
     JOIN tbl_Sales s ON s.RecNo = i.RecNo AND s.Life = '1'
     LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
@@ -659,8 +677,9 @@ BEGIN
             IFNULL(Mode, '0'), TransNo, EditBy, EditBy, '1', EditBy, NOW());
 END //
 
--- One line of the credit note RecNo: ItemQty returned at UnitPrice (the rate without tax), CGST/SGST the tax rates,
--- ReturnLevel '0' quantity, '1' price, '2' both. Goods that come back ('0', '2') go back into stock.
+-- One line of the credit note RecNo: ItemQty returned at UnitPrice (the rate without tax), CGST/SGST the tax rates
+-- (kept as the line's tax amounts, GST their sum in percent), ReturnLevel '0' quantity, '1' price, '2' both. Goods
+-- that come back ('0', '2') go back into stock.
 CREATE PROCEDURE spInsertSalesItemMemo(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchNo VARCHAR(50),
                                        IN ItemQty DECIMAL(18,3), IN MRP DECIMAL(18,3), IN CostPrice DECIMAL(18,3),
                                        IN CostPriceX DECIMAL(18,3), IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3),
@@ -670,6 +689,7 @@ CREATE PROCEDURE spInsertSalesItemMemo(IN RecNo VARCHAR(20), IN ProductID VARCHA
 BEGIN
     DECLARE vStock VARCHAR(20);
     DECLARE vPack DECIMAL(18,3);
+    DECLARE vNet DECIMAL(18,3) DEFAULT IFNULL(ItemQty, 0) * IFNULL(UnitPrice, 0) * (1 - IFNULL(Discount, 0) / 100);
 
     SET isHamper = 0;
     IF IFNULL(ItemQty, 0) <> 0 OR IFNULL(ReturnLevel, '0') = '1' THEN
@@ -677,7 +697,8 @@ BEGIN
                                        SGST, Discount, SalespersonID, ReturnLevel, RefNo, isHamper, Life, EditBy, Dated)
         SELECT RecNo, ProductID, IFNULL(NULLIF(BatchNo, ''), '-'), IFNULL(ItemQty, 0), IFNULL(MRP, 0),
                IFNULL(CostPrice, 0), IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), IFNULL(CGST, 0) + IFNULL(SGST, 0),
-               IFNULL(CGST, 0), IFNULL(SGST, 0), IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'),
+               vNet * IFNULL(CGST, 0) / 100, vNet * IFNULL(SGST, 0) / 100, IFNULL(Discount, 0),
+               IFNULL(NULLIF(SalespersonID, ''), '-'),
                IFNULL(ReturnLevel, '0'), IFNULL(RefNo, '-'), IFNULL(p.isHamper, 0), '1', EditBy, NOW()
         FROM (SELECT 1) x
         LEFT JOIN tbl_Product p ON p.ProductID = ProductID;
@@ -695,7 +716,7 @@ BEGIN
         END IF;
 
         UPDATE tbl_SalesMemo m
-        SET m.Total = m.Rnd + (SELECT IFNULL(SUM(CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * (1 + (i.CGST + i.SGST) / 100)
+        SET m.Total = m.Rnd + (SELECT IFNULL(SUM(CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) + i.CGST + i.SGST
                                                        AS DECIMAL(18,2))), 0)
                                FROM tbl_SalesItemMemo i
                                WHERE i.RecNo = RecNo AND i.Life = '1')
@@ -725,11 +746,13 @@ BEGIN
     DROP TEMPORARY TABLE IF EXISTS tmp_SalesReturnLine;
     CREATE TEMPORARY TABLE tmp_SalesReturnLine AS
         SELECT i.ItemNo, i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS ProductName,
-               i.BatchNo, p.Unit, i.CGST AS Rate1, i.SGST AS Rate2, i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1,
-               i.CostPrice, i.MRP, i.SalespersonID, i.ReturnLevel,
+               i.BatchNo, p.Unit, CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+                                        i.CGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate1,
+               CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
+                       i.SGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate2,
+               i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1, i.CostPrice, i.MRP, i.SalespersonID, i.ReturnLevel,
                CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Amount,
-               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS Tax1,
-               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS Tax2
+               i.CGST AS Tax1, i.SGST AS Tax2
         FROM tbl_SalesItemMemo i
         LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
         WHERE i.RecNo = RecNo AND i.Life = '1';
