@@ -19,6 +19,8 @@
 --   * Order numbers: "yySO00001" (sales order) and "yyQT00001" (quotation), counted per year and kind; credit notes
 --     "yyCN00001" as Drop.CNNo shows them. A saved credit note (ReturnLevel '0' quantity, '2' both) puts the returned
 --     quantity back into stock.
+-- Also here because editing a saved order needs them (frmSalespot calls them too): spOrderListDefaultByRecNo,
+-- spCurrentStockQty.
 -- Not here: spListPurchaseDownload (frmReference's "DownloadPurchase" only shows a message); the orphan frmPayment's
 -- own procedures (spSalesItemMemo, spSalesItemMemoSum, spSalesMemo, spSalesMemoSumByTaxCode, spUpdateCurQtyPlus):
 -- nothing opens frmPayment, frmMemo saves and prints its notes itself.
@@ -436,8 +438,25 @@ BEGIN
     WHERE i.RecNo = RecNo AND i.ProductID = ProductID AND i.BatchNo <> '-' AND i.Life = '1';
 END //
 
--- Stock is held per product, not per batch, and what an order reserves is worked out from the pending orders,
--- so there is nothing to recount for a batch: the batch's record notes who last looked at it.
+-- The products of the order RecNo: [0] product id (RecalculateQty after an order is edited; frmSalespot calls it
+-- too, it is here because editing an order needs it).
+CREATE PROCEDURE spOrderListDefaultByRecNo(IN RecNo VARCHAR(20))
+BEGIN
+    SELECT DISTINCT i.ProductID
+    FROM tbl_SalesOrderItem i
+    WHERE i.RecNo = RecNo AND i.Life = '1';
+END //
+
+-- Recounts a product's stock after an order is edited (frmSalespot calls it too, after billing an order). What the
+-- pending orders reserve is worked out from them whenever stock is checked, and CurQty moves with every sale,
+-- purchase and return, so no figure needs changing: the product's details note who last recounted it.
+CREATE PROCEDURE spCurrentStockQty(IN ProductID VARCHAR(20), IN EditBy VARCHAR(20))
+BEGIN
+    UPDATE tbl_ProductDetails d SET d.EditBy = EditBy
+    WHERE d.ProductID = ProductID;
+END //
+
+-- The same for a batch: stock is held per product, not per batch, so the batch's record notes who last looked at it.
 CREATE PROCEDURE spCurrentStockQtyBatch(IN ProductID VARCHAR(20), IN BatchID VARCHAR(20), IN EditBy VARCHAR(20))
 BEGIN
     UPDATE tbl_Batch b SET b.EditBy = EditBy, b.Dated = NOW()
