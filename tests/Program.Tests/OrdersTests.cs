@@ -39,7 +39,7 @@ namespace Program.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Clean();
             Exec("UPDATE tbl_Counter SET isShowSalesperson = 0, isShowMember = 0, PrinterBrand = '0' WHERE CounterID = '01'");
-            Exec("UPDATE tbl_Setup SET isGSTRegistered = 0");
+            Exec("UPDATE tbl_Setup SET isGSTRegistered = 0, isDiscount = 0");
             Exec("DELETE FROM tbl_TaxCode WHERE TaxCode = 'OTSST'");
         }
 
@@ -625,6 +625,24 @@ namespace Program.Tests
                 Assert.Equal(6m, Convert.ToDecimal(grid.GetRowCellValue(0, "GST1")));
                 Return(grid, 0, 2m);
                 Assert.Equal("RM 5.30", Ui.Get<TileItem>(form, "tileTotal").Elements[1].Text);
+            }
+        }
+        [Fact]
+        public void TheDiscountButtonOfALineOpensTheSchemesOfItsProduct()
+        {
+            Exec("UPDATE tbl_Setup SET isDiscount = 1");
+            using (var form = OpenSalesOrder())
+            {
+                Scan(form, Book);
+                Scan(form, Pen);
+                var grid = Ui.Get<GridView>(form, "gvSales");
+                Assert.True(grid.Columns["Disc"].Visible);
+                grid.FocusedRowHandle = 1;
+                string product = null;
+                using (OnDialog<frmDiscount>(d => product = d.passProductID))
+                    Ui.Raise(form, "btnDiscount_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                        new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = " % " }));
+                Assert.Equal(Pen, product);
             }
         }
     }
