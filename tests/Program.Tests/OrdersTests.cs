@@ -560,6 +560,27 @@ namespace Program.Tests
                     Assert.Equal(kind.Total, frmReference.pTotal);
                 }
 
+            // "DownloadPurchase" only shows a message box ("Processing...").
+            using (var picker = new frmReference { passUser = "ADMIN", passOrder = "DownloadPurchase" })
+            {
+                bool said = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    said = true;
+                    box.Close();
+                };
+                timer.Start();
+                Ui.Show(picker);
+                timer.Dispose();
+                Assert.True(said);
+                Assert.Equal("Purchase Invoice List From Warehouse", picker.Text);
+                Assert.Equal(0, Ui.Get<GridView>(picker, "gvMemberList").RowCount);
+            }
+
             using (var picker = new frmReference { passUser = "ADMIN", passOrder = "Shipping Address" })
             {
                 Ui.Show(picker);
