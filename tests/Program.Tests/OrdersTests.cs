@@ -158,6 +158,14 @@ namespace Program.Tests
             }
         }
 
+        static void DrawPage(Form form, string handler)
+        {
+            using (var bmp = new System.Drawing.Bitmap(300, 600))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+                Ui.Raise(form, handler, new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 300, 600),
+                    new System.Drawing.Rectangle(0, 0, 300, 600), new System.Drawing.Printing.PageSettings()));
+        }
+
         static void NoErrors()
         {
             Assert.DoesNotContain(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
@@ -314,11 +322,13 @@ namespace Program.Tests
                 // No printer is installed here: the slip stops at the printer's settings.
                 Assert.Equal("Error On Loading...\r\nNo printers are installed.", XtraMessageBox.Shown.Last());
 
-                // The slip's page, drawn on a bitmap, reads the saved order.
-                using (var bmp = new System.Drawing.Bitmap(300, 600))
-                using (var g = System.Drawing.Graphics.FromImage(bmp))
-                    Ui.Raise(form, "pdoc_PrintPageReceipt", new System.Drawing.Printing.PrintPageEventArgs(g,
-                        new System.Drawing.Rectangle(0, 0, 300, 600), new System.Drawing.Rectangle(0, 0, 300, 600), new System.Drawing.Printing.PageSettings()));
+                // The slip's page, drawn on a bitmap, reads the saved order; so does the reprint's copy of
+                // the order last saved and shown (F3).
+                DrawPage(form, "pdoc_PrintPageReceipt");
+                Scan(form, Pen);
+                SaveOrder(form);
+                DrawPage(form, "pdoc_PrintPageReceiptCopy");
+                order = (string)Scalar("SELECT MAX(RecNo) FROM tbl_SalesOrder WHERE SalespersonID = @p0", Rep);
 
                 // Ctrl+L: the viewer, on sales orders, shows the latest one and prints it.
                 using (OnDialog<frmTaxInvoice>(d =>
@@ -330,7 +340,7 @@ namespace Program.Tests
                     Key(form, "frmSalespot_KeyDown", Keys.L | Keys.Control);
                 string printed = Assert.Single(XtraReport.Printed);
                 Assert.Contains(order, printed);
-                Assert.Contains("Order Test Book", printed);
+                Assert.Contains("Order Test Pen", printed);
                 Assert.Contains("Order Test Customer", printed);
             }
         }
