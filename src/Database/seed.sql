@@ -28,6 +28,9 @@ VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
         0, 0, 0, 0, 0, '0');
 
+-- The reasons a credit note may give (frmMemo).
+INSERT INTO tbl_Category1 (category, item) VALUES ('Credit Note Reason', 'Damaged'), ('Credit Note Reason', 'Wrong Item');
+
 -- Counter 01 (App.config Counter): no pole display, default printer, cash by default.
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
                          ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,
@@ -56,7 +59,3 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
-
--- Payment modes of sales and credit notes, and the reasons a credit note may give (frmMemo).
-INSERT IGNORE INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Sales Pay', 'Cash', '1'), ('Sales Pay', 'Credit', '1');
-INSERT IGNORE INTO tbl_Category1 (category, item) VALUES ('Credit Note Reason', 'Damaged'), ('Credit Note Reason', 'Wrong Item');

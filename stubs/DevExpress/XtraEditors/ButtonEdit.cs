@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem()
         {
-            return new RepositoryItemButtonEdit(false);
+            return new RepositoryItemButtonEdit();
         }
 
         protected override bool IsTextLocked
