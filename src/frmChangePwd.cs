@@ -40,7 +40,7 @@ namespace Quatetro
                 dr.Open();
                 if ((this.txtOldPwd.Text != String.Empty) && (this.txtNewPwd.Text != String.Empty) && (this.txtConfirmPwd.Text != String.Empty) && (this.txtConfirmPwd.Text == this.txtNewPwd.Text))
                 {
-                    string key1 = "ENCRYPTION_KEY_PLACEHOLDER";
+                    string key1 = "1988";
 
                     string key2 = this.txtUser.Text + key1;
 
