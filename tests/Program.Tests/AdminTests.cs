@@ -123,5 +123,171 @@ namespace Program.Tests
                 Assert.Equal("admin", C(f, "textEdit1").Text);
             }
         }
+
+        // ---- Settings (frmSetup) -----------------------------------------------------------------
+
+        [Fact]
+        public void SettingsOfTheCounterAreSavedAndReloaded()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                try
+                {
+                    Assert.Empty(XtraMessageBox.Shown);
+                    Assert.Equal("Counter 01", C(f, "txtCounterName").Text);
+                    Assert.Equal("01", Ui.Get<ComboBoxEdit>(f, "cmbCounter").SelectedItem);
+                    C(f, "txtCounterName").Text = "Front Till";
+                    C(f, "txtFooter1").Text = "Thank you";
+                    C(f, "txtBackupDirectory").Text = "/tmp/bak/";
+                    Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedIndex = 2;
+                    Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedIndex = 1;
+                    Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem = "Credit";
+                    Ui.Get<CheckEdit>(f, "chbIncGST").Checked = true;
+                    Ui.Raise(f, "btnUpdate_Click");
+                    Assert.Equal("Updated Successfully", Last);
+                    Assert.Equal("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isIncGST FROM tbl_Setup")));
+
+                    C(f, "txtCounterName").Text = C(f, "txtFooter1").Text = "";
+                    Ui.Raise(f, "cmbCounter_SelectedIndexChanged");
+                    Assert.Equal("Front Till", C(f, "txtCounterName").Text);
+                    Assert.Equal("Thank you", C(f, "txtFooter1").Text);
+                    Assert.Equal("/tmp/bak/", C(f, "txtBackupDirectory").Text);
+                    Assert.Equal("A4", Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedItem);
+                    Assert.Equal("2", Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedItem);
+                    Assert.Equal("Credit", Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem);
+                    Assert.True(Ui.Get<CheckEdit>(f, "chbIncGST").Checked);
+
+                    // The "24.08" version's save also keeps the counter's discount-rules switch.
+                    Ui.Get<CheckEdit>(f, "chbDiscount").Checked = true;
+                    f.UpdateSetupNew();
+                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isDiscountRules FROM tbl_Counter WHERE CounterID = '01'")));
+                }
+                finally
+                {
+                    Sql("POS", "UPDATE tbl_Counter SET CounterName = 'Counter 01', Footer1 = '', BackupPath = '', PrintPage = '0', PrintCopy = 1, DefaultPaymentSales = 'Cash', isDiscountRules = 0 WHERE CounterID = '01'");
+                    Sql("POS", "UPDATE tbl_Setup SET isIncGST = 0");
+                }
+            }
+        }
+
+        [Fact]
+        public void ANegativeSizeIsNotSaved()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                C(f, "txtCounterName").Text = "Front Till";
+                C(f, "txtOffset1").Text = "-1";
+                Ui.Raise(f, "btnUpdate_Click");
+                Assert.Equal("Please Fill Everything Correctly", Last);
+                Assert.Equal("Counter 01", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+            }
+        }
+
+        [Fact]
+        public void LookupGroupItemsAreAddedOnceAndDeletedOnlyWhenUnused()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var items = Ui.Get<ListBoxControl>(f, "lbItem");
+                try
+                {
+                    Ui.Get<ComboBoxEdit>(f, "cmbGroup").SelectedItem = "Unit";
+                    C(f, "txtGroup").Text = "Box";
+                    Ui.Raise(f, "txtGroup_KeyDown", new KeyEventArgs(Keys.Return));
+                    C(f, "txtGroup").Text = "Tray";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal(new object[] { "Box", "Tray" }, items.Items.Cast<object>().ToArray());
+                    Assert.Empty(XtraMessageBox.Shown);
+                    C(f, "txtGroup").Text = "Box";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("This Name Already Exists", Last);
+
+                    Sql("POS", "INSERT INTO tbl_Product (ProductID, Unit) VALUES ('ADM00001', 'Box')");
+                    items.SelectedItem = "Box";
+                    Ui.Raise(f, "btnDeleteItem_Click");
+                    Assert.Equal("This Name Already Used", Last);
+                    items.SelectedItem = "Tray";
+                    Ui.Raise(f, "btnDeleteItem_Click");
+                    Assert.Equal("Selected Item Deleted Successfully", Last);
+                    Assert.Equal(new object[] { "Box" }, items.Items.Cast<object>().ToArray());
+
+                    C(f, "txtGroup").Text = "";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("Please Fill Everything Correctly", Last);
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_Product WHERE ProductID = 'ADM00001'");
+                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Unit'");
+                }
+            }
+        }
+
+        [Fact]
+        public void SalesPayModesKeepTheirShortKeyAndCreditLimit()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                try
+                {
+                    var group = Ui.Get<ComboBoxEdit>(f, "cmbGroup");
+                    // The user opens the tab of the lookup lists.
+                    ((TabControl)group.Parent.Parent).SelectedTab = (TabPage)group.Parent;
+                    group.SelectedItem = "Sales Pay";
+                    Assert.True(Ui.Get<Control>(f, "txtLimit").Visible);
+                    C(f, "txtGroup").Text = "Card";
+                    C(f, "txtLimit").Text = "500";
+                    Ui.Get<ComboBoxEdit>(f, "cmbShortKey").SelectedItem = "F9";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("F9 500.000", Ui.Scalar("POS", "SELECT CONCAT(ShortKey, ' ', CreditLimit) FROM tbl_Group WHERE GroupType = 'Sales Pay' AND GroupName = 'Card'"));
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay'");
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxCodesAreAddedEditedInTheGridAndRetired()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var grid = Ui.Get<GridView>(f, "gvhsncode");
+                try
+                {
+                    C(f, "txtTaxCode").Text = "HSN5";
+                    C(f, "txtDescription").Text = "Five";
+                    C(f, "txtCGST").Text = "2.5";
+                    Assert.Equal("2.5", C(f, "txtSGST").Text);
+                    Ui.Raise(f, "txtCGST_KeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("New Taxcode Added Successfully", Last);
+                    Assert.Equal(1, grid.RowCount);
+                    Assert.Equal("HSN5", grid.GetRowCellValue(0, "TaxCode"));
+
+                    C(f, "txtTaxCode").Text = "HSN5"; C(f, "txtCGST").Text = "6";
+                    Ui.Raise(f, "btnAddTaxcode_Click");
+                    Assert.Equal("This Taxcode Already Exists", Last);
+
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, grid.Columns["CGST"], 9m);
+                    Assert.Equal(9m, Ui.Scalar("POS", "SELECT CGST FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+
+                    Ui.Raise(f, "btnDeleteTaxcode_Click");
+                    Assert.Equal("Selected Code Deleted Successfully", Last);
+                    Assert.Equal("0", Ui.Scalar("POS", "SELECT Life FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+                    Assert.Equal(0, grid.RowCount);
+
+                    C(f, "txtTaxCode").Text = "";
+                    Ui.Raise(f, "btnAddTaxcode_Click");
+                    Assert.Equal("Please Fill Everything Correctly", Last);
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_TaxCode WHERE TaxCode = 'HSN5'");
+                }
+            }
+        }
     }
 }
