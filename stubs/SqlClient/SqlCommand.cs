@@ -262,6 +262,8 @@ namespace System.Data.SqlClient
                 file = Convert.ToString(parameters[disk].Value);
             else
                 file = disk.Substring(disk.IndexOf('\'') + 1, disk.Length - disk.IndexOf('\'') - 2).Replace("''", "'");
+            // The server reads the name as a Windows path: its backslashes are folder separators here too.
+            file = file.Replace('\\', Path.DirectorySeparatorChar);
 
             MySqlConnectionStringBuilder login = new MySqlConnectionStringBuilder(connection.MariaDbConnectionString);
             ProcessStartInfo start = new ProcessStartInfo("mariadb-dump", string.Format(CultureInfo.InvariantCulture,

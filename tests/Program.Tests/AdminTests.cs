@@ -289,5 +289,115 @@ namespace Program.Tests
                 }
             }
         }
+
+        // ---- Backup (frmBackUp) ------------------------------------------------------------------
+
+        // A fresh folder; the counter's backup folder when asDefault.
+        static string BackupFolder(bool asDefault)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "admin-bak-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            if (asDefault) Sql("POS", "UPDATE tbl_Counter SET BackupPath = @p0 WHERE CounterID = '01'", dir + "/");
+            return dir;
+        }
+
+        static void BackUp(frmBackUp f)
+        {
+            Ui.Raise(f, "btnBackUp_Click");
+            var until = DateTime.Now.AddSeconds(60);
+            while (!C(f, "btnBackUp").Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(C(f, "btnBackUp").Enabled);
+        }
+
+        [Fact]
+        public void BackUpDumpsTheDatabaseIntoTheDefaultFolderAndOldFilesAreCleared()
+        {
+            string dir = BackupFolder(true);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "notes.txt"), "kept");
+                using (var f = FromMain<frmBackUp>("btnBackup"))
+                {
+                    Assert.Equal(dir + "/", C(f, "lblPath").Text);
+                    Assert.Equal("0", C(f, "lblOldFile").Text);
+                    Assert.False(C(f, "btnDelete").Enabled);
+                    BackUp(f);
+                    Assert.Empty(XtraMessageBox.Shown);
+                    string bak = Assert.Single(Directory.GetFiles(dir, "POS*.bak"));
+                    Assert.Matches(@"POS\d{14}\.bak$", bak);
+                    Assert.Contains("CREATE TABLE `tbl_counter`", File.ReadAllText(bak));
+                    Assert.Equal("1", C(f, "lblOldFile").Text);
+
+                    Ui.Raise(f, "btnDelete_Click");
+                    Assert.Equal("Clear !!!", Last);
+                    Assert.Empty(Directory.GetFiles(dir, "*.bak"));
+                    Assert.True(File.Exists(Path.Combine(dir, "notes.txt")));
+                    Assert.Equal("0", C(f, "lblOldFile").Text);
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Counter SET BackupPath = '' WHERE CounterID = '01'");
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void BackUpToAChosenFolderAlsoSendsTheSalesToTheSecondDatabase()
+        {
+            string dir = BackupFolder(false);
+            try
+            {
+                // The second database and its login are kept in the company profile (spCompanySetup [14]-[16]).
+                Sql("POS", "UPDATE tbl_Company SET EmailSubject = 'POSBackup', EmailFrom = 'pos', EmailBody = 'pos'");
+                Sql("POS", "INSERT INTO tbl_Sales (RecNo, Total) VALUES ('ADM-1', 12.5)");
+                using (var f = FromMain<frmBackUp>("btnBackup"))
+                {
+                    Ui.Set(f, "bUp1", "1");
+                    Ui.Get<CheckEdit>(f, "chbDefault").Checked = false;
+                    Assert.True(C(f, "txtPath").Enabled);
+                    C(f, "txtPath").Text = dir;
+                    BackUp(f);
+                    Assert.Empty(XtraMessageBox.Shown);
+                    Assert.Single(Directory.GetFiles(dir, "POS*.bak"));
+                    Assert.Equal("1", C(f, "lblOldFile").Text);
+                    Assert.Equal(12.5m, Ui.Scalar("POSBackup", "SELECT Total FROM tbl_Sales WHERE RecNo = 'ADM-1'"));
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Company SET EmailSubject = '', EmailFrom = '', EmailBody = ''");
+                Sql("POS", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
+                Sql("POSBackup", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void BackUpWithoutAFolderWritesNothing()
+        {
+            using (var f = FromMain<frmBackUp>("btnBackup"))
+            {
+                BackUp(f);
+                Assert.Equal("No Folder Found !!!", Last);
+            }
+        }
+
+        [Fact]
+        public void ExitEndsTheProgram()
+        {
+            var backUp = new frmBackUp();
+            bool timedOut = false;
+            // Called straight, without Ui.Raise's DoEvents, which would take the loop's quit message.
+            var exit = typeof(frmBackUp).GetMethod("pBoxExit_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            backUp.Shown += (s, e) => backUp.BeginInvoke((MethodInvoker)(() => exit.Invoke(backUp, new object[] { backUp, EventArgs.Empty })));
+            var guard = new Timer { Interval = 15000 };
+            guard.Tick += (s, e) => { timedOut = true; guard.Stop(); Application.ExitThread(); };
+            guard.Start();
+            Application.Run(backUp);
+            guard.Stop();
+            Assert.False(timedOut);
+            Assert.True(backUp.IsDisposed);
+        }
     }
 }
