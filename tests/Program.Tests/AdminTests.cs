@@ -399,5 +399,194 @@ namespace Program.Tests
             Assert.False(timedOut);
             Assert.True(backUp.IsDisposed);
         }
+
+        // ---- Data synchronisation (frmSync) --------------------------------------------------------
+
+        // frmSync as frmSetup opens it, on the cloud copy of the company directory's row CLOUD.
+        static frmSync Sync()
+        {
+            var f = new frmSync { passUser = "ADMIN" };
+            Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
+            Ui.Show(f);
+            return f;
+        }
+
+        // Focuses a category's row of the local or cloud grid.
+        static GridView Row(frmSync f, bool cloud, string category)
+        {
+            var view = Ui.Get<GridView>(f, cloud ? "gvCloud" : "gvLocal");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Category") == category);
+            return view;
+        }
+
+        // Presses one of a category's buttons ("Update" or " Sync ").
+        static void Press(frmSync f, bool cloud, string category, string caption)
+        {
+            var view = Row(f, cloud, category);
+            var button = ((RepositoryItemButtonEdit)view.Columns["SyncDate"].ColumnEdit).Buttons.First(b => b.Caption == caption);
+            Ui.Raise(f, cloud ? "btnCloud_ButtonPressed" : "btnLocal_ButtonPressed", new ButtonPressedEventArgs(button));
+        }
+
+        static void ResetSync()
+        {
+            foreach (string db in new[] { "POS", "POSCloud" })
+            {
+                Sql(db, "DELETE FROM tbl_Member WHERE MemberID LIKE 'SY%'");
+                Sql(db, "DELETE FROM tbl_Product WHERE ProductID LIKE 'SY%'");
+                Sql(db, "DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'SY%'");
+                Sql(db, "UPDATE tbl_SyncSettings SET isSync = 1, SyncDirection = '0', SyncDate = NULL");
+            }
+            Sql("POS", "DELETE FROM tbl_SalesItem WHERE ProductID LIKE 'SY%'");
+        }
+
+        [Fact]
+        public void SyncSettingsOfBothSidesAreSavedAndASwitchedOffCategoryIsNotSent()
+        {
+            try
+            {
+                using (var f = Sync())
+                {
+                    Assert.Equal(3, Ui.Get<GridView>(f, "gvLocal").RowCount);
+                    Assert.Equal(3, Ui.Get<GridView>(f, "gvCloud").RowCount);
+                    Assert.Empty(XtraMessageBox.Shown);
+
+                    Row(f, false, "Member").SetFocusedRowCellValue("Sync", false);
+                    Press(f, false, "Member", "Update");
+                    Assert.Equal("Updated Successfully", Last);
+                    Assert.Equal(0, Convert.ToInt32(Ui.Scalar("POS", "SELECT isSync FROM tbl_SyncSettings WHERE NameTable = 'Member'")));
+                    Row(f, true, "Product").SetFocusedRowCellValue("Mode", "1");
+                    Press(f, true, "Product", "Update");
+                    Assert.Equal("1", Ui.Scalar("POSCloud", "SELECT SyncDirection FROM tbl_SyncSettings WHERE NameTable = 'Product'"));
+
+                    Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal(0L, Ui.Scalar("POSCloud", "SELECT COUNT(*) FROM tbl_Member WHERE MemberID = 'SY0001'"));
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void MembersTravelBothWaysOnce()
+        {
+            try
+            {
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company, SyncNew, SyncUpdate) VALUES ('SY0002', 'Supplier', 'Renamed', 0, 1)");
+                Sql("POSCloud", "INSERT INTO tbl_Member (MemberID, MemberType, Company, SyncNew) VALUES ('SY0002', 'Supplier', 'Old name', 0)");
+                Sql("POSCloud", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0003', 'Customer', 'Bala')");
+                using (var f = Sync())
+                {
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal("Asha", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0001'"));
+                    Assert.Equal("Renamed", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0002'"));
+                    Assert.Equal(0m, Ui.Scalar("POS", "SELECT SUM(SyncNew + SyncUpdate) FROM tbl_Member WHERE MemberID LIKE 'SY%'"));
+
+                    Press(f, true, "Member", " Sync ");
+                    Assert.Equal("Bala", Ui.Scalar("POS", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0003'"));
+                    Assert.Equal(0m, Ui.Scalar("POSCloud", "SELECT SUM(SyncNew + SyncUpdate) FROM tbl_Member WHERE MemberID LIKE 'SY%'"));
+                    Assert.Empty(XtraMessageBox.Shown);
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void ProductsAndTheirDetailsComeFromTheCloud()
+        {
+            try
+            {
+                Sql("POSCloud", "INSERT INTO tbl_Product (ProductID, SalesDescription, Price, Dated) VALUES ('SY000001', 'Rice 5kg', 12.5, NOW())");
+                Sql("POSCloud", "INSERT INTO tbl_ProductDetails (ProductID, Brand, Dated) VALUES ('SY000001', 'Paddy', NOW())");
+                using (var f = Sync())
+                {
+                    Press(f, true, "Product", " Sync ");
+                    Assert.Equal(12.5m, Ui.Scalar("POS", "SELECT Price FROM tbl_Product WHERE ProductID = 'SY000001'"));
+                    Press(f, true, "ProductDetails", " Sync ");
+                    Assert.Equal("Paddy", Ui.Scalar("POS", "SELECT Brand FROM tbl_ProductDetails WHERE ProductID = 'SY000001'"));
+                    Assert.Equal(new[] { "Up-to-Date", "Up-to-Date" }, XtraMessageBox.Shown);
+
+                    // Nothing left to fetch: the category is stamped up to date on the cloud.
+                    Press(f, true, "Product", " Sync ");
+                    Assert.NotNull(Ui.Scalar("POSCloud", "SELECT SyncDate FROM tbl_SyncSettings WHERE NameTable = 'Product'"));
+                    Assert.EndsWith("M", (string)Ui.Get<GridView>(f, "gvCloud").GetFocusedRowCellValue("SyncDate"));
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void SalesQuantitiesGoToTheCloudOnce()
+        {
+            try
+            {
+                foreach (string db in new[] { "POS", "POSCloud" })
+                    Sql(db, "INSERT INTO tbl_ProductDetails (ProductID, SyncNew) VALUES ('SY000002', 0)");
+                Sql("POS", "INSERT INTO tbl_SalesItem (RecNo, ProductID, ItemQty) VALUES ('SY-1', 'SY000002', 3), ('SY-2', 'SY000002', 2)");
+                using (var f = Sync())
+                {
+                    Press(f, false, "ProductDetails", " Sync ");
+                    Assert.Equal(5m, Ui.Scalar("POSCloud", "SELECT Value2 FROM tbl_ProductDetails WHERE ProductID = 'SY000002'"));
+                    Assert.Equal("Up-to-Date", Assert.Single(XtraMessageBox.Shown));
+                    Press(f, false, "ProductDetails", " Sync ");
+                    Assert.Single(XtraMessageBox.Shown);
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void SettingsOpenTheSyncScreenWhenTheCompanyHasACloudCopy()
+        {
+            Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
+            try
+            {
+                var f = new frmSetup { passUser = "ADMIN" };
+                f.txtUser.Text = "ADMIN";
+                Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
+                using (f)
+                {
+                    Ui.Show(f);
+                    var btnSync = Ui.Get<Control>(f, "btnSync");
+                    ((TabControl)btnSync.Parent.Parent).SelectedTab = (TabPage)btnSync.Parent;
+                    Assert.True(btnSync.Visible);
+                    string user = null; int local = -1, cloud = -1;
+                    var close = new Timer { Interval = 200 };
+                    close.Tick += (s, e) =>
+                    {
+                        var sync = Application.OpenForms.OfType<frmSync>().FirstOrDefault();
+                        if (sync == null) return;
+                        close.Stop();
+                        user = sync.passUser;
+                        local = Ui.Get<GridView>(sync, "gvLocal").RowCount;
+                        // No CloudID in this program's settings: the cloud side stays empty.
+                        cloud = Ui.Get<GridView>(sync, "gvCloud").RowCount;
+                        sync.Close();
+                    };
+                    close.Start();
+                    Ui.Raise(f, "btnSync_Click");
+                    Assert.Equal("ADMIN", user);
+                    Assert.Equal(3, local);
+                    Assert.Equal(0, cloud);
+                    Assert.False(btnSync.Visible);
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Company SET SyncID = NULL");
+            }
+        }
     }
 }
