@@ -33,6 +33,7 @@ namespace Program.Tests
         // Opens Main for ADMIN as the login does and presses a screen's entry; Main stays open behind it.
         T FromMain<T>(string entry) where T : Form
         {
+            Dispose();
             main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
             Ui.Show(main);
             ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[entry]).PerformClick();
@@ -63,6 +64,10 @@ namespace Program.Tests
                     Assert.Equal("Success! You've Updated Your Information", Last);
                     Assert.Equal("Chief", Ui.Scalar("POS", "SELECT Name FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
                     Assert.Equal("2", Ui.Scalar("POS", "SELECT StartUp FROM tbl_UserAccess WHERE UserID = 'ADMIN'"));
+                    // The next time Main opens, it opens the start-up screen: Sales Order.
+                    using (FromMain<frmAboutUs>("btnAbout"))
+                    using (var start = Application.OpenForms.OfType<frmSalesOrder>().Single())
+                        Assert.Equal("ADMIN", start.passUser);
 
                     C(f, "txtFullName").Text = "";
                     Ui.Raise(f, "btnChangePwd_Click");
@@ -122,6 +127,13 @@ namespace Program.Tests
                 Ui.Raise(f, "simpleButton2_Click");
                 Assert.Equal("admin", C(f, "textEdit1").Text);
             }
+        }
+
+        [Fact]
+        public void AboutOpensFromMain()
+        {
+            using (var f = FromMain<frmAboutUs>("btnAbout"))
+                Assert.Equal("About Us", f.Text);
         }
 
         // ---- Settings (frmSetup) -----------------------------------------------------------------
@@ -287,6 +299,31 @@ namespace Program.Tests
                 {
                     Sql("POS", "DELETE FROM tbl_TaxCode WHERE TaxCode = 'HSN5'");
                 }
+            }
+        }
+
+        [Fact]
+        public void BrowsingPutsTheChosenFolderIntoTheBackupBox()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var pick = new Timer { Interval = 200 };
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal);
+                    if (dialog == null) return;
+                    pick.Stop();
+                    // The user opens the disk, picks /tmp and presses OK.
+                    var tree = dialog.Controls.OfType<TreeView>().Single();
+                    var disk = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "/");
+                    disk.Expand();
+                    tree.SelectedNode = disk.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "/tmp");
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                pick.Start();
+                Ui.Raise(f, "btnBrowseBackup_Click");
+                pick.Stop();
+                Assert.Equal("/tmp\\", C(f, "txtBackupDirectory").Text);
             }
         }
 
