@@ -1,0 +1,629 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using Quatetro;
+using Xunit;
+
+namespace Program.Tests
+{
+    [Collection("ui")]
+    public class AdminTests : IDisposable
+    {
+        Main main;
+
+        public AdminTests()
+        {
+            XtraMessageBox.AutoAnswer = DialogResult.Yes;
+            XtraMessageBox.Shown.Clear();
+            // As the login does before Main opens: the branch database of the configured company.
+            if (Drop.conString == "") new Drop().OpenCompany(System.Configuration.ConfigurationManager.AppSettings["Company"]);
+        }
+
+        public void Dispose()
+        {
+            if (main != null) main.Dispose();
+        }
+
+        // Opens Main for ADMIN as the login does and presses a screen's entry; Main stays open behind it.
+        T FromMain<T>(string entry) where T : Form
+        {
+            Dispose();
+            main = new Main { passUser = "ADMIN", passOperator = "Administrator" };
+            Ui.Show(main);
+            ((SimpleButton)Ui.Get<Control>(main, "panelMenu").Controls[entry]).PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static Control C(object form, string name) { return Ui.Get<Control>(form, name); }
+
+        static void Sql(string database, string sql, params object[] values) { Ui.Scalar(database, sql, values); }
+
+        static string Last { get { return XtraMessageBox.Shown.LastOrDefault(); } }
+
+        // ---- My profile (frmChangePwd) ----------------------------------------------------------
+
+        [Fact]
+        public void ProfileShowsAndSavesTheFullNameAndStartUpScreen()
+        {
+            using (var f = FromMain<frmChangePwd>("btnMyProfile"))
+            {
+                try
+                {
+                    Assert.Equal("Administrator", C(f, "txtFullName").Text);
+                    Assert.Equal(0, Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex);
+                    C(f, "txtFullName").Text = "Chief";
+                    Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex = 2;
+                    Ui.Raise(f, "btnChangePwd_Click");
+                    Assert.Equal("Success! You've Updated Your Information", Last);
+                    Assert.Equal("Chief", Ui.Scalar("POS", "SELECT Name FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
+                    Assert.Equal("2", Ui.Scalar("POS", "SELECT StartUp FROM tbl_UserAccess WHERE UserID = 'ADMIN'"));
+                    // The next time Main opens, it opens the start-up screen: Sales Order.
+                    using (FromMain<frmAboutUs>("btnAbout"))
+                    using (var start = Application.OpenForms.OfType<frmSalesOrder>().Single())
+                        Assert.Equal("ADMIN", start.passUser);
+
+                    C(f, "txtFullName").Text = "";
+                    Ui.Raise(f, "btnChangePwd_Click");
+                    Assert.Equal("Pleaase Fill up Your Full Name", Last);
+                }
+                finally
+                {
+                    Sql("POS", "UPDATE tbl_UserAccount SET Name = 'Administrator' WHERE UserID = 'ADMIN'");
+                    Sql("POS", "UPDATE tbl_UserAccess SET StartUp = '0' WHERE UserID = 'ADMIN'");
+                }
+            }
+        }
+
+        [Fact]
+        public void ChangingThePasswordKeepsTheLoginKeyAndChecksTheOldOne()
+        {
+            object seed = Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'");
+            using (var f = FromMain<frmChangePwd>("btnMyProfile"))
+            {
+                try
+                {
+                    C(f, "txtOldPwd").Text = "wrong"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
+                    Ui.Raise(f, "btnResetPwd_Click");
+                    Assert.StartsWith("Password is Incorrect!", Last);
+                    C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = "secret"; C(f, "txtConfirmPwd").Text = "other";
+                    Ui.Raise(f, "btnResetPwd_Click");
+                    Assert.StartsWith("Failed ! Please make sure", Last);
+                    Assert.Equal(seed, Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
+
+                    C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
+                    Ui.Raise(f, "txtConfirmPwd_KeyDown", new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("Success! You've changed your password!", Last);
+                    // The login decrypts the stored password with the user id + "1988".
+                    string stored = (string)Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'");
+                    Assert.Equal("secret", new Drop().Decrypt(stored, true, "ADMIN1988"));
+                    Assert.Equal(1L, Ui.Scalar("POS", "SELECT COUNT(*) FROM tbl_Info"));
+                    Assert.Equal("", C(f, "txtOldPwd").Text + C(f, "txtNewPwd").Text + C(f, "txtConfirmPwd").Text);
+                }
+                finally
+                {
+                    Sql("POS", "UPDATE tbl_UserAccount SET Pwd = @p0 WHERE UserID = 'ADMIN'", seed);
+                    Sql("POS", "DELETE FROM tbl_Info");
+                }
+            }
+        }
+
+        [Fact]
+        public void EncryptionRoundTripsWithTheGivenKey()
+        {
+            using (var f = FromMain<frmChangePwd>("btnMyProfile"))
+            {
+                C(f, "textEdit1").Text = "admin";
+                C(f, "textEdit2").Text = "ADMIN1988";
+                Ui.Raise(f, "simpleButton1_Click");
+                Assert.Equal(Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'"), C(f, "txtFullName").Text);
+                C(f, "textEdit1").Text = "";
+                Ui.Raise(f, "simpleButton2_Click");
+                Assert.Equal("admin", C(f, "textEdit1").Text);
+            }
+        }
+
+        [Fact]
+        public void AboutOpensFromMain()
+        {
+            using (var f = FromMain<frmAboutUs>("btnAbout"))
+                Assert.Equal("About Us", f.Text);
+        }
+
+        // ---- Settings (frmSetup) -----------------------------------------------------------------
+
+        [Fact]
+        public void SettingsOfTheCounterAreSavedAndReloaded()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                try
+                {
+                    Assert.Empty(XtraMessageBox.Shown);
+                    Assert.Equal("Counter 01", C(f, "txtCounterName").Text);
+                    Assert.Equal("01", Ui.Get<ComboBoxEdit>(f, "cmbCounter").SelectedItem);
+                    C(f, "txtCounterName").Text = "Front Till";
+                    C(f, "txtFooter1").Text = "Thank you";
+                    C(f, "txtBackupDirectory").Text = "/tmp/bak/";
+                    Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedIndex = 2;
+                    Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedIndex = 1;
+                    Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem = "Credit";
+                    Ui.Get<CheckEdit>(f, "chbIncGST").Checked = true;
+                    Ui.Raise(f, "btnUpdate_Click");
+                    Assert.Equal("Updated Successfully", Last);
+                    Assert.Equal("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isIncGST FROM tbl_Setup")));
+
+                    C(f, "txtCounterName").Text = C(f, "txtFooter1").Text = "";
+                    Ui.Raise(f, "cmbCounter_SelectedIndexChanged");
+                    Assert.Equal("Front Till", C(f, "txtCounterName").Text);
+                    Assert.Equal("Thank you", C(f, "txtFooter1").Text);
+                    Assert.Equal("/tmp/bak/", C(f, "txtBackupDirectory").Text);
+                    Assert.Equal("A4", Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedItem);
+                    Assert.Equal("2", Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedItem);
+                    Assert.Equal("Credit", Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem);
+                    Assert.True(Ui.Get<CheckEdit>(f, "chbIncGST").Checked);
+
+                    // The "24.08" version's save also keeps the counter's discount-rules switch.
+                    Ui.Get<CheckEdit>(f, "chbDiscount").Checked = true;
+                    f.UpdateSetupNew();
+                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isDiscountRules FROM tbl_Counter WHERE CounterID = '01'")));
+                }
+                finally
+                {
+                    Sql("POS", "UPDATE tbl_Counter SET CounterName = 'Counter 01', Footer1 = '', BackupPath = '', PrintPage = '0', PrintCopy = 1, DefaultPaymentSales = 'Cash', isDiscountRules = 0 WHERE CounterID = '01'");
+                    Sql("POS", "UPDATE tbl_Setup SET isIncGST = 0");
+                }
+            }
+        }
+
+        [Fact]
+        public void ANegativeSizeIsNotSaved()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                C(f, "txtCounterName").Text = "Front Till";
+                C(f, "txtOffset1").Text = "-1";
+                Ui.Raise(f, "btnUpdate_Click");
+                Assert.Equal("Please Fill Everything Correctly", Last);
+                Assert.Equal("Counter 01", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+            }
+        }
+
+        [Fact]
+        public void LookupGroupItemsAreAddedOnceAndDeletedOnlyWhenUnused()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var items = Ui.Get<ListBoxControl>(f, "lbItem");
+                try
+                {
+                    Ui.Get<ComboBoxEdit>(f, "cmbGroup").SelectedItem = "Unit";
+                    C(f, "txtGroup").Text = "Box";
+                    Ui.Raise(f, "txtGroup_KeyDown", new KeyEventArgs(Keys.Return));
+                    C(f, "txtGroup").Text = "Tray";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal(new object[] { "Box", "Tray" }, items.Items.Cast<object>().ToArray());
+                    Assert.Empty(XtraMessageBox.Shown);
+                    C(f, "txtGroup").Text = "Box";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("This Name Already Exists", Last);
+
+                    Sql("POS", "INSERT INTO tbl_Product (ProductID, Unit) VALUES ('ADM00001', 'Box')");
+                    items.SelectedItem = "Box";
+                    Ui.Raise(f, "btnDeleteItem_Click");
+                    Assert.Equal("This Name Already Used", Last);
+                    items.SelectedItem = "Tray";
+                    Ui.Raise(f, "btnDeleteItem_Click");
+                    Assert.Equal("Selected Item Deleted Successfully", Last);
+                    Assert.Equal(new object[] { "Box" }, items.Items.Cast<object>().ToArray());
+
+                    C(f, "txtGroup").Text = "";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("Please Fill Everything Correctly", Last);
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_Product WHERE ProductID = 'ADM00001'");
+                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Unit'");
+                }
+            }
+        }
+
+        [Fact]
+        public void SalesPayModesKeepTheirShortKeyAndCreditLimit()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                try
+                {
+                    var group = Ui.Get<ComboBoxEdit>(f, "cmbGroup");
+                    // The user opens the tab of the lookup lists.
+                    ((TabControl)group.Parent.Parent).SelectedTab = (TabPage)group.Parent;
+                    group.SelectedItem = "Sales Pay";
+                    Assert.True(Ui.Get<Control>(f, "txtLimit").Visible);
+                    C(f, "txtGroup").Text = "Card";
+                    C(f, "txtLimit").Text = "500";
+                    Ui.Get<ComboBoxEdit>(f, "cmbShortKey").SelectedItem = "F9";
+                    Ui.Raise(f, "btnAddItem_Click");
+                    Assert.Equal("F9 500.000", Ui.Scalar("POS", "SELECT CONCAT(ShortKey, ' ', CreditLimit) FROM tbl_Group WHERE GroupType = 'Sales Pay' AND GroupName = 'Card'"));
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay'");
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxCodesAreAddedEditedInTheGridAndRetired()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var grid = Ui.Get<GridView>(f, "gvhsncode");
+                try
+                {
+                    C(f, "txtTaxCode").Text = "HSN5";
+                    C(f, "txtDescription").Text = "Five";
+                    C(f, "txtCGST").Text = "2.5";
+                    Assert.Equal("2.5", C(f, "txtSGST").Text);
+                    Ui.Raise(f, "txtCGST_KeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("New Taxcode Added Successfully", Last);
+                    Assert.Equal(1, grid.RowCount);
+                    Assert.Equal("HSN5", grid.GetRowCellValue(0, "TaxCode"));
+
+                    C(f, "txtTaxCode").Text = "HSN5"; C(f, "txtCGST").Text = "6";
+                    Ui.Raise(f, "btnAddTaxcode_Click");
+                    Assert.Equal("This Taxcode Already Exists", Last);
+
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, grid.Columns["CGST"], 9m);
+                    Assert.Equal(9m, Ui.Scalar("POS", "SELECT CGST FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+
+                    Ui.Raise(f, "btnDeleteTaxcode_Click");
+                    Assert.Equal("Selected Code Deleted Successfully", Last);
+                    Assert.Equal("0", Ui.Scalar("POS", "SELECT Life FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+                    Assert.Equal(0, grid.RowCount);
+
+                    C(f, "txtTaxCode").Text = "";
+                    Ui.Raise(f, "btnAddTaxcode_Click");
+                    Assert.Equal("Please Fill Everything Correctly", Last);
+                }
+                finally
+                {
+                    Sql("POS", "DELETE FROM tbl_TaxCode WHERE TaxCode = 'HSN5'");
+                }
+            }
+        }
+
+        [Fact]
+        public void BrowsingPutsTheChosenFolderIntoTheBackupBox()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                var pick = new Timer { Interval = 200 };
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal);
+                    if (dialog == null) return;
+                    pick.Stop();
+                    // The user opens the disk, picks /tmp and presses OK.
+                    var tree = dialog.Controls.OfType<TreeView>().Single();
+                    var disk = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "/");
+                    disk.Expand();
+                    tree.SelectedNode = disk.Nodes.Cast<TreeNode>().First(n => (string)n.Tag == "/tmp");
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                pick.Start();
+                Ui.Raise(f, "btnBrowseBackup_Click");
+                pick.Stop();
+                Assert.Equal("/tmp\\", C(f, "txtBackupDirectory").Text);
+            }
+        }
+
+        // ---- Backup (frmBackUp) ------------------------------------------------------------------
+
+        // A fresh folder; the counter's backup folder when asDefault.
+        static string BackupFolder(bool asDefault)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "admin-bak-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            if (asDefault) Sql("POS", "UPDATE tbl_Counter SET BackupPath = @p0 WHERE CounterID = '01'", dir + "/");
+            return dir;
+        }
+
+        static void BackUp(frmBackUp f)
+        {
+            Ui.Raise(f, "btnBackUp_Click");
+            var until = DateTime.Now.AddSeconds(60);
+            while (!C(f, "btnBackUp").Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(C(f, "btnBackUp").Enabled);
+        }
+
+        [Fact]
+        public void BackUpDumpsTheDatabaseIntoTheDefaultFolderAndOldFilesAreCleared()
+        {
+            string dir = BackupFolder(true);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "notes.txt"), "kept");
+                using (var f = FromMain<frmBackUp>("btnBackup"))
+                {
+                    Assert.Equal(dir + "/", C(f, "lblPath").Text);
+                    Assert.Equal("0", C(f, "lblOldFile").Text);
+                    Assert.False(C(f, "btnDelete").Enabled);
+                    BackUp(f);
+                    Assert.Empty(XtraMessageBox.Shown);
+                    string bak = Assert.Single(Directory.GetFiles(dir, "POS*.bak"));
+                    Assert.Matches(@"POS\d{14}\.bak$", bak);
+                    Assert.Contains("CREATE TABLE `tbl_counter`", File.ReadAllText(bak));
+                    Assert.Equal("1", C(f, "lblOldFile").Text);
+
+                    Ui.Raise(f, "btnDelete_Click");
+                    Assert.Equal("Clear !!!", Last);
+                    Assert.Empty(Directory.GetFiles(dir, "*.bak"));
+                    Assert.True(File.Exists(Path.Combine(dir, "notes.txt")));
+                    Assert.Equal("0", C(f, "lblOldFile").Text);
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Counter SET BackupPath = '' WHERE CounterID = '01'");
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void BackUpToAChosenFolderAlsoSendsTheSalesToTheSecondDatabase()
+        {
+            string dir = BackupFolder(false);
+            try
+            {
+                // The second database and its login are kept in the company profile (spCompanySetup [14]-[16]).
+                Sql("POS", "UPDATE tbl_Company SET EmailSubject = 'POSBackup', EmailFrom = 'pos', EmailBody = 'pos'");
+                Sql("POS", "INSERT INTO tbl_Sales (RecNo, Total) VALUES ('ADM-1', 12.5)");
+                using (var f = FromMain<frmBackUp>("btnBackup"))
+                {
+                    Ui.Set(f, "bUp1", "1");
+                    Ui.Get<CheckEdit>(f, "chbDefault").Checked = false;
+                    Assert.True(C(f, "txtPath").Enabled);
+                    C(f, "txtPath").Text = dir;
+                    BackUp(f);
+                    Assert.Empty(XtraMessageBox.Shown);
+                    Assert.Single(Directory.GetFiles(dir, "POS*.bak"));
+                    Assert.Equal("1", C(f, "lblOldFile").Text);
+                    Assert.Equal(12.5m, Ui.Scalar("POSBackup", "SELECT Total FROM tbl_Sales WHERE RecNo = 'ADM-1'"));
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Company SET EmailSubject = '', EmailFrom = '', EmailBody = ''");
+                Sql("POS", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
+                Sql("POSBackup", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void BackUpWithoutAFolderWritesNothing()
+        {
+            using (var f = FromMain<frmBackUp>("btnBackup"))
+            {
+                BackUp(f);
+                Assert.Equal("No Folder Found !!!", Last);
+            }
+        }
+
+        [Fact]
+        public void ExitEndsTheProgram()
+        {
+            var backUp = new frmBackUp();
+            bool timedOut = false;
+            // Called straight, without Ui.Raise's DoEvents, which would take the loop's quit message.
+            var exit = typeof(frmBackUp).GetMethod("pBoxExit_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            backUp.Shown += (s, e) => backUp.BeginInvoke((MethodInvoker)(() => exit.Invoke(backUp, new object[] { backUp, EventArgs.Empty })));
+            var guard = new Timer { Interval = 15000 };
+            guard.Tick += (s, e) => { timedOut = true; guard.Stop(); Application.ExitThread(); };
+            guard.Start();
+            Application.Run(backUp);
+            guard.Stop();
+            Assert.False(timedOut);
+            Assert.True(backUp.IsDisposed);
+        }
+
+        // ---- Data synchronisation (frmSync) --------------------------------------------------------
+
+        // frmSync as frmSetup opens it, on the cloud copy of the company directory's row CLOUD.
+        static frmSync Sync()
+        {
+            var f = new frmSync { passUser = "ADMIN" };
+            Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
+            Ui.Show(f);
+            return f;
+        }
+
+        // Focuses a category's row of the local or cloud grid.
+        static GridView Row(frmSync f, bool cloud, string category)
+        {
+            var view = Ui.Get<GridView>(f, cloud ? "gvCloud" : "gvLocal");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Category") == category);
+            return view;
+        }
+
+        // Presses one of a category's buttons ("Update" or " Sync ").
+        static void Press(frmSync f, bool cloud, string category, string caption)
+        {
+            var view = Row(f, cloud, category);
+            var button = ((RepositoryItemButtonEdit)view.Columns["SyncDate"].ColumnEdit).Buttons.First(b => b.Caption == caption);
+            Ui.Raise(f, cloud ? "btnCloud_ButtonPressed" : "btnLocal_ButtonPressed", new ButtonPressedEventArgs(button));
+        }
+
+        static void ResetSync()
+        {
+            foreach (string db in new[] { "POS", "POSCloud" })
+            {
+                Sql(db, "DELETE FROM tbl_Member WHERE MemberID LIKE 'SY%'");
+                Sql(db, "DELETE FROM tbl_Product WHERE ProductID LIKE 'SY%'");
+                Sql(db, "DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'SY%'");
+                Sql(db, "UPDATE tbl_SyncSettings SET isSync = 1, SyncDirection = '0', SyncDate = NULL");
+            }
+            Sql("POS", "DELETE FROM tbl_SalesItem WHERE ProductID LIKE 'SY%'");
+        }
+
+        [Fact]
+        public void SyncSettingsOfBothSidesAreSavedAndASwitchedOffCategoryIsNotSent()
+        {
+            try
+            {
+                using (var f = Sync())
+                {
+                    Assert.Equal(3, Ui.Get<GridView>(f, "gvLocal").RowCount);
+                    Assert.Equal(3, Ui.Get<GridView>(f, "gvCloud").RowCount);
+                    Assert.Empty(XtraMessageBox.Shown);
+
+                    Row(f, false, "Member").SetFocusedRowCellValue("Sync", false);
+                    Press(f, false, "Member", "Update");
+                    Assert.Equal("Updated Successfully", Last);
+                    Assert.Equal(0, Convert.ToInt32(Ui.Scalar("POS", "SELECT isSync FROM tbl_SyncSettings WHERE NameTable = 'Member'")));
+                    Row(f, true, "Product").SetFocusedRowCellValue("Mode", "1");
+                    Press(f, true, "Product", "Update");
+                    Assert.Equal("1", Ui.Scalar("POSCloud", "SELECT SyncDirection FROM tbl_SyncSettings WHERE NameTable = 'Product'"));
+
+                    Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal(0L, Ui.Scalar("POSCloud", "SELECT COUNT(*) FROM tbl_Member WHERE MemberID = 'SY0001'"));
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void MembersTravelBothWaysOnce()
+        {
+            try
+            {
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company, SyncNew, SyncUpdate) VALUES ('SY0002', 'Supplier', 'Renamed', 0, 1)");
+                Sql("POSCloud", "INSERT INTO tbl_Member (MemberID, MemberType, Company, SyncNew) VALUES ('SY0002', 'Supplier', 'Old name', 0)");
+                Sql("POSCloud", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0003', 'Customer', 'Bala')");
+                using (var f = Sync())
+                {
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal("Asha", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0001'"));
+                    Assert.Equal("Renamed", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0002'"));
+                    Assert.Equal(0m, Ui.Scalar("POS", "SELECT SUM(SyncNew + SyncUpdate) FROM tbl_Member WHERE MemberID LIKE 'SY%'"));
+
+                    Press(f, true, "Member", " Sync ");
+                    Assert.Equal("Bala", Ui.Scalar("POS", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0003'"));
+                    Assert.Equal(0m, Ui.Scalar("POSCloud", "SELECT SUM(SyncNew + SyncUpdate) FROM tbl_Member WHERE MemberID LIKE 'SY%'"));
+                    Assert.Empty(XtraMessageBox.Shown);
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void ProductsAndTheirDetailsComeFromTheCloud()
+        {
+            try
+            {
+                Sql("POSCloud", "INSERT INTO tbl_Product (ProductID, SalesDescription, Price, Dated) VALUES ('SY000001', 'Rice 5kg', 12.5, NOW())");
+                Sql("POSCloud", "INSERT INTO tbl_ProductDetails (ProductID, Brand, Dated) VALUES ('SY000001', 'Paddy', NOW())");
+                using (var f = Sync())
+                {
+                    Press(f, true, "Product", " Sync ");
+                    Assert.Equal(12.5m, Ui.Scalar("POS", "SELECT Price FROM tbl_Product WHERE ProductID = 'SY000001'"));
+                    Press(f, true, "ProductDetails", " Sync ");
+                    Assert.Equal("Paddy", Ui.Scalar("POS", "SELECT Brand FROM tbl_ProductDetails WHERE ProductID = 'SY000001'"));
+                    Assert.Equal(new[] { "Up-to-Date", "Up-to-Date" }, XtraMessageBox.Shown);
+
+                    // Nothing left to fetch: the category is stamped up to date on the cloud.
+                    Press(f, true, "Product", " Sync ");
+                    Assert.NotNull(Ui.Scalar("POSCloud", "SELECT SyncDate FROM tbl_SyncSettings WHERE NameTable = 'Product'"));
+                    Assert.EndsWith("M", (string)Ui.Get<GridView>(f, "gvCloud").GetFocusedRowCellValue("SyncDate"));
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void SalesQuantitiesGoToTheCloudOnce()
+        {
+            try
+            {
+                foreach (string db in new[] { "POS", "POSCloud" })
+                    Sql(db, "INSERT INTO tbl_ProductDetails (ProductID, SyncNew) VALUES ('SY000002', 0)");
+                Sql("POS", "INSERT INTO tbl_SalesItem (RecNo, ProductID, ItemQty) VALUES ('SY-1', 'SY000002', 3), ('SY-2', 'SY000002', 2)");
+                using (var f = Sync())
+                {
+                    Press(f, false, "ProductDetails", " Sync ");
+                    Assert.Equal(5m, Ui.Scalar("POSCloud", "SELECT Value2 FROM tbl_ProductDetails WHERE ProductID = 'SY000002'"));
+                    Assert.Equal("Up-to-Date", Assert.Single(XtraMessageBox.Shown));
+                    Press(f, false, "ProductDetails", " Sync ");
+                    Assert.Single(XtraMessageBox.Shown);
+                }
+            }
+            finally
+            {
+                ResetSync();
+            }
+        }
+
+        [Fact]
+        public void SettingsOpenTheSyncScreenWhenTheCompanyHasACloudCopy()
+        {
+            Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
+            try
+            {
+                var f = new frmSetup { passUser = "ADMIN" };
+                f.txtUser.Text = "ADMIN";
+                Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
+                using (f)
+                {
+                    Ui.Show(f);
+                    var btnSync = Ui.Get<Control>(f, "btnSync");
+                    ((TabControl)btnSync.Parent.Parent).SelectedTab = (TabPage)btnSync.Parent;
+                    Assert.True(btnSync.Visible);
+                    string user = null; int local = -1, cloud = -1;
+                    var close = new Timer { Interval = 200 };
+                    close.Tick += (s, e) =>
+                    {
+                        var sync = Application.OpenForms.OfType<frmSync>().FirstOrDefault();
+                        if (sync == null) return;
+                        close.Stop();
+                        user = sync.passUser;
+                        local = Ui.Get<GridView>(sync, "gvLocal").RowCount;
+                        // No CloudID in this program's settings: the cloud side stays empty.
+                        cloud = Ui.Get<GridView>(sync, "gvCloud").RowCount;
+                        sync.Close();
+                    };
+                    close.Start();
+                    Ui.Raise(f, "btnSync_Click");
+                    Assert.Equal("ADMIN", user);
+                    Assert.Equal(3, local);
+                    Assert.Equal(0, cloud);
+                    Assert.False(btnSync.Visible);
+                }
+            }
+            finally
+            {
+                Sql("POS", "UPDATE tbl_Company SET SyncID = NULL");
+            }
+        }
+    }
+}
