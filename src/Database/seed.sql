@@ -19,7 +19,7 @@ INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
 VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
-        NULL, NULL, NULL, '', '', '');
+        '24.08', NULL, NULL, '', '', '');
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
@@ -46,6 +46,13 @@ VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
         '0', 1, 'Cash', 'Cash',
         '0', '0',
         '', '', '', '', '', '', '', '', '', '', '', '');
+
+-- Payment modes of the sales screens ('Sales Pay'), "Cash" first: the payment combo falls back
+-- to its first mode. F7 / F8 pick a mode on the payment panel; a mode with a credit limit takes
+-- the whole amount (a card).
+INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit)
+VALUES ('Sales Pay', 'Cash', 'F7', 0), ('Sales Pay', 'Cash+', NULL, 0), ('Sales Pay', 'Credit', NULL, 0),
+       ('Sales Pay', 'Debit Card', 'F8', 1), ('Sales Pay', 'Multi Pay', NULL, 0);
 
 -- Administrator ADMIN, password "admin".
 -- Pwd       = Drop.Encrypt("admin", true, "ADMIN1988")  (computed once with the program's Encrypt)
