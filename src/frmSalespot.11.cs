@@ -514,8 +514,8 @@ namespace Quatetro
                         cmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                         cmd.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
 
-                        // Index 0 of cmbRetailer means retail and any other index means wholesale.
-                        cmd.Parameters.Add("@isWholeSale", SqlDbType.Bit).Value = Convert.ToBoolean(cmbRetailer.SelectedIndex);
+                        // Index 0 of cmbRetailer ("Wholesale") means wholesale and index 1 ("Retail") retail.
+                        cmd.Parameters.Add("@isWholeSale", SqlDbType.Bit).Value = cmbRetailer.SelectedIndex == 0;
                         cmd.Parameters.Add("@isNegativeStock", SqlDbType.Bit).Value = isNEGATIVESTOCK;
                         cmd.Parameters.Add("@OrderNo", SqlDbType.VarChar).Value = _ORDERID;
                          cmd.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = _MEMBERID;

@@ -302,9 +302,9 @@ namespace Quatetro
                     if (cmbSalesperson.SelectedIndex != -1) cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                     cmdth.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                     cmdth.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
-                    // Index 0 of cmbRetailer maps to retail (false) and any other index to
-                    // wholesale (true).
-                    cmdth.Parameters.Add("@isWholeSale", SqlDbType.Bit).Value = Convert.ToBoolean(cmbRetailer.SelectedIndex);
+                    // Index 0 of cmbRetailer ("Wholesale") maps to wholesale (true) and index 1
+                    // ("Retail") to retail (false).
+                    cmdth.Parameters.Add("@isWholeSale", SqlDbType.Bit).Value = cmbRetailer.SelectedIndex == 0;
                     cmdth.Parameters.Add("@isNegativeStock", SqlDbType.Bit).Value = isNEGATIVESTOCK;
                     cmdth.Parameters.Add("@OrderNo", SqlDbType.VarChar).Value = _ORDERID;
                     cmdth.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = _MEMBERID;

@@ -27,6 +27,7 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("BXLPDC_LOG", PrintLog);
             File.Delete(PrintLog);
             lastSale = Sql("SELECT IFNULL(MAX(RecNo), '') FROM tbl_Sales");
+            Clean();
             Sql("INSERT INTO tbl_Product (ProductID, Barcode, SalesDescription, Unit, Price, WPrice, MinPrice, UnitPrice) VALUES " +
                 "('ST0001', '9000000000011', 'ST SOAP', 'PCS', 12.37, 11, 10, 9), ('ST0002', NULL, 'ST RICE', 'KG', 5, 0, 0, 4)");
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0001', 10), ('ST0002', 0)");
@@ -43,6 +44,14 @@ namespace Program.Tests
         public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList()) f.Dispose();
+            Clean();
+            Exception error = modalError;
+            modalError = null;
+            if (error != null) throw new Exception("In the dialog: " + error.Message, error);
+        }
+
+        void Clean()
+        {
             Sql("DELETE i FROM tbl_SalesItem i JOIN tbl_Sales s ON s.RecNo = i.RecNo WHERE s.RecNo > @p0", lastSale);
             Sql("DELETE p FROM tbl_Payment p JOIN tbl_Sales s ON s.RecNo = p.RecNo WHERE s.RecNo > @p0", lastSale);
             Sql("DELETE FROM tbl_Sales WHERE RecNo > @p0", lastSale);
@@ -54,7 +63,7 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Shift WHERE CounterID = '01'");
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'ST%'");
             Sql("DELETE FROM tbl_Product WHERE ProductID LIKE 'ST%'");
-            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0 WHERE CounterID = '01'");
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0 WHERE CounterID = '01'");
         }
 
         static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
@@ -96,12 +105,17 @@ namespace Program.Tests
                 if (form == null && ++ticks < 200) return;
                 timer.Stop();
                 timer.Dispose();
-                if (form != null) act(form);
+                if (form == null) return;
+                try { act(form); }
+                catch (Exception ex) { modalError = ex; }
+                finally { if (form.Visible) form.Close(); }
             };
             timer.Start();
         }
 
-        static int Row(GridView view, string field, string value)
+        static Exception modalError;
+
+        static int Row(DevExpress.XtraGrid.Views.Base.ColumnView view, string field, string value)
         {
             for (int i = 0; i < view.RowCount; i++)
                 if (Convert.ToString(view.GetRowCellValue(i, field)) == value) return i;
@@ -109,7 +123,7 @@ namespace Program.Tests
         }
 
         // Focuses and selects one row, as a click on it does.
-        static void Pick(GridView view, int row)
+        static void Pick(DevExpress.XtraGrid.Views.Base.ColumnView view, int row)
         {
             view.FocusedRowHandle = -1;
             view.FocusedRowHandle = row;
@@ -325,6 +339,292 @@ namespace Program.Tests
             Key(f, Keys.Control | Keys.P);
             Assert.Contains("INVOICE NO:   " + sale, Printed());
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", sale)));
+        }
+
+        [Fact]
+        public void ACustomerIsFoundByIdOrPhoneAndWalkInClearsIt()
+        {
+            var f = OpenTill();
+            var id = Ui.Get<ButtonEdit>(f, "txtCustID");
+            id.Text = "0170000001";
+            Ui.Raise(f, "txtCustID_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("ST Buyer", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
+            Assert.Equal("Due: RM 0.00", Ui.Get<LabelControl>(f, "lblDue").Text);
+            Key(f, Keys.Control | Keys.W);
+            Assert.Equal("", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
+            id.Text = "NOBODY";
+            Ui.Raise(f, "txtCustID_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(new[] { "No Record Found" }, XtraMessageBox.Shown);
+        }
+
+        [Fact]
+        public void TheCustomerListPicksACustomerOrRegistersANewOne()
+        {
+            var f = OpenTill();
+            WhenOpen<frmCustomer>(c =>
+            {
+                var list = Ui.Get<GridView>(c, "gvMemberList");
+                Pick(list, Row(list, "ID", "ST0001"));
+                Ui.Raise(c, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
+            });
+            Key(f, Keys.Control | Keys.F9);
+            Assert.Equal("ST Buyer", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
+            WhenOpen<frmCustomer>(c =>
+            {
+                Ui.Get<TextEdit>(c, "txtName").Text = "ST Newcomer";
+                Ui.Get<TextEdit>(c, "txtPH").Text = "0170000002";
+                Ui.Raise(c, "btnOK_Click");
+            });
+            Key(f, Keys.Control | Keys.F9);
+            Assert.Equal("ST Newcomer", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
+            Assert.Equal("Customer", Sql("SELECT MemberType FROM tbl_Member WHERE PH1 = '0170000002'"));
+        }
+
+        [Fact]
+        public void F6SwitchesBetweenRetailAndWholesalePrices()
+        {
+            Sql("UPDATE tbl_Counter SET isShowSalesType = 1 WHERE CounterID = '01'");
+            var f = OpenTill();
+            Scan(f, "ST0001");
+            Key(f, Keys.F6);
+            Assert.Equal("Wholesale", Ui.Get<ComboBoxEdit>(f, "cmbRetailer").SelectedItem);
+            Scan(f, "ST0001");
+            Assert.Equal(12.37m, Cell(f, 0, "UnitPrice"));
+            Assert.Equal(11m, Cell(f, 1, "UnitPrice"));
+        }
+
+        [Fact]
+        public void ADiscountSchemeChosenForALineDiscountsIt()
+        {
+            Sql("UPDATE tbl_Setup SET isDiscount = 1");
+            Sql("INSERT INTO tbl_Discount (DiscountName, ProductID, Discount, isPercentage) VALUES ('ST Promo', 'ST0001', 10, 1)");
+            try
+            {
+                var f = OpenTill();
+                Scan(f, "ST0001");
+                Grid(f).FocusedRowHandle = 0;
+                var percent = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)Grid(f).Columns["Disc"].ColumnEdit).Buttons[0];
+                string offer = null;
+                WhenOpen<frmDiscount>(d =>
+                {
+                    var list = Ui.Get<GridView>(d, "gvDiscount");
+                    Pick(list, 0);
+                    offer = Convert.ToString(list.GetRowCellValue(0, "Offer"));
+                    Ui.Raise(d, "gvDiscount_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                Ui.Raise(f, "btnDiscount_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(percent));
+                Assert.Equal("ST Promo: 10.00% off", offer);
+                Assert.Equal(10m, Cell(f, 0, "Disc"));
+                Assert.Equal(11.133m, Cell(f, 0, "Total"));
+            }
+            finally
+            {
+                Sql("UPDATE tbl_Setup SET isDiscount = 0");
+                Sql("DELETE FROM tbl_Discount WHERE ProductID = 'ST0001'");
+            }
+        }
+
+        [Fact]
+        public void AnExpiryTrackedItemIsSoldFromTheBatchPicked()
+        {
+            Sql("UPDATE tbl_Setup SET BusinessType = '2'");
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, Price, isExpire) VALUES ('ST0004', 'ST SYRUP', 8, 1)");
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0004', 5)");
+            Sql("INSERT INTO tbl_Batch (BatchID, BatchNo, ProductID, ExpDate) VALUES ('STB1', 'LOT1', 'ST0004', '2099-01-31'), ('STB2', 'LOT0', 'ST0004', '2000-01-31')");
+            Sql("INSERT INTO tbl_Stock (RecNo, CurDated) VALUES ('ST-P1', CURDATE())");
+            Sql("INSERT INTO tbl_StockItem (RecNo, ProductID, BatchID, PurchaseQty) VALUES ('ST-P1', 'ST0004', 'STB1', 5), ('ST-P1', 'ST0004', 'STB2', 1)");
+            try
+            {
+                var f = OpenTill();
+                int listed = 0, all = 0;
+                WhenOpen<frmBatchSales>(b =>
+                {
+                    var list = Ui.Get<GridView>(b, "gvBatchSalesList");
+                    listed = list.RowCount;
+                    var toggle = Ui.Get<GroupControl>(b, "groupBatch").CustomHeaderButtons[0];
+                    toggle.Properties.Checked = true;
+                    Ui.Raise(b, "groupBatch_CustomButtonChecked", new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(toggle));
+                    all = list.RowCount;
+                    Pick(list, Row(list, "BatchNo", "LOT1"));
+                    Ui.Raise(b, "gvBatchSalesList_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                Scan(f, "ST0004");
+                Assert.Equal(1, listed);
+                Assert.Equal(2, all);
+                Assert.Equal("LOT1", Grid(f).GetRowCellValue(0, "BatchNo"));
+                object sale = Pay(f, "10.00", Keys.F1);
+                Assert.Equal("STB1", Sql("SELECT BatchNo FROM tbl_SalesItem WHERE RecNo = @p0", sale));
+            }
+            finally
+            {
+                Sql("UPDATE tbl_Setup SET BusinessType = '0'");
+                Sql("DELETE FROM tbl_StockItem WHERE RecNo = 'ST-P1'");
+                Sql("DELETE FROM tbl_Stock WHERE RecNo = 'ST-P1'");
+                Sql("DELETE FROM tbl_Batch WHERE BatchID LIKE 'STB%'");
+            }
+        }
+
+        [Fact]
+        public void APendingSalesOrderIsBilledAndItsReservationHoldsStockForIt()
+        {
+            Sql("INSERT INTO tbl_SalesOrder (RecNo, OrderType, StatusLevel, CustomerID, Customer, Total) VALUES ('ST-SO1', '0', '0', 'ST0001', 'ST Buyer', 111.33)");
+            Sql("INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, ItemQty, UnitPrice) VALUES ('ST-SO1', 'ST0001', 9, 12.37)");
+            try
+            {
+                var f = OpenTill();
+                Scan(f, "ST0001");
+                Scan(f, "ST0001");
+                Assert.Equal(new[] { "Sorry,That Product is Out of Stock Right Now\r\n\nNote: Reserved Qty : 9" }, XtraMessageBox.Shown);
+                Key(f, Keys.F10);
+                WhenOpen<frmOrder>(o =>
+                {
+                    var list = Ui.Get<GridView>(o, "gvMemberList");
+                    Pick(list, Row(list, "OrderNo", "ST-SO1"));
+                    Ui.Raise(o, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                Key(f, Keys.F5);
+                Assert.Equal("ST Buyer", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
+                Assert.Equal(9m, Cell(f, 0, "Qty"));
+                object sale = Pay(f, "111.35");
+                Assert.Equal("ST-SO1", Sql("SELECT OrderNo FROM tbl_Sales WHERE RecNo = @p0", sale));
+                Assert.Equal("1", Sql("SELECT StatusLevel FROM tbl_SalesOrder WHERE RecNo = 'ST-SO1'"));
+                Assert.Equal(1m, Convert.ToDecimal(Sql("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = 'ST0001'")));
+            }
+            finally
+            {
+                Sql("DELETE FROM tbl_SalesOrderItem WHERE RecNo = 'ST-SO1'");
+                Sql("DELETE FROM tbl_SalesOrder WHERE RecNo = 'ST-SO1'");
+            }
+        }
+
+        [Fact]
+        public void ACreditSaleNeedsACustomerAndIsDebitedToItsAccount()
+        {
+            var f = OpenTill();
+            var pay = Ui.Get<ComboBoxEdit>(f, "cmbPayment");
+            Scan(f, "ST0001");
+            Key(f, Keys.F3);
+            pay.SelectedItem = "Credit";
+            Assert.Equal("Cash", pay.SelectedItem);
+            Key(f, Keys.F6);
+            Ui.Get<ButtonEdit>(f, "txtCustID").Text = "ST0001";
+            Ui.Raise(f, "txtCustID_KeyDown", new KeyEventArgs(Keys.Enter));
+            Key(f, Keys.F3);
+            pay.SelectedItem = "Credit";
+            Assert.Equal("Term Days", Ui.Get<LabelControl>(f, "lblCheque").Text);
+            Ui.Get<TextEdit>(f, "txtTermDay").Text = "30";
+            Ui.Get<TextEdit>(f, "txtPaid").Text = "5.00";
+            Key(f, Keys.F1);
+            object sale = Sql("SELECT MAX(RecNo) FROM tbl_Sales");
+            Assert.Equal("Credit", Sql("SELECT Payment FROM tbl_Sales WHERE RecNo = @p0", sale));
+            Assert.Equal(12.35m, Convert.ToDecimal(Sql("SELECT SUM(Debit) FROM tbl_MemberAccount WHERE MemberID = 'ST0001'")));
+            Assert.Equal(5m, Convert.ToDecimal(Sql("SELECT SUM(Credit) FROM tbl_MemberAccount WHERE MemberID = 'ST0001'")));
+            Assert.Equal(30, Convert.ToInt32(Sql("SELECT DATEDIFF(DueDate, CURDATE()) FROM tbl_MemberAccount WHERE MemberID = 'ST0001' AND Debit > 0")));
+            Assert.StartsWith("# T", Ui.Get<LabelControl>(f, "lblMessage").Text);
+        }
+
+        [Fact]
+        public void ACardPaysTheWholeAmount()
+        {
+            var f = OpenTill();
+            Scan(f, "ST0001");
+            Key(f, Keys.F3);
+            Key(f, Keys.F8);
+            Assert.Equal("12.35", Ui.Get<TextEdit>(f, "txtPaid").Text);
+            Assert.False(Ui.Get<TextEdit>(f, "txtPaid").Enabled);
+            Key(f, Keys.F2);
+            object sale = Sql("SELECT MAX(RecNo) FROM tbl_Sales");
+            Assert.Equal("Debit Card", Sql("SELECT Payment FROM tbl_Sales WHERE RecNo = @p0", sale));
+            Assert.Equal(12.35m, Convert.ToDecimal(Sql("SELECT Paid FROM tbl_Sales WHERE RecNo = @p0", sale)));
+        }
+
+        [Fact]
+        public void ASplitPaymentRecordsEachMode()
+        {
+            var f = OpenTill();
+            Scan(f, "ST0001");
+            Scan(f, "ST0001");
+            Key(f, Keys.F3);
+            WhenOpen<frmPaymentSales>(p =>
+            {
+                var mode = Ui.Get<ComboBoxEdit>(p, "cmbPayment");
+                var amt = Ui.Get<TextEdit>(p, "txtAmt");
+                mode.SelectedItem = "Cash"; amt.Text = "10"; Ui.Raise(p, "btnGo_Click");
+                mode.SelectedItem = "Debit Card"; amt.Text = "15"; Ui.Raise(p, "btnGo_Click");
+                Assert.Equal("0.25", Ui.Get<TextEdit>(p, "txtBalance").Text);
+                Ui.Raise(p, "btnPayment_Click");
+            });
+            Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = "Multi Pay";
+            Assert.Equal("25.00", Ui.Get<TextEdit>(f, "txtPaid").Text);
+            Key(f, Keys.F2);
+            object sale = Sql("SELECT MAX(RecNo) FROM tbl_Sales");
+            Assert.Equal("Multi Pay", Sql("SELECT Payment FROM tbl_Sales WHERE RecNo = @p0", sale));
+            Assert.Equal("Cash=10.000,Debit Card=15.000", Sql("SELECT GROUP_CONCAT(CONCAT(Payment, '=', Amt) ORDER BY PaymentNo) FROM tbl_Payment WHERE RecNo = @p0", sale));
+        }
+
+        [Fact]
+        public void CashPlusTakesTheLatestCreditNoteOffThePayment()
+        {
+            Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN1', '1', 5, '01')");
+            try
+            {
+                var f = OpenTill();
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = "Cash+";
+                Assert.Equal("STCN1", Ui.Get<ButtonEdit>(f, "txtCNNo").Text);
+                Assert.Equal("7.35", Ui.Get<TextEdit>(f, "txtPaid").Text);
+                Key(f, Keys.F1);
+                Assert.Equal("STCN1", Sql("SELECT RefID FROM tbl_Sales WHERE RecNo = (SELECT MAX(RecNo) FROM tbl_Sales)"));
+            }
+            finally { Sql("DELETE FROM tbl_SalesMemo WHERE RecNo = 'STCN1'"); }
+        }
+
+        [Fact]
+        public void TheReceiptListShowsAndReprintsPastSales()
+        {
+            var f = OpenTill();
+            object sale = Pay(f, "15.00", Keys.F1, "ST0001");
+            int lines = 0;
+            WhenOpen<frmReceiptList>(r =>
+            {
+                var cards = Ui.Get<DevExpress.XtraGrid.Views.Layout.LayoutView>(r, "layoutView1");
+                Pick(cards, Row(cards, "Invoice.No", sale.ToString()));
+                var buttons = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)cards.Columns["A"].ColumnEdit).Buttons;
+                Ui.Raise(r, "btnGoProduct_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[1]));
+                lines = Ui.Get<GridView>(r, "gvSalesList").RowCount;
+                Ui.Raise(r, "btnGoProduct_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[0]));
+                r.Close();
+            });
+            Key(f, Keys.Control | Keys.L);
+            Assert.Equal(1, lines);
+            Assert.Contains("INVOICE NO:   " + sale, Printed());
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", sale)));
+        }
+
+        [Fact]
+        public void TheCustomerScreenFollowsTheSale()
+        {
+            Sql("UPDATE tbl_Counter SET isDualScreen = 1 WHERE CounterID = '01'");
+            var f = OpenTill();
+            var screen = Ui.Get<frmDualSales>(f, "dScreen");
+            Ui.Show(screen);
+            Scan(f, "ST0001");
+            Assert.Equal(1, Ui.Get<GridView>(screen, "gvSales").RowCount);
+            Pay(f, "20.00", Keys.F1);
+            Assert.Equal(0, Ui.Get<GridView>(screen, "gvSales").RowCount);
+            Assert.Equal("RM 0.00", Ui.Get<TileItem>(screen, "tileLastInvoice").Elements[0].Text);
+        }
+
+        [Fact]
+        public void TheCustomerSearchHandsBackTheCustomerPicked()
+        {
+            var s = new frmCustomerSearch();
+            Ui.Show(s);
+            var list = Ui.Get<GridView>(s, "gvCustomer");
+            Pick(list, Row(list, "ID", "ST0001"));
+            Ui.Raise(s, "frmCustomerSearch_KeyDown", new KeyEventArgs(Keys.F1));
+            Assert.Equal("ST0001", frmCustomerSearch.pID);
         }
 
         [Fact]
