@@ -63,7 +63,7 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Shift WHERE CounterID = '01'");
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'ST%'");
             Sql("DELETE FROM tbl_Product WHERE ProductID LIKE 'ST%'");
-            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0 WHERE CounterID = '01'");
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0, isShowSalesperson = 0, PrintPage = '0' WHERE CounterID = '01'");
         }
 
         static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
@@ -95,13 +95,13 @@ namespace Program.Tests
 
         // Runs act on the program's own modal form T once it is shown (from inside the handler
         // that opened it), so the handler can go on; act must close it.
-        static void WhenOpen<T>(Action<T> act) where T : Form
+        static void WhenOpen<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             int ticks = 0;
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (form == null && ++ticks < 200) return;
                 timer.Stop();
                 timer.Dispose();
@@ -336,6 +336,10 @@ namespace Program.Tests
             Assert.Equal(false, Sql("SELECT Printed FROM tbl_Sales WHERE RecNo = @p0", sale) is true);
             Assert.Equal("", Printed());
             Assert.Equal("Bill # " + sale, Ui.Get<LabelControl>(f, "lblInvNo").Text);
+            var message = Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(f, "itemMessage");
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Always, message.Visibility);
+            Key(f, Keys.Control | Keys.I);
+            Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, message.Visibility);
             Key(f, Keys.Control | Keys.P);
             Assert.Contains("INVOICE NO:   " + sale, Printed());
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", sale)));
@@ -625,6 +629,50 @@ namespace Program.Tests
             Pick(list, Row(list, "ID", "ST0001"));
             Ui.Raise(s, "frmCustomerSearch_KeyDown", new KeyEventArgs(Keys.F1));
             Assert.Equal("ST0001", frmCustomerSearch.pID);
+        }
+
+        [Fact]
+        public void TheWindowsPrinterReceiptsDrawTheSavedSale()
+        {
+            var f = OpenTill();
+            Pay(f, "20.00", Keys.F2, "ST0001");
+            using (var page = new System.Drawing.Bitmap(300, 1200))
+            using (var g = System.Drawing.Graphics.FromImage(page))
+            {
+                var bounds = new System.Drawing.Rectangle(0, 0, 300, 1200);
+                Ui.Get<Drop>(f, "dr").Open();
+                foreach (string handler in new[] { "pdoc_PrintPageReceipt", "pdoc_PrintPageReceipt58", "pdoc_PrintPageReceiptCopy" })
+                    Ui.Raise(f, handler, new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
+            }
+            Assert.Empty(XtraMessageBox.Shown);
+        }
+
+        [Fact]
+        public void CtrlNSavesWithoutABillNumberAfterAsking()
+        {
+            var f = OpenTill();
+            object sale = Pay(f, "20.00", Keys.Control | Keys.N, "ST0001");
+            Assert.Equal(new[] { "Do you want to save your Sales without Print Receipt?" }, XtraMessageBox.Shown);
+            Assert.Equal("-", Sql("SELECT InvoiceNo FROM tbl_Sales WHERE RecNo = @p0", sale));
+            Assert.Equal("Bill # ", Ui.Get<LabelControl>(f, "lblInvNo").Text);
+            Key(f, Keys.Control | Keys.P);
+            Assert.Equal("", Printed());
+        }
+
+        [Fact]
+        public void TheSalespersonChosenIsRecordedOnTheSale()
+        {
+            Sql("UPDATE tbl_Counter SET isShowSalesperson = 1 WHERE CounterID = '01'");
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES ('ST0002', 'Representative', 'ST Rep', '1')");
+            var f = OpenTill();
+            var person = Ui.Get<ComboBoxEdit>(f, "cmbSalesperson");
+            person.SelectedItem = "ST Rep - ST0002";
+            object sale = Pay(f, "20.00", Keys.F1, "ST0001");
+            Assert.Equal("ST0002", Sql("SELECT SalespersonID FROM tbl_Sales WHERE RecNo = @p0", sale));
+            Assert.Equal("ST0002", Sql("SELECT SalespersonID FROM tbl_SalesItem WHERE RecNo = @p0", sale));
+            person.SelectedItem = "ST Rep - ST0002";
+            Ui.Raise(f, "btnClearSalesPerson_Click");
+            Assert.Equal(-1, person.SelectedIndex);
         }
 
         [Fact]

@@ -16,8 +16,9 @@
 -- Stock: as in purchase.sql, a product's stock is tbl_ProductDetails.CurQty of its stock product
 -- (a sub-product counts Qty units of its main product); a sale takes it away, a hamper takes its
 -- components away. Quantities reserved by pending sales orders (tbl_SalesOrderItem.ItemQty -
--- SoldQty) are not for sale; unless the counter allows negative stock, a line may not take more
--- than the stock less what is reserved and already rung up.
+-- SoldQty) are not for sale; unless the counter allows negative stock (or the product does,
+-- tbl_ProductDetails.isNegative), a line may not take more than the stock less what is reserved
+-- and already rung up.
 -- Numbers: sale "yyIV00001" (@id; @idx is the same number, or '-' in Mode '1'); member account
 -- entries "T0000001" as spInsertMemberAccount numbers them.
 -- Not here: the held bills (spInsertHold, spInsertHoldItem, spListHold, spHoldItem, ... in
@@ -106,7 +107,7 @@ proc: BEGIN
            p.Price, p.WPrice,
            IFNULL(Price, IF(IFNULL(isWholeSale, 0) AND p.WPrice > 0, p.WPrice, p.Price)),
            IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct),
-           IF(p.DefaultProduct = '-', 1, p.Qty), p.isHamper, p.isGoods,
+           IF(p.DefaultProduct = '-', 1, p.Qty), p.isHamper OR IFNULL(d.isNegative, 0), p.isGoods,
            p.MRP, p.UnitPrice, p.UnitPriceX, p.UnitPriceFOC,
            IF(s.isGSTRegistered, IFNULL(x.CGST, 0), 0), IF(s.isGSTRegistered, IFNULL(x.SGST, 0), 0),
            IFNULL(Discount, IF(s.isDiscount, p.Discount, 0)),
@@ -116,6 +117,7 @@ proc: BEGIN
     FROM tbl_Product p
     JOIN tbl_Setup s
     LEFT JOIN tbl_TaxCode x ON x.TaxCode = p.TaxCode1
+    LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
     WHERE p.ProductID = vID
     ORDER BY s.SetupID
     LIMIT 1;
@@ -393,10 +395,11 @@ proc: BEGIN
     SET isExist = '0', isExceed = 0, ReservedQty = 0, PrintName = '';
     SELECT IFNULL(NULLIF(t.PrintName, ''), p.SalesDescription),
            IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct), IF(p.DefaultProduct = '-', 1, p.Qty),
-           p.MinPrice, p.isHamper, p.isGoods, t.GST1 + t.GST2
+           p.MinPrice, p.isHamper OR IFNULL(d.isNegative, 0), p.isGoods, t.GST1 + t.GST2
     INTO PrintName, vStockID, vFactor, vMin, vHamper, vGoods, vG
     FROM tbl_SalesItemTemp t
     JOIN tbl_Product p ON p.ProductID = t.ProductID
+    LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
     WHERE t.TempNo = TempNo AND t.Counter = Counter;
     IF vStockID IS NULL THEN
         LEAVE proc;
@@ -588,6 +591,8 @@ END //
 -- Applies the scheme (product, ProductIDY, quantity range) to the counter's sale: the discount
 -- goes on the line of ProductIDY ('-': the product's own line; a product given that is not on the
 -- bill yet is added once). @isSucceed: the product is on the bill in the scheme's quantity range.
+-- Opened from the sales order screen (the product is on the counter's order, not its sale), the
+-- discount goes on the order's line of ProductIDY when it is there.
 CREATE PROCEDURE spInsertSalesItemDiscount(IN ProductID VARCHAR(20), IN ProductIDY VARCHAR(20),
                                            IN FromQty DECIMAL(18,3), IN ToQty DECIMAL(18,3),
                                            IN Counter VARCHAR(10), IN DiscountScheme VARCHAR(20),
@@ -609,11 +614,28 @@ proc: BEGIN
     SELECT SUM(t.Qty) INTO vQty
     FROM tbl_SalesItemTemp t
     WHERE t.Counter = Counter AND t.ProductID = ProductID AND t.DiscountScheme = '-';
-    IF vGroup IS NULL OR vQty IS NULL OR (vQtyRange AND (vQty < FromQty OR vQty > ToQty)) THEN
+    SET vTarget = IF(IFNULL(ProductIDY, '-') = '-', ProductID, ProductIDY);
+    IF vQty IS NULL THEN
+        -- Opened from the sales order screen: the counter's order lines.
+        SELECT SUM(o.Qty) INTO vQty
+        FROM tbl_SalesOrderItemTemp o
+        WHERE o.Counter = Counter AND o.ProductID = ProductID;
+        IF vGroup IS NULL OR vQty IS NULL OR (vQtyRange AND (vQty < FromQty OR vQty > ToQty))
+           OR NOT EXISTS (SELECT 1 FROM tbl_SalesOrderItemTemp o WHERE o.Counter = Counter AND o.ProductID = vTarget) THEN
+            LEAVE proc;
+        END IF;
+        UPDATE tbl_SalesOrderItemTemp o
+        SET o.Discount = LEAST(100, IF(vPct, vDisc, IF(o.Qty * o.UnitPrice > 0, vDisc * 100 / (o.Qty * o.UnitPrice), 0))),
+            o.CGST = o.Qty * o.Price * (1 - o.Discount / 100) * o.GST1 / 100,
+            o.SGST = o.Qty * o.Price * (1 - o.Discount / 100) * o.GST2 / 100
+        WHERE o.Counter = Counter AND o.ProductID = vTarget;
+        SET isSucceed = 1;
+        LEAVE proc;
+    END IF;
+    IF vGroup IS NULL OR (vQtyRange AND (vQty < FromQty OR vQty > ToQty)) THEN
         LEAVE proc;
     END IF;
 
-    SET vTarget = IF(IFNULL(ProductIDY, '-') = '-', ProductID, ProductIDY);
     SELECT MIN(t.TempNo) INTO vTempNo
     FROM tbl_SalesItemTemp t
     WHERE t.Counter = Counter AND t.ProductID = vTarget;
