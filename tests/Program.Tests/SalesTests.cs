@@ -502,6 +502,42 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ACashierWithoutRightsCannotBillOrdersAddCustomersOrOpenTheDrawer()
+        {
+            Sql("INSERT INTO tbl_UserAccess (UserID, isAddCustomer, isSalesOrder, isOpenDrawer) VALUES ('STCASH', '0', '0', '0')");
+            try
+            {
+                var f = new frmSalespot { passUser = "STCASH", passAdmin = false, passAddCustomer = "0", passSalesOrder = "0" };
+                Ui.Show(f);
+                Assert.False(Ui.Get<ButtonEdit>(f, "txtItemCode").Properties.Buttons[1].Visible);
+                Key(f, Keys.Escape);
+                Assert.Equal("", Printed());
+                bool canAdd = true;
+                WhenOpen<frmCustomer>(c => canAdd = Ui.Get<GroupControl>(c, "groupNewCustomer").Enabled);
+                Key(f, Keys.Control | Keys.F9);
+                Assert.False(canAdd);
+            }
+            finally { Sql("DELETE FROM tbl_UserAccess WHERE UserID = 'STCASH'"); }
+        }
+
+        [Fact]
+        public void TheCustomerListRefusesAnIncompleteOrKnownCustomer()
+        {
+            var f = OpenTill();
+            WhenOpen<frmCustomer>(c =>
+            {
+                Ui.Get<TextEdit>(c, "txtName").Text = "ST Someone";
+                Ui.Raise(c, "btnOK_Click");
+                Ui.Get<TextEdit>(c, "txtPH").Text = "0170000001";
+                Ui.Raise(c, "btnOK_Click");
+                Assert.True(c.Visible);
+            });
+            Key(f, Keys.Control | Keys.F9);
+            Assert.Equal(new[] { "Please Fill Everything Correctly", "This Phone Number Already used by another member" }, XtraMessageBox.Shown);
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_Member WHERE Company = 'ST Someone'"));
+        }
+
+        [Fact]
         public void ACreditSaleNeedsACustomerAndIsDebitedToItsAccount()
         {
             var f = OpenTill();
@@ -553,12 +589,14 @@ namespace Program.Tests
             {
                 var mode = Ui.Get<ComboBoxEdit>(p, "cmbPayment");
                 var amt = Ui.Get<TextEdit>(p, "txtAmt");
+                Ui.Raise(p, "btnGo_Click");
                 mode.SelectedItem = "Cash"; amt.Text = "10"; Ui.Raise(p, "btnGo_Click");
                 mode.SelectedItem = "Debit Card"; amt.Text = "15"; Ui.Raise(p, "btnGo_Click");
                 Assert.Equal("0.25", Ui.Get<TextEdit>(p, "txtBalance").Text);
                 Ui.Raise(p, "btnPayment_Click");
             });
             Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = "Multi Pay";
+            Assert.Equal(new[] { "Please key-in Amt Correctly " }, XtraMessageBox.Shown);
             Assert.Equal("25.00", Ui.Get<TextEdit>(f, "txtPaid").Text);
             Key(f, Keys.F2);
             object sale = Sql("SELECT MAX(RecNo) FROM tbl_Sales");
