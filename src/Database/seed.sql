@@ -22,7 +22,7 @@ INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
 VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
-        NULL, NULL, NULL, '', '', '');
+        '24.08', NULL, NULL, '', '', '');
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
@@ -31,14 +31,14 @@ VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
         0, 0, 0, 0, 0, '0');
 
--- Counter 01 (App.config Counter): no pole display, default printer, cash by default.
+-- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices.
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
                          ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,
                          HeaderFont1, HeaderFont2, HeaderFontSize, AddressSize,
                          Offset1, Offset2, Offset3, Offset4,
                          ImagePath, LogoPath, BackupPath, PLUPath,
                          PrintPage, PrintCopy, DefaultPaymentSales, DefaultPaymentPurchase,
-                         PrintCustomerMode, PrintSalespersonMode,
+                         PrintCustomerMode, PrintSalespersonMode, isRetail,
                          Welcome1, Welcome2, Footer1, Footer2, Footer3, Footer4, Footer5,
                          Footer6, Footer7, Footer8, Footer9, Footer10)
 VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
@@ -47,8 +47,15 @@ VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
         0, 0, 0, 0,
         '', '', '', '',
         '0', 1, 'Cash', 'Cash',
-        '0', '0',
+        '0', '0', 1,
         '', '', '', '', '', '', '', '', '', '', '', '');
+
+-- Payment modes of the sales screens ('Sales Pay'), "Cash" first: the payment combo falls back
+-- to its first mode. F7 / F8 pick a mode on the payment panel; a mode with a credit limit takes
+-- the whole amount (a card).
+INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit)
+VALUES ('Sales Pay', 'Cash', 'F7', 0), ('Sales Pay', 'Cash+', NULL, 0), ('Sales Pay', 'Credit', NULL, 0),
+       ('Sales Pay', 'Debit Card', 'F8', 1), ('Sales Pay', 'Multi Pay', NULL, 0);
 
 -- Administrator ADMIN, password "admin".
 -- Pwd       = Drop.Encrypt("admin", true, "ADMIN1988")  (computed once with the program's Encrypt)
