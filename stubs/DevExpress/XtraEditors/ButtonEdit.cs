@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem()
         {
-            return new RepositoryItemButtonEdit();
+            return new RepositoryItemButtonEdit(false);
         }
 
         protected override bool IsTextLocked

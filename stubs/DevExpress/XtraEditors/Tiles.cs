@@ -65,6 +65,12 @@ namespace DevExpress.XtraEditors
         public Point ImageLocation { get; set; }
         public DefaultBoolean AnimateTransition { get; set; }
 
+        // frmTable reads an element's text through ToString().
+        public override string ToString()
+        {
+            return Text;
+        }
+
         private void Changed()
         {
             if (Collection != null && Collection.Owner != null) Collection.Owner.Invalidate();

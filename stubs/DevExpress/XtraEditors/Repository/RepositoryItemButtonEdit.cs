@@ -15,8 +15,17 @@ namespace DevExpress.XtraEditors.Repository
         private TextEditStyles textEditStyle;
 
         public RepositoryItemButtonEdit()
+            : this(true)
+        {
+        }
+
+        // A button editor the code creates for a grid column starts with one button, which the
+        // callers Assign over (Buttons[0]); a ButtonEdit's own Properties start empty, its designer
+        // code adds every button.
+        internal RepositoryItemButtonEdit(bool defaultButton)
         {
             buttons.CollectionChanged += delegate { OnPropertiesChanged(); };
+            if (defaultButton && GetType() == typeof(RepositoryItemButtonEdit)) buttons.Add(new EditorButton());
         }
 
         public EditorButtonCollection Buttons { get { return buttons; } }
