@@ -28,6 +28,9 @@ VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
         0, 0, 0, 0, 0, '0');
 
+-- The F&B till refuses a product tile priced zero (frmFnb reads ZeroSales: '1' refuse, '0' allow).
+INSERT INTO tbl_Config (KeyName, CounterID, KeyValue) VALUES ('ZeroSales', '', '1');
+
 -- Counter 01 (App.config Counter): no pole display, default printer, cash by default.
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
                          ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,

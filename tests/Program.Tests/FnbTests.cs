@@ -44,7 +44,15 @@ namespace Program.Tests
                 "DELETE FROM tbl_Dining WHERE Place LIKE 'FT%'", "DELETE FROM tbl_Place WHERE Place LIKE 'FT%'",
                 "DELETE FROM tbl_SalesOrderItem WHERE RecNo LIKE 'FT%'", "DELETE FROM tbl_SalesOrder WHERE RecNo LIKE 'FT%'",
                 "DELETE FROM tbl_Printer WHERE PrinterName LIKE 'FT%'", "DELETE FROM tbl_Product WHERE ProductID LIKE 'FT%'",
-                "DELETE FROM tbl_Group WHERE GroupName LIKE 'FT%'" })
+                "DELETE FROM tbl_Group WHERE GroupName LIKE 'FT%'",
+                "DELETE FROM tbl_Payment WHERE RecNo IN (SELECT i.RecNo FROM tbl_SalesItem i WHERE i.ProductID LIKE 'FT%')",
+                "DELETE FROM tbl_Sales WHERE RecNo IN (SELECT i.RecNo FROM tbl_SalesItem i WHERE i.ProductID LIKE 'FT%')",
+                "DELETE FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'", "DELETE FROM tbl_SalesItemTemp WHERE Counter = '01'",
+                "DELETE FROM tbl_HoldItem WHERE ProductID LIKE 'FT%'", "DELETE FROM tbl_Hold WHERE Counter = '01'",
+                "DELETE FROM tbl_MemberAccount WHERE MemberID LIKE 'FT%'", "DELETE FROM tbl_Member WHERE MemberID LIKE 'FT%'",
+                "DELETE FROM tbl_Shift WHERE CounterID = '01'",
+                "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'FT'",
+                "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowMember = 0 WHERE CounterID = '01'" })
                 Sql(sql);
         }
 
@@ -82,6 +90,373 @@ namespace Program.Tests
             Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, `Group`, Price) VALUES ('FT000001', 'FT Noodles', 'FTFood', 8.50), ('FT000002', 'FT Tea', 'FTDrink', 2.00)");
             Sql("INSERT INTO tbl_SalesOrder (RecNo, TableNo, Counter, SmartID, EditBy) VALUES ('FT0001', '5', '01', 'FTSLIP1', 'ADMIN')");
             Sql("INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, ItemQty, UnitPrice, Comments) VALUES ('FT0001', 'FT000001', 2, 8.50, 'less salt'), ('FT0001', 'FT000002', 1, 2.00, '')");
+        }
+
+        // ----- frmFnb: the F&B till -------------------------------------------------------------
+
+        // The till as Main opens it, on counter 01 with the receipt printer "FT Receipt" (the
+        // printer stand-in), the group and products of EnterTableOrder (FT Noodles 8.50, FT Tea
+        // 2.00) and the payment modes.
+        frmFnb OpenTill(bool keepOrder = false, string setup = "")
+        {
+            if (!keepOrder) EnterTableOrder();
+            Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, EditBy) VALUES ('Sales Pay', 'Cash', 'FT'), ('Sales Pay', 'Credit', 'FT'), ('Sales Pay', 'Multi Pay', 'FT')");
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'FT Receipt', isNegativeStock = 1, isShowMember = 1" + setup + " WHERE CounterID = '01'");
+            var till = new frmFnb { passUser = "ADMIN", passAdmin = true };
+            Ui.Show(till);
+            return till;
+        }
+
+        static GridView Sale(frmFnb till)
+        {
+            return Ui.Get<GridView>(till, "gvSales");
+        }
+
+        static string Lines(frmFnb till)
+        {
+            var grid = Sale(till);
+            return string.Join(", ", Enumerable.Range(0, grid.RowCount).Select(r =>
+                string.Format("{0:0.##} {1} {2:0.00}", grid.GetRowCellValue(r, "Qty"), grid.GetRowCellValue(r, "ProductName"), grid.GetRowCellValue(r, "Total"))));
+        }
+
+        static void Key(frmFnb till, Keys key)
+        {
+            Ui.Raise(till, "frmFnb_KeyDown", new KeyEventArgs(key));
+        }
+
+        // Picks the group's tile, then the product's tile (double click adds one straight away).
+        static void Tap(frmFnb till, string group, string product, bool doubleClick = true)
+        {
+            var groups = Ui.Get<DevExpress.XtraGrid.Views.Base.ColumnView>(till, "gvGroup");
+            Call(groups, "RaiseItemClick", Enumerable.Range(0, groups.RowCount).First(r => (string)groups.GetRowCellValue(r, "GroupName") == group), false);
+            var tiles = Ui.Get<DevExpress.XtraGrid.Views.Base.ColumnView>(till, "gvTile");
+            Call(tiles, "RaiseItemClick", Enumerable.Range(0, tiles.RowCount).First(r => (string)tiles.GetRowCellValue(r, "Product Name") == product), doubleClick);
+            Application.DoEvents();
+        }
+
+        // Runs act on the program's modal dialog T once it shows (the dialog blocks the handler that opened it).
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void TillOpensOnAnEmptySaleWithTheProductGroupsAndOpensTheShift()
+        {
+            EnterTableOrder();
+            Sql("INSERT INTO tbl_SalesItemTemp (Counter, ProductID, Qty) VALUES ('01', 'FT000001', 1)");
+            Sql("INSERT INTO tbl_Hold (HoldNo, Counter, Life) VALUES ('FTH1', '01', '0')");
+            using (var till = OpenTill(true, ", isShifting = 1"))
+            {
+                Assert.Empty(XtraMessageBox.Shown);
+                var groups = Ui.Get<DevExpress.XtraGrid.Views.Base.ColumnView>(till, "gvGroup");
+                Assert.Contains("FTFood", Enumerable.Range(0, groups.RowCount).Select(r => groups.GetRowCellValue(r, "GroupName")));
+                Assert.Equal(0, Sale(till).RowCount);
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItemTemp WHERE Counter = '01'")));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_Hold WHERE HoldNo = 'FTH1'")));
+                Assert.Equal("RM 0.00", Ui.Get<TileItem>(till, "tileTotalItem").Elements[1].Text);
+                Assert.Equal("Cash", Ui.Get<ComboBoxEdit>(till, "cmbPayment").SelectedItem);
+                Assert.Equal("ADMIN", Sql("SELECT UserID FROM tbl_Shift WHERE CounterID = '01' AND CloseDate IS NULL"));
+            }
+        }
+
+        [Fact]
+        public void TillStaysClosedWhileAnotherUsersShiftIsOpen()
+        {
+            Sql("INSERT INTO tbl_Shift (CounterID, UserID) VALUES ('01', 'FTUSER')");
+            using (var till = OpenTill(false, ", isShifting = 1"))
+            {
+                Assert.Equal("FTUSER is not Closing The Sales Yet!", Assert.Single(XtraMessageBox.Shown));
+                Assert.False(Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(till, "itemBarcode").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ProductTilesAddTheProductAndTheKeypadSetsItsQuantity()
+        {
+            using (var till = OpenTill())
+            {
+                Tap(till, "FTFood", "FT Noodles");
+                Tap(till, "FTFood", "FT Noodles");
+                Assert.Equal("2 FT Noodles 17.00", Lines(till));
+
+                // A single tap opens the keypad with quantity 1 at the tile's price; the first key replaces the quantity.
+                Tap(till, "FTDrink", "FT Tea", false);
+                Assert.True(Ui.Get<GroupControl>(till, "PanelValue").Visible);
+                Assert.Equal("1", Ui.Get<TextEdit>(till, "txtQty").Text);
+                Assert.Equal("2.00", Ui.Get<TextEdit>(till, "txtPrice").Text);
+                Call(till, "xmbtn1_Click", Ui.Get<SimpleButton>(till, "xmbtn3"), EventArgs.Empty);
+                Ui.Raise(till, "xmbtnEnter_Click");
+                Assert.Equal("2 FT Noodles 17.00, 3 FT Tea 6.00", Lines(till));
+                Assert.Equal("RM 23.00", Ui.Get<TileItem>(till, "tileTotalItem").Elements[1].Text);
+            }
+        }
+
+        [Fact]
+        public void AZeroPricedTileIsRefused()
+        {
+            EnterTableOrder();
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, `Group`, Price) VALUES ('FT000003', 'FT Water', 'FTDrink', 0)");
+            using (var till = OpenTill(true))
+            {
+                Tap(till, "FTDrink", "FT Water");
+                Assert.Equal("Unit Price Should be Greater Than Zero", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal("", Lines(till));
+            }
+        }
+
+        [Fact]
+        public void AnItemCodeAddsTheProductAndAnUnknownCodeShowsTheNotice()
+        {
+            using (var till = OpenTill())
+            {
+                till._SHOWORDER = "0";
+                var code = Ui.Get<ButtonEdit>(till, "txtItemCode");
+                code.Text = "FT000002";
+                Ui.Raise(till, "txtItemCode_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("1 FT Tea 2.00", Lines(till));
+                Assert.Equal("", code.Text);
+
+                bool noticed = false;
+                WhenShown<frmMessageBox>(f => { noticed = true; f.Close(); });
+                code.Text = "FT999999";
+                Ui.Raise(till, "txtItemCode_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(noticed);
+                Assert.Equal("1 FT Tea 2.00", Lines(till));
+            }
+        }
+
+        [Fact]
+        public void ScanningATableSlipLoadsTheOrdersLines()
+        {
+            using (var till = OpenTill())
+            {
+                var code = Ui.Get<ButtonEdit>(till, "txtItemCode");
+                code.Text = "FTSLIP1";
+                Ui.Raise(till, "txtItemCode_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
+
+                code.Text = "FTSLIP9";
+                Ui.Raise(till, "txtItemCode_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("No Item Found", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal("", Lines(till));
+            }
+        }
+
+        [Fact]
+        public void TheKeypadChangesTheRateOfALineButNotBelowTheMinimumPrice()
+        {
+            EnterTableOrder();
+            Sql("UPDATE tbl_Product SET MinPrice = 5 WHERE ProductID = 'FT000001'");
+            using (var till = OpenTill(true))
+            {
+                Tap(till, "FTFood", "FT Noodles");
+                var grid = Sale(till);
+                Call(till, "gvSales_RowCellClick", grid, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, grid.Columns["UnitPrice"], null));
+                Assert.Equal("8.50", Ui.Get<TextEdit>(till, "txtPrice").Text);
+                foreach (string key in new[] { "xmbtn7", "xmbtn1" })
+                    Call(till, "xmbtn1_Click", Ui.Get<SimpleButton>(till, key), EventArgs.Empty);
+                Ui.Raise(till, "xmbtnEnter_Click");
+                Assert.Equal("1 FT Noodles 71.00", Lines(till));
+
+                Call(till, "gvSales_RowCellClick", grid, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, grid.Columns["UnitPrice"], null));
+                Call(till, "xmbtn1_Click", Ui.Get<SimpleButton>(till, "xmbtn3"), EventArgs.Empty);
+                Ui.Raise(till, "xmbtnEnter_Click");
+                Assert.Equal("Rate Should be Greater Than or Equal To Minimum Selling Price of the Product", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal("1 FT Noodles 71.00", Lines(till));
+            }
+        }
+
+        [Fact]
+        public void LinesGoUpDownAndAwayAndTheBillIsVoided()
+        {
+            using (var till = OpenTill())
+            {
+                Tap(till, "FTFood", "FT Noodles");
+                Tap(till, "FTDrink", "FT Tea");
+                Sale(till).FocusedRowHandle = 0;
+                Key(till, Keys.F11);
+                Key(till, Keys.F11);
+                Assert.Equal("3 FT Noodles 25.50, 1 FT Tea 2.00", Lines(till));
+                Key(till, Keys.F12);
+                Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
+                Sale(till).FocusedRowHandle = 1;
+                Key(till, Keys.F8);
+                Assert.Equal("2 FT Noodles 17.00", Lines(till));
+
+                XtraMessageBox.AutoAnswer = DialogResult.Yes;
+                Key(till, Keys.F10);
+                Assert.Equal("Do you want to clear all items ?", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal("", Lines(till));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItemTemp WHERE Counter = '01'")));
+                Assert.Equal("RM 0.00", Ui.Get<TileItem>(till, "tileTotalItem").Elements[1].Text);
+            }
+        }
+
+        [Fact]
+        public void ABillIsHeldAndRecalled()
+        {
+            using (var till = OpenTill())
+            {
+                Tap(till, "FTFood", "FT Noodles");
+                Tap(till, "FTFood", "FT Noodles");
+                Tap(till, "FTDrink", "FT Tea");
+                Key(till, Keys.Control | Keys.H);
+                Assert.Equal("", Lines(till));
+                string hold = (string)Sql("SELECT HoldNo FROM tbl_Hold WHERE Counter = '01' AND Life = '1'");
+                Assert.Equal(2L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_HoldItem WHERE HoldNo = @p0", hold)));
+
+                WhenShown<frmHold>(f => Ui.Raise(f, "btnRetrieve_Click"));
+                Key(till, Keys.Control | Keys.R);
+                Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
+                Assert.Equal("0", Sql("SELECT Life FROM tbl_Hold WHERE HoldNo = @p0", hold));
+            }
+        }
+
+        [Fact]
+        public void TheCustomerIsFoundByIdAndAnUnknownIdIsRefused()
+        {
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1) VALUES ('FT0001', 'Customer', 'FT Diner', '0123')");
+            using (var till = OpenTill())
+            {
+                var id = Ui.Get<ButtonEdit>(till, "txtCustID");
+                id.Text = "FT0001";
+                Ui.Raise(till, "txtCustID_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("FT Diner", Ui.Get<TextEdit>(till, "txtCustomerName").Text);
+                Assert.Equal("Due: RM 0.00", Ui.Get<LabelControl>(till, "lblDue").Text);
+
+                id.Text = "FT0009";
+                Ui.Raise(till, "txtCustID_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("No Record Found", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal("", Ui.Get<TextEdit>(till, "txtCustomerName").Text);
+            }
+        }
+
+        [Fact]
+        public void ASavedOrderIsBilled()
+        {
+            using (var till = OpenTill())
+            {
+                frmOrder.pID = "FT0001";
+                frmOrder.pMemberID = frmOrder.pSalesperson = "-";
+                frmOrder.pMemberName = "";
+                frmOrder.pOrderType = 0;
+                till.orderClosed(null, null);
+                Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
+            }
+        }
+
+        // Noodles 8.50 + cake 3.33 = 11.83, rounded to the 5 sen: 11.85.
+        frmFnb TillAtCheckout()
+        {
+            EnterTableOrder();
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, `Group`, Price) VALUES ('FT000003', 'FT Cake', 'FTFood', 3.33)");
+            var till = OpenTill(true);
+            Tap(till, "FTFood", "FT Noodles");
+            Tap(till, "FTFood", "FT Cake");
+            Key(till, Keys.F3);
+            return till;
+        }
+
+        [Fact]
+        public void CheckoutRoundsThePayableAndShowsTheChange()
+        {
+            using (var till = TillAtCheckout())
+            {
+                Assert.True(Ui.Get<GroupControl>(till, "PanelPayment").Visible);
+                Assert.Equal("RM 11.85", Ui.Get<LabelControl>(till, "lblPayable").Text);
+                Assert.Equal("11.85", Ui.Get<TextEdit>(till, "txtPaid").Text);
+                Ui.Get<TextEdit>(till, "txtPaid").Text = "20";
+                Assert.Equal("8.15", Ui.Get<TextEdit>(till, "txtBalance").Text);
+
+                Ui.Get<CheckButton>(till, "chbBtnPay5").Checked = true;
+                Assert.Equal("Cash", Ui.Get<ComboBoxEdit>(till, "cmbPayment").SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void PayingSavesTheSalePrintsTheReceiptAndTheKitchenSlips()
+        {
+            using (var till = TillAtCheckout())
+            {
+                till._SELFSERVICE = "1";
+                Ui.Get<TextEdit>(till, "txtPaid").Text = "20";
+                Key(till, Keys.F2);
+                Assert.Empty(XtraMessageBox.Shown);
+                string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                Assert.Equal("Bill # " + bill, Ui.Get<LabelControl>(till, "lblInvNo").Text);
+                Assert.Equal("11.850|20.000|0.020|1|ADMIN", Sql("SELECT CONCAT_WS('|', Total, Paid, Rnd, isFNB, EditBy) FROM tbl_Sales WHERE RecNo = @p0", bill));
+                Assert.Equal(2L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItem WHERE RecNo = @p0", bill)));
+                Assert.Equal("", Lines(till));
+                Assert.False(Ui.Get<GroupControl>(till, "PanelPayment").Visible);
+                Assert.Equal("Done ! ", Ui.Get<LabelControl>(till, "lblDone").Text);
+
+                string receipt = Slip("FT Receipt");
+                Assert.Contains("FT Noodles", receipt);
+                Assert.Contains("FT Cake", receipt);
+                Assert.Contains("| 1x FT Noodles", Slip("FT Kitchen"));
+            }
+        }
+
+        [Fact]
+        public void AnUnderpaidBillIsNotSaved()
+        {
+            using (var till = TillAtCheckout())
+            {
+                Ui.Get<TextEdit>(till, "txtPaid").Text = "5";
+                Key(till, Keys.F1);
+                Assert.Equal("Failed ! ", Ui.Get<LabelControl>(till, "lblDone").Text);
+                Assert.Equal("Check Total", Ui.Get<LabelControl>(till, "lblMessage").Text);
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'")));
+                Assert.Equal(2, Sale(till).RowCount);
+            }
+        }
+
+        [Fact]
+        public void TheLastReceiptIsReprintedAndTheDrawerOpened()
+        {
+            using (var till = TillAtCheckout())
+            {
+                Key(till, Keys.F1);
+                string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                File.Delete(printLog);
+                Key(till, Keys.Control | Keys.P);
+                Assert.Contains("FT Noodles", Slip("FT Receipt"));
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", bill)));
+
+                File.Delete(printLog);
+                Key(till, Keys.Escape);
+                Assert.Contains("FontControl", Slip("FT Receipt"));
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceListOpensAndExitAsksFirst()
+        {
+            using (var till = OpenTill())
+            {
+                bool listed = false;
+                WhenShown<frmReceiptList>(f => { listed = true; f.Close(); });
+                Key(till, Keys.Control | Keys.L);
+                Assert.True(listed);
+
+                XtraMessageBox.AutoAnswer = DialogResult.No;
+                Ui.Raise(till, "tileExit_ItemClick", new TileItemEventArgs(Ui.Get<TileItem>(till, "tileExit")));
+                Assert.Equal("Are You Sure To Exit ?", Assert.Single(XtraMessageBox.Shown));
+                Assert.True(till.Visible);
+                XtraMessageBox.AutoAnswer = DialogResult.Yes;
+                Ui.Raise(till, "tileExit_ItemClick", new TileItemEventArgs(Ui.Get<TileItem>(till, "tileExit")));
+                Assert.True(till.IsDisposed || !till.Visible);
+            }
         }
 
         // ----- frmTable -----------------------------------------------------------------------
