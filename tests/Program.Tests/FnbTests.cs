@@ -50,7 +50,8 @@ namespace Program.Tests
                 "DELETE FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'", "DELETE FROM tbl_SalesItemTemp WHERE Counter = '01'",
                 "DELETE FROM tbl_HoldItem WHERE ProductID LIKE 'FT%'", "DELETE FROM tbl_Hold WHERE Counter = '01'",
                 "DELETE FROM tbl_MemberAccount WHERE MemberID LIKE 'FT%'", "DELETE FROM tbl_Member WHERE MemberID LIKE 'FT%'",
-                "DELETE FROM tbl_Shift WHERE CounterID = '01'",
+                "DELETE FROM tbl_Shift WHERE CounterID = '01'", "DELETE FROM tbl_TaxCode WHERE TaxCode LIKE 'FT%'",
+                "UPDATE tbl_Setup SET isGSTRegistered = 0",
                 "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'FT'",
                 "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowMember = 0 WHERE CounterID = '01'" })
                 Sql(sql);
@@ -100,7 +101,7 @@ namespace Program.Tests
         frmFnb OpenTill(bool keepOrder = false, string setup = "")
         {
             if (!keepOrder) EnterTableOrder();
-            Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, EditBy) VALUES ('Sales Pay', 'Cash', 'FT'), ('Sales Pay', 'Credit', 'FT'), ('Sales Pay', 'Multi Pay', 'FT')");
+            Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, EditBy) VALUES ('Sales Pay', 'Cash', 'FT'), ('Sales Pay', 'Credit', 'FT'), ('Sales Pay', 'Multi Pay', 'FT'), ('Sales Pay', 'FT Card', 'FT')");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'FT Receipt', isNegativeStock = 1, isShowMember = 1" + setup + " WHERE CounterID = '01'");
             var till = new frmFnb { passUser = "ADMIN", passAdmin = true };
             Ui.Show(till);
@@ -378,8 +379,72 @@ namespace Program.Tests
                 Ui.Get<TextEdit>(till, "txtPaid").Text = "20";
                 Assert.Equal("8.15", Ui.Get<TextEdit>(till, "txtBalance").Text);
 
+                // Credit needs a customer: without one the payment stays Cash. F6 leaves the payment.
                 Ui.Get<CheckButton>(till, "chbBtnPay5").Checked = true;
                 Assert.Equal("Cash", Ui.Get<ComboBoxEdit>(till, "cmbPayment").SelectedItem);
+                Key(till, Keys.F6);
+                Assert.False(Ui.Get<GroupControl>(till, "PanelPayment").Visible);
+                Assert.Equal(2, Sale(till).RowCount);
+            }
+        }
+
+        [Fact]
+        public void TaxIsAddedToTheLineAndShownInTheSummary()
+        {
+            EnterTableOrder();
+            Sql("UPDATE tbl_Setup SET isGSTRegistered = 1");
+            Sql("INSERT INTO tbl_TaxCode (TaxCode, CGST, SGST) VALUES ('FTSST', 6, 0)");
+            Sql("UPDATE tbl_Product SET TaxCode1 = 'FTSST' WHERE ProductID = 'FT000001'");
+            using (var till = OpenTill(true))
+            {
+                Tap(till, "FTFood", "FT Noodles");
+                Tap(till, "FTDrink", "FT Tea");
+                Assert.Equal("1 FT Noodles 9.01, 1 FT Tea 2.00", Lines(till));
+                Assert.Equal("SST (RM) :0.51", Ui.Get<LabelControl>(till, "lblGST").Text);
+                Assert.Equal("RM 11.01", Ui.Get<TileItem>(till, "tileTotalItem").Elements[1].Text);
+            }
+        }
+
+        [Fact]
+        public void AMultiPayBillKeepsEachPayment()
+        {
+            using (var till = TillAtCheckout())
+            {
+                WhenShown<frmPaymentSales>(f =>
+                {
+                    foreach (var pay in new[] { new[] { "Cash", "5" }, new[] { "FT Card", "6.85" } })
+                    {
+                        Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = pay[0];
+                        Ui.Get<TextEdit>(f, "txtAmt").Text = pay[1];
+                        Ui.Raise(f, "btnGo_Click");
+                    }
+                    Ui.Raise(f, "btnPayment_Click");
+                });
+                Ui.Get<ComboBoxEdit>(till, "cmbPayment").SelectedItem = "Multi Pay";
+                Assert.Equal("11.85", Ui.Get<TextEdit>(till, "txtPaid").Text);
+                Key(till, Keys.F1);
+                string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                Assert.Equal("Multi Pay", Sql("SELECT Payment FROM tbl_Sales WHERE RecNo = @p0", bill));
+                Assert.Equal("Cash 5.000, FT Card 6.850", Sql("SELECT GROUP_CONCAT(Payment, ' ', Amt ORDER BY Payment SEPARATOR ', ') FROM tbl_Payment WHERE RecNo = @p0", bill));
+            }
+        }
+
+        [Fact]
+        public void ACreditSaleGoesOnTheCustomersAccount()
+        {
+            Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('FT0001', 'Customer', 'FT Diner')");
+            using (var till = TillAtCheckout())
+            {
+                Key(till, Keys.F6);
+                Ui.Get<ButtonEdit>(till, "txtCustID").Text = "FT0001";
+                Ui.Raise(till, "txtCustID_KeyDown", new KeyEventArgs(Keys.Return));
+                Key(till, Keys.F3);
+                Ui.Get<CheckButton>(till, "chbBtnPay5").Checked = true;
+                Ui.Get<TextEdit>(till, "txtPaid").Text = "0";
+                Key(till, Keys.F1);
+                string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                Assert.Equal("Credit|FT0001|FT Diner", Sql("SELECT CONCAT_WS('|', Payment, CustomerID, Customer) FROM tbl_Sales WHERE RecNo = @p0", bill));
+                Assert.Equal(11.85m, Convert.ToDecimal(Sql("SELECT SUM(Debit - Credit) FROM tbl_MemberAccount WHERE MemberID = 'FT0001'")));
             }
         }
 
