@@ -48,7 +48,6 @@ namespace Quatetro
             AddEntry("Print Status", () => new frmPrintStatus());
             AddEntry("Order Printing", () => new frmOrderPrint { passUser = passUser });
             AddEntry("Tables", () => new frmTable { passUser = passUser });
-            AddEntry("Add On", () => new frmAddOn());
             AddEntry("About", () => new frmAboutUs());
         }
 
