@@ -274,6 +274,11 @@ namespace Program.Tests
                 Ui.Raise(till, "xmbtnEnter_Click");
                 Assert.Equal("Rate Should be Greater Than or Equal To Minimum Selling Price of the Product", Assert.Single(XtraMessageBox.Shown));
                 Assert.Equal("1 FT Noodles 71.00", Lines(till));
+
+                // Typed into the grid's quantity cell.
+                grid.FocusedRowHandle = 0;
+                grid.SetRowCellValue(0, grid.Columns["Qty"], 3m);
+                Assert.Equal("3 FT Noodles 213.00", Lines(till));
             }
         }
 
@@ -339,6 +344,11 @@ namespace Program.Tests
                 Ui.Raise(till, "txtCustID_KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("No Record Found", Assert.Single(XtraMessageBox.Shown));
                 Assert.Equal("", Ui.Get<TextEdit>(till, "txtCustomerName").Text);
+
+                // Ctrl+F9 picks the customer from the member list.
+                WhenShown<frmCustomer>(f => { frmCustomer.pID = "FT0001"; f.Close(); });
+                Key(till, Keys.Control | Keys.F9);
+                Assert.Equal("FT Diner", Ui.Get<TextEdit>(till, "txtCustomerName").Text);
             }
         }
 
@@ -376,7 +386,10 @@ namespace Program.Tests
                 Assert.True(Ui.Get<GroupControl>(till, "PanelPayment").Visible);
                 Assert.Equal("RM 11.85", Ui.Get<LabelControl>(till, "lblPayable").Text);
                 Assert.Equal("11.85", Ui.Get<TextEdit>(till, "txtPaid").Text);
-                Ui.Get<TextEdit>(till, "txtPaid").Text = "20";
+                // The first key replaces the amount offered, the next ones add to it.
+                Call(till, "xbtn1_Click", Ui.Get<SimpleButton>(till, "xbtn2"), EventArgs.Empty);
+                Ui.Raise(till, "xbtn0_Click");
+                Assert.Equal("20", Ui.Get<TextEdit>(till, "txtPaid").Text);
                 Assert.Equal("8.15", Ui.Get<TextEdit>(till, "txtBalance").Text);
 
                 // Credit needs a customer: without one the payment stays Cash. F6 leaves the payment.
@@ -483,6 +496,11 @@ namespace Program.Tests
                 Assert.Equal("Check Total", Ui.Get<LabelControl>(till, "lblMessage").Text);
                 Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'")));
                 Assert.Equal(2, Sale(till).RowCount);
+
+                Ui.Get<TextEdit>(till, "txtPaid").Text = "";
+                Key(till, Keys.F1);
+                Assert.Equal("Please Key-in Correct Info", Ui.Get<LabelControl>(till, "lblMessage").Text);
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'")));
             }
         }
 
