@@ -14,6 +14,9 @@ VALUES
 INSERT INTO tbl_Branch (BID, BranchName, TopUp, CountNo, xDate, ClientID, IOS)
 VALUES ('B001', 'Main Branch', NULL, NULL, NULL, NULL, 'LOCAL-0001');
 
+-- The F&B till refuses a product tile priced zero (frmFnb reads ZeroSales: '1' refuse, '0' allow).
+INSERT INTO tbl_Config (KeyName, CounterID, KeyValue) VALUES ('ZeroSales', '', '1');
+
 INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          Address1, Address2, Address3, Address4, Phone1, Phone2, Fax, Email, Website,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
@@ -27,9 +30,6 @@ INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, L
 VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
         0, 0, 0, 0, 0, '0');
-
--- The F&B till refuses a product tile priced zero (frmFnb reads ZeroSales: '1' refuse, '0' allow).
-INSERT INTO tbl_Config (KeyName, CounterID, KeyValue) VALUES ('ZeroSales', '', '1');
 
 -- Counter 01 (App.config Counter): no pole display, default printer, cash by default.
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
