@@ -125,6 +125,9 @@ namespace DevExpress.XtraEditors.Controls
     {
         private readonly List<EditorButton> items = new List<EditorButton>();
 
+        // The button a new button editor starts with; a designer's AddRange replaces it while it is the only one.
+        internal EditorButton DefaultButton;
+
         internal event EventHandler CollectionChanged;
 
         public int Count { get { return items.Count; } }
@@ -141,6 +144,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] buttons)
         {
+            if (items.Count == 1 && items[0] == DefaultButton) items.Clear();
             foreach (EditorButton b in buttons)
             {
                 b.Collection = this;

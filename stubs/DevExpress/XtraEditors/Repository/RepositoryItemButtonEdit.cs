@@ -25,7 +25,8 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemButtonEdit(bool defaultButton)
         {
             buttons.CollectionChanged += delegate { OnPropertiesChanged(); };
-            if (defaultButton && GetType() == typeof(RepositoryItemButtonEdit)) buttons.Add(new EditorButton());
+            if (defaultButton && GetType() == typeof(RepositoryItemButtonEdit))
+                buttons.Add(buttons.DefaultButton = new EditorButton());
         }
 
         public EditorButtonCollection Buttons { get { return buttons; } }
