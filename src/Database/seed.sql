@@ -17,6 +17,9 @@ VALUES ('B001', 'Main Branch', NULL, NULL, NULL, NULL, 'LOCAL-0001');
 -- The reasons a credit note may give (frmMemo).
 INSERT INTO tbl_Category1 (category, item) VALUES ('Credit Note Reason', 'Damaged'), ('Credit Note Reason', 'Wrong Item');
 
+-- The F&B till refuses a product tile priced zero (frmFnb reads ZeroSales: '1' refuse, '0' allow).
+INSERT INTO tbl_Config (KeyName, CounterID, KeyValue) VALUES ('ZeroSales', '', '1');
+
 INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          Address1, Address2, Address3, Address4, Phone1, Phone2, Fax, Email, Website,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
