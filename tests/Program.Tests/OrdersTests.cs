@@ -644,7 +644,7 @@ namespace Program.Tests
                 Assert.Equal("SST (RM) :0.30", Ui.Get<LabelControl>(form, "lblGST").Text);
                 string order = SaveOrder(form);
                 Assert.Equal(5.3m, Convert.ToDecimal(Scalar("SELECT Total FROM tbl_SalesOrder WHERE RecNo = @p0", order)));
-                Assert.Equal(0.3m, Convert.ToDecimal(Scalar("SELECT CGST FROM tbl_SalesOrderItem WHERE RecNo = @p0", order)));
+                Assert.Equal(6m, Convert.ToDecimal(Scalar("SELECT CGST FROM tbl_SalesOrderItem WHERE RecNo = @p0", order)));
             }
 
             // A taxed sale line (4 pens, 0.60 tax) returned in part: the tax goes back with the goods.

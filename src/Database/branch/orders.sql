@@ -10,7 +10,8 @@
 --     procedures get) are the tax rates in percent of the product's sales tax code, charged only when the shop is
 --     GST registered; Disc(ount) is a percentage of the line. The line's amount without tax is
 --     Qty * Price * (1 - Disc/100), its tax that amount times the rates, its Total the two together. A saved order
---     or credit-note line keeps UnitPrice = the rate without tax and CGST/SGST as tax amounts (as a sale line does).
+--     or credit-note line keeps UnitPrice = the rate without tax and CGST/SGST as the tax rates (reports.sql reads
+--     them so); a sale line (sales.sql) keeps its tax amounts there.
 --   * Stock is tbl_ProductDetails.CurQty of the stock product (the main product of a sub-product, counted in the
 --     main product's units: a sub-product's quantity times its pack Qty). A pending sales order (OrderType '0',
 --     StatusLevel '0') reserves the quantity of its lines not yet sold (ItemQty - SoldQty): the stock a new line
@@ -239,11 +240,9 @@ BEGIN
         FROM tbl_SalesOrderItemTemp o
         WHERE o.Counter = Counter AND o.OrderItemNo = ItemNo;
         UPDATE tbl_SalesOrderItemTemp o
-        JOIN (SELECT i.*, i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS Net FROM tbl_SalesOrderItem i) i
-          ON i.ItemNo = ItemNo
-        SET o.Price = i.UnitPrice, o.Discount = i.Discount,
-            o.GST1 = IF(i.Net <> 0, i.CGST * 100 / i.Net, 0), o.GST2 = IF(i.Net <> 0, i.SGST * 100 / i.Net, 0),
-            o.UnitPrice = IF(IFNULL(isIncGST, 0) AND i.Net <> 0, i.UnitPrice * (1 + (i.CGST + i.SGST) / i.Net), i.UnitPrice),
+        JOIN tbl_SalesOrderItem i ON i.ItemNo = ItemNo
+        SET o.Price = i.UnitPrice, o.GST1 = i.CGST, o.GST2 = i.SGST, o.Discount = i.Discount,
+            o.UnitPrice = IF(IFNULL(isIncGST, 0), i.UnitPrice * (1 + (i.CGST + i.SGST) / 100), i.UnitPrice),
             o.SalespersonID = i.SalespersonID, o.MRP = i.MRP, o.CostPrice = i.CostPrice, o.CostPriceX = i.CostPriceX
         WHERE o.TempNo = vTemp;
         UPDATE tbl_SalesOrderItemTemp o
@@ -403,8 +402,8 @@ BEGIN
     END IF;
 END //
 
--- One line of the order RecNo. UnitPrice is the rate without tax, CGST/SGST the tax rates (kept as the line's tax
--- amounts), IGST the free-goods cost. The order's Total follows its lines. isHamper: the product is a hamper.
+-- One line of the order RecNo. UnitPrice is the rate without tax, CGST/SGST the tax rates, IGST the free-goods
+-- cost. The order's Total follows its lines. isHamper: the product is a hamper.
 CREATE PROCEDURE spInsertSalesItemOrderNew(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchNo VARCHAR(50),
                                            IN ItemQty DECIMAL(18,3), IN MRP DECIMAL(18,3), IN CostPrice DECIMAL(18,3),
                                            IN CostPriceX DECIMAL(18,3), IN UnitPrice DECIMAL(18,3),
@@ -412,17 +411,15 @@ CREATE PROCEDURE spInsertSalesItemOrderNew(IN RecNo VARCHAR(20), IN ProductID VA
                                            IN Discount DECIMAL(18,3), IN SalespersonID VARCHAR(20),
                                            IN EditBy VARCHAR(20), IN OrderNo VARCHAR(20), OUT isHamper BOOLEAN)
 BEGIN
-    DECLARE vNet DECIMAL(18,3) DEFAULT ItemQty * IFNULL(UnitPrice, 0) * (1 - IFNULL(Discount, 0) / 100);
-
     INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, BatchNo, ItemQty, MRP, CostPrice, CostPriceX, UnitPrice, CGST, SGST,
                                     IGST, Discount, SalespersonID, OrderNo, SoldQty, Life, EditBy, Dated)
     VALUES (RecNo, ProductID, IFNULL(NULLIF(BatchNo, ''), '-'), ItemQty, IFNULL(MRP, 0), IFNULL(CostPrice, 0),
-            IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), vNet * IFNULL(CGST, 0) / 100, vNet * IFNULL(SGST, 0) / 100,
-            IFNULL(IGST, 0), IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'), IFNULL(OrderNo, '-'), 0, '1',
-            EditBy, NOW());
+            IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), IFNULL(CGST, 0), IFNULL(SGST, 0), IFNULL(IGST, 0),
+            IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'), IFNULL(OrderNo, '-'), 0, '1', EditBy, NOW());
 
     UPDATE tbl_SalesOrder o
-    SET o.Total = o.Rnd + (SELECT IFNULL(SUM(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) + i.CGST + i.SGST), 0)
+    SET o.Total = o.Rnd + (SELECT IFNULL(SUM(CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * (1 + (i.CGST + i.SGST) / 100)
+                                                  AS DECIMAL(18,2))), 0)
                            FROM tbl_SalesOrderItem i
                            WHERE i.RecNo = RecNo AND i.Life = '1')
     WHERE o.RecNo = RecNo;
@@ -477,13 +474,11 @@ BEGIN
     DROP TEMPORARY TABLE IF EXISTS tmp_SalesOrderLine;
     CREATE TEMPORARY TABLE tmp_SalesOrderLine AS
         SELECT i.ItemNo, i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS ProductName,
-               i.BatchNo, p.Unit, CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
-                                        i.CGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate1,
-               CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
-                       i.SGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate2,
-               i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1, i.CostPrice, i.MRP, i.SalespersonID, i.SoldQty,
+               i.BatchNo, p.Unit, i.CGST AS Rate1, i.SGST AS Rate2, i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1,
+               i.CostPrice, i.MRP, i.SalespersonID, i.SoldQty,
                CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Amount,
-               i.CGST AS Tax1, i.SGST AS Tax2
+               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS Tax1,
+               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS Tax2
         FROM tbl_SalesOrderItem i
         LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
         WHERE i.RecNo = RecNo AND i.Life = '1';
@@ -697,8 +692,7 @@ BEGIN
 END //
 
 -- One line of the credit note RecNo: ItemQty returned at UnitPrice (the rate without tax), CGST/SGST the tax rates
--- (kept as the line's tax amounts, GST their sum in percent), ReturnLevel '0' quantity, '1' price, '2' both. Goods
--- that come back ('0', '2') go back into stock.
+-- (GST their sum), ReturnLevel '0' quantity, '1' price, '2' both. Goods that come back ('0', '2') go back into stock.
 CREATE PROCEDURE spInsertSalesItemMemo(IN RecNo VARCHAR(20), IN ProductID VARCHAR(20), IN BatchNo VARCHAR(50),
                                        IN ItemQty DECIMAL(18,3), IN MRP DECIMAL(18,3), IN CostPrice DECIMAL(18,3),
                                        IN CostPriceX DECIMAL(18,3), IN UnitPrice DECIMAL(18,3), IN CGST DECIMAL(18,3),
@@ -708,7 +702,6 @@ CREATE PROCEDURE spInsertSalesItemMemo(IN RecNo VARCHAR(20), IN ProductID VARCHA
 BEGIN
     DECLARE vStock VARCHAR(20);
     DECLARE vPack DECIMAL(18,3);
-    DECLARE vNet DECIMAL(18,3) DEFAULT IFNULL(ItemQty, 0) * IFNULL(UnitPrice, 0) * (1 - IFNULL(Discount, 0) / 100);
 
     SET isHamper = 0;
     IF IFNULL(ItemQty, 0) <> 0 OR IFNULL(ReturnLevel, '0') = '1' THEN
@@ -716,8 +709,7 @@ BEGIN
                                        SGST, Discount, SalespersonID, ReturnLevel, RefNo, isHamper, Life, EditBy, Dated)
         SELECT RecNo, ProductID, IFNULL(NULLIF(BatchNo, ''), '-'), IFNULL(ItemQty, 0), IFNULL(MRP, 0),
                IFNULL(CostPrice, 0), IFNULL(CostPriceX, 0), IFNULL(UnitPrice, 0), IFNULL(CGST, 0) + IFNULL(SGST, 0),
-               vNet * IFNULL(CGST, 0) / 100, vNet * IFNULL(SGST, 0) / 100, IFNULL(Discount, 0),
-               IFNULL(NULLIF(SalespersonID, ''), '-'),
+               IFNULL(CGST, 0), IFNULL(SGST, 0), IFNULL(Discount, 0), IFNULL(NULLIF(SalespersonID, ''), '-'),
                IFNULL(ReturnLevel, '0'), IFNULL(RefNo, '-'), IFNULL(p.isHamper, 0), '1', EditBy, NOW()
         FROM (SELECT 1) x
         LEFT JOIN tbl_Product p ON p.ProductID = ProductID;
@@ -735,7 +727,7 @@ BEGIN
         END IF;
 
         UPDATE tbl_SalesMemo m
-        SET m.Total = m.Rnd + (SELECT IFNULL(SUM(CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) + i.CGST + i.SGST
+        SET m.Total = m.Rnd + (SELECT IFNULL(SUM(CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * (1 + (i.CGST + i.SGST) / 100)
                                                        AS DECIMAL(18,2))), 0)
                                FROM tbl_SalesItemMemo i
                                WHERE i.RecNo = RecNo AND i.Life = '1')
@@ -765,13 +757,11 @@ BEGIN
     DROP TEMPORARY TABLE IF EXISTS tmp_SalesReturnLine;
     CREATE TEMPORARY TABLE tmp_SalesReturnLine AS
         SELECT i.ItemNo, i.ProductID, p.Barcode, IFNULL(NULLIF(p.PrintDescription, ''), p.SalesDescription) AS ProductName,
-               i.BatchNo, p.Unit, CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
-                                        i.CGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate1,
-               CAST(IF(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
-                       i.SGST * 100 / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100)), 0) AS DECIMAL(18,2)) AS Rate2,
-               i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1, i.CostPrice, i.MRP, i.SalespersonID, i.ReturnLevel,
+               i.BatchNo, p.Unit, i.CGST AS Rate1, i.SGST AS Rate2, i.ItemQty, i.UnitPrice, i.Discount, p.TaxCode1,
+               i.CostPrice, i.MRP, i.SalespersonID, i.ReturnLevel,
                CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Amount,
-               i.CGST AS Tax1, i.SGST AS Tax2
+               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS Tax1,
+               CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS Tax2
         FROM tbl_SalesItemMemo i
         LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
         WHERE i.RecNo = RecNo AND i.Life = '1';
