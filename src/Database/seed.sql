@@ -58,8 +58,9 @@ INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
 
 -- Categories frmSync offers, on this branch and on the cloud copy (POSCloud, written by its full
--- name): synchronised, never yet up to date.
+-- name): a new installation synchronises nothing (the screens that ask spSyncMode /
+-- spSyncModeFilter stay editable), never yet up to date.
 INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
 INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');

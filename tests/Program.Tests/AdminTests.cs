@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,39 +44,68 @@ namespace Program.Tests
 
         static void Sql(string database, string sql, params object[] values) { Ui.Scalar(database, sql, values); }
 
+        static int RowOf(GridView grid, string column, object value)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+                if (Equals(grid.GetRowCellValue(i, column), value)) return i;
+            return -1;
+        }
+
         static string Last { get { return XtraMessageBox.Shown.LastOrDefault(); } }
+
+        // Keeps a copy of tables ("database.table") and puts them back when disposed.
+        sealed class Saved : IDisposable
+        {
+            readonly string[] tables;
+
+            public Saved(params string[] tables)
+            {
+                this.tables = tables;
+                foreach (string t in tables)
+                {
+                    Sql(Db(t), "DROP TABLE IF EXISTS saved_" + Name(t));
+                    Sql(Db(t), "CREATE TABLE saved_" + Name(t) + " AS SELECT * FROM " + Name(t));
+                }
+            }
+
+            public void Dispose()
+            {
+                foreach (string t in tables)
+                {
+                    Sql(Db(t), "DELETE FROM " + Name(t));
+                    Sql(Db(t), "INSERT INTO " + Name(t) + " SELECT * FROM saved_" + Name(t));
+                    Sql(Db(t), "DROP TABLE saved_" + Name(t));
+                }
+            }
+
+            static string Db(string t) { return t.Split('.')[0]; }
+            static string Name(string t) { return t.Split('.')[1]; }
+        }
 
         // ---- My profile (frmChangePwd) ----------------------------------------------------------
 
         [Fact]
         public void ProfileShowsAndSavesTheFullNameAndStartUpScreen()
         {
+            using (new Saved("POS.tbl_UserAccount", "POS.tbl_UserAccess"))
             using (var f = FromMain<frmChangePwd>("btnMyProfile"))
             {
-                try
-                {
-                    Assert.Equal("Administrator", C(f, "txtFullName").Text);
-                    Assert.Equal(0, Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex);
-                    C(f, "txtFullName").Text = "Chief";
-                    Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex = 2;
-                    Ui.Raise(f, "btnChangePwd_Click");
-                    Assert.Equal("Success! You've Updated Your Information", Last);
-                    Assert.Equal("Chief", Ui.Scalar("POS", "SELECT Name FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
-                    Assert.Equal("2", Ui.Scalar("POS", "SELECT StartUp FROM tbl_UserAccess WHERE UserID = 'ADMIN'"));
-                    // The next time Main opens, it opens the start-up screen: Sales Order.
-                    using (FromMain<frmAboutUs>("btnAbout"))
-                    using (var start = Application.OpenForms.OfType<frmSalesOrder>().Single())
-                        Assert.Equal("ADMIN", start.passUser);
+                Assert.Equal(Ui.Scalar("POS", "SELECT Name FROM tbl_UserAccount WHERE UserID = 'ADMIN'"), C(f, "txtFullName").Text);
+                Assert.Equal(0, Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex);
+                C(f, "txtFullName").Text = "Chief";
+                Ui.Get<ComboBoxEdit>(f, "cmbStartUp").SelectedIndex = 2;
+                Ui.Raise(f, "btnChangePwd_Click");
+                Assert.Equal("Success! You've Updated Your Information", Last);
+                Assert.Equal("Chief", Ui.Scalar("POS", "SELECT Name FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
+                Assert.Equal("2", Ui.Scalar("POS", "SELECT StartUp FROM tbl_UserAccess WHERE UserID = 'ADMIN'"));
+                // The next time Main opens, it opens the start-up screen: Sales Order.
+                using (FromMain<frmAboutUs>("btnAbout"))
+                using (var start = Application.OpenForms.OfType<frmSalesOrder>().Single())
+                    Assert.Equal("ADMIN", start.passUser);
 
-                    C(f, "txtFullName").Text = "";
-                    Ui.Raise(f, "btnChangePwd_Click");
-                    Assert.Equal("Pleaase Fill up Your Full Name", Last);
-                }
-                finally
-                {
-                    Sql("POS", "UPDATE tbl_UserAccount SET Name = 'Administrator' WHERE UserID = 'ADMIN'");
-                    Sql("POS", "UPDATE tbl_UserAccess SET StartUp = '0' WHERE UserID = 'ADMIN'");
-                }
+                C(f, "txtFullName").Text = "";
+                Ui.Raise(f, "btnChangePwd_Click");
+                Assert.Equal("Pleaase Fill up Your Full Name", Last);
             }
         }
 
@@ -85,32 +113,25 @@ namespace Program.Tests
         public void ChangingThePasswordKeepsTheLoginKeyAndChecksTheOldOne()
         {
             object seed = Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'");
+            using (new Saved("POS.tbl_UserAccount", "POS.tbl_Info"))
             using (var f = FromMain<frmChangePwd>("btnMyProfile"))
             {
-                try
-                {
-                    C(f, "txtOldPwd").Text = "wrong"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
-                    Ui.Raise(f, "btnResetPwd_Click");
-                    Assert.StartsWith("Password is Incorrect!", Last);
-                    C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = "secret"; C(f, "txtConfirmPwd").Text = "other";
-                    Ui.Raise(f, "btnResetPwd_Click");
-                    Assert.StartsWith("Failed ! Please make sure", Last);
-                    Assert.Equal(seed, Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
+                C(f, "txtOldPwd").Text = "wrong"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
+                Ui.Raise(f, "btnResetPwd_Click");
+                Assert.StartsWith("Password is Incorrect!", Last);
+                C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = "secret"; C(f, "txtConfirmPwd").Text = "other";
+                Ui.Raise(f, "btnResetPwd_Click");
+                Assert.StartsWith("Failed ! Please make sure", Last);
+                Assert.Equal(seed, Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'"));
 
-                    C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
-                    Ui.Raise(f, "txtConfirmPwd_KeyDown", new KeyEventArgs(Keys.Enter));
-                    Assert.Equal("Success! You've changed your password!", Last);
-                    // The login decrypts the stored password with the user id + "1988".
-                    string stored = (string)Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'");
-                    Assert.Equal("secret", new Drop().Decrypt(stored, true, "ADMIN1988"));
-                    Assert.Equal(1L, Ui.Scalar("POS", "SELECT COUNT(*) FROM tbl_Info"));
-                    Assert.Equal("", C(f, "txtOldPwd").Text + C(f, "txtNewPwd").Text + C(f, "txtConfirmPwd").Text);
-                }
-                finally
-                {
-                    Sql("POS", "UPDATE tbl_UserAccount SET Pwd = @p0 WHERE UserID = 'ADMIN'", seed);
-                    Sql("POS", "DELETE FROM tbl_Info");
-                }
+                C(f, "txtOldPwd").Text = "admin"; C(f, "txtNewPwd").Text = C(f, "txtConfirmPwd").Text = "secret";
+                Ui.Raise(f, "txtConfirmPwd_KeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal("Success! You've changed your password!", Last);
+                // The login decrypts the stored password with the user id + "1988".
+                string stored = (string)Ui.Scalar("POS", "SELECT Pwd FROM tbl_UserAccount WHERE UserID = 'ADMIN'");
+                Assert.Equal("secret", new Drop().Decrypt(stored, true, "ADMIN1988"));
+                Assert.Equal(1L, Ui.Scalar("POS", "SELECT COUNT(*) - (SELECT COUNT(*) FROM saved_tbl_Info) FROM tbl_Info"));
+                Assert.Equal("", C(f, "txtOldPwd").Text + C(f, "txtNewPwd").Text + C(f, "txtConfirmPwd").Text);
             }
         }
 
@@ -141,45 +162,38 @@ namespace Program.Tests
         [Fact]
         public void SettingsOfTheCounterAreSavedAndReloaded()
         {
+            using (new Saved("POS.tbl_Counter", "POS.tbl_Setup"))
             using (var f = FromMain<frmSetup>("btnSettings"))
             {
-                try
-                {
-                    Assert.Empty(XtraMessageBox.Shown);
-                    Assert.Equal("Counter 01", C(f, "txtCounterName").Text);
-                    Assert.Equal("01", Ui.Get<ComboBoxEdit>(f, "cmbCounter").SelectedItem);
-                    C(f, "txtCounterName").Text = "Front Till";
-                    C(f, "txtFooter1").Text = "Thank you";
-                    C(f, "txtBackupDirectory").Text = "/tmp/bak/";
-                    Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedIndex = 2;
-                    Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedIndex = 1;
-                    Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem = "Credit";
-                    Ui.Get<CheckEdit>(f, "chbIncGST").Checked = true;
-                    Ui.Raise(f, "btnUpdate_Click");
-                    Assert.Equal("Updated Successfully", Last);
-                    Assert.Equal("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
-                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isIncGST FROM tbl_Setup")));
+                Assert.Empty(XtraMessageBox.Shown);
+                Assert.Equal(Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"), C(f, "txtCounterName").Text);
+                Assert.Equal("01", Ui.Get<ComboBoxEdit>(f, "cmbCounter").SelectedItem);
+                C(f, "txtCounterName").Text = "Front Till";
+                C(f, "txtFooter1").Text = "Thank you";
+                C(f, "txtBackupDirectory").Text = "/tmp/bak/";
+                Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedIndex = 2;
+                Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedIndex = 1;
+                Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem = "Credit";
+                Ui.Get<CheckEdit>(f, "chbIncGST").Checked = true;
+                Ui.Raise(f, "btnUpdate_Click");
+                Assert.Equal("Updated Successfully", Last);
+                Assert.Equal("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+                Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isIncGST FROM tbl_Setup")));
 
-                    C(f, "txtCounterName").Text = C(f, "txtFooter1").Text = "";
-                    Ui.Raise(f, "cmbCounter_SelectedIndexChanged");
-                    Assert.Equal("Front Till", C(f, "txtCounterName").Text);
-                    Assert.Equal("Thank you", C(f, "txtFooter1").Text);
-                    Assert.Equal("/tmp/bak/", C(f, "txtBackupDirectory").Text);
-                    Assert.Equal("A4", Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedItem);
-                    Assert.Equal("2", Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedItem);
-                    Assert.Equal("Credit", Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem);
-                    Assert.True(Ui.Get<CheckEdit>(f, "chbIncGST").Checked);
+                C(f, "txtCounterName").Text = C(f, "txtFooter1").Text = "";
+                Ui.Raise(f, "cmbCounter_SelectedIndexChanged");
+                Assert.Equal("Front Till", C(f, "txtCounterName").Text);
+                Assert.Equal("Thank you", C(f, "txtFooter1").Text);
+                Assert.Equal("/tmp/bak/", C(f, "txtBackupDirectory").Text);
+                Assert.Equal("A4", Ui.Get<ComboBoxEdit>(f, "cmbPaper").SelectedItem);
+                Assert.Equal("2", Ui.Get<ComboBoxEdit>(f, "cmbCopy").SelectedItem);
+                Assert.Equal("Credit", Ui.Get<ComboBoxEdit>(f, "cmbPayment1").SelectedItem);
+                Assert.True(Ui.Get<CheckEdit>(f, "chbIncGST").Checked);
 
-                    // The "24.08" version's save also keeps the counter's discount-rules switch.
-                    Ui.Get<CheckEdit>(f, "chbDiscount").Checked = true;
-                    f.UpdateSetupNew();
-                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isDiscountRules FROM tbl_Counter WHERE CounterID = '01'")));
-                }
-                finally
-                {
-                    Sql("POS", "UPDATE tbl_Counter SET CounterName = 'Counter 01', Footer1 = '', BackupPath = '', PrintPage = '0', PrintCopy = 1, DefaultPaymentSales = 'Cash', isDiscountRules = 0 WHERE CounterID = '01'");
-                    Sql("POS", "UPDATE tbl_Setup SET isIncGST = 0");
-                }
+                // The "24.08" version's save also keeps the counter's discount-rules switch.
+                Ui.Get<CheckEdit>(f, "chbDiscount").Checked = true;
+                f.UpdateSetupNew();
+                Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT isDiscountRules FROM tbl_Counter WHERE CounterID = '01'")));
             }
         }
 
@@ -192,13 +206,14 @@ namespace Program.Tests
                 C(f, "txtOffset1").Text = "-1";
                 Ui.Raise(f, "btnUpdate_Click");
                 Assert.Equal("Please Fill Everything Correctly", Last);
-                Assert.Equal("Counter 01", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+                Assert.NotEqual("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
             }
         }
 
         [Fact]
         public void LookupGroupItemsAreAddedOnceAndDeletedOnlyWhenUnused()
         {
+            using (new Saved("POS.tbl_Group"))
             using (var f = FromMain<frmSetup>("btnSettings"))
             {
                 var items = Ui.Get<ListBoxControl>(f, "lbItem");
@@ -209,7 +224,8 @@ namespace Program.Tests
                     Ui.Raise(f, "txtGroup_KeyDown", new KeyEventArgs(Keys.Return));
                     C(f, "txtGroup").Text = "Tray";
                     Ui.Raise(f, "btnAddItem_Click");
-                    Assert.Equal(new object[] { "Box", "Tray" }, items.Items.Cast<object>().ToArray());
+                    Assert.Contains("Box", items.Items.Cast<object>());
+                    Assert.Contains("Tray", items.Items.Cast<object>());
                     Assert.Empty(XtraMessageBox.Shown);
                     C(f, "txtGroup").Text = "Box";
                     Ui.Raise(f, "btnAddItem_Click");
@@ -222,7 +238,8 @@ namespace Program.Tests
                     items.SelectedItem = "Tray";
                     Ui.Raise(f, "btnDeleteItem_Click");
                     Assert.Equal("Selected Item Deleted Successfully", Last);
-                    Assert.Equal(new object[] { "Box" }, items.Items.Cast<object>().ToArray());
+                    Assert.Contains("Box", items.Items.Cast<object>());
+                    Assert.DoesNotContain("Tray", items.Items.Cast<object>());
 
                     C(f, "txtGroup").Text = "";
                     Ui.Raise(f, "btnAddItem_Click");
@@ -231,7 +248,6 @@ namespace Program.Tests
                 finally
                 {
                     Sql("POS", "DELETE FROM tbl_Product WHERE ProductID = 'ADM00001'");
-                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Unit'");
                 }
             }
         }
@@ -239,66 +255,54 @@ namespace Program.Tests
         [Fact]
         public void SalesPayModesKeepTheirShortKeyAndCreditLimit()
         {
+            using (new Saved("POS.tbl_Group"))
             using (var f = FromMain<frmSetup>("btnSettings"))
             {
-                try
-                {
-                    var group = Ui.Get<ComboBoxEdit>(f, "cmbGroup");
-                    // The user opens the tab of the lookup lists.
-                    ((TabControl)group.Parent.Parent).SelectedTab = (TabPage)group.Parent;
-                    group.SelectedItem = "Sales Pay";
-                    Assert.True(Ui.Get<Control>(f, "txtLimit").Visible);
-                    C(f, "txtGroup").Text = "Card";
-                    C(f, "txtLimit").Text = "500";
-                    Ui.Get<ComboBoxEdit>(f, "cmbShortKey").SelectedItem = "F9";
-                    Ui.Raise(f, "btnAddItem_Click");
-                    Assert.Equal("F9 500.000", Ui.Scalar("POS", "SELECT CONCAT(ShortKey, ' ', CreditLimit) FROM tbl_Group WHERE GroupType = 'Sales Pay' AND GroupName = 'Card'"));
-                }
-                finally
-                {
-                    Sql("POS", "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay'");
-                }
+                var group = Ui.Get<ComboBoxEdit>(f, "cmbGroup");
+                // The user opens the tab of the lookup lists.
+                ((TabControl)group.Parent.Parent).SelectedTab = (TabPage)group.Parent;
+                group.SelectedItem = "Sales Pay";
+                Assert.True(Ui.Get<Control>(f, "txtLimit").Visible);
+                C(f, "txtGroup").Text = "Card";
+                C(f, "txtLimit").Text = "500";
+                Ui.Get<ComboBoxEdit>(f, "cmbShortKey").SelectedItem = "F9";
+                Ui.Raise(f, "btnAddItem_Click");
+                Assert.Equal("F9 500.000", Ui.Scalar("POS", "SELECT CONCAT(ShortKey, ' ', CreditLimit) FROM tbl_Group WHERE GroupType = 'Sales Pay' AND GroupName = 'Card'"));
             }
         }
 
         [Fact]
         public void TaxCodesAreAddedEditedInTheGridAndRetired()
         {
+            using (new Saved("POS.tbl_TaxCode"))
             using (var f = FromMain<frmSetup>("btnSettings"))
             {
                 var grid = Ui.Get<GridView>(f, "gvhsncode");
-                try
-                {
-                    C(f, "txtTaxCode").Text = "HSN5";
-                    C(f, "txtDescription").Text = "Five";
-                    C(f, "txtCGST").Text = "2.5";
-                    Assert.Equal("2.5", C(f, "txtSGST").Text);
-                    Ui.Raise(f, "txtCGST_KeyDown", new KeyEventArgs(Keys.Return));
-                    Assert.Equal("New Taxcode Added Successfully", Last);
-                    Assert.Equal(1, grid.RowCount);
-                    Assert.Equal("HSN5", grid.GetRowCellValue(0, "TaxCode"));
+                C(f, "txtTaxCode").Text = "HSN5";
+                C(f, "txtDescription").Text = "Five";
+                C(f, "txtCGST").Text = "2.5";
+                Assert.Equal("2.5", C(f, "txtSGST").Text);
+                Ui.Raise(f, "txtCGST_KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("New Taxcode Added Successfully", Last);
+                int row = RowOf(grid, "TaxCode", "HSN5");
+                Assert.Equal(2.5m, grid.GetRowCellValue(row, "SGST"));
 
-                    C(f, "txtTaxCode").Text = "HSN5"; C(f, "txtCGST").Text = "6";
-                    Ui.Raise(f, "btnAddTaxcode_Click");
-                    Assert.Equal("This Taxcode Already Exists", Last);
+                C(f, "txtTaxCode").Text = "HSN5"; C(f, "txtCGST").Text = "6";
+                Ui.Raise(f, "btnAddTaxcode_Click");
+                Assert.Equal("This Taxcode Already Exists", Last);
 
-                    grid.FocusedRowHandle = 0;
-                    grid.SetRowCellValue(0, grid.Columns["CGST"], 9m);
-                    Assert.Equal(9m, Ui.Scalar("POS", "SELECT CGST FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+                grid.FocusedRowHandle = row;
+                grid.SetRowCellValue(row, grid.Columns["CGST"], 9m);
+                Assert.Equal(9m, Ui.Scalar("POS", "SELECT CGST FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
 
-                    Ui.Raise(f, "btnDeleteTaxcode_Click");
-                    Assert.Equal("Selected Code Deleted Successfully", Last);
-                    Assert.Equal("0", Ui.Scalar("POS", "SELECT Life FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
-                    Assert.Equal(0, grid.RowCount);
+                Ui.Raise(f, "btnDeleteTaxcode_Click");
+                Assert.Equal("Selected Code Deleted Successfully", Last);
+                Assert.Equal("0", Ui.Scalar("POS", "SELECT Life FROM tbl_TaxCode WHERE TaxCode = 'HSN5'"));
+                Assert.Equal(-1, RowOf(grid, "TaxCode", "HSN5"));
 
-                    C(f, "txtTaxCode").Text = "";
-                    Ui.Raise(f, "btnAddTaxcode_Click");
-                    Assert.Equal("Please Fill Everything Correctly", Last);
-                }
-                finally
-                {
-                    Sql("POS", "DELETE FROM tbl_TaxCode WHERE TaxCode = 'HSN5'");
-                }
+                C(f, "txtTaxCode").Text = "";
+                Ui.Raise(f, "btnAddTaxcode_Click");
+                Assert.Equal("Please Fill Everything Correctly", Last);
             }
         }
 
@@ -329,12 +333,10 @@ namespace Program.Tests
 
         // ---- Backup (frmBackUp) ------------------------------------------------------------------
 
-        // A fresh folder; the counter's backup folder when asDefault.
-        static string BackupFolder(bool asDefault)
+        static string BackupFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "admin-bak-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
-            if (asDefault) Sql("POS", "UPDATE tbl_Counter SET BackupPath = @p0 WHERE CounterID = '01'", dir + "/");
             return dir;
         }
 
@@ -349,9 +351,11 @@ namespace Program.Tests
         [Fact]
         public void BackUpDumpsTheDatabaseIntoTheDefaultFolderAndOldFilesAreCleared()
         {
-            string dir = BackupFolder(true);
+            string dir = BackupFolder();
+            using (new Saved("POS.tbl_Counter"))
             try
             {
+                Sql("POS", "UPDATE tbl_Counter SET BackupPath = @p0 WHERE CounterID = '01'", dir + "/");
                 File.WriteAllText(Path.Combine(dir, "notes.txt"), "kept");
                 using (var f = FromMain<frmBackUp>("btnBackup"))
                 {
@@ -374,7 +378,6 @@ namespace Program.Tests
             }
             finally
             {
-                Sql("POS", "UPDATE tbl_Counter SET BackupPath = '' WHERE CounterID = '01'");
                 Directory.Delete(dir, true);
             }
         }
@@ -382,7 +385,8 @@ namespace Program.Tests
         [Fact]
         public void BackUpToAChosenFolderAlsoSendsTheSalesToTheSecondDatabase()
         {
-            string dir = BackupFolder(false);
+            string dir = BackupFolder();
+            using (new Saved("POS.tbl_Company", "POS.tbl_Sales", "POSBackup.tbl_Sales", "POSBackup.tbl_SalesItem"))
             try
             {
                 // The second database and its login are kept in the company profile (spCompanySetup [14]-[16]).
@@ -403,9 +407,6 @@ namespace Program.Tests
             }
             finally
             {
-                Sql("POS", "UPDATE tbl_Company SET EmailSubject = '', EmailFrom = '', EmailBody = ''");
-                Sql("POS", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
-                Sql("POSBackup", "DELETE FROM tbl_Sales WHERE RecNo = 'ADM-1'");
                 Directory.Delete(dir, true);
             }
         }
@@ -413,10 +414,14 @@ namespace Program.Tests
         [Fact]
         public void BackUpWithoutAFolderWritesNothing()
         {
-            using (var f = FromMain<frmBackUp>("btnBackup"))
+            using (new Saved("POS.tbl_Counter"))
             {
-                BackUp(f);
-                Assert.Equal("No Folder Found !!!", Last);
+                Sql("POS", "UPDATE tbl_Counter SET BackupPath = '' WHERE CounterID = '01'");
+                using (var f = FromMain<frmBackUp>("btnBackup"))
+                {
+                    BackUp(f);
+                    Assert.Equal("No Folder Found !!!", Last);
+                }
             }
         }
 
@@ -464,22 +469,20 @@ namespace Program.Tests
             Ui.Raise(f, cloud ? "btnCloud_ButtonPressed" : "btnLocal_ButtonPressed", new ButtonPressedEventArgs(button));
         }
 
-        static void ResetSync()
+        // Keeps the tables a sync writes, on both sides, and switches every category on.
+        static Saved SyncTables()
         {
-            foreach (string db in new[] { "POS", "POSCloud" })
-            {
-                Sql(db, "DELETE FROM tbl_Member WHERE MemberID LIKE 'SY%'");
-                Sql(db, "DELETE FROM tbl_Product WHERE ProductID LIKE 'SY%'");
-                Sql(db, "DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'SY%'");
-                Sql(db, "UPDATE tbl_SyncSettings SET isSync = 1, SyncDirection = '0', SyncDate = NULL");
-            }
-            Sql("POS", "DELETE FROM tbl_SalesItem WHERE ProductID LIKE 'SY%'");
+            var saved = new Saved("POS.tbl_SyncSettings", "POS.tbl_Member", "POS.tbl_ProductDetails", "POS.tbl_SalesItem",
+                "POSCloud.tbl_SyncSettings", "POSCloud.tbl_Member", "POSCloud.tbl_ProductDetails");
+            Sql("POS", "UPDATE tbl_SyncSettings SET isSync = 1");
+            Sql("POSCloud", "UPDATE tbl_SyncSettings SET isSync = 1");
+            return saved;
         }
 
         [Fact]
         public void SyncSettingsOfBothSidesAreSavedAndASwitchedOffCategoryIsNotSent()
         {
-            try
+            using (SyncTables())
             {
                 using (var f = Sync())
                 {
@@ -500,16 +503,12 @@ namespace Program.Tests
                     Assert.Equal(0L, Ui.Scalar("POSCloud", "SELECT COUNT(*) FROM tbl_Member WHERE MemberID = 'SY0001'"));
                 }
             }
-            finally
-            {
-                ResetSync();
-            }
         }
 
         [Fact]
         public void MembersTravelBothWaysOnce()
         {
-            try
+            using (SyncTables())
             {
                 Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
                 Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company, SyncNew, SyncUpdate) VALUES ('SY0002', 'Supplier', 'Renamed', 0, 1)");
@@ -528,15 +527,12 @@ namespace Program.Tests
                     Assert.Empty(XtraMessageBox.Shown);
                 }
             }
-            finally
-            {
-                ResetSync();
-            }
         }
 
         [Fact]
         public void ProductsAndTheirDetailsComeFromTheCloud()
         {
+            using (SyncTables())
             try
             {
                 Sql("POSCloud", "INSERT INTO tbl_Product (ProductID, SalesDescription, Price, Dated) VALUES ('SY000001', 'Rice 5kg', 12.5, NOW())");
@@ -557,14 +553,15 @@ namespace Program.Tests
             }
             finally
             {
-                ResetSync();
+                foreach (string db in new[] { "POS", "POSCloud" })
+                    Sql(db, "DELETE FROM tbl_Product WHERE ProductID = 'SY000001'");
             }
         }
 
         [Fact]
         public void SalesQuantitiesGoToTheCloudOnce()
         {
-            try
+            using (SyncTables())
             {
                 foreach (string db in new[] { "POS", "POSCloud" })
                     Sql(db, "INSERT INTO tbl_ProductDetails (ProductID, SyncNew) VALUES ('SY000002', 0)");
@@ -573,23 +570,20 @@ namespace Program.Tests
                 {
                     Press(f, false, "ProductDetails", " Sync ");
                     Assert.Equal(5m, Ui.Scalar("POSCloud", "SELECT Value2 FROM tbl_ProductDetails WHERE ProductID = 'SY000002'"));
-                    Assert.Equal("Up-to-Date", Assert.Single(XtraMessageBox.Shown));
+                    Assert.Equal("Up-to-Date", Last);
+                    int sent = XtraMessageBox.Shown.Count;
                     Press(f, false, "ProductDetails", " Sync ");
-                    Assert.Single(XtraMessageBox.Shown);
+                    Assert.Equal(sent, XtraMessageBox.Shown.Count);
                 }
-            }
-            finally
-            {
-                ResetSync();
             }
         }
 
         [Fact]
         public void SettingsOpenTheSyncScreenWhenTheCompanyHasACloudCopy()
         {
-            Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
-            try
+            using (new Saved("POS.tbl_Company"))
             {
+                Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
                 var f = new frmSetup { passUser = "ADMIN" };
                 f.txtUser.Text = "ADMIN";
                 Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
@@ -619,10 +613,6 @@ namespace Program.Tests
                     Assert.Equal(0, cloud);
                     Assert.False(btnSync.Visible);
                 }
-            }
-            finally
-            {
-                Sql("POS", "UPDATE tbl_Company SET SyncID = NULL");
             }
         }
     }
