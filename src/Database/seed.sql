@@ -56,11 +56,3 @@ VALUES ('ADMIN', 'Administrator', 'x0YZZt77L5Q=', '08twi1XlQJA=', '1', '1', '1')
 INSERT INTO tbl_UserAccess (UserID, isEdit, isEditBills, isEditDate, isEditPrice, isAddCustomer,
                             isSalesOrder, StartUp, isMenuBar, isFullScreen)
 VALUES ('ADMIN', '1', '1', '1', '1', '1', '1', '0', '1', '0');
-
--- Categories frmSync offers, on this branch and on the cloud copy (POSCloud, written by its full
--- name): a new installation synchronises nothing (the screens that ask spSyncMode /
--- spSyncModeFilter stay editable), never yet up to date.
-INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
-INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');

@@ -469,13 +469,18 @@ namespace Program.Tests
             Ui.Raise(f, cloud ? "btnCloud_ButtonPressed" : "btnLocal_ButtonPressed", new ButtonPressedEventArgs(button));
         }
 
-        // Keeps the tables a sync writes, on both sides, and switches every category on.
+        // Keeps the tables a sync writes, on both sides, and sets up the categories frmSync offers,
+        // switched on (a new installation has none).
         static Saved SyncTables()
         {
             var saved = new Saved("POS.tbl_SyncSettings", "POS.tbl_Member", "POS.tbl_ProductDetails", "POS.tbl_SalesItem",
                 "POSCloud.tbl_SyncSettings", "POSCloud.tbl_Member", "POSCloud.tbl_ProductDetails");
-            Sql("POS", "UPDATE tbl_SyncSettings SET isSync = 1");
-            Sql("POSCloud", "UPDATE tbl_SyncSettings SET isSync = 1");
+            foreach (string db in new[] { "POS", "POSCloud" })
+            {
+                Sql(db, "DELETE FROM tbl_SyncSettings");
+                Sql(db, "INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection) VALUES " +
+                    "('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0')");
+            }
             return saved;
         }
 
@@ -581,6 +586,7 @@ namespace Program.Tests
         [Fact]
         public void SettingsOpenTheSyncScreenWhenTheCompanyHasACloudCopy()
         {
+            using (SyncTables())
             using (new Saved("POS.tbl_Company"))
             {
                 Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
