@@ -85,3 +85,4 @@ INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
 VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
 INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
 VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
+
