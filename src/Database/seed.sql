@@ -79,10 +79,3 @@ INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL',
 -- The named layout of the full sales report (frmSalesSummary "Sales Full", file SalesSummaryFull.xml).
 INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('Sales', 'Sales Full', 'SalesSummaryFull', 1);
 
--- Categories frmSync offers, on this branch and on the cloud copy (POSCloud, written by its full
--- name): synchronised, never yet up to date.
-INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
-INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0');
-
