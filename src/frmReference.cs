@@ -313,8 +313,8 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// Purchases taken from the target that dr names. frmReference_Load does not call this
-        /// method for "DownloadPurchase"; it only shows a message there.
+        /// Purchases taken from the target that dr names. frmReference_Load calls this method for
+        /// "DownloadPurchase" after its message.
         /// </summary>
         public void DownloadPurchaseList()
         {
@@ -505,8 +505,8 @@ namespace Quatetro
                 else if (passOrder == "DownloadPurchase")
                 {
                     this.Text = "Purchase Invoice List From Warehouse";
-                    // The grid stays empty for this value; DownloadPurchaseList is not called.
                     MessageBox.Show("Processing...");
+                    DownloadPurchaseList();
                 }
                 else if (passOrder == "Sales Return")
                 {

@@ -59,7 +59,6 @@ namespace Program.Tests
             Exec("DELETE FROM tbl_Member WHERE MemberID IN ('OC0001', 'OR0001', 'OS0001')");
             Exec("DELETE FROM tbl_Stock WHERE RecNo IN ('OTP00001', 'OTR00001')");
             Exec("DELETE FROM tbl_PurchaseOrder WHERE RecNo = 'OTPO0001'");
-            Exec("DELETE FROM tbl_ShippingAddress WHERE ShipID = 'OTSH01'");
         }
 
         static void Exec(string sql, params object[] values)
@@ -545,9 +544,9 @@ namespace Program.Tests
             EnterSale();
             Exec("INSERT INTO tbl_SalesMemo (RecNo, InvoiceNo, Memo, CustomerID, CustomerName, Total, Life) VALUES ('OTCN0001', 'OTS00001', '1', 'OC0001', 'Order Test Customer', 7.5, '1')");
             Exec("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES ('OS0001', 'Supplier', 'Order Test Supplier', '1')");
+            Exec("UPDATE tbl_Member SET Address1 = 'Lot 5' WHERE MemberID = 'OS0001'");
             Exec("INSERT INTO tbl_Stock (RecNo, CreditNotes, CurDated, VendorID, Total, Status) VALUES ('OTP00001', '0', CURDATE(), 'OS0001', 50, '1'), ('OTR00001', '1', CURDATE(), 'OS0001', 20, '1')");
             Exec("INSERT INTO tbl_PurchaseOrder (RecNo, CurDated, VendorID, Total, Status) VALUES ('OTPO0001', CURDATE(), 'OS0001', 30, '1')");
-            Exec("INSERT INTO tbl_ShippingAddress (ShipID, Name, PH1, Address1, Life) VALUES ('OTSH01', 'Order Test Warehouse', '0355', 'Lot 5', '1')");
             var kinds = new[]
             {
                 new { Order = "Sales", Member = "", No = Sale, Total = "22.00" },
@@ -570,7 +569,7 @@ namespace Program.Tests
                     Assert.Equal(kind.Total, frmReference.pTotal);
                 }
 
-            // "DownloadPurchase" only shows a message box ("Processing...").
+            // "DownloadPurchase" shows a message box ("Processing...") and lists the target's purchases.
             using (var picker = new frmReference { passUser = "ADMIN", passOrder = "DownloadPurchase" })
             {
                 bool said = false;
@@ -588,17 +587,17 @@ namespace Program.Tests
                 timer.Dispose();
                 Assert.True(said);
                 Assert.Equal("Purchase Invoice List From Warehouse", picker.Text);
-                Assert.Equal(0, Ui.Get<GridView>(picker, "gvMemberList").RowCount);
+                Assert.True(Ui.Get<GridView>(picker, "gvMemberList").RowCount > 0);
             }
 
             using (var picker = new frmReference { passUser = "ADMIN", passOrder = "Shipping Address" })
             {
                 Ui.Show(picker);
                 var list = Ui.Get<GridView>(picker, "gvMemberList");
-                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "ID").ToString() == "OTSH01");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "ID").ToString() == "OS0001");
                 Ui.Raise(picker, "btnShip_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
                     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = "   Go   " }));
-                Assert.Equal("OTSH01", frmReference.pMemberID);
+                Assert.Equal("OS0001", frmReference.pMemberID);
                 Assert.Contains("Lot 5", frmReference.pAddress);
             }
             Assert.Empty(XtraMessageBox.Shown);

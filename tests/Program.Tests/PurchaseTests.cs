@@ -179,6 +179,15 @@ namespace Program.Tests
             SetCell(grid, 0, "PurchaseQty", 12m);
             Assert.Equal(52.8m, Convert.ToDecimal(grid.GetRowCellValue(0, "Total")));
             Ui.Raise(form, "btnRound_Click");
+            // shipped to a member picked from the shipping address list
+            Sql("UPDATE tbl_Member SET Address1 = 'Lot 5' WHERE MemberID = @p0", Vendor);
+            WithDialog<frmReference>(picker =>
+            {
+                var list = Ui.Get<GridView>(picker, "gvMemberList");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "ID").ToString() == Vendor);
+                Ui.Raise(picker, "btnShip_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                    new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = "   Go   " }));
+            }, () => Ui.Get<ComboBoxEdit>(form, "cmbShipTo").SelectedIndex = 1);
             Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
             Assert.Equal("Purchase Order Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
             string po = Sql("SELECT RecNo FROM tbl_PurchaseOrder WHERE VendorID = @p0 AND Total = 52.8", Vendor).ToString();
@@ -191,6 +200,8 @@ namespace Program.Tests
             form.orderClosed(null, null);
             Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
             Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(0, "PurchaseQty")));
+            Assert.Equal(Vendor, Sql("SELECT ShipID FROM tbl_PurchaseOrder WHERE RecNo = @p0", po));
+            Assert.Contains("Lot 5", Ui.Get<MemoEdit>(form, "txtShipAddress").Text);
 
             // the line changed and saved [F7], then the order [F5]
             SetCell(grid, 0, "PurchaseQty", 15m);
@@ -333,6 +344,36 @@ namespace Program.Tests
             Assert.Equal("Purchase Details have been Updated Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
             Assert.Equal(66m, Dec("SELECT Total FROM tbl_Stock WHERE RecNo = @p0", SavedPurchase()));
             Assert.Equal(66m, Dec("SELECT Credit FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
+        }
+
+        [Fact]
+        public void APurchaseOfTheTargetDatabaseIsReceivedIntoTheEntryScreen()
+        {
+            var form = EnterPurchase("INV-7", 4, 5);
+            Ui.Raise(form, "btnSave_Click");
+            HeaderButton(form, "groupCustomer", "Receive");
+            Assert.Equal("Receive Purchase From Warehouse / HQ", Ui.Get<GroupControl>(form, "groupCustomer").Text);
+            // the picker says "Processing..." (closed here), then lists the target's purchases
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                if (box != null) { box.Close(); return; }
+                var picker = Application.OpenForms.OfType<frmReference>().FirstOrDefault(f => f.Visible);
+                if (picker == null) return;
+                timer.Stop();
+                var list = Ui.Get<GridView>(picker, "gvMemberList");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "InvoiceNo").ToString() == SavedPurchase());
+                Ui.Raise(picker, "btnPH_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                    new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = "   Go   " }));
+            };
+            timer.Start();
+            Ui.Raise(form, "txtEntryNo_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                new DevExpress.XtraEditors.Controls.EditorButton()));
+            timer.Dispose();
+            Assert.Equal("INV-7", Ui.Get<TextEdit>(form, "txtBillNo").Text);
+            Assert.Equal(VendorText, Ui.Get<ComboBoxEdit>(form, "cmbVendor").SelectedItem);
+            Assert.Equal(4m, Convert.ToDecimal(Ui.Get<GridView>(form, "gvStock").GetRowCellValue(0, "PurchaseQty")));
         }
 
         [Fact]

@@ -22,7 +22,7 @@
 --     quantity back into stock.
 -- Also here because editing a saved order needs them (frmSalespot calls them too): spOrderListDefaultByRecNo,
 -- spCurrentStockQty.
--- Not here: spListPurchaseDownload (frmReference's "DownloadPurchase" only shows a message); the orphan frmPayment's
+-- Not here: spListPurchaseDownload (purchase.sql); the orphan frmPayment's
 -- own procedures (spSalesItemMemo, spSalesItemMemoSum, spSalesMemo, spSalesMemoSumByTaxCode, spUpdateCurQtyPlus):
 -- nothing opens frmPayment, frmMemo saves and prints its notes itself.
 
@@ -872,15 +872,16 @@ BEGIN
     ORDER BY o.CurDated DESC, o.RecNo DESC;
 END //
 
--- "Shipping Address": "ID" (the address's id) and the address as one text.
+-- "Shipping Address": "ID" is the member the order ships to (frmPurchaseOrder saves it as ShipID and
+-- reloads the address with spSelectAllMember); the address as frmPurchaseOrder.GoPurchase shows it.
 CREATE PROCEDURE spListShippingAddress()
 BEGIN
-    SELECT a.ShipID AS ID, a.Name, a.PH1,
-           CONCAT_WS('\n', NULLIF(a.Name, ''), NULLIF(a.Address1, ''), NULLIF(a.Address2, ''), NULLIF(a.Address3, ''),
-                     NULLIF(a.Address4, ''), NULLIF(a.PH1, '')) AS `Shipping Address`
-    FROM tbl_ShippingAddress a
-    WHERE a.Life = '1'
-    ORDER BY a.Name, a.ShipID;
+    SELECT m.MemberID AS ID, m.Name, m.PH1,
+           CONCAT(IFNULL(m.Company, ''), '\r\n', IFNULL(m.Address1, ''), ' ', IFNULL(m.Address2, ''), '\r\n',
+                  IFNULL(m.Address3, ''), ' ', IFNULL(m.Address4, '')) AS `Shipping Address`
+    FROM tbl_Member m
+    WHERE m.Life = '1'
+    ORDER BY m.Company, m.MemberID;
 END //
 
 DELIMITER ;

@@ -1262,4 +1262,17 @@ BEGIN
     END IF;
 END //
 
+-- frmReference "DownloadPurchase" (frmStockEntry "Receive"): the purchases of the target database
+-- DB, listed as spListPurchase lists them. Target (DBTarget) must be empty: the target database is
+-- on this same server, so the picked purchase then loads as any saved purchase.
+CREATE PROCEDURE spListPurchaseDownload(IN Target VARCHAR(100), IN DB VARCHAR(64))
+BEGIN
+    SET @q = CONCAT('SELECT s.RecNo AS InvoiceNo, s.CurDated AS Date, CONCAT(IFNULL(m.Company, ''''), '' - '', s.VendorID) AS Supplier, s.BillNo, s.Total FROM `',
+                    REPLACE(DB, '`', '``'), '`.tbl_Stock s LEFT JOIN `', REPLACE(DB, '`', '``'),
+                    '`.tbl_Member m ON m.MemberID = s.VendorID WHERE s.CreditNotes = ''0'' AND s.Status = ''1'' ORDER BY s.CurDated DESC, s.RecNo DESC');
+    PREPARE q FROM @q;
+    EXECUTE q;
+    DEALLOCATE PREPARE q;
+END //
+
 DELIMITER ;

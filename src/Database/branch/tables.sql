@@ -802,22 +802,6 @@ CREATE TABLE tbl_MemberAccount (
     KEY (RecNo)
 );
 
--- Shipping addresses a purchase order can be delivered to (spListShippingAddress; ShipID of
--- tbl_PurchaseOrder).
-CREATE TABLE tbl_ShippingAddress (
-    ShipID    VARCHAR(20)  NOT NULL PRIMARY KEY,
-    MemberID  VARCHAR(20)  NOT NULL DEFAULT '-',
-    Name      VARCHAR(200) NULL,
-    PH1       VARCHAR(50)  NULL,
-    Address1  VARCHAR(200) NULL,
-    Address2  VARCHAR(200) NULL,
-    Address3  VARCHAR(200) NULL,
-    Address4  VARCHAR(200) NULL,
-    Life      CHAR(1)      NOT NULL DEFAULT '1',
-    EditBy    VARCHAR(20)  NULL,
-    Dated     DATETIME     NULL
-);
-
 -- =============================================================================================
 -- Sales
 -- =============================================================================================
