@@ -32,6 +32,8 @@ namespace Program.Tests
             Exec("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1, Address1, Life) VALUES " +
                  "('OC0001', 'Customer', 'Order Test Customer', '0123456', 'No 1 Jalan Satu', '1'), ('OR0001', 'Representative', 'Order Test Rep', '', '', '1')");
             Exec("UPDATE tbl_Counter SET isShowSalesperson = 1, isShowMember = 1, PrinterBrand = '1' WHERE CounterID = '01'");
+            // The seeded payment modes the returns use (kept if another test took them away).
+            Exec("INSERT IGNORE INTO tbl_Group (GroupType, GroupName) VALUES ('Sales Pay', 'Cash'), ('Sales Pay', 'Credit')");
         }
 
         public void Dispose()
