@@ -322,8 +322,8 @@ namespace Program.Tests
                 SaveOrder(form, Keys.F6);
                 string order = (string)Scalar("SELECT MAX(RecNo) FROM tbl_SalesOrder WHERE SalespersonID = @p0", Rep);
                 Assert.Equal(12m, Convert.ToDecimal(Scalar("SELECT Total FROM tbl_SalesOrder WHERE RecNo = @p0", order)));
-                // No printer is installed here: the slip stops at the printer's settings.
-                Assert.Equal("Error On Loading...\r\nNo printers are installed.", XtraMessageBox.Shown.Last());
+                // The slip goes to the page printer (CUPS' PDF printer in CI) without an error.
+                Assert.DoesNotContain(XtraMessageBox.Shown, m => m.StartsWith("Error"));
 
                 // The slip's page, drawn on a bitmap, reads the saved order; so does the reprint's copy of
                 // the order last saved and shown (F3).
