@@ -20,6 +20,8 @@ namespace Program.Tests
         static Main main;
         static readonly string PrintLog = Path.Combine(Path.GetTempPath(), "sales-tests-bxlpdc.log");
         readonly object lastSale, version;
+        readonly string previousPrintLog = Environment.GetEnvironmentVariable("BXLPDC_LOG");
+        readonly Timer guard = new Timer { Interval = 5000 };
 
         public SalesTests()
         {
@@ -37,6 +39,16 @@ namespace Program.Tests
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0001', 10), ('ST0002', 0)");
             Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1, Life) VALUES ('ST0001', 'Customer', 'ST Buyer', '0170000001', '1')");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'POS-80' WHERE CounterID = '01'");
+            // A dialog no test expected would block the run: it is closed and the test fails.
+            guard.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList())
+                {
+                    modalError = modalError ?? new Exception(d.GetType().Name + " was left open");
+                    d.Close();
+                }
+            };
+            guard.Start();
             if (main == null || main.IsDisposed)
             {
                 new Drop().OpenCompany("001");
@@ -47,6 +59,8 @@ namespace Program.Tests
 
         public void Dispose()
         {
+            guard.Dispose();
+            Environment.SetEnvironmentVariable("BXLPDC_LOG", previousPrintLog);
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList()) f.Dispose();
             Clean();
             Exception error = modalError;
