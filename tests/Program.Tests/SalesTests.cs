@@ -39,6 +39,9 @@ namespace Program.Tests
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0001', 10), ('ST0002', 0)");
             Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1, Life) VALUES ('ST0001', 'Customer', 'ST Buyer', '0170000001', '1')");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'POS-80' WHERE CounterID = '01'");
+            // The seeded payment modes, in case another test took them away.
+            Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit, EditBy) VALUES ('Sales Pay', 'Cash', 'F7', 0, 'ST'), " +
+                "('Sales Pay', 'Cash+', NULL, 0, 'ST'), ('Sales Pay', 'Credit', NULL, 0, 'ST'), ('Sales Pay', 'Debit Card', 'F8', 1, 'ST'), ('Sales Pay', 'Multi Pay', NULL, 0, 'ST')");
             // A dialog no test expected would block the run: it is closed and the test fails.
             guard.Tick += (s, e) =>
             {
@@ -80,6 +83,7 @@ namespace Program.Tests
             Sql("DELETE i FROM tbl_HoldItem i JOIN tbl_Hold h ON h.HoldNo = i.HoldNo WHERE h.Counter = '01'");
             Sql("DELETE FROM tbl_Hold WHERE Counter = '01'");
             Sql("DELETE FROM tbl_Shift WHERE CounterID = '01'");
+            Sql("DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'ST'");
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'ST%'");
             Sql("DELETE FROM tbl_Product WHERE ProductID LIKE 'ST%'");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0, isShowSalesperson = 0, PrintPage = '0' WHERE CounterID = '01'");
