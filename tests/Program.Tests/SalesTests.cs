@@ -117,14 +117,14 @@ namespace Program.Tests
         }
 
         // Runs act on the program's own modal form T once it is shown (from inside the handler
-        // that opened it), so the handler can go on; act must close it.
-        static void WhenOpen<T>(Action<T> act, Func<T, bool> which = null) where T : Form
+        // that opened it) and closes the form if act left it open, so the handler can go on.
+        static void WhenOpen<T>(Action<T> act) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             int ticks = 0;
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (form == null && ++ticks < 200) return;
                 timer.Stop();
                 timer.Dispose();
