@@ -20,6 +20,8 @@ namespace Program.Tests
         static Main main;
         static readonly string PrintLog = Path.Combine(Path.GetTempPath(), "sales-tests-bxlpdc.log");
         readonly object lastSale, version;
+        readonly string previousPrintLog = Environment.GetEnvironmentVariable("BXLPDC_LOG");
+        readonly Timer guard = new Timer { Interval = 5000 };
 
         public SalesTests()
         {
@@ -37,6 +39,19 @@ namespace Program.Tests
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0001', 10), ('ST0002', 0)");
             Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1, Life) VALUES ('ST0001', 'Customer', 'ST Buyer', '0170000001', '1')");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'POS-80' WHERE CounterID = '01'");
+            // The seeded payment modes, in case another test took them away.
+            Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit, EditBy) VALUES ('Sales Pay', 'Cash', 'F7', 0, 'ST'), " +
+                "('Sales Pay', 'Cash+', NULL, 0, 'ST'), ('Sales Pay', 'Credit', NULL, 0, 'ST'), ('Sales Pay', 'Debit Card', 'F8', 1, 'ST'), ('Sales Pay', 'Multi Pay', NULL, 0, 'ST')");
+            // A dialog no test expected would block the run: it is closed and the test fails.
+            guard.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList())
+                {
+                    modalError = modalError ?? new Exception(d.GetType().Name + " was left open");
+                    d.Close();
+                }
+            };
+            guard.Start();
             if (main == null || main.IsDisposed)
             {
                 new Drop().OpenCompany("001");
@@ -47,6 +62,8 @@ namespace Program.Tests
 
         public void Dispose()
         {
+            guard.Dispose();
+            Environment.SetEnvironmentVariable("BXLPDC_LOG", previousPrintLog);
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList()) f.Dispose();
             Clean();
             Exception error = modalError;
@@ -66,6 +83,7 @@ namespace Program.Tests
             Sql("DELETE i FROM tbl_HoldItem i JOIN tbl_Hold h ON h.HoldNo = i.HoldNo WHERE h.Counter = '01'");
             Sql("DELETE FROM tbl_Hold WHERE Counter = '01'");
             Sql("DELETE FROM tbl_Shift WHERE CounterID = '01'");
+            Sql("DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'ST'");
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'ST%'");
             Sql("DELETE FROM tbl_Product WHERE ProductID LIKE 'ST%'");
             Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0, isShowSalesperson = 0, PrintPage = '0' WHERE CounterID = '01'");
@@ -99,14 +117,14 @@ namespace Program.Tests
         }
 
         // Runs act on the program's own modal form T once it is shown (from inside the handler
-        // that opened it), so the handler can go on; act must close it.
-        static void WhenOpen<T>(Action<T> act, Func<T, bool> which = null) where T : Form
+        // that opened it) and closes the form if act left it open, so the handler can go on.
+        static void WhenOpen<T>(Action<T> act) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             int ticks = 0;
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (form == null && ++ticks < 200) return;
                 timer.Stop();
                 timer.Dispose();
