@@ -54,8 +54,53 @@ BEGIN
     WHERE r.ReportGroup = ReportGroup AND r.ReportTitle = ReportTitle;
 END //
 
--- The lines of the month (isDate false) or between the two times, one per sold, returned or
--- ordered line, with its money worked out as the files that save them keep it (see the top).
+-- One row per active sold, returned or ordered line, with its money worked out as the files that
+-- save them keep it (see the top); the summaries below pick a period's lines and lay them out.
+CREATE VIEW vwSummarySalesLine AS
+    SELECT s.RecNo AS Invoice, s.CurDated, s.RefID, s.OrderNo, s.Counter, i.ItemNo, i.ProductID, i.BatchNo,
+           i.ItemQty AS Qty, i.UnitPrice, i.CostPrice, i.CostPriceFOC, i.CGST, i.SGST,
+           CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+           CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+           IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+    FROM tbl_Sales s
+    JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
+    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+    WHERE s.Life = '1' //
+
+CREATE VIEW vwSummaryMemoLine AS
+    SELECT m.RecNo AS CNNo, m.CurDated, m.Counter, IFNULL(s.OrderNo, '-') AS OrderNo, i.ItemNo, i.ProductID,
+           i.BatchNo, i.ItemQty AS Qty, i.UnitPrice, i.CostPrice,
+           CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+           CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+           IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+    FROM tbl_SalesMemo m
+    JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
+    LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
+    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+    WHERE m.Memo = '1' AND m.Life = '1' //
+
+CREATE VIEW vwSummaryOrderLine AS
+    SELECT o.RecNo AS OrderNo, o.CurDated, o.Counter, i.ItemNo, i.ProductID, i.BatchNo, i.ItemQty AS Qty,
+           i.UnitPrice, i.CostPrice,
+           CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
+           CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
+           CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
+           IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
+    FROM tbl_SalesOrder o
+    JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
+    LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
+    WHERE o.OrderType = '0' AND o.StatusLevel <> '2' //
+
+-- The lines of the month (isDate false) or between the two times.
 -- Sales lines: Invoice is the sale's RecNo (frmTaxInvoice prints it), CN No the credit note a
 -- "Cash+" sale was paid with; the grid groups on Invoice and Date.
 CREATE PROCEDURE spSalesSummary(IN Date1 DATETIME, IN Date2 DATETIME, IN `Year` INT, IN `Month` INT,
@@ -69,18 +114,8 @@ BEGIN
            l.CostPriceFOC AS `Cost Price FOC`,
            CAST(IF(l.Qty * l.CostPrice = 0, 0, (l.Net - l.Qty * l.CostPrice) * 100 / (l.Qty * l.CostPrice)) AS DECIMAL(18,2)) AS `Profit Percent`,
            l.Salesperson, l.RefID AS `CN No`, l.OrderNo AS `Order No`, l.Counter
-    FROM (SELECT s.RecNo AS Invoice, s.CurDated, s.RefID, s.OrderNo, s.Counter, i.ItemNo, i.ProductID, i.BatchNo,
-                 i.ItemQty AS Qty, i.UnitPrice, i.CostPrice, i.CostPriceFOC, i.CGST, i.SGST,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_Sales s
-          JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE s.Life = '1'
-            AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)) l
+    FROM vwSummarySalesLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.Invoice, l.ItemNo;
 END //
 
@@ -96,18 +131,8 @@ BEGIN
            l.Net - l.Qty * l.CostPrice AS Profit, l.Qty * l.CostPrice AS `Cost Total`, l.CostPrice AS `Cost Price`,
            l.Qty, l.TaxCode AS `HSN Code`, l.Salesperson, l.BatchNo, l.RefID AS `CN No`, l.OrderNo AS `Order No`,
            l.Counter
-    FROM (SELECT s.RecNo AS Invoice, s.CurDated, s.RefID, s.OrderNo, s.Counter, i.ItemNo, i.ProductID, i.BatchNo,
-                 i.ItemQty AS Qty, i.UnitPrice, i.CostPrice, i.CostPriceFOC, i.CGST, i.SGST,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_Sales s
-          JOIN tbl_SalesItem i ON i.RecNo = s.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE s.Life = '1'
-            AND IF(isDate, s.CurDated BETWEEN Date1 AND Date2, YEAR(s.CurDated) = `Year` AND MONTH(s.CurDated) = `Month`)) l
+    FROM vwSummarySalesLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.Invoice, l.ItemNo;
 END //
 
@@ -122,21 +147,8 @@ BEGIN
            l.BatchNo, DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, l.Net - l.Qty * l.CostPrice AS `Profit With FOC`,
            l.Net - l.Qty * l.CostPrice AS Profit, l.Salesperson, l.OrderNo AS `Order No`, l.CostPrice AS `Cost Price`,
            l.Counter
-    FROM (SELECT m.RecNo AS CNNo, m.CurDated, m.Counter, IFNULL(s.OrderNo, '-') AS OrderNo, i.ItemNo, i.ProductID,
-                 i.BatchNo, i.ItemQty AS Qty, i.UnitPrice, i.CostPrice,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_SalesMemo m
-          JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE m.Memo = '1' AND m.Life = '1'
-            AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)) l
+    FROM vwSummaryMemoLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.CNNo, l.ItemNo;
 END //
 
@@ -148,21 +160,8 @@ BEGIN
            l.CGST, l.UnitPrice AS Rate, l.Net - l.Qty * l.CostPrice AS `Profit With FOC`,
            l.Net - l.Qty * l.CostPrice AS Profit, l.Qty, l.TaxCode AS `HSN Code`, l.Salesperson, l.BatchNo,
            l.OrderNo AS `Order No`, l.CostPrice AS `Cost Price`, l.Counter
-    FROM (SELECT m.RecNo AS CNNo, m.CurDated, m.Counter, IFNULL(s.OrderNo, '-') AS OrderNo, i.ItemNo, i.ProductID,
-                 i.BatchNo, i.ItemQty AS Qty, i.UnitPrice, i.CostPrice,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_SalesMemo m
-          JOIN tbl_SalesItemMemo i ON i.RecNo = m.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Sales s ON s.RecNo = m.InvoiceNo
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE m.Memo = '1' AND m.Life = '1'
-            AND IF(isDate, m.CurDated BETWEEN Date1 AND Date2, YEAR(m.CurDated) = `Year` AND MONTH(m.CurDated) = `Month`)) l
+    FROM vwSummaryMemoLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.CNNo, l.ItemNo;
 END //
 
@@ -175,20 +174,8 @@ BEGIN
            l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt, l.SGST, l.CGST,
            l.UnitPrice AS Rate, l.CostPrice AS `Cost Price`, l.Qty, l.TaxCode AS `HSN Code`, l.BatchNo,
            DATE_FORMAT(l.CurDated, '%H:%i') AS `Time`, l.Salesperson, l.Counter
-    FROM (SELECT o.RecNo AS OrderNo, o.CurDated, o.Counter, i.ItemNo, i.ProductID, i.BatchNo, i.ItemQty AS Qty,
-                 i.UnitPrice, i.CostPrice,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_SalesOrder o
-          JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
-            AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)) l
+    FROM vwSummaryOrderLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.OrderNo, l.ItemNo;
 END //
 
@@ -199,20 +186,8 @@ BEGIN
            l.ProductID AS `PLU Code`, l.Net + l.CGST + l.SGST AS Total, l.DiscAmt AS Discount, l.Gross AS Amt,
            l.SGST, l.CGST, l.UnitPrice AS Rate, l.CostPrice AS `Cost Price`, l.Qty, l.TaxCode AS `HSN Code`,
            l.Salesperson, l.BatchNo, l.Counter
-    FROM (SELECT o.RecNo AS OrderNo, o.CurDated, o.Counter, i.ItemNo, i.ProductID, i.BatchNo, i.ItemQty AS Qty,
-                 i.UnitPrice, i.CostPrice,
-                 CAST(i.ItemQty * i.UnitPrice AS DECIMAL(18,3)) AS Gross,
-                 CAST(i.ItemQty * i.UnitPrice * i.Discount / 100 AS DECIMAL(18,3)) AS DiscAmt,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) AS DECIMAL(18,3)) AS Net,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.CGST / 100 AS DECIMAL(18,3)) AS CGST,
-                 CAST(i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) * i.SGST / 100 AS DECIMAL(18,3)) AS SGST,
-                 IFNULL(p.TaxCode1, '') AS TaxCode, IFNULL(sp.Company, i.SalespersonID) AS Salesperson
-          FROM tbl_SalesOrder o
-          JOIN tbl_SalesOrderItem i ON i.RecNo = o.RecNo AND i.Life = '1'
-          LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
-          LEFT JOIN tbl_Member sp ON sp.MemberID = i.SalespersonID
-          WHERE o.OrderType = '0' AND o.StatusLevel <> '2'
-            AND IF(isDate, o.CurDated BETWEEN Date1 AND Date2, YEAR(o.CurDated) = `Year` AND MONTH(o.CurDated) = `Month`)) l
+    FROM vwSummaryOrderLine l
+    WHERE IF(isDate, l.CurDated BETWEEN Date1 AND Date2, YEAR(l.CurDated) = `Year` AND MONTH(l.CurDated) = `Month`)
     ORDER BY l.CurDated, l.OrderNo, l.ItemNo;
 END //
 
