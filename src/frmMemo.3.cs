@@ -180,6 +180,7 @@ namespace Quatetro
                         CmdInsertSales.Parameters.Add("@Debit", SqlDbType.Decimal).Value = debit;
                         CmdInsertSales.Parameters.Add("@Credit", SqlDbType.Decimal).Value = credit;
                         CmdInsertSales.Parameters.Add("@AC1", SqlDbType.VarChar).Value = "";
+                        CmdInsertSales.Parameters.Add("@Memo", SqlDbType.Char).Value = cmbCN.SelectedIndex.ToString();
                         CmdInsertSales.Parameters.Add("@id", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
                         CmdInsertSales.Parameters.Add("@idx", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
                         CmdInsertSales.Parameters.Add("@TransNo", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;

@@ -510,8 +510,9 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TheNextNoteNumberShowsForTheKindChosen()
+        public void TheNoteIsSavedUnderTheNextNumberShownForTheKindChosen()
         {
+            EnterSale();
             using (var form = OpenSalesReturn())
             {
                 string year = DateTime.Now.ToString("yy");
@@ -520,9 +521,20 @@ namespace Program.Tests
                 Assert.Equal(year + "CN" + (1 + Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tbl_SalesMemo WHERE Memo = '1' AND LEFT(RecNo, 2) = @p0", year))).ToString("00000"), number.Text);
                 Ui.Raise(form, "lblCNNo_Click");
                 Assert.Equal("CN / DN No", number.Text);
+
+                // A debit note: the number shown is the one it is saved under.
                 Ui.Get<ComboBoxEdit>(form, "cmbCN").SelectedIndex = 0;
                 Ui.Raise(form, "lblCNNo_Click");
-                Assert.StartsWith(year + "DN", number.Text);
+                string shown = number.Text;
+                Assert.StartsWith(year + "DN", shown);
+                var grid = LoadSale(form);
+                Return(grid, 1, 1m);
+                Key(form, "frmMemo_KeyDown", Keys.F6);
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Damaged";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Key(form, "frmMemo_KeyDown", Keys.F1);
+                Assert.Equal("Successful", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.Equal(shown, Scalar("SELECT RecNo FROM tbl_SalesMemo WHERE InvoiceNo = @p0 AND Memo = '0'", Sale));
             }
         }
 
@@ -662,22 +674,37 @@ namespace Program.Tests
             }
         }
         [Fact]
-        public void TheDiscountButtonOfALineOpensTheSchemesOfItsProduct()
+        public void ADiscountSchemeChosenForALineDiscountsIt()
         {
             Exec("UPDATE tbl_Setup SET isDiscount = 1");
-            using (var form = OpenSalesOrder())
+            Exec("INSERT INTO tbl_Discount (DiscountName, ProductID, Discount, isPercentage) VALUES ('OT Promo', @p0, 10, 1)", Pen);
+            try
             {
-                Scan(form, Book);
-                Scan(form, Pen);
-                var grid = Ui.Get<GridView>(form, "gvSales");
-                Assert.True(grid.Columns["Disc"].Visible);
-                grid.FocusedRowHandle = 1;
-                string product = null;
-                using (OnDialog<frmDiscount>(d => product = d.passProductID))
-                    Ui.Raise(form, "btnDiscount_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
-                        new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = " % " }));
-                Assert.Equal(Pen, product);
+                using (var form = OpenSalesOrder())
+                {
+                    Scan(form, Book);
+                    Scan(form, Pen);
+                    var grid = Ui.Get<GridView>(form, "gvSales");
+                    Assert.True(grid.Columns["Disc"].Visible);
+                    grid.FocusedRowHandle = 1;
+                    string product = null;
+                    using (OnDialog<frmDiscount>(d =>
+                    {
+                        product = d.passProductID;
+                        var list = Ui.Get<GridView>(d, "gvDiscount");
+                        list.FocusedRowHandle = 0;
+                        list.ClearSelection();
+                        list.SelectRow(0);
+                        Key(d, "gvDiscount_KeyDown", Keys.Enter);
+                    }))
+                        Ui.Raise(form, "btnDiscount_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = " % " }));
+                    Assert.Equal(Pen, product);
+                    Assert.Equal(10m, Convert.ToDecimal(grid.GetRowCellValue(1, "Disc")));
+                    Assert.Equal(0m, Convert.ToDecimal(grid.GetRowCellValue(0, "Disc")));
+                }
             }
+            finally { Exec("DELETE FROM tbl_Discount WHERE ProductID = @p0", Pen); }
         }
     }
 }

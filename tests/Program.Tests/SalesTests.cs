@@ -525,6 +525,34 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void WherePricesIncludeTaxAnOrderLineIsBilledAtItsRatePlusItsTax()
+        {
+            object inc = Sql("SELECT isIncGST FROM tbl_Setup");
+            Sql("UPDATE tbl_Setup SET isIncGST = 1");
+            Sql("INSERT INTO tbl_SalesOrder (RecNo, OrderType, StatusLevel, CustomerID, Customer, Total) VALUES ('ST-SO2', '0', '0', 'ST0001', 'ST Buyer', 21.2)");
+            Sql("INSERT INTO tbl_SalesOrderItem (RecNo, ProductID, ItemQty, UnitPrice, CGST) VALUES ('ST-SO2', 'ST0001', 2, 10, 6)");
+            try
+            {
+                var f = OpenTill();
+                Key(f, Keys.F10);
+                WhenOpen<frmOrder>(o =>
+                {
+                    var list = Ui.Get<GridView>(o, "gvMemberList");
+                    Pick(list, Row(list, "OrderNo", "ST-SO2"));
+                    Ui.Raise(o, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                Key(f, Keys.F5);
+                Assert.Equal(10.6m, Convert.ToDecimal(Sql("SELECT UnitPrice FROM tbl_SalesItemTemp WHERE Counter = '01' AND OrderNo = 'ST-SO2'")));
+            }
+            finally
+            {
+                Sql("UPDATE tbl_Setup SET isIncGST = @p0", inc);
+                Sql("DELETE FROM tbl_SalesOrderItem WHERE RecNo = 'ST-SO2'");
+                Sql("DELETE FROM tbl_SalesOrder WHERE RecNo = 'ST-SO2'");
+            }
+        }
+
+        [Fact]
         public void ACashierWithoutRightsCannotBillOrdersAddCustomersOrOpenTheDrawer()
         {
             Sql("INSERT INTO tbl_UserAccess (UserID, isAddCustomer, isSalesOrder, isOpenDrawer) VALUES ('STCASH', '0', '0', '0')");

@@ -646,7 +646,8 @@ END //
 -- frmMemo: saving and printing the credit note
 -- ---------------------------------------------------------------------------------------------
 
--- A credit note against the sale InvoiceNo: @id gets its number ("yyCN00001"), @idx the same (the number its lines
+-- A credit note (Memo '1', the default) or debit note ('0') against the sale InvoiceNo: @id gets its number
+-- ("yyCN00001" / "yyDN00001", counted per kind as spIDSalesMemo counts), @idx the same (the number its lines
 -- refer to). A credit refund to a member (Transaction) books Credit/Debit on the member's account; @TransNo gets
 -- that entry's number (the ledger's "T0000001" numbering). The note's Total follows its lines.
 CREATE PROCEDURE spInsertSalesMemo(IN InvoiceNo VARCHAR(20), IN CustomerID VARCHAR(20), IN CustomerName VARCHAR(200),
@@ -657,15 +658,16 @@ CREATE PROCEDURE spInsertSalesMemo(IN InvoiceNo VARCHAR(20), IN CustomerID VARCH
                                    IN Paid DECIMAL(18,3), IN Rnd DECIMAL(18,3), IN Printed BOOLEAN, IN Counter VARCHAR(10),
                                    IN AC VARCHAR(50), IN EditBy VARCHAR(20), IN `Transaction` BOOLEAN,
                                    IN MultiTransaction BOOLEAN, IN Mode CHAR(1), IN Debit DECIMAL(18,3),
-                                   IN Credit DECIMAL(18,3), IN AC1 VARCHAR(50),
+                                   IN Credit DECIMAL(18,3), IN AC1 VARCHAR(50), IN Memo CHAR(1),
                                    OUT id VARCHAR(20), OUT idx VARCHAR(20), OUT TransNo VARCHAR(20))
 BEGIN
-    DECLARE vPrefix VARCHAR(10) DEFAULT CONCAT(DATE_FORMAT(NOW(), '%y'), 'CN');
+    DECLARE vMemo CHAR(1) DEFAULT IFNULL(Memo, '1');
+    DECLARE vPrefix VARCHAR(10) DEFAULT CONCAT(DATE_FORMAT(NOW(), '%y'), IF(vMemo = '0', 'DN', 'CN'));
     DECLARE vNext INT;
 
     SELECT COUNT(*) + 1 INTO vNext
     FROM tbl_SalesMemo m
-    WHERE m.Memo = '1' AND LEFT(m.RecNo, 2) = DATE_FORMAT(NOW(), '%y');
+    WHERE m.Memo = vMemo AND LEFT(m.RecNo, 2) = DATE_FORMAT(NOW(), '%y');
     SET id = CONCAT(vPrefix, LPAD(vNext, 5, '0'));
     SET idx = id, TransNo = '-';
 
@@ -676,15 +678,15 @@ BEGIN
         WHERE a.TransNo LIKE 'T%';
         INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Cheque, Reason, Debit,
                                        Credit, Payment, AC, Counter, Life, EditBy)
-        VALUES (TransNo, CustomerID, 'Customer', NOW(), id, CONCAT('Credit Note ', id), Cheque, Reason,
-                IFNULL(Debit, 0), IFNULL(Credit, 0), Payment, AC, Counter, '1', EditBy);
+        VALUES (TransNo, CustomerID, 'Customer', NOW(), id, CONCAT(IF(vMemo = '0', 'Debit Note ', 'Credit Note '), id),
+                Cheque, Reason, IFNULL(Debit, 0), IFNULL(Credit, 0), Payment, AC, Counter, '1', EditBy);
     END IF;
 
     INSERT INTO tbl_SalesMemo (RecNo, SalesRecNo, Memo, InvoiceNo, CurDated, CustomerType, CustomerID, CustomerName,
                                AttenderName, RegNo, GSTNo, Address1, Address2, PH, SalespersonID, DoctorID, RefID, Payment,
                                Cheque, Reason, Total, Paid, Rnd, Printed, Counter, AC, Mode, TransNo, Sign, SoldBy, Life,
                                EditBy, Dated)
-    VALUES (id, idx, '1', IFNULL(InvoiceNo, '-'), NOW(), IF(IFNULL(CustomerID, '-') = '-', '0', '1'),
+    VALUES (id, idx, vMemo, IFNULL(InvoiceNo, '-'), NOW(), IF(IFNULL(CustomerID, '-') = '-', '0', '1'),
             IFNULL(NULLIF(CustomerID, ''), '-'), CustomerName, AttenderName, RegNo, GSTNo, Address1, Address2, PH,
             IFNULL(NULLIF(SalespersonID, ''), '-'), IFNULL(NULLIF(DoctorID, ''), '-'), IFNULL(NULLIF(RefID, ''), '-'),
             Payment, Cheque, Reason, 0, IFNULL(Paid, 0), IFNULL(Rnd, 0), IFNULL(Printed, 0), Counter, AC,

@@ -524,8 +524,9 @@ BEGIN
     ORDER BY i.ItemNo;
 END //
 
--- An order line on the counter at the order's rate and discount. The order's own reservation
--- does not count against it. @SalesDescription names the product for the out-of-stock list.
+-- An order line on the counter at the order's rate and discount (its tax rates added back where
+-- prices include tax). The order's own reservation does not count against it. @SalesDescription
+-- names the product for the out-of-stock list.
 CREATE PROCEDURE spInsertSalesItemTempByOrderList(IN OrderID VARCHAR(20), IN ItemNo VARCHAR(20),
                                                   IN ProductID VARCHAR(20), IN BatchID VARCHAR(20),
                                                   IN EXPDate DATETIME, IN Qty DECIMAL(18,3),
@@ -540,9 +541,7 @@ BEGIN
     DECLARE oName VARCHAR(100);
     DECLARE oP, oW DECIMAL(18,3);
     SELECT IFNULL(isIncGST, MAX(s.isIncGST)) INTO vInc FROM tbl_Setup s;
-    SELECT IF(vInc AND i.ItemQty * i.UnitPrice * (1 - i.Discount / 100) <> 0,
-              i.UnitPrice * (1 + (i.CGST + i.SGST) / (i.ItemQty * i.UnitPrice * (1 - i.Discount / 100))),
-              i.UnitPrice),
+    SELECT IF(vInc, i.UnitPrice * (1 + (i.CGST + i.SGST) / 100), i.UnitPrice),
            i.Discount, i.SalespersonID
     INTO vRate, vDisc, vSP
     FROM tbl_SalesOrderItem i
