@@ -136,6 +136,19 @@ namespace Program.Tests
             timer.Start();
         }
 
+        // F10 opens the pending orders, the order is picked there, and F5 brings its lines onto the till.
+        static void BillOrder(frmSalespot f, string order)
+        {
+            Key(f, Keys.F10);
+            WhenOpen<frmOrder>(o =>
+            {
+                var list = Ui.Get<GridView>(o, "gvMemberList");
+                Pick(list, Row(list, "OrderNo", order));
+                Ui.Raise(o, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
+            });
+            Key(f, Keys.F5);
+        }
+
         static Exception modalError;
 
         static int Row(DevExpress.XtraGrid.Views.Base.ColumnView view, string field, string value)
@@ -502,14 +515,7 @@ namespace Program.Tests
                 Scan(f, "ST0001");
                 Scan(f, "ST0001");
                 Assert.Equal(new[] { "Sorry,That Product is Out of Stock Right Now\r\n\nNote: Reserved Qty : 9" }, XtraMessageBox.Shown);
-                Key(f, Keys.F10);
-                WhenOpen<frmOrder>(o =>
-                {
-                    var list = Ui.Get<GridView>(o, "gvMemberList");
-                    Pick(list, Row(list, "OrderNo", "ST-SO1"));
-                    Ui.Raise(o, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
-                });
-                Key(f, Keys.F5);
+                BillOrder(f, "ST-SO1");
                 Assert.Equal("ST Buyer", Ui.Get<TextEdit>(f, "txtCustomerName").Text);
                 Assert.Equal(9m, Cell(f, 0, "Qty"));
                 object sale = Pay(f, "111.35");
@@ -534,14 +540,7 @@ namespace Program.Tests
             try
             {
                 var f = OpenTill();
-                Key(f, Keys.F10);
-                WhenOpen<frmOrder>(o =>
-                {
-                    var list = Ui.Get<GridView>(o, "gvMemberList");
-                    Pick(list, Row(list, "OrderNo", "ST-SO2"));
-                    Ui.Raise(o, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
-                });
-                Key(f, Keys.F5);
+                BillOrder(f, "ST-SO2");
                 Assert.Equal(10.6m, Convert.ToDecimal(Sql("SELECT UnitPrice FROM tbl_SalesItemTemp WHERE Counter = '01' AND OrderNo = 'ST-SO2'")));
             }
             finally
