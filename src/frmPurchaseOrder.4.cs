@@ -238,6 +238,16 @@ namespace Quatetro
                                                                         DialogResult result = XtraMessageBox.Show("Do you want to save your Purchase Record?", dr.msgTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                                                         if (result == DialogResult.Yes) InsertPurchase();
                                                                     }
+                                                                    else
+                                                                        if (e.KeyCode == Keys.L && e.Control)
+                                                                        {
+                                                                            // The document viewer, as the sales order screen opens it,
+                                                                            // previews the order loaded, or else the latest one saved.
+                                                                            frmTaxInvoice f = new frmTaxInvoice();
+                                                                            f.passSource = "Purchase Order";
+                                                                            f.passInvoice = _INVOICE;
+                                                                            f.ShowDialog();
+                                                                        }
         }
         private void gridPurchaseOrder_ProcessGridKey(object sender, KeyEventArgs e)
         {

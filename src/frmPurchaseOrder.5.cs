@@ -1,4 +1,5 @@
-// These members were written from their callers and from their twins in frmStockEntry and frmPurchaseReturn.
+// These members were written from their callers and from their twins in frmStockEntry and frmPurchaseReturn
+// (frmPurchaseOrder_Load from frmStockEntry_Load, the all-products list's handlers from the supplier list's).
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -10,6 +11,43 @@ namespace Quatetro
 {
     public partial class frmPurchaseOrder
     {
+        /// <summary>
+        /// Loads the supplier list, the shop settings and the products a purchase may take, and
+        /// clears this counter's unsaved order lines, as frmStockEntry_Load does for a purchase.
+        /// </summary>
+        private void frmPurchaseOrder_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtDate.DateTime = DateTime.Now;
+                dr.Open();
+                dr.GroupMember(cmbVendor, "Supplier", "Name");
+                DeleteTempTable(); Setup();
+                ProductList(true);
+                lblTotal.Text = "Total (" + CURRENCY + ")"; tileTotalItem.Elements[1].Text = CURRENCY + " 0.00";
+                cmbVendor.Focus();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Error On Loading...\n\r " + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (dr.connection != null)
+                    dr.connection.Close();
+            }
+        }
+
+        private void gvPriceList_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return) GoItem(gvPriceList);
+        }
+
+        private void gvPriceList_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        {
+            if (e.Clicks == 2) GoItem(gvPriceList);
+        }
+
         /// <summary>
         /// Toggles between a new order and editing a saved one (F8 or "Edit [F8]"). The visibility
         /// of txtEntryNo is the mode flag the other handlers test; every switch clears the order.

@@ -137,6 +137,8 @@ namespace Quatetro
             this.gvPriceList.OptionsView.ShowGroupPanel = false;
             this.gvPriceList.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvPriceList_CustomDrawCell);
             this.gvPriceList.ColumnFilterChanged += new System.EventHandler(this.gvPriceList_ColumnFilterChanged);
+            this.gvPriceList.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvPriceList_RowClick);
+            this.gvPriceList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvPriceList_KeyDown);
             // 
             // groupPurchase
             // 
@@ -446,6 +448,7 @@ namespace Quatetro
             this.Text = "Purchase Order";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseOrder_KeyDown);
+            this.Load += new System.EventHandler(this.frmPurchaseOrder_Load);
             this.groupCustomer.ResumeLayout(false);
             this.groupCustomer.PerformLayout();
             this.panelProductList.ResumeLayout(false);

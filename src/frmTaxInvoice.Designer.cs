@@ -77,7 +77,8 @@ namespace Quatetro
             this.cmbDocument.Properties.Items.AddRange(new object[] {
             "Sales Invoice",
             "Credit Note",
-            "Sales Order"});
+            "Sales Order",
+            "Purchase Order"});
             this.cmbDocument.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cmbDocument.Size = new System.Drawing.Size(290, 30);
             this.cmbDocument.TabIndex = 1;

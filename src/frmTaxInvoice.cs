@@ -1,4 +1,4 @@
-// Written from its callers (frmSalesSummary F3, Ctrl+L in frmMemo and frmSalesOrder); the original frmTaxInvoice was missing.
+// Written from its callers (frmSalesSummary F3, Ctrl+L in frmMemo, frmSalesOrder and frmPurchaseOrder); the original frmTaxInvoice was missing.
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -9,11 +9,11 @@ using DevExpress.XtraReports.UI;
 namespace Quatetro
 {
     /// <summary>
-    /// Invoice, credit-note and sales-order viewer. The report is chosen by the InvoiceTemplate,
-    /// CNTemplate and DotMatrixTemplate settings, given the shop's setup values, and previewed or
-    /// printed. The sales summary passes the document (passSource, passInvoice) and the preview
-    /// opens at once; without passSource the user chooses the kind and number, the latest by
-    /// default.
+    /// Invoice, credit-note, sales-order and purchase-order viewer. The report is chosen by the
+    /// InvoiceTemplate, CNTemplate and DotMatrixTemplate settings, given the shop's setup values,
+    /// and previewed or printed. The sales summary and the purchase order screen pass the document
+    /// (passSource, passInvoice) and the preview opens at once; without passSource the user
+    /// chooses the kind and number, the latest by default.
     /// </summary>
     public partial class frmTaxInvoice : DevExpress.XtraEditors.XtraForm
     {
@@ -33,7 +33,8 @@ namespace Quatetro
 
         /// <summary>
         /// "Sales Summary" shows sales invoice passInvoice, "Credit Summary" credit note
-        /// passInvoice. Unset, the form starts on the latest document.
+        /// passInvoice, "Purchase Order" purchase order passInvoice (the latest when empty). Unset,
+        /// the form starts on the latest document.
         /// </summary>
         public string passSource { get; set; }
         public string passInvoice { get; set; }
@@ -91,11 +92,11 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// The latest number of a document kind (0 sales invoice, 1 credit note, 2 sales order),
-        /// taken from the lists the reference and order windows show: spListSales and
-        /// spListSalesReturn ("InvoiceNo"), spListOrder for every status ("OrderNo"). Numbers
-        /// carry the year and a zero-padded count, so the greatest is the latest. Empty when there
-        /// is none. The connection must be open.
+        /// The latest number of a document kind (0 sales invoice, 1 credit note, 2 sales order,
+        /// 3 purchase order), taken from the lists the reference and order windows show:
+        /// spListSales, spListSalesReturn and spListPurchaseOrder ("InvoiceNo"), spListOrder for
+        /// every status ("OrderNo"). Numbers carry the year and a zero-padded count, so the
+        /// greatest is the latest. Empty when there is none. The connection must be open.
         /// </summary>
         public string LatestInvoice(int kind)
         {
@@ -115,7 +116,7 @@ namespace Quatetro
             }
             else
             {
-                string sp = kind == 0 ? "spListSales" : "spListSalesReturn";
+                string sp = kind == 0 ? "spListSales" : kind == 1 ? "spListSalesReturn" : "spListPurchaseOrder";
                 SqlDataAdapter da = new SqlDataAdapter(sp, dr.connection);
                 da.SelectCommand.CommandType = CommandType.StoredProcedure;
                 DataSet ds = new DataSet();
@@ -140,8 +141,8 @@ namespace Quatetro
         /// The report for a document kind. Sales: DotMatrixTemplate "1" rptDotMatrix1, "2"
         /// rptSalesDotMatrix1; otherwise InvoiceTemplate "1" rptTaxInvoice1, "2" rptTaxInvoice2,
         /// any other value rptTaxInvoice. Credit notes: CNTemplate "1" rptCreditNotes1, otherwise
-        /// rptCreditNotes. Sales orders: rptSalesOrder. Each report loads its own data for
-        /// pInvoice when its document is created.
+        /// rptCreditNotes. Sales orders: rptSalesOrder. Purchase orders: rptPurchaseOrder. Each
+        /// report loads its own data for pInvoice when its document is created.
         /// </summary>
         public XtraReport CreateReport(int kind, string invoice)
         {
@@ -171,6 +172,14 @@ namespace Quatetro
                 so.pCurrency = CURRENCY; so.pDollar = DOLLAR; so.pSen = CENT; so.pCountry = COUNTRY; so.pBusinessType = BUSINESSTYPE;
                 so.pIsGSTRegd = isGSTREGISTERED; so.pIsIncGST = isINCGST;
                 return so;
+            }
+            if (kind == 3)
+            {
+                rptPurchaseOrder po = new rptPurchaseOrder();
+                po.pInvoice = invoice;
+                po.pLogoDir = LogoDir; po.pLogoPath = LogoPath;
+                po.pCurrency = CURRENCY;
+                return po;
             }
             if (dr.TemplateDotmatrix == "1")
             {
@@ -263,6 +272,11 @@ namespace Quatetro
                     cmbDocument.SelectedIndex = 1;
                     txtInvoice.Text = passInvoice;
                 }
+                else if (passSource == "Purchase Order")
+                {
+                    cmbDocument.SelectedIndex = 3;
+                    txtInvoice.Text = passInvoice != "" ? passInvoice : LatestInvoice(3);
+                }
                 else
                     txtInvoice.Text = LatestInvoice(cmbDocument.SelectedIndex);
             }
@@ -279,7 +293,8 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// A document passed by the summary screen is previewed as soon as the form shows.
+        /// A document passed by the summary or purchase order screen is previewed as soon as the
+        /// form shows.
         /// </summary>
         private void frmTaxInvoice_Shown(object sender, EventArgs e)
         {

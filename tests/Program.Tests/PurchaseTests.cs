@@ -214,6 +214,52 @@ namespace Program.Tests
             Assert.Equal(15m, Dec("SELECT PurchaseQty FROM tbl_PurchaseOrderItem WHERE RecNo = @p0", po));
         }
     
+        [Fact]
+        public void APurchaseOrderOpensWithItsListsTakesLinesFromBothAndIsPrinted()
+        {
+            Sql("UPDATE tbl_Product SET isPurchase = 1 WHERE ProductID = @p0", Pack);
+            var form = Open<frmPurchaseOrder>("btnPurchaseOrder");
+            var vendor = Ui.Get<ComboBoxEdit>(form, "cmbVendor");
+            Assert.Contains(VendorText, vendor.Properties.Items.Cast<object>());
+            Assert.Equal(DateTime.Today, Ui.Get<DateEdit>(form, "dtDate").DateTime.Date);
+            vendor.SelectedItem = VendorText;
+            Pick(Ui.Get<GridView>(form, "gvProductListSupplier"), 0);
+            Key(form, "gvProductListSupplier_KeyDown");
+            // Ctrl+F9's button: the pack from the list of all products
+            Ui.Raise(form, "btnChangeProductList_Click");
+            AddProduct(form, Pack);
+            var grid = Ui.Get<GridView>(form, "gvPurchaseOrder");
+            Assert.Equal(2, grid.RowCount);
+            SetCell(grid, 1, "PurchaseQty", 2m);
+            SetCell(grid, 1, "UnitPrice", 24m);
+            Ui.Raise(form, "btnRound_Click");
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.F5);
+            Assert.Equal("Purchase Order Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);
+            string po = Sql("SELECT RecNo FROM tbl_PurchaseOrder WHERE VendorID = @p0", Vendor).ToString();
+
+            // Ctrl+L previews the order just saved (or shows the error that stops it)
+            string preview = null;
+            int boxes = XtraMessageBox.Shown.Count;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "PreviewWindow" && f.Visible);
+                if (window != null) { preview = window.Controls[0].Text; window.Close(); return; }
+                var viewer = Application.OpenForms.OfType<frmTaxInvoice>().FirstOrDefault(f => f.Visible);
+                if (viewer != null && (preview != null || XtraMessageBox.Shown.Count > boxes)) { timer.Stop(); viewer.Close(); }
+            };
+            timer.Start();
+            Key(form, "frmPurchaseOrder_KeyDown", Keys.Control | Keys.L);
+            timer.Dispose();
+            Assert.Contains(po, preview);
+            Assert.Contains("Test Supplier", preview);
+            Assert.Contains("Rice 1kg", preview);
+            Assert.Contains("1 KG", preview);
+            Assert.Contains("Test Rice x6", preview);
+            Assert.Contains("2 BAG", preview);
+            Assert.Contains("52.40", preview);
+        }
+
         // Clicks the row whose column holds the value (first another one, when it is the row focused already).
         static void FocusProduct(GridView list, string column, string productId)
         {

@@ -1031,6 +1031,32 @@ BEGIN
     UPDATE tbl_PurchaseOrderItem i SET i.Status = '2' WHERE i.ItemNo = ItemNo;
 END //
 
+-- The purchase order document (rptPurchaseOrder): the order [1] date, [2] supplier, [4] rounding,
+-- [5] remark, [7] ship-to member, [15] user; its active lines [1] name, [2] unit, [4] qty,
+-- [6] rate, [10] total (amount less discount plus tax, as the order screen shows it); their sums,
+-- [3] the total before rounding.
+CREATE PROCEDURE spPurchaseOrder(IN RecNo VARCHAR(20))
+BEGIN
+    SELECT o.RecNo, o.CurDated, o.VendorID, m.Company AS Supplier, o.Rnd, o.Remark, o.isBillingAddress, o.ShipID,
+           s.Company AS ShipTo, o.Total, o.Counter, o.Status, o.Dated, u.Name AS UserName,
+           (SELECT COUNT(*) FROM tbl_PurchaseOrderItem i WHERE i.RecNo = o.RecNo AND i.Status = '1') AS ItemCount,
+           o.EditBy
+    FROM tbl_PurchaseOrder o
+    LEFT JOIN tbl_Member m ON m.MemberID = o.VendorID
+    LEFT JOIN tbl_Member s ON s.MemberID = o.ShipID
+    LEFT JOIN tbl_UserAccount u ON u.UserID = o.EditBy
+    WHERE o.RecNo = RecNo;
+    SELECT i.ProductID, i.ProductName, p.Unit, i.BatchNo, i.PurchaseQty, i.MRP, i.UnitPrice, i.Amt, i.Discount,
+           i.CGST + i.SGST AS Tax, i.Amt - i.Discount + i.CGST + i.SGST AS Total
+    FROM tbl_PurchaseOrderItem i LEFT JOIN tbl_Product p ON p.ProductID = i.ProductID
+    WHERE i.RecNo = RecNo AND i.Status = '1'
+    ORDER BY i.ItemNo;
+    SELECT IFNULL(SUM(i.Amt - i.Discount), 0) AS Amount, IFNULL(SUM(i.CGST), 0) AS CGST,
+           IFNULL(SUM(i.SGST), 0) AS SGST, IFNULL(SUM(i.Amt - i.Discount + i.CGST + i.SGST), 0) AS Total
+    FROM tbl_PurchaseOrderItem i
+    WHERE i.RecNo = RecNo AND i.Status = '1';
+END //
+
 -- ---------------------------------------------------------------------------------------------
 -- Stock adjustment (frmStockAdjust)
 -- ---------------------------------------------------------------------------------------------
