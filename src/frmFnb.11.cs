@@ -163,6 +163,22 @@ namespace Quatetro
             }
         }
 
+        /// <summary>
+        /// The item code box's "Order" button (tag "1") opens the saved orders, as on the retail
+        /// till; orderClosed bills the order picked there.
+        /// </summary>
+        private void txtItemCode_ButtonPressed(object sender, ButtonPressedEventArgs e)
+        {
+            if (e.Button.Tag.ToString() == "1")
+            {
+                frmOrder frmOrder = new frmOrder();
+                frmOrder.passUser = passUser;
+                frmOrder.FormClosed += orderClosed;
+                frmOrder.ShowDialog();
+                txtPaid.Focus();
+            }
+        }
+
         private void txtCustID_ButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             // Button tags: "1" looks up the typed id, "2" opens the customer search dialog, "5"

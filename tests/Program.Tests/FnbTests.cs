@@ -357,11 +357,18 @@ namespace Program.Tests
         {
             using (var till = OpenTill())
             {
-                frmOrder.pID = "FT0001";
-                frmOrder.pMemberID = frmOrder.pSalesperson = "-";
-                frmOrder.pMemberName = "";
-                frmOrder.pOrderType = 0;
-                till.orderClosed(null, null);
+                // The item code box's Order button opens the saved orders; Enter on one bills it.
+                WhenShown<frmOrder>(f =>
+                {
+                    var list = Ui.Get<GridView>(f, "gvMemberList");
+                    int row = Enumerable.Range(0, list.RowCount).First(r => (string)list.GetRowCellValue(r, "OrderNo") == "FT0001");
+                    list.FocusedRowHandle = row;
+                    list.ClearSelection();
+                    list.SelectRow(row);
+                    Ui.Raise(f, "gvMemberList_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                var code = Ui.Get<ButtonEdit>(till, "txtItemCode");
+                Ui.Raise(till, "txtItemCode_ButtonPressed", new ButtonPressedEventArgs(code.Properties.Buttons.Cast<EditorButton>().Single(b => (string)b.Tag == "1")));
                 Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
             }
         }
