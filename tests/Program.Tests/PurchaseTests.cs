@@ -149,6 +149,26 @@ namespace Program.Tests
         }
     
         [Fact]
+        public void APaymentToTheSupplierIsNumberedOnFromTheLastAccountNumberNotThePurchase()
+        {
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            // the purchase's entry is "T" + its number ("T26PI00001"); the payment takes the next "T0000001" number
+            string last = Convert.ToString(Sql("SELECT MAX(TransNo) FROM tbl_MemberAccount WHERE TransNo REGEXP '^T[0-9]{7}$' AND MemberID <> @p0", Vendor));
+            string next = "T" + ((last == "" ? 0 : int.Parse(last.Substring(1))) + 1).ToString("D7");
+            var form = Open<frmMemberAccount>("btnMemberAccounts");
+            Ui.Get<ComboBoxEdit>(form, "cmbMemberType").SelectedItem = "Supplier";
+            var members = Ui.Get<GridView>(form, "gvMember");
+            members.FocusedRowHandle = -1;
+            for (int r = 0; r < members.RowCount; r++)
+                if (members.GetRowCellValue(r, "ID").ToString() == Vendor) Pick(members, r);
+            Ui.Get<ComboBoxEdit>(form, "cmbOption").SelectedIndex = 0;
+            Ui.Get<TextEdit>(form, "txtAmt").Text = "55";
+            Ui.Get<TextEdit>(form, "txtDescription").Text = "Paid INV-1";
+            Ui.Raise(form, "btnProceed_Click");
+            Assert.Equal(next, Sql("SELECT TransNo FROM tbl_MemberAccount WHERE MemberID = @p0 AND Description = 'Paid INV-1'", Vendor));
+        }
+
+        [Fact]
         public void APurchaseReturnIsSavedAndLowersStock()
         {
             var form = Open<frmPurchaseReturn>("btnPurchaseReturn");

@@ -126,7 +126,7 @@ BEGIN
         SELECT CONCAT('T', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 2) AS UNSIGNED)), 0) + 1, 7, '0'))
         INTO newNo
         FROM tbl_MemberAccount a
-        WHERE a.TransNo LIKE 'T%';
+        WHERE a.TransNo REGEXP '^T[0-9]{7}$';
     END IF;
     INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Cheque,
                                    Reason, Debit, Credit, Payment, Sign, AC, Counter, DueDateStatus,

@@ -726,7 +726,7 @@ BEGIN
     SELECT CONCAT('T', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 2) AS UNSIGNED)), 0) + 1, 7, '0'))
     INTO NewTransNo
     FROM tbl_MemberAccount a
-    WHERE a.TransNo LIKE 'T%';
+    WHERE a.TransNo REGEXP '^T[0-9]{7}$';
     INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Debit, Credit,
                                    Payment, Counter, DueDateStatus, DueDate, Life, EditBy)
     VALUES (NewTransNo, MemberID, 'Customer', NOW(), RecNo, Description, IFNULL(Debit, 0), IFNULL(Credit, 0),
