@@ -306,7 +306,7 @@ namespace Program.Tests
             Ui.Get<TextEdit>(f, "txtReason").Text = "MT wrong entry";
             Ui.Raise(f, "btnDelete_Click");
             Assert.Equal("Given Transaction Details Deleted Permanently", XtraMessageBox.Shown.Last());
-            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_MemberAccount WHERE TransNo = @p0", trans));
+            Assert.Equal("2|MT wrong entry|ADMIN", Sql("SELECT CONCAT_WS('|', Life, Reason, EditBy) FROM tbl_MemberAccount WHERE TransNo = @p0", trans));
             Assert.Equal(0, Ui.Get<GridView>(f, "gvAccount").RowCount);
         }
 

@@ -170,10 +170,10 @@ BEGIN
     WHERE a.TransNo = TransNo AND a.Life = '1';
 END //
 
--- Deletes an entry ("Deleted Permanently"), so no balance counts it any more.
+-- Retires an entry ("Deleted Permanently") with the reason and the user, so no balance counts it any more.
 CREATE PROCEDURE spDeleteTransNo(IN TransNo VARCHAR(20), IN Reason VARCHAR(200), IN EditBy VARCHAR(20))
 BEGIN
-    DELETE FROM tbl_MemberAccount WHERE tbl_MemberAccount.TransNo = TransNo;
+    UPDATE tbl_MemberAccount a SET a.Life = '2', a.Reason = Reason, a.EditBy = EditBy WHERE a.TransNo = TransNo;
 END //
 
 -- ---------------------------------------------------------------------------------------------
