@@ -169,6 +169,32 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APurchaseOfALockedPriceProposesItInThePriceBookWhereItIsApplied()
+        {
+            Sql("UPDATE tbl_ProductDetails SET isPriceLock = 1 WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
+            // the cost moves to 4.75 as ever, the locked prices stay until approved
+            Assert.Equal(4.75m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(6m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(30m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack));
+
+            var book = Open<frmPriceBook>("btnPriceBook");
+            HeaderButton(book, "groupPriceBook", "Auto Price");
+            var grid = Ui.Get<GridView>(book, "gvPriceList");
+            Assert.Equal(2, grid.RowCount);
+            for (int r = 0; r < grid.RowCount; r++)
+                if (grid.GetRowCellValue(r, "PLU Code").ToString() == Product) Pick(grid, r);
+            Assert.Equal(7.13m, Convert.ToDecimal(grid.GetFocusedRowCellValue("New Price")));
+            Assert.Equal(1.13m, Convert.ToDecimal(grid.GetFocusedRowCellValue("SPD")));
+            var buttons = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)grid.Columns["PurchaseNo"].ColumnEdit).Buttons;
+            Ui.Raise(book, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[0]));
+            Assert.Equal("Succeed", XtraMessageBox.Shown.Last());
+            Assert.Equal(7.13m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Product));
+            Assert.Equal(Pack, grid.GetRowCellValue(0, "PLU Code"));
+            Assert.Equal(35.63m, Convert.ToDecimal(grid.GetRowCellValue(0, "New Price")));
+        }
+
+        [Fact]
         public void APurchaseReturnIsSavedAndLowersStock()
         {
             var form = Open<frmPurchaseReturn>("btnPurchaseReturn");

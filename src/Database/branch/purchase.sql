@@ -89,7 +89,8 @@ END //
 -- units of ProductID come in (or go out, when negative) at the line cost UnitPrice (all units
 -- together; negative when a line is taken back). The stock product (the main product) gets
 -- Qty x pack units; its cost becomes the running average (free goods, isFOC, count only in
--- UnitPriceFOC), and its automatic prices follow the cost. MRP and the rate before tax
+-- UnitPriceFOC), and its automatic prices follow the cost (a locked automatic retail price is
+-- not changed: the price book gets it as a pending price to approve). MRP and the rate before tax
 -- (UnitPriceX, per unit bought) are kept. Hands back the stock product (SProductID), the units
 -- it got (CQty) and its cost per unit (CPrice) for spSetPriceSub.
 CREATE PROCEDURE spSetPriceDefault(IN ProductID VARCHAR(20), IN RecNo VARCHAR(20), IN BatchID VARCHAR(20),
@@ -139,17 +140,20 @@ BEGIN
         UPDATE tbl_Product p SET p.MRP = MRP WHERE p.ProductID = ProductID AND IFNULL(MRP, 0) > 0;
 
         INSERT INTO tbl_Price (ProductID, PurchaseNo, BatchID, Category, Mode, Qty, OldCost, OldPrice,
-                               NewCost, NewPrice, EditBy)
+                               NewCost, NewPrice, isPending, EditBy)
         SELECT SProductID, IFNULL(RecNo, '-'), IFNULL(NULLIF(BatchID, ''), '-'), IFNULL(Category, '0'),
-               IFNULL(Mode, '0'), CQty, vC0, vOldPrice, vCost, p.Price, EditBy
-        FROM tbl_Product p WHERE p.ProductID = SProductID;
+               IFNULL(Mode, '0'), CQty, vC0, vOldPrice, vCost,
+               IF(d.isAutoPrice AND d.isPriceLock, ROUND(vCost * (1 + d.ProfitPercent / 100), 2), p.Price),
+               d.isAutoPrice AND d.isPriceLock, EditBy
+        FROM tbl_Product p JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID WHERE p.ProductID = SProductID;
     ELSE
         SET SProductID = '', CQty = 0, CPrice = 0;
     END IF;
 END //
 
 -- Cost and automatic prices of one sub-product (ProductID) of the stock product StockID, whose
--- cost per unit is now UnitPrice: the sub-product holds ContainQty units.
+-- cost per unit is now UnitPrice: the sub-product holds ContainQty units (a locked automatic
+-- retail price goes to the price book as pending, as in spSetPriceDefault).
 CREATE PROCEDURE spSetPriceSub(IN ProductID VARCHAR(20), IN RecNo VARCHAR(20), IN Category CHAR(1),
                                IN Mode CHAR(1), IN StockID VARCHAR(20), IN Qty DECIMAL(18,3),
                                IN UnitPrice DECIMAL(18,3), IN ContainQty DECIMAL(18,3),
@@ -171,10 +175,12 @@ BEGIN
         p.Dated = NOW(), p.SyncUpdate = 1, p.EditBy = EditBy
     WHERE p.ProductID = ProductID;
 
-    INSERT INTO tbl_Price (ProductID, PurchaseNo, Category, Mode, Qty, OldCost, OldPrice, NewCost, NewPrice, EditBy)
+    INSERT INTO tbl_Price (ProductID, PurchaseNo, Category, Mode, Qty, OldCost, OldPrice, NewCost, NewPrice, isPending, EditBy)
     SELECT p.ProductID, IFNULL(RecNo, '-'), IFNULL(Category, '0'), IFNULL(Mode, '0'),
-           IFNULL(Qty, 0) / IFNULL(NULLIF(ContainQty, 0), 1), vOldCost, vOldPrice, p.UnitPrice, p.Price, EditBy
-    FROM tbl_Product p WHERE p.ProductID = ProductID;
+           IFNULL(Qty, 0) / IFNULL(NULLIF(ContainQty, 0), 1), vOldCost, vOldPrice, p.UnitPrice,
+           IF(isAutoPrice AND d.isPriceLock, ROUND(vCost * (1 + ProfitPercent / 100), 2), p.Price),
+           isAutoPrice AND IFNULL(d.isPriceLock, 0), EditBy
+    FROM tbl_Product p LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID WHERE p.ProductID = ProductID;
 END //
 
 -- Sales lines sold before their product had a cost take the cost it has now.
