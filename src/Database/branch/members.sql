@@ -126,7 +126,7 @@ BEGIN
         SELECT CONCAT('T', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 2) AS UNSIGNED)), 0) + 1, 7, '0'))
         INTO newNo
         FROM tbl_MemberAccount a
-        WHERE a.TransNo LIKE 'T%';
+        WHERE a.TransNo REGEXP '^T[0-9]{7}$';
     END IF;
     INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Cheque,
                                    Reason, Debit, Credit, Payment, Sign, AC, Counter, DueDateStatus,
@@ -170,10 +170,10 @@ BEGIN
     WHERE a.TransNo = TransNo AND a.Life = '1';
 END //
 
--- Deletes an entry ("Deleted Permanently"), so no balance counts it any more.
+-- Retires an entry ("Deleted Permanently") with the reason and the user, so no balance counts it any more.
 CREATE PROCEDURE spDeleteTransNo(IN TransNo VARCHAR(20), IN Reason VARCHAR(200), IN EditBy VARCHAR(20))
 BEGIN
-    DELETE FROM tbl_MemberAccount WHERE tbl_MemberAccount.TransNo = TransNo;
+    UPDATE tbl_MemberAccount a SET a.Life = '2', a.Reason = Reason, a.EditBy = EditBy WHERE a.TransNo = TransNo;
 END //
 
 -- ---------------------------------------------------------------------------------------------
