@@ -673,6 +673,36 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void CashPlusCtrlF7ListsOnlyTheCreditNotesNoSaleHasUsed()
+        {
+            Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN1', '1', 5, '01')");
+            try
+            {
+                var f = OpenTill();
+                var pay = Ui.Get<ComboBoxEdit>(f, "cmbPayment");
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                pay.SelectedItem = "Cash+";
+                Key(f, Keys.F1);
+                Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN2', '1', 3, '01')");
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                pay.SelectedItem = "Cash+";
+                string listed = null;
+                WhenOpen<frmReference>(r =>
+                {
+                    var list = Ui.Get<GridView>(r, "gvMemberList");
+                    listed = string.Join(",", Enumerable.Range(0, list.RowCount).Select(i => list.GetRowCellValue(i, "InvoiceNo")));
+                });
+                Key(f, Keys.Control | Keys.F7);
+                Assert.Equal("STCN1", Sql("SELECT RefID FROM tbl_Sales WHERE RecNo = (SELECT MAX(RecNo) FROM tbl_Sales)"));
+                Assert.Contains("STCN2", listed);
+                Assert.DoesNotContain("STCN1", listed);
+            }
+            finally { Sql("DELETE FROM tbl_SalesMemo WHERE RecNo IN ('STCN1', 'STCN2')"); }
+        }
+
+        [Fact]
         public void TheReceiptListShowsAndReprintsPastSales()
         {
             var f = OpenTill();

@@ -821,7 +821,7 @@ BEGIN
     ORDER BY s.CurDated DESC, s.RecNo DESC;
 END //
 
--- "Sales Return": every credit note, newest first.
+-- "Sales Return": every credit note not yet used against a sale, newest first.
 CREATE PROCEDURE spListSalesReturn()
 BEGIN
     SELECT m.RecNo AS InvoiceNo, m.CurDated AS Date,
@@ -830,6 +830,7 @@ BEGIN
            m.InvoiceNo AS Sale, m.Total
     FROM tbl_SalesMemo m
     WHERE m.Memo = '1' AND m.Life = '1'
+      AND NOT EXISTS (SELECT 1 FROM tbl_Sales s WHERE s.RefID = m.RecNo AND s.Life = '1')
     ORDER BY m.CurDated DESC, m.RecNo DESC;
 END //
 
