@@ -400,7 +400,7 @@ namespace Quatetro
                                         Qty = string.Format("{0:#,##0}", dt.Tables[1].Rows[i][7]);
                                 }
 
-                                string Price = string.Format("{0:#,##0.00}", dt.Tables[1].Rows[i][9]);
+                                string Price = string.Format("{0:#,##0.00}", dt.Tables[1].Rows[i][8]);
 
                                 string Membership = string.Format("{0:#,##0.00}", dt.Tables[1].Rows[i][13]);
 

@@ -266,7 +266,7 @@ namespace Quatetro
                                     else
                                         staff = string.Format("{0:#,##0}", ds.Tables[1].Rows[i][7]);
                                 }
-                                string price = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][9]);
+                                string price = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][8]);
                                 string LineTotal = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][13]);
                                 qty = "";
 

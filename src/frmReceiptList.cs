@@ -498,13 +498,12 @@ namespace Quatetro
                                 else
                                     sqty = string.Format("{0:#,##0}", set.Tables[1].Rows[i][7]);
                             }
-                            string SPRICE = string.Format("{0:#,##0.00}", set.Tables[1].Rows[i][9]);
+                            string SPRICE = string.Format("{0:#,##0.00}", set.Tables[1].Rows[i][8]);
                             string ssubtotal = string.Format("{0:#,##0.00}", set.Tables[1].Rows[i][12]);
                             string sSubTotal = string.Format("{0:#,##0.00}", set.Tables[1].Rows[i][13]);
 
                             // For GST-registered shops, the amount column shows column 9, the
-                            // price shown on the Addon line, instead of the line total in column
-                            // 13.
+                            // amount before tax, instead of the line total in column 13.
                             if (isGSTREGISTERED)
                                 sSubTotal = string.Format("{0:#,##0.00}", set.Tables[1].Rows[i][9]);
 

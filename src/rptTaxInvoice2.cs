@@ -597,7 +597,7 @@ namespace Quatetro
                         Row1Cell4.ForeColor = System.Drawing.Color.Black;
                         Row1Cell4.Font = new Font("Times New Roman", 11);
                         {
-                            Row1Cell4.Text = string.Format("{0:#,##0.00}", dsSales.Tables[1].Rows[x][9]);
+                            Row1Cell4.Text = string.Format("{0:#,##0.00}", dsSales.Tables[1].Rows[x][8]);
                             Row1Cell4.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                             Row1Cell4.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 10, 0, 0);
                             Row1Cell4.CanShrink = true;
@@ -613,7 +613,7 @@ namespace Quatetro
                         Row1Cell5.ForeColor = System.Drawing.Color.Black;
                         Row1Cell5.Font = new Font("Times New Roman", 11);
                         {
-                            Row1Cell5.Text = string.Format("{0:#,##0.00}", dsSales.Tables[1].Rows[x][13]);
+                            Row1Cell5.Text = string.Format("{0:#,##0.00}", dsSales.Tables[1].Rows[x][20]);
                             Row1Cell5.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                             Row1Cell5.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 10, 0, 0);
                             Row1Cell5.CanShrink = true;

@@ -509,11 +509,17 @@ namespace Program.Tests
         {
             using (var till = TillAtCheckout())
             {
-                Key(till, Keys.F1);
+                // a second FT Noodles: the receipt and its reprint give the rate of one
+                Key(till, Keys.F6);
+                Tap(till, "FTFood", "FT Noodles");
+                Key(till, Keys.F3);
+                Key(till, Keys.F2);
                 string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                Assert.Contains("1 @RM8.50", Slip("FT Receipt"));
                 File.Delete(printLog);
                 Key(till, Keys.Control | Keys.P);
                 Assert.Contains("FT Noodles", Slip("FT Receipt"));
+                Assert.Contains("1 @RM8.50", Slip("FT Receipt"));
                 Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", bill)));
 
                 File.Delete(printLog);

@@ -269,7 +269,8 @@ namespace Program.Tests
                 Assert.Equal(report, r.GetType().Name);
                 string doc = Document(r);
                 Assert.Contains(Item, doc);
-                Assert.Contains("112.00", doc);
+                // the line: qty, unit price, price before tax, tax, total
+                Assert.Contains("| 2 PCS | 50.00 | 100.00 | 12.00 | 112.00", doc);
             }
         }
 

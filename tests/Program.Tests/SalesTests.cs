@@ -706,7 +706,7 @@ namespace Program.Tests
         public void TheReceiptListShowsAndReprintsPastSales()
         {
             var f = OpenTill();
-            object sale = Pay(f, "15.00", Keys.F1, "ST0001");
+            object sale = Pay(f, "30.00", Keys.F1, "ST0001", "ST0001");
             int lines = 0;
             WhenOpen<frmReceiptList>(r =>
             {
@@ -721,6 +721,7 @@ namespace Program.Tests
             Key(f, Keys.Control | Keys.L);
             Assert.Equal(1, lines);
             Assert.Contains("INVOICE NO:   " + sale, Printed());
+            Assert.Contains("1PCS @RM12.37", Printed());
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT ReprintCount FROM tbl_Sales WHERE RecNo = @p0", sale)));
         }
 
