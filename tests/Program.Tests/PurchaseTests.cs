@@ -391,6 +391,7 @@ namespace Program.Tests
             Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE VendorID = @p0", Vendor));
             Assert.Equal("2", Sql("SELECT Status FROM tbl_StockItem WHERE ProductID = @p0", Product));
             Assert.Equal(10m, Stock());
+            Assert.Equal("2", Sql("SELECT Life FROM tbl_MemberAccount WHERE MemberID = @p0", Vendor));
 
             // or by taking its lines out while editing it [F6] and saving it empty [F5]
             form = EnterPurchase("INV-2", 10, 5);
@@ -558,6 +559,7 @@ namespace Program.Tests
             Assert.Equal("Given Purchase Details Deleted Permanently", XtraMessageBox.Shown.Last());
             Assert.Equal("2", Sql("SELECT Status FROM tbl_Stock WHERE RecNo = @p0", recNo));
             Assert.Equal(10m, Stock());
+            Assert.Equal("2", Sql("SELECT Life FROM tbl_MemberAccount WHERE RecNo = @p0", recNo));
         }
     }
 }

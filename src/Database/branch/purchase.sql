@@ -1250,9 +1250,13 @@ BEGIN
 END //
 
 -- Cancelling a saved purchase or purchase return (the screens' inline UPDATE ... SET Status = '2')
--- takes its stock back out (a purchase) or puts it back (a return).
+-- takes its stock back out (a purchase) or puts it back (a return), and retires the supplier's
+-- account entry as spDeletePurchase does.
 CREATE TRIGGER trgStockItemCancel AFTER UPDATE ON tbl_StockItem FOR EACH ROW
 BEGIN
+    IF OLD.Status = '1' AND NEW.Status = '2' THEN
+        UPDATE tbl_MemberAccount a SET a.Life = '2' WHERE a.TransNo = CONCAT('T', NEW.RecNo);
+    END IF;
     IF OLD.Status = '1' AND NEW.Status = '2' AND NEW.isStock AND NOT NEW.isWarehouse THEN
         UPDATE tbl_ProductDetails d JOIN tbl_Product p ON d.ProductID = IF(p.DefaultProduct = '-', p.ProductID, p.DefaultProduct)
         SET d.CurQty = d.CurQty + IF((SELECT s.CreditNotes FROM tbl_Stock s WHERE s.RecNo = NEW.RecNo) = '1', 1, -1)
