@@ -675,7 +675,7 @@ BEGIN
         SELECT CONCAT('T', LPAD(IFNULL(MAX(CAST(SUBSTRING(a.TransNo, 2) AS UNSIGNED)), 0) + 1, 7, '0'))
         INTO TransNo
         FROM tbl_MemberAccount a
-        WHERE a.TransNo LIKE 'T%';
+        WHERE a.TransNo REGEXP '^T[0-9]{7}$';
         INSERT INTO tbl_MemberAccount (TransNo, MemberID, MemberType, Dated, RecNo, Description, Cheque, Reason, Debit,
                                        Credit, Payment, AC, Counter, Life, EditBy)
         VALUES (TransNo, CustomerID, 'Customer', NOW(), id, CONCAT(IF(vMemo = '0', 'Debit Note ', 'Credit Note '), id),
