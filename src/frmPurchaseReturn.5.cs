@@ -214,9 +214,9 @@ namespace Quatetro
                         tileTotalItem.Elements[1].Text = CURRENCY + " 0.00";
                         cmbVendor.SelectedIndex = -1;
                         if (gridControl2.DataSource != null) gridControl2.DataSource = null;
-                        // Clearing the columns as well as the data source leaves an empty grid
-                        // with RowCount zero, which blocks a repeat save of the same lines.
-                        gvStock.Columns.Clear();
+                        // PurchaseItemNew empties the grid and sets its columns up again for the
+                        // next entry.
+                        PurchaseItemNew();
                         txtEntryNo.Focus();
                     }
                     else
