@@ -25,7 +25,7 @@ INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
 VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
-        NULL, NULL, NULL, '', '', '');
+        '24.08', NULL, NULL, '', '', '');
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,

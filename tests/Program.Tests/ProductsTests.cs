@@ -8,12 +8,14 @@ using Xunit;
 namespace Program.Tests
 {
     // Product entry, maintenance, grouped products, price book, product info and barcode labels,
-    // each opened from Main's entry for ADMIN.
+    // each opened from Main's entry for ADMIN. The screens run at the seed's version, 24.08; a test
+    // of the older settings path clears VersionNo, and the fixture puts it back.
     [Collection("ui")]
     public class ProductsTests : IDisposable
     {
         static Main main;
         readonly long lastProduct;
+        readonly object version;
         Form screen;
 
         public ProductsTests()
@@ -21,6 +23,7 @@ namespace Program.Tests
             XtraMessageBox.AutoAnswer = DialogResult.Yes;
             XtraMessageBox.Shown.Clear();
             lastProduct = Convert.ToInt64(Db("SELECT IFNULL(MAX(CAST(ProductID AS UNSIGNED)), 0) FROM tbl_Product"));
+            version = Db("SELECT VersionNo FROM tbl_Company");
         }
 
         // Removes what the test added: its products and everything hanging on them.
@@ -31,6 +34,7 @@ namespace Program.Tests
                                              "tbl_Discount WHERE CAST(ProductID AS UNSIGNED)", "tbl_Price WHERE CAST(ProductID AS UNSIGNED)",
                                              "tbl_ProductDetails WHERE CAST(ProductID AS UNSIGNED)", "tbl_Product WHERE CAST(ProductID AS UNSIGNED)" })
                 Db("DELETE FROM " + table + " > @p0", lastProduct);
+            Db("UPDATE tbl_Company SET VersionNo = @p0", version);
         }
 
         static object Db(string sql, params object[] values)
@@ -66,6 +70,7 @@ namespace Program.Tests
         [Fact]
         public void NewProductIsSavedWithItsPricesAndStockFields()
         {
+            Db("UPDATE tbl_Company SET VersionNo = NULL");
             var form = Open<frmProduct>("btnNewProduct");
             Ui.Get<TextEdit>(form, "txtBarcode").Text = "9555000000011";
             Ui.Get<TextEdit>(form, "txtProductName").Text = "Rice 5kg";
@@ -170,6 +175,7 @@ namespace Program.Tests
         [Fact]
         public void SubProductsAreAddedToAMainProductWithTheirPackQuantityAndPrice()
         {
+            Db("UPDATE tbl_Company SET VersionNo = NULL");
             string rice = Product("Rice 10kg", 50m, 40m), pack = Product("Rice 1kg", 6m, 4m), bag = Product("Rice 25kg", 110m, 90m);
             var form = Open<frmGroupProduct>("btnGroupProducts");
             Ui.Get<ComboBoxEdit>(form, "cmbGroupProduct").SelectedIndex = 0;
@@ -534,6 +540,7 @@ namespace Program.Tests
         [Fact]
         public void ASubProductNeedsItsMainProductAndOneStockDefault()
         {
+            Db("UPDATE tbl_Company SET VersionNo = NULL");
             string rice = Product("Rice 10kg", 50m, 40m);
             Db("UPDATE tbl_Product SET TaxCode1 = 'ZR' WHERE ProductID = @p0", rice);
             Db("INSERT INTO tbl_TaxCode (TaxCode) VALUES ('ZR')");
@@ -643,42 +650,37 @@ namespace Program.Tests
         [Fact]
         public void Version2408SavesMainAndSubProductsAndTheirGroup()
         {
-            Db("UPDATE tbl_Company SET VersionNo = '24.08'");
-            try
-            {
-                var form = Open<frmProduct>("btnNewProduct");
-                Assert.Equal("Main Product", Ui.Get<ComboBoxEdit>(form, "cmbProductType").Text);
-                Ui.Get<TextEdit>(form, "txtProductName").Text = "Eggs 30";
-                Ui.Get<Control>(form, "txtPrice").Text = "15";
-                Ui.Raise(form, "txtPrice_KeyDown", new KeyEventArgs(Keys.Return));
-                string eggs = (string)Db("SELECT ProductID FROM tbl_Product WHERE SalesDescription = 'Eggs 30'");
-                Assert.NotNull(eggs);
-                Assert.Empty(XtraMessageBox.Shown);
+            var form = Open<frmProduct>("btnNewProduct");
+            Assert.Equal("Main Product", Ui.Get<ComboBoxEdit>(form, "cmbProductType").Text);
+            Ui.Get<TextEdit>(form, "txtProductName").Text = "Eggs 30";
+            Ui.Get<Control>(form, "txtPrice").Text = "15";
+            Ui.Raise(form, "txtPrice_KeyDown", new KeyEventArgs(Keys.Return));
+            string eggs = (string)Db("SELECT ProductID FROM tbl_Product WHERE SalesDescription = 'Eggs 30'");
+            Assert.NotNull(eggs);
+            Assert.Empty(XtraMessageBox.Shown);
 
-                Ui.Raise(form, "frmProduct_KeyDown", new KeyEventArgs(Keys.F5));
-                Ui.Get<ComboBoxEdit>(form, "cmbProductType").SelectedIndex = 1;
-                var search = Ui.Get<SearchLookUpEdit>(form, "searchProduct");
-                search.ShowPopup();
-                Focus(search.Properties.View, "PLU", eggs);
-                search.EditValue = search.Properties.View.GetFocusedDataRow();
-                search.ClosePopup();
-                Ui.Get<TextEdit>(form, "txtProductName").Text = "Egg";
-                Ui.Get<Control>(form, "txtQty").Text = "30";
-                Ui.Get<Control>(form, "txtPrice").Text = "0.60";
-                Ui.Raise(form, "btnAdd_Click");
-                Assert.Equal(eggs + "|30.000|1", Db("SELECT CONCAT_WS('|', DefaultProduct, Qty, isLoose) FROM tbl_Product WHERE SalesDescription = 'Egg'"));
+            Ui.Raise(form, "frmProduct_KeyDown", new KeyEventArgs(Keys.F5));
+            Ui.Get<ComboBoxEdit>(form, "cmbProductType").SelectedIndex = 1;
+            var search = Ui.Get<SearchLookUpEdit>(form, "searchProduct");
+            search.ShowPopup();
+            Focus(search.Properties.View, "PLU", eggs);
+            search.EditValue = search.Properties.View.GetFocusedDataRow();
+            search.ClosePopup();
+            Ui.Get<TextEdit>(form, "txtProductName").Text = "Egg";
+            Ui.Get<Control>(form, "txtQty").Text = "30";
+            Ui.Get<Control>(form, "txtPrice").Text = "0.60";
+            Ui.Raise(form, "btnAdd_Click");
+            Assert.Equal(eggs + "|30.000|1", Db("SELECT CONCAT_WS('|', DefaultProduct, Qty, isLoose) FROM tbl_Product WHERE SalesDescription = 'Egg'"));
 
-                var group = Open<frmGroupProduct>("btnGroupProducts");
-                Ui.Get<ComboBoxEdit>(group, "cmbGroupProduct").SelectedIndex = 0;
-                Ui.Get<ComboBoxEdit>(group, "cmbMainProduct").SelectedItem = "Eggs 30-" + eggs;
-                var sub = View(group, "gvSubProduct");
-                Assert.Equal(new object[] { "Main Product", "Sub Product" }, new[] { sub.GetRowCellValue(0, "ProductType"), sub.GetRowCellValue(1, "ProductType") });
-                sub.SetRowCellValue(1, sub.Columns["Price"], 0.65m);
-                Ui.Raise(group, "groupSubProduct_CustomButtonClick", Header(group, "groupSubProduct", "Save [F2]"));
-                Assert.Equal("Group Product updated successfully", XtraMessageBox.Shown.Last());
-                Assert.Equal(0.65m, Db("SELECT Price FROM tbl_Product WHERE SalesDescription = 'Egg'"));
-            }
-            finally { Db("UPDATE tbl_Company SET VersionNo = NULL"); }
+            var group = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<ComboBoxEdit>(group, "cmbGroupProduct").SelectedIndex = 0;
+            Ui.Get<ComboBoxEdit>(group, "cmbMainProduct").SelectedItem = "Eggs 30-" + eggs;
+            var sub = View(group, "gvSubProduct");
+            Assert.Equal(new object[] { "Main Product", "Sub Product" }, new[] { sub.GetRowCellValue(0, "ProductType"), sub.GetRowCellValue(1, "ProductType") });
+            sub.SetRowCellValue(1, sub.Columns["Price"], 0.65m);
+            Ui.Raise(group, "groupSubProduct_CustomButtonClick", Header(group, "groupSubProduct", "Save [F2]"));
+            Assert.Equal("Group Product updated successfully", XtraMessageBox.Shown.Last());
+            Assert.Equal(0.65m, Db("SELECT Price FROM tbl_Product WHERE SalesDescription = 'Egg'"));
         }
     
         [Fact]

@@ -60,7 +60,6 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_TaxCode WHERE TaxCode = 'TT10'");
             Sql("DELETE FROM tbl_Member WHERE MemberID = @p0", Vendor);
             Sql("UPDATE tbl_Setup SET BusinessType = '0'");
-            Sql("UPDATE tbl_Company SET VersionNo = NULL");
         }
 
         static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
@@ -498,7 +497,6 @@ namespace Program.Tests
         [Fact]
         public void Version2408SavesThroughItsOwnProceduresAndRefusesADuplicateBill()
         {
-            Sql("UPDATE tbl_Company SET VersionNo = '24.08'");
             var form = EnterPurchase("INV-1", 10, 5);
             Key(form, "frmStockEntry_KeyDown", Keys.F5);
             Assert.Equal("Purchase Details Added Successfully", Ui.Get<LabelControl>(form, "lblMessage").Text);

@@ -12,14 +12,14 @@ namespace Program.Tests
     // The retail point of sale (frmSalespot) and its dialogs, opened from Main as the administrator.
     // Test products "ST0001".. and the customer "ST Buyer" are put in for each test; they, the sales,
     // holds and shifts the tests make, and the counter/setup settings they change are removed or
-    // restored after each test. The till runs as version 24.08 (its newest settings and item
-    // procedures). The receipt printer stand-in writes to a file of this class.
+    // restored after each test. The till runs at the seed's version, 24.08 (its newest settings and
+    // item procedures). The receipt printer stand-in writes to a file of this class.
     [Collection("ui")]
     public class SalesTests : IDisposable
     {
         static Main main;
         static readonly string PrintLog = Path.Combine(Path.GetTempPath(), "sales-tests-bxlpdc.log");
-        readonly object lastSale, version;
+        readonly object lastSale;
         readonly string previousPrintLog = Environment.GetEnvironmentVariable("BXLPDC_LOG");
         readonly Timer guard = new Timer { Interval = 5000 };
 
@@ -31,9 +31,7 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("BXLPDC_LOG", PrintLog);
             File.Delete(PrintLog);
             lastSale = Sql("SELECT IFNULL(MAX(RecNo), '') FROM tbl_Sales");
-            version = Sql("SELECT VersionNo FROM tbl_Company");
             Clean();
-            Sql("UPDATE tbl_Company SET VersionNo = '24.08'");
             Sql("INSERT INTO tbl_Product (ProductID, Barcode, SalesDescription, Unit, Price, WPrice, MinPrice, UnitPrice) VALUES " +
                 "('ST0001', '9000000000011', 'ST SOAP', 'PCS', 12.37, 11, 10, 9), ('ST0002', NULL, 'ST RICE', 'KG', 5, 0, 0, 4)");
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST0001', 10), ('ST0002', 0)");
@@ -73,7 +71,6 @@ namespace Program.Tests
 
         void Clean()
         {
-            Sql("UPDATE tbl_Company SET VersionNo = @p0", version);
             Sql("DELETE i FROM tbl_SalesItem i JOIN tbl_Sales s ON s.RecNo = i.RecNo WHERE s.RecNo > @p0", lastSale);
             Sql("DELETE p FROM tbl_Payment p JOIN tbl_Sales s ON s.RecNo = p.RecNo WHERE s.RecNo > @p0", lastSale);
             Sql("DELETE FROM tbl_Sales WHERE RecNo > @p0", lastSale);
