@@ -29,10 +29,12 @@ VALUES ('C001', 'Point of Sale', '', '', '',
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
-                       isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption)
+                       isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption,
+                       PLUName, PLUSeparator)
 VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
-        0, 0, 0, 0, 0, '0');
+        0, 0, 0, 0, 0, '0',
+        'plu.csv', ',');
 
 -- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices.
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,

@@ -385,7 +385,6 @@ namespace Program.Tests
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.Delete(dir + "plu.csv");
             Db("UPDATE tbl_Counter SET PLUPath = @p0 WHERE CounterID = '01'", dir);
-            Db("UPDATE tbl_Setup SET PLUName = 'plu.csv', PLUSeparator = ',', isPrintHeader = 0");
             try
             {
                 var form = Open<frmProductInfo>("btnProductInfo");
@@ -398,11 +397,7 @@ namespace Program.Tests
                 Assert.Equal("The Export PLU Was Successful !!!", XtraMessageBox.Shown.Last());
                 Assert.Contains(cheese + ",2100001,Cheese,42.5", System.IO.File.ReadAllText(dir + "plu.csv"));
             }
-            finally
-            {
-                Db("UPDATE tbl_Counter SET PLUPath = '' WHERE CounterID = '01'");
-                Db("UPDATE tbl_Setup SET PLUName = NULL, PLUSeparator = NULL");
-            }
+            finally { Db("UPDATE tbl_Counter SET PLUPath = '' WHERE CounterID = '01'"); }
         }
     
         // Shows the label of the product chosen on Main's label entry and returns the preview's text.
