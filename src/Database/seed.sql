@@ -1,5 +1,6 @@
 -- The plainest data a start needs, MariaDB dialect; loaded into the branch database (POS) after
--- every branch/*.sql. The company directory row is written into POSCompany by its full name.
+-- every branch/*.sql. The company directory row is written into POSCompany by its full name, the
+-- cloud copy's sync categories into POSCloud.
 -- A new installation: the branch has NO licence (every licence value NULL), so the log-in screen
 -- shows the licence panel "Product Key - Client ID".
 
@@ -25,7 +26,7 @@ INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
 VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
-        NULL, NULL, NULL, '', '', '');
+        NULL, NULL, 'CLOUD', '', '', '');
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
@@ -81,3 +82,9 @@ INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL',
 -- The named layout of the full sales report (frmSalesSummary "Sales Full", file SalesSummaryFull.xml).
 INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('Sales', 'Sales Full', 'SalesSummaryFull', 1);
 
+-- Categories frmSync offers, on this branch and on the cloud copy (POSCloud, written by its full
+-- name): switched off, so a new installation synchronises nothing until one is switched on.
+INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
+INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');

@@ -444,11 +444,10 @@ namespace Program.Tests
 
         // ---- Data synchronisation (frmSync) --------------------------------------------------------
 
-        // frmSync as frmSetup opens it, on the cloud copy of the company directory's row CLOUD.
+        // frmSync as frmSetup opens it, on the cloud copy of the company directory's row CLOUD (App.config CloudID).
         static frmSync Sync()
         {
             var f = new frmSync { passUser = "ADMIN" };
-            Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
             Ui.Show(f);
             return f;
         }
@@ -469,18 +468,14 @@ namespace Program.Tests
             Ui.Raise(f, cloud ? "btnCloud_ButtonPressed" : "btnLocal_ButtonPressed", new ButtonPressedEventArgs(button));
         }
 
-        // Keeps the tables a sync writes, on both sides, and sets up the categories frmSync offers,
-        // switched on (a new installation has none).
+        // Keeps the tables a sync writes, on both sides, and switches on the categories frmSync offers
+        // (a new installation has them switched off).
         static Saved SyncTables()
         {
             var saved = new Saved("POS.tbl_SyncSettings", "POS.tbl_Member", "POS.tbl_ProductDetails", "POS.tbl_SalesItem",
                 "POSCloud.tbl_SyncSettings", "POSCloud.tbl_Member", "POSCloud.tbl_ProductDetails");
             foreach (string db in new[] { "POS", "POSCloud" })
-            {
-                Sql(db, "DELETE FROM tbl_SyncSettings");
-                Sql(db, "INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection) VALUES " +
-                    "('Member', 'Member', 1, '0'), ('Product', 'Product', 1, '0'), ('ProductDetails', 'ProductDetails', 1, '0')");
-            }
+                Sql(db, "UPDATE tbl_SyncSettings SET isSync = 1");
             return saved;
         }
 
@@ -583,42 +578,45 @@ namespace Program.Tests
             }
         }
 
+        // A new installation: the company's cloud copy (SyncID, App.config CloudID) and the categories
+        // on both sides, switched off, come with it; Settings opens the sync screen, where the member
+        // category is switched on and a member is sent to the cloud.
         [Fact]
         public void SettingsOpenTheSyncScreenWhenTheCompanyHasACloudCopy()
         {
-            using (SyncTables())
-            using (new Saved("POS.tbl_Company"))
+            using (new Saved("POS.tbl_SyncSettings", "POS.tbl_Member", "POSCloud.tbl_SyncSettings", "POSCloud.tbl_Member"))
             {
-                Sql("POS", "UPDATE tbl_Company SET SyncID = 'CLOUD'");
-                var f = new frmSetup { passUser = "ADMIN" };
-                f.txtUser.Text = "ADMIN";
-                Ui.Get<Drop>(f, "dr").CloudID = "CLOUD";
-                using (f)
+                var f = FromMain<frmSetup>("btnSettings");
+                var btnSync = Ui.Get<Control>(f, "btnSync");
+                ((TabControl)btnSync.Parent.Parent).SelectedTab = (TabPage)btnSync.Parent;
+                Assert.True(btnSync.Visible);
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha')");
+                string user = null; int local = -1, cloud = -1;
+                var close = new Timer { Interval = 200 };
+                close.Tick += (s, e) =>
                 {
-                    Ui.Show(f);
-                    var btnSync = Ui.Get<Control>(f, "btnSync");
-                    ((TabControl)btnSync.Parent.Parent).SelectedTab = (TabPage)btnSync.Parent;
-                    Assert.True(btnSync.Visible);
-                    string user = null; int local = -1, cloud = -1;
-                    var close = new Timer { Interval = 200 };
-                    close.Tick += (s, e) =>
+                    var sync = Application.OpenForms.OfType<frmSync>().FirstOrDefault();
+                    if (sync == null) return;
+                    close.Stop();
+                    user = sync.passUser;
+                    local = Ui.Get<GridView>(sync, "gvLocal").RowCount;
+                    cloud = Ui.Get<GridView>(sync, "gvCloud").RowCount;
+                    try
                     {
-                        var sync = Application.OpenForms.OfType<frmSync>().FirstOrDefault();
-                        if (sync == null) return;
-                        close.Stop();
-                        user = sync.passUser;
-                        local = Ui.Get<GridView>(sync, "gvLocal").RowCount;
-                        // No CloudID in this program's settings: the cloud side stays empty.
-                        cloud = Ui.Get<GridView>(sync, "gvCloud").RowCount;
-                        sync.Close();
-                    };
-                    close.Start();
-                    Ui.Raise(f, "btnSync_Click");
-                    Assert.Equal("ADMIN", user);
-                    Assert.Equal(3, local);
-                    Assert.Equal(0, cloud);
-                    Assert.False(btnSync.Visible);
-                }
+                        Row(sync, false, "Member").SetFocusedRowCellValue("Sync", true);
+                        Press(sync, false, "Member", "Update");
+                        Press(sync, false, "Member", " Sync ");
+                    }
+                    finally { sync.Close(); }
+                };
+                close.Start();
+                Ui.Raise(f, "btnSync_Click");
+                Assert.Equal("ADMIN", user);
+                Assert.Equal(3, local);
+                Assert.Equal(3, cloud);
+                Assert.Equal("Updated Successfully", XtraMessageBox.Shown.First());
+                Assert.Equal("Asha", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0001'"));
+                Assert.False(btnSync.Visible);
             }
         }
     }

@@ -176,7 +176,7 @@ namespace Program.Tests
         [Fact]
         public void MembersCannotBeWrittenWhileTheCloudOwnsThem()
         {
-            Sql("INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection) VALUES ('Member', 'Member', 1, '1')");
+            Sql("UPDATE tbl_SyncSettings SET isSync = 1, SyncDirection = '1' WHERE NameTable = 'Member'");
             try
             {
                 var f = Open<frmCustomers>("btnMembers");
@@ -184,7 +184,7 @@ namespace Program.Tests
                 Assert.Equal("Please Fill Everything Correctly", XtraMessageBox.Shown.Last());
                 Assert.Equal(0L, Sql("SELECT COUNT(*) FROM tbl_Member WHERE Company = 'MT Ann'"));
             }
-            finally { Sql("DELETE FROM tbl_SyncSettings WHERE NameTable = 'Member'"); }
+            finally { Sql("UPDATE tbl_SyncSettings SET isSync = 0, SyncDirection = '0' WHERE NameTable = 'Member'"); }
         }
 
         // ---- frmMemberAccount ------------------------------------------------------------------
