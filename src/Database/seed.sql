@@ -37,14 +37,15 @@ VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         0, 0, 0, 0, 0, '0',
         'plu.csv', ',');
 
--- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices.
+-- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices,
+-- customer and salesperson boxes shown (a sales order needs both).
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
                          ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,
                          HeaderFont1, HeaderFont2, HeaderFontSize, AddressSize,
                          Offset1, Offset2, Offset3, Offset4,
                          ImagePath, LogoPath, BackupPath, PLUPath,
                          PrintPage, PrintCopy, DefaultPaymentSales, DefaultPaymentPurchase,
-                         PrintCustomerMode, PrintSalespersonMode, isRetail,
+                         PrintCustomerMode, PrintSalespersonMode, isRetail, isShowMember, isShowSalesperson,
                          Welcome1, Welcome2, Footer1, Footer2, Footer3, Footer4, Footer5,
                          Footer6, Footer7, Footer8, Footer9, Footer10)
 VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
@@ -53,7 +54,7 @@ VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
         0, 0, 0, 0,
         '', '', '', '',
         '0', 1, 'Cash', 'Cash',
-        '0', '0', 1,
+        '0', '0', 1, 1, 1,
         '', '', '', '', '', '', '', '', '', '', '', '');
 
 -- Payment modes of the sales screens ('Sales Pay'), "Cash" first: the payment combo falls back

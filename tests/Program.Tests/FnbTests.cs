@@ -53,7 +53,7 @@ namespace Program.Tests
                 "DELETE FROM tbl_Shift WHERE CounterID = '01'", "DELETE FROM tbl_TaxCode WHERE TaxCode LIKE 'FT%'",
                 "UPDATE tbl_Setup SET isGSTRegistered = 0",
                 "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'FT'",
-                "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowMember = 0 WHERE CounterID = '01'" })
+                "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0 WHERE CounterID = '01'" })
                 Sql(sql);
         }
 
@@ -102,7 +102,7 @@ namespace Program.Tests
         {
             if (!keepOrder) EnterTableOrder();
             Sql("INSERT IGNORE INTO tbl_Group (GroupType, GroupName, EditBy) VALUES ('Sales Pay', 'Cash', 'FT'), ('Sales Pay', 'Credit', 'FT'), ('Sales Pay', 'Multi Pay', 'FT'), ('Sales Pay', 'FT Card', 'FT')");
-            Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'FT Receipt', isNegativeStock = 1, isShowMember = 1" + setup + " WHERE CounterID = '01'");
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '1', ReceiptPrinter = 'FT Receipt', isNegativeStock = 1" + setup + " WHERE CounterID = '01'");
             var till = new frmFnb { passUser = "ADMIN", passAdmin = true };
             Ui.Show(till);
             return till;

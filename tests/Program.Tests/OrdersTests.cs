@@ -31,7 +31,7 @@ namespace Program.Tests
             Exec("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('OT0001', 10), ('OT0002', 5)");
             Exec("INSERT INTO tbl_Member (MemberID, MemberType, Company, PH1, Address1, Life) VALUES " +
                  "('OC0001', 'Customer', 'Order Test Customer', '0123456', 'No 1 Jalan Satu', '1'), ('OR0001', 'Representative', 'Order Test Rep', '', '', '1')");
-            Exec("UPDATE tbl_Counter SET isShowSalesperson = 1, isShowMember = 1, PrinterBrand = '1' WHERE CounterID = '01'");
+            Exec("UPDATE tbl_Counter SET PrinterBrand = '1' WHERE CounterID = '01'");
             // The seeded payment modes the returns use, put back for this test if another test took them away.
             Exec("INSERT INTO tbl_Group (GroupType, GroupName, EditBy) SELECT 'Sales Pay', m.GroupName, 'OrdersTests' FROM " +
                  "(SELECT 'Cash' AS GroupName UNION SELECT 'Credit') m WHERE NOT EXISTS (SELECT 1 FROM tbl_Group g WHERE g.GroupType = 'Sales Pay' AND g.GroupName = m.GroupName)");
@@ -41,7 +41,7 @@ namespace Program.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Clean();
-            Exec("UPDATE tbl_Counter SET isShowSalesperson = 0, isShowMember = 0, PrinterBrand = '0' WHERE CounterID = '01'");
+            Exec("UPDATE tbl_Counter SET PrinterBrand = '0' WHERE CounterID = '01'");
             Exec("UPDATE tbl_Setup SET isGSTRegistered = 0, isDiscount = 0");
             Exec("DELETE FROM tbl_TaxCode WHERE TaxCode = 'OTSST'");
             Exec("DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'OrdersTests'");
@@ -144,6 +144,8 @@ namespace Program.Tests
                 Assert.Equal(2m, Convert.ToDecimal(grid.GetRowCellValue(0, "Qty")));
                 Assert.Equal("RM 17.00", Ui.Get<TileItem>(form, "tileTotalItem").Elements[1].Text);
 
+                // The counter shows the customer and salesperson boxes the save needs.
+                Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Always, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(form, "itemCustomer").Visibility);
                 ChooseCustomerAndRep(form);
                 Key(form, "frmSalespot_KeyDown", Keys.F3);
 

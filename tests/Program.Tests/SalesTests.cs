@@ -86,7 +86,7 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'ST'");
             Sql("DELETE FROM tbl_ProductDetails WHERE ProductID LIKE 'ST%'");
             Sql("DELETE FROM tbl_Product WHERE ProductID LIKE 'ST%'");
-            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0, isShowSalesperson = 0, PrintPage = '0' WHERE CounterID = '01'");
+            Sql("UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isShowSalesType = 0, isDualScreen = 0, PrintPage = '0' WHERE CounterID = '01'");
         }
 
         static object Sql(string sql, params object[] values) { return Ui.Scalar("POS", sql, values); }
@@ -750,7 +750,6 @@ namespace Program.Tests
         [Fact]
         public void TheSalespersonChosenIsRecordedOnTheSale()
         {
-            Sql("UPDATE tbl_Counter SET isShowSalesperson = 1 WHERE CounterID = '01'");
             Sql("INSERT INTO tbl_Member (MemberID, MemberType, Company, Life) VALUES ('ST0002', 'Representative', 'ST Rep', '1')");
             var f = OpenTill();
             var person = Ui.Get<ComboBoxEdit>(f, "cmbSalesperson");
