@@ -307,7 +307,7 @@ namespace Quatetro
                     cmbMonth.SelectedIndex != -1 && cmbYear.SelectedIndex != -1 &&
                     dtFrom.Text != string.Empty && dtTo.Text != string.Empty)
                 {
-                    cmbReportName.Visible = btnSave.Visible = false;
+                    cmbReportName.Visible = btnSave.Visible = btnRestore.Visible = false;
                     // Export is enabled only once a load has run. Any change to the filter, search
                     // mode, month, year or dates disables it again until the next load.
                     if (btnExport.Enabled == false) btnExport.Enabled = true;
@@ -492,8 +492,9 @@ namespace Quatetro
                     else if (cmbFilter.SelectedIndex == 1 && passAdmin == true)
                     {
                         // Only the full sales report offers named layouts. Every other load hides
-                        // the report name box and the save button again at the top of this block.
-                        cmbReportName.Visible = btnSave.Visible = true;
+                        // the report name box and the save and reset buttons again at the top of
+                        // this block.
+                        cmbReportName.Visible = btnSave.Visible = btnRestore.Visible = true;
 
                         // Group Report Filename
                         dr.GroupReport(cmbReportName, "Sales");
@@ -1272,9 +1273,9 @@ namespace Quatetro
 
         private void cmbFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Hides the save button, because a layout may only be saved for the full sales view.
-            // The report name box stays until the next load hides it.
-            btnSave.Visible = false;
+            // Hides the save and reset buttons, because a layout may only be saved or reset for the
+            // full sales view. The report name box stays until the next load hides it.
+            btnSave.Visible = btnRestore.Visible = false;
             if (btnExport.Enabled == true) btnExport.Enabled = false;
         }
 

@@ -680,20 +680,20 @@ namespace Program.Tests
         public void PriceBookLayoutIsSavedAndResetByTheAdministrator()
         {
             Product("Butter", 9m, 7m);
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pricebook-products") + "/";
-            System.IO.Directory.CreateDirectory(dir);
-            Db("UPDATE tbl_Counter SET ImagePath = @p0 WHERE CounterID = '01'", dir);
+            // The counter's image folder is the one the program runs in, where the default layout ships.
             try
             {
                 var form = Open<frmPriceBook>("btnPriceBook");
+                var barcode = View(form, "gvPriceList").Columns["Barcode"];
+                barcode.Visible = false;
                 Ui.Raise(form, "frmPriceBook_KeyDown", new KeyEventArgs(Keys.F7));
                 Assert.Equal("Layout Saved Successfully!", XtraMessageBox.Shown.Last());
-                System.IO.File.Copy(dir + "PriceBook.xml", dir + "Default_PriceBook.xml", true);
-                System.IO.File.Delete(dir + "PriceBook.xml");
-                Ui.Raise(form, "btnRestore_Click");
-                Assert.True(System.IO.File.Exists(dir + "PriceBook.xml"));
+                Assert.Contains("FieldName=\"Barcode\" Caption=\"Barcode\" Visible=\"false\"", System.IO.File.ReadAllText("PriceBook.xml"));
+                Ui.Raise(form, "frmPriceBook_KeyDown", new KeyEventArgs(Keys.F8));
+                Assert.True(barcode.Visible);
+                Assert.Contains("FieldName=\"Barcode\" Caption=\"Barcode\" Visible=\"true\"", System.IO.File.ReadAllText("PriceBook.xml"));
             }
-            finally { Db("UPDATE tbl_Counter SET ImagePath = '' WHERE CounterID = '01'"); }
+            finally { System.IO.File.Delete("PriceBook.xml"); }
         }
     }
 }

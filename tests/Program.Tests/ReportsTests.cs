@@ -236,7 +236,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TheFullSalesLayoutIsSavedUnderTheNamedReport()
+        public void TheFullSalesLayoutIsSavedUnderTheNamedReportAndReset()
         {
             Sale("RT00001", "Cash", 1, DateTime.Now);
             string file = "SalesSummaryFull.xml";
@@ -244,9 +244,16 @@ namespace Program.Tests
             using (var f = OpenSummary(1))
             {
                 Assert.Equal("Sales Full", Ui.Get<ComboBoxEdit>(f, "cmbReportName").Text);
+                var invoice = Ui.Get<GridView>(f, "gvSalesSummary").Columns["Invoice"];
+                invoice.Visible = false;
                 Ui.Raise(f, "btnSave_Click");
-                Assert.True(System.IO.File.Exists(file));
+                Assert.Contains("FieldName=\"Invoice\" Caption=\"Invoice\" Visible=\"false\"", System.IO.File.ReadAllText(file));
                 Assert.Equal("Layout Saved Successfully!", XtraMessageBox.Shown.Last());
+
+                // F8 applies the default layout that ships in the image folder, and keeps it as the named report's.
+                Ui.Raise(f, "frmSalesSummary_KeyDown", new KeyEventArgs(Keys.F8));
+                Assert.True(invoice.Visible);
+                Assert.Contains("FieldName=\"Invoice\" Caption=\"Invoice\" Visible=\"true\"", System.IO.File.ReadAllText(file));
             }
             System.IO.File.Delete(file);
         }
