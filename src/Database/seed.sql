@@ -1,5 +1,6 @@
 -- The plainest data a start needs, MariaDB dialect; loaded into the branch database (POS) after
--- every branch/*.sql. The company directory row is written into POSCompany by its full name.
+-- every branch/*.sql. The company directory row is written into POSCompany by its full name, the
+-- cloud copy's sync categories into POSCloud.
 -- A new installation: the branch has NO licence (every licence value NULL), so the log-in screen
 -- shows the licence panel "Product Key - Client ID".
 
@@ -25,23 +26,26 @@ INSERT INTO tbl_Company (CompanyID, CompanyName, CompanyName1, RegdNo, GSTNo,
                          VersionNo, LogoPrint, SyncID, EmailSubject, EmailFrom, EmailBody)
 VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
-        '24.08', NULL, NULL, '', '', '');
+        '24.08', NULL, 'CLOUD', '', '', '');
 
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
-                       isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption)
+                       isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption,
+                       PLUName, PLUSeparator)
 VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
-        0, 0, 0, 0, 0, '0');
+        0, 0, 0, 0, 0, '0',
+        'plu.csv', ',');
 
--- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices.
+-- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices,
+-- customer and salesperson boxes shown (a sales order needs both).
 INSERT INTO tbl_Counter (CounterID, CounterName, TitleCashSales, InvoiceName, DisplayPort,
                          ReceiptPrinter, BarcodePrinter, A4Printer, DotMatrixPrinter, Port, PrinterBrand,
                          HeaderFont1, HeaderFont2, HeaderFontSize, AddressSize,
                          Offset1, Offset2, Offset3, Offset4,
                          ImagePath, LogoPath, BackupPath, PLUPath,
                          PrintPage, PrintCopy, DefaultPaymentSales, DefaultPaymentPurchase,
-                         PrintCustomerMode, PrintSalespersonMode, isRetail,
+                         PrintCustomerMode, PrintSalespersonMode, isRetail, isShowMember, isShowSalesperson,
                          Welcome1, Welcome2, Footer1, Footer2, Footer3, Footer4, Footer5,
                          Footer6, Footer7, Footer8, Footer9, Footer10)
 VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
@@ -50,7 +54,7 @@ VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
         0, 0, 0, 0,
         '', '', '', '',
         '0', 1, 'Cash', 'Cash',
-        '0', '0', 1,
+        '0', '0', 1, 1, 1,
         '', '', '', '', '', '', '', '', '', '', '', '');
 
 -- Payment modes of the sales screens ('Sales Pay'), "Cash" first: the payment combo falls back
@@ -79,3 +83,9 @@ INSERT INTO tbl_Group (GroupType, GroupName, Life) VALUES ('Product', 'GENERAL',
 -- The named layout of the full sales report (frmSalesSummary "Sales Full", file SalesSummaryFull.xml).
 INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('Sales', 'Sales Full', 'SalesSummaryFull', 1);
 
+-- Categories frmSync offers, on this branch and on the cloud copy (POSCloud, written by its full
+-- name): switched off, so a new installation synchronises nothing until one is switched on.
+INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
+INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
+VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');

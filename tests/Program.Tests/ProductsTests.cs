@@ -391,7 +391,6 @@ namespace Program.Tests
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.Delete(dir + "plu.csv");
             Db("UPDATE tbl_Counter SET PLUPath = @p0 WHERE CounterID = '01'", dir);
-            Db("UPDATE tbl_Setup SET PLUName = 'plu.csv', PLUSeparator = ',', isPrintHeader = 0");
             try
             {
                 var form = Open<frmProductInfo>("btnProductInfo");
@@ -404,11 +403,7 @@ namespace Program.Tests
                 Assert.Equal("The Export PLU Was Successful !!!", XtraMessageBox.Shown.Last());
                 Assert.Contains(cheese + ",2100001,Cheese,42.5", System.IO.File.ReadAllText(dir + "plu.csv"));
             }
-            finally
-            {
-                Db("UPDATE tbl_Counter SET PLUPath = '' WHERE CounterID = '01'");
-                Db("UPDATE tbl_Setup SET PLUName = NULL, PLUSeparator = NULL");
-            }
+            finally { Db("UPDATE tbl_Counter SET PLUPath = '' WHERE CounterID = '01'"); }
         }
     
         // Shows the label of the product chosen on Main's label entry and returns the preview's text.
@@ -687,20 +682,20 @@ namespace Program.Tests
         public void PriceBookLayoutIsSavedAndResetByTheAdministrator()
         {
             Product("Butter", 9m, 7m);
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pricebook-products") + "/";
-            System.IO.Directory.CreateDirectory(dir);
-            Db("UPDATE tbl_Counter SET ImagePath = @p0 WHERE CounterID = '01'", dir);
+            // The counter's image folder is the one the program runs in, where the default layout ships.
             try
             {
                 var form = Open<frmPriceBook>("btnPriceBook");
+                var barcode = View(form, "gvPriceList").Columns["Barcode"];
+                barcode.Visible = false;
                 Ui.Raise(form, "frmPriceBook_KeyDown", new KeyEventArgs(Keys.F7));
                 Assert.Equal("Layout Saved Successfully!", XtraMessageBox.Shown.Last());
-                System.IO.File.Copy(dir + "PriceBook.xml", dir + "Default_PriceBook.xml", true);
-                System.IO.File.Delete(dir + "PriceBook.xml");
-                Ui.Raise(form, "btnRestore_Click");
-                Assert.True(System.IO.File.Exists(dir + "PriceBook.xml"));
+                Assert.Contains("FieldName=\"Barcode\" Caption=\"Barcode\" Visible=\"false\"", System.IO.File.ReadAllText("PriceBook.xml"));
+                Ui.Raise(form, "frmPriceBook_KeyDown", new KeyEventArgs(Keys.F8));
+                Assert.True(barcode.Visible);
+                Assert.Contains("FieldName=\"Barcode\" Caption=\"Barcode\" Visible=\"true\"", System.IO.File.ReadAllText("PriceBook.xml"));
             }
-            finally { Db("UPDATE tbl_Counter SET ImagePath = '' WHERE CounterID = '01'"); }
+            finally { System.IO.File.Delete("PriceBook.xml"); }
         }
     }
 }
