@@ -199,6 +199,7 @@ namespace DevExpress.XtraGrid
                 GridView gv = view as GridView;
                 if (gv != null && gv.RowHeight > 0) grid.RowTemplate.Height = gv.RowHeight;
                 else if (view is TileView) grid.RowTemplate.Height = 48;
+                else if (view != null && view.Appearance.Row.Font != null) grid.RowTemplate.Height = Math.Max(22, view.Appearance.Row.Font.Height + 9);
                 grid.MultiSelect = view != null && view.MultiSelectEnabled;
                 grid.RowCount = grid.ColumnCount > 0 ? displayRows.Count : 0;
                 grid.AllowUserToOrderColumns = view != null && view.OptionsCustomization.AllowColumnMoving;
