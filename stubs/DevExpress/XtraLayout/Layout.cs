@@ -219,8 +219,10 @@ namespace DevExpress.XtraLayout
         {
         }
 
+        // The layout items place the controls where the designer's layout gives them; the controls' own anchors don't move them.
         public void EndInit()
         {
+            foreach (Control c in Controls) c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
         }
 
         protected override void OnPaint(PaintEventArgs e)
