@@ -20,6 +20,7 @@ namespace Quatetro
             // 
             // panelMenu
             // 
+            this.panelMenu.AutoScroll = true;
             this.panelMenu.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelMenu.Name = "panelMenu";
             // 
