@@ -59,6 +59,9 @@ VALUES ('01', 'Counter 01', 'Cash Sales', 'Invoice', '',
 INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit)
 VALUES ('Sales Pay', 'Cash', 'F7', 0), ('Sales Pay', 'Cash+', NULL, 0), ('Sales Pay', 'Credit', NULL, 0),
        ('Sales Pay', 'Debit Card', 'F8', 1), ('Sales Pay', 'Multi Pay', NULL, 0);
+-- The F&B till's six pay buttons name Cash, Debit Card, Cheque, Multi Pay, Credit and E-Wallet;
+-- a cheque and an e-wallet take the whole amount too.
+INSERT INTO tbl_Group (GroupType, GroupName, ShortKey, CreditLimit) VALUES ('Sales Pay', 'Cheque', NULL, 1), ('Sales Pay', 'E-Wallet', NULL, 1);
 
 -- Administrator ADMIN, password "admin".
 -- Pwd       = Drop.Encrypt("admin", true, "ADMIN1988")  (computed once with the program's Encrypt)

@@ -462,6 +462,19 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APayButtonPicksItsModeAndTheSaleIsSavedWithIt()
+        {
+            using (var till = TillAtCheckout())
+            {
+                Ui.Get<CheckButton>(till, "chbBtnPay6").Checked = true;
+                Assert.Equal("E-Wallet", Ui.Get<ComboBoxEdit>(till, "cmbPayment").SelectedItem);
+                Key(till, Keys.F1);
+                string bill = Ui.Get<LabelControl>(till, "lblInvNo").Text.Substring(7);
+                Assert.Equal("E-Wallet|11.850", Sql("SELECT CONCAT_WS('|', Payment, Paid) FROM tbl_Sales WHERE RecNo = @p0", bill));
+            }
+        }
+
+        [Fact]
         public void PayingSavesTheSalePrintsTheReceiptAndTheKitchenSlips()
         {
             using (var till = TillAtCheckout())
