@@ -91,4 +91,4 @@ INSERT INTO tbl_Report (ReportGroup, ReportTitle, FileName, isDefault) VALUES ('
 INSERT INTO tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
 VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
 INSERT INTO POSCloud.tbl_SyncSettings (NameTable, Category, isSync, SyncDirection)
-VALUES ('Member', 'Member', 0, '0'), ('Product', 'Product', 0, '0'), ('ProductDetails', 'ProductDetails', 0, '0');
+SELECT NameTable, Category, isSync, SyncDirection FROM tbl_SyncSettings;
