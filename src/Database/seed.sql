@@ -28,14 +28,15 @@ VALUES ('C001', 'Point of Sale', '', '', '',
         '', '', '', '', '', '', '', '', '',
         '24.08', NULL, 'CLOUD', '', '', '');
 
+-- Weighed items' barcodes start with "20", the prefix the quotation path reads too.
 INSERT INTO tbl_Setup (SetupID, BusinessType, Dollar, Cent, Country, Currency, Language, StateCode,
                        LengthInvoice, LengthMemberID, LengthProductID,
                        isGSTRegistered, isIncGST, isPoints, isWarehouse, isDiscount, ScanOption,
-                       PLUName, PLUSeparator)
+                       PLUName, PLUSeparator, BarcodeFlag)
 VALUES (1, '0', 'Ringgit', 'Sen', 'Malaysia', 'RM', 'English', '',
         8, 6, 6,
         0, 0, 0, 0, 0, '0',
-        'plu.csv', ',');
+        'plu.csv', ',', '20');
 
 -- Counter 01 (App.config Counter): no pole display, default printer, cash by default, retail prices,
 -- customer and salesperson boxes shown (a sales order needs both).

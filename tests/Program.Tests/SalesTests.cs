@@ -245,17 +245,16 @@ namespace Program.Tests
         public void AWeighedItemsBarcodeSellsItsWeight()
         {
             Sql("UPDATE tbl_Counter SET isWeightScale = 1 WHERE CounterID = '01'");
-            Sql("UPDATE tbl_Setup SET BarcodeFlag = '21'");
             Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, Price) VALUES ('ST003', 'ST BEEF', 10)");
             Sql("INSERT INTO tbl_ProductDetails (ProductID, CurQty) VALUES ('ST003', 5)");
             try
             {
                 var f = OpenTill();
-                Scan(f, "21ST003001250");
+                Scan(f, "20ST003001250");
                 Assert.Equal(1.25m, Cell(f, 0, "Qty"));
                 Assert.Equal(12.5m, Cell(f, 0, "Total"));
             }
-            finally { Sql("UPDATE tbl_Setup SET BarcodeFlag = NULL"); Sql("UPDATE tbl_Counter SET isWeightScale = 0"); }
+            finally { Sql("UPDATE tbl_Counter SET isWeightScale = 0"); }
         }
 
         [Fact]
