@@ -676,6 +676,12 @@ namespace Program.Tests
             Ui.Raise(group, "groupSubProduct_CustomButtonClick", Header(group, "groupSubProduct", "Save [F2]"));
             Assert.Equal("Group Product updated successfully", XtraMessageBox.Shown.Last());
             Assert.Equal(0.65m, Db("SELECT Price FROM tbl_Product WHERE SalesDescription = 'Egg'"));
+            // the pack's new price is in the price book's history
+            var book = Open<frmPriceBook>("btnPriceBook");
+            Ui.Raise(book, "groupPriceBook_CustomButtonClick", Header(book, "groupPriceBook", "History"));
+            var history = View(book, "gvPriceList");
+            Focus(history, "Product Name", "Egg");
+            Assert.Equal(new object[] { 0.65m, "Manual - Group Product" }, new[] { history.GetFocusedRowCellValue("Pricing"), history.GetFocusedRowCellValue("Category") });
         }
     
         [Fact]

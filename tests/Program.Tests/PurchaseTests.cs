@@ -602,6 +602,18 @@ namespace Program.Tests
             Assert.Equal("Bill No Already Exists", Ui.Get<LabelControl>(form, "lblMessage").Text);
             Assert.Equal(20m, Stock());
         }
+
+        [Fact]
+        public void PricesAPurchaseSetsReadPurchaseInThePriceBooksHistory()
+        {
+            Key(EnterPurchase("INV-1", 10, 5), "frmStockEntry_KeyDown", Keys.F5);
+            var book = Open<frmPriceBook>("btnPriceBook");
+            HeaderButton(book, "groupPriceBook", "History");
+            var grid = Ui.Get<GridView>(book, "gvPriceList");
+            FocusProduct(grid, "PLU Code", Product);
+            Assert.Equal(7.13m, Convert.ToDecimal(grid.GetFocusedRowCellValue("Pricing")));
+            Assert.Equal("Purchase - ", grid.GetFocusedRowCellValue("Category"));
+        }
     
         [Fact]
         public void TheSupplierItemListFillsTheBillAndALineCanBeTakenOut()

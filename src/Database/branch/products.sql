@@ -576,6 +576,8 @@ CREATE PROCEDURE spUpdateGroupProductNew(IN ProductID VARCHAR(20), IN DefaultPro
                                          IN MinPricePercent DECIMAL(18,3), IN MinPrice DECIMAL(18,3),
                                          IN EditBy VARCHAR(20))
 BEGIN
+    DECLARE vOldPrice DECIMAL(18,3);
+    SELECT p.Price INTO vOldPrice FROM tbl_Product p WHERE p.ProductID = ProductID;
     UPDATE tbl_Product p
     SET p.MRP = MRP, p.Qty = IF(p.ProductID = DefaultProduct, 1, Qty), p.Price = Price, p.MinPrice = MinPrice,
         p.DefaultProduct = IF(p.ProductID = DefaultProduct OR IFNULL(DefaultProduct, '') = '', '-', DefaultProduct),
@@ -585,6 +587,13 @@ BEGIN
     SET d.ProfitPercent = ProfitPercent, d.MinPricePercent = MinPricePercent, d.SyncUpdate = 1,
         d.EditBy = EditBy, d.Dated = NOW()
     WHERE d.ProductID = ProductID;
+    IF vOldPrice <> Price THEN
+        INSERT INTO tbl_Price (ProductID, Category, Mode, OldCost, OldPrice, NewCost, NewPrice,
+                               ProfitPercent, MinPrice, isPending, Remarks, Life, EditBy, Dated)
+        SELECT p.ProductID, '0', '0', p.UnitPrice, vOldPrice, p.UnitPrice, Price, ProfitPercent, MinPrice,
+               0, 'Group Product', '1', EditBy, NOW()
+        FROM tbl_Product p WHERE p.ProductID = ProductID;
+    END IF;
 END //
 
 -- Adds a hamper product (sold as itself, made of other products) with its own hamper default
@@ -857,7 +866,7 @@ CREATE PROCEDURE spPriceEntry()
 BEGIN
     SELECT DATE(r.Dated) AS Date, TIME_FORMAT(r.Dated, '%H:%i:%s') AS Time, r.ProductID AS `PLU Code`,
            p.Barcode, p.SalesDescription AS `Product Name`, r.NewPrice AS Pricing,
-           CONCAT(IF(r.Category = '1', 'Purchase', 'Manual'), ' - ', IFNULL(r.Remarks, '')) AS Category,
+           CONCAT(IF(r.PurchaseNo <> '-', 'Purchase', 'Manual'), ' - ', IFNULL(r.Remarks, '')) AS Category,
            IFNULL(r.Location, '') AS Location, r.EditBy
     FROM tbl_Price r
     JOIN tbl_Product p ON p.ProductID = r.ProductID
