@@ -548,28 +548,14 @@ CREATE PROCEDURE spUpdateGroupProduct(IN ProductID VARCHAR(20), IN MRP DECIMAL(1
                                       IN isPurchase BOOLEAN, IN isDefault BOOLEAN, IN isLoose BOOLEAN,
                                       IN DefaultProduct VARCHAR(20), IN EditBy VARCHAR(20))
 BEGIN
-    DECLARE vOldPrice DECIMAL(18,3);
-    SELECT p.Price INTO vOldPrice FROM tbl_Product p WHERE p.ProductID = ProductID;
-    UPDATE tbl_Product p
-    SET p.MRP = MRP, p.Qty = IF(p.ProductID = DefaultProduct, 1, Qty), p.Price = Price, p.MinPrice = MinPrice,
-        p.isPurchase = isPurchase, p.isDefault = isDefault, p.isLoose = isLoose,
-        p.DefaultProduct = IF(p.ProductID = DefaultProduct OR IFNULL(DefaultProduct, '') = '', '-', DefaultProduct),
-        p.SyncUpdate = 1, p.EditBy = EditBy, p.Dated = NOW()
+    UPDATE tbl_Product p SET p.isPurchase = isPurchase, p.isDefault = isDefault, p.isLoose = isLoose
     WHERE p.ProductID = ProductID;
-    UPDATE tbl_ProductDetails d
-    SET d.ProfitPercent = ProfitPercent, d.MinPricePercent = MinPricePercent, d.SyncUpdate = 1,
-        d.EditBy = EditBy, d.Dated = NOW()
-    WHERE d.ProductID = ProductID;
-    IF vOldPrice <> Price THEN
-        INSERT INTO tbl_Price (ProductID, Category, Mode, OldCost, OldPrice, NewCost, NewPrice,
-                               ProfitPercent, MinPrice, isPending, Remarks, Life, EditBy, Dated)
-        SELECT p.ProductID, '0', '0', p.UnitPrice, vOldPrice, p.UnitPrice, Price, ProfitPercent, MinPrice,
-               0, 'Group Product', '1', EditBy, NOW()
-        FROM tbl_Product p WHERE p.ProductID = ProductID;
-    END IF;
+    CALL spUpdateGroupProductNew(ProductID, DefaultProduct, MRP, Qty, ProfitPercent, Price, MinPricePercent,
+                                 MinPrice, EditBy);
 END //
 
--- The same for version 24.08 (SaveGroupProductLatest), without the default flags.
+-- The same for version 24.08 (SaveGroupProductLatest), without the default flags (the older save
+-- sets them and then calls this).
 CREATE PROCEDURE spUpdateGroupProductNew(IN ProductID VARCHAR(20), IN DefaultProduct VARCHAR(20),
                                          IN MRP DECIMAL(18,3), IN Qty DECIMAL(18,3),
                                          IN ProfitPercent DECIMAL(18,3), IN Price DECIMAL(18,3),
