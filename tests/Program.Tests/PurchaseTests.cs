@@ -14,7 +14,7 @@ namespace Program.Tests
     [Collection("ui")]
     public class PurchaseTests : IDisposable
     {
-        const string Vendor = "TS0001", VendorText = "Test Supplier - TS0001", Product = "TP000001", Pack = "TP000002";
+        const string Vendor = "TS0001", VendorText = "Test Supplier - TS0001", Product = "TP000001", Pack = "TP000002", Pack10 = "TP000003";
 
         public PurchaseTests()
         {
@@ -53,10 +53,10 @@ namespace Program.Tests
             Sql("DELETE FROM tbl_PurchaseOrder WHERE VendorID = @p0", Vendor);
             Sql("DELETE FROM tbl_PurchaseOrderItemTemp");
             Sql("DELETE FROM tbl_SupplierItem WHERE MemberID = @p0", Vendor);
-            Sql("DELETE FROM tbl_Price WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_Price WHERE ProductID IN (@p0, @p1, @p2)", Product, Pack, Pack10);
             Sql("DELETE FROM tbl_Batch WHERE ProductID IN (@p0, @p1)", Product, Pack);
-            Sql("DELETE FROM tbl_ProductDetails WHERE ProductID IN (@p0, @p1)", Product, Pack);
-            Sql("DELETE FROM tbl_Product WHERE ProductID IN (@p0, @p1)", Product, Pack);
+            Sql("DELETE FROM tbl_ProductDetails WHERE ProductID IN (@p0, @p1, @p2)", Product, Pack, Pack10);
+            Sql("DELETE FROM tbl_Product WHERE ProductID IN (@p0, @p1, @p2)", Product, Pack, Pack10);
             Sql("DELETE FROM tbl_TaxCode WHERE TaxCode = 'TT10'");
             Sql("DELETE FROM tbl_Member WHERE MemberID = @p0", Vendor);
             Sql("UPDATE tbl_Setup SET BusinessType = '0'");
@@ -601,6 +601,21 @@ namespace Program.Tests
             Key(form, "frmStockEntry_KeyDown", Keys.F5);
             Assert.Equal("Bill No Already Exists", Ui.Get<LabelControl>(form, "lblMessage").Text);
             Assert.Equal(20m, Stock());
+        }
+    
+        [Fact]
+        public void Version2408RepricesEveryPackWithItsHistoryAndProposesALockedOnesPrice()
+        {
+            Sql("INSERT INTO tbl_Product (ProductID, SalesDescription, Unit, Qty, DefaultProduct, Price, UnitPrice, Life) " +
+                "VALUES (@p0, 'Test Rice x10', 'SACK', 10, @p1, 50, 40, '1')", Pack10, Product);
+            Sql("INSERT INTO tbl_ProductDetails (ProductID, ProfitPercent, isAutoPrice, isPriceLock) VALUES (@p0, 20, 1, 1)", Pack10);
+            Key(EnterPurchase("INV-1", 10, 5), "frmStockEntry_KeyDown", Keys.F5);
+            // at 4.75 a unit the pack of 6 goes to 28.50 + 25 % in History; the locked pack of 10 costs
+            // 47.50 and keeps its price, 47.50 + 20 % waiting in the price book
+            Assert.Equal(35.63m, Dec("SELECT NewPrice FROM tbl_Price WHERE ProductID = @p0 AND NOT isPending", Pack));
+            Assert.Equal(47.5m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Pack10));
+            Assert.Equal(50m, Dec("SELECT Price FROM tbl_Product WHERE ProductID = @p0", Pack10));
+            Assert.Equal(57m, Dec("SELECT NewPrice FROM tbl_Price WHERE ProductID = @p0 AND isPending", Pack10));
         }
     
         [Fact]

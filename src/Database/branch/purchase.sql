@@ -453,13 +453,14 @@ BEGIN
     DECLARE vQty, vCost DECIMAL(18,3);
     CALL spSetPriceDefault(ProductID, RecNo, BatchID, Category, '0', MRP, Qty, LineCost, UnitPriceX, isFOC, EditBy,
                            vStock, vQty, vCost);
-    UPDATE tbl_Product p LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
-    SET p.UnitPrice = vCost * p.Qty,
-        p.Price = IF(IFNULL(d.isAutoPrice, 0) AND NOT IFNULL(d.isPriceLock, 0), ROUND(vCost * p.Qty * (1 + d.ProfitPercent / 100), 2), p.Price),
-        p.WPrice = IF(IFNULL(d.isAutoWPrice, 0) AND NOT IFNULL(d.isPriceLock, 0), ROUND(vCost * p.Qty * (1 + d.ProfitPercentw / 100), 2), p.WPrice),
-        p.MinPrice = IF(IFNULL(d.isAutoMinPrice, 0) AND NOT IFNULL(d.isPriceLock, 0), ROUND(vCost * p.Qty * (1 + d.MinPricePercent / 100), 2), p.MinPrice),
-        p.Dated = NOW(), p.SyncUpdate = 1, p.EditBy = EditBy
-    WHERE p.DefaultProduct = vStock AND vStock <> '';
+    FOR s IN (SELECT p.ProductID, p.Qty, p.isPurchase, p.isDefault, p.isLoose, d.ProfitPercent, d.MinPricePercent,
+                     d.ProfitPercentw, d.isAutoPrice, d.isAutoWPrice, d.isAutoMinPrice
+              FROM tbl_Product p LEFT JOIN tbl_ProductDetails d ON d.ProductID = p.ProductID
+              WHERE p.DefaultProduct = vStock AND vStock <> '') DO
+        CALL spSetPriceSub(s.ProductID, RecNo, Category, '0', vStock, vQty, vCost, s.Qty, s.isPurchase, s.isDefault,
+                           s.isLoose, isFOC, s.ProfitPercent, s.MinPricePercent, s.ProfitPercentw, s.isAutoPrice,
+                           s.isAutoWPrice, s.isAutoMinPrice, EditBy);
+    END FOR;
 END //
 
 -- A saved purchase to edit: header [0] date, [1] bill no, [2] the supplier as its list text,
