@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
@@ -31,6 +32,7 @@ namespace DevExpress.XtraGrid
         private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
         private readonly GridControlNavigator embeddedNavigator = new GridControlNavigator();
         private readonly TextBox findBox;
+        private readonly Panel groupPanel;
         private readonly GridPresenter presenter;
         private object dataSource;
         private BaseView mainView;
@@ -47,7 +49,13 @@ namespace DevExpress.XtraGrid
                 ColumnView v = mainView as ColumnView;
                 if (v != null) v.FindText = findBox.Text;
             };
+            // The group panel's strip above the column headers (empty: grouping is not dragged here).
+            groupPanel = new Panel();
+            groupPanel.Dock = DockStyle.Top;
+            groupPanel.Height = 60;
+            groupPanel.Visible = false;
             Controls.Add(presenter.Grid);
+            Controls.Add(groupPanel);
             Controls.Add(findBox);
         }
 
@@ -79,7 +87,7 @@ namespace DevExpress.XtraGrid
                     if (value.GridControl == this) value.OnDataSourceChanged();
                 }
                 presenter.SetView(value as ColumnView);
-                UpdateFindPanel();
+                UpdatePanels();
             }
         }
 
@@ -123,13 +131,14 @@ namespace DevExpress.XtraGrid
             if (h != null) h(this, e);
         }
 
-        /// <summary>Shows the find box when the shown view asks for it.</summary>
-        internal void UpdateFindPanel()
+        /// <summary>Shows the find box and the group panel's strip when the shown view asks for them.</summary>
+        internal void UpdatePanels()
         {
             ColumnView v = mainView as ColumnView;
             bool show = v != null && v.OptionsFind.AlwaysVisible;
             findBox.Visible = show;
             if (!show && findBox.Text.Length > 0) findBox.Text = string.Empty;
+            groupPanel.Visible = mainView is GridView && ((GridView)mainView).OptionsView.ShowGroupPanel;
         }
 
         internal void FocusGrid()

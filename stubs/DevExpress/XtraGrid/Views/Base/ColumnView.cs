@@ -58,8 +58,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             columns = CreateColumnCollection();
             optionsBehavior.Changed += delegate { RefreshDisplay(); };
-            optionsView.Changed += delegate { RefreshDisplay(); };
-            optionsFind.Changed += delegate { if (GridControl != null) GridControl.UpdateFindPanel(); };
+            optionsView.Changed += delegate { RefreshDisplay(); if (GridControl != null) GridControl.UpdatePanels(); };
+            optionsFind.Changed += delegate { if (GridControl != null) GridControl.UpdatePanels(); };
         }
 
         internal virtual GridColumnCollection CreateColumnCollection()
