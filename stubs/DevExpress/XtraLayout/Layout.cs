@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraLayout.Utils;
@@ -11,8 +12,8 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
-    // Controls keep the place the designer gave them; an item hides or shows its control and the
-    // layout control paints the captions of the visible items.
+    // Controls take the place the designer gave them, fitted to the layout control's size; an item hides or shows its
+    // control and the layout control paints the captions of the visible items.
     public class BaseLayoutItem : Component, ISupportInitialize
     {
         private readonly AppearanceObject appearanceItemCaption = new AppearanceObject();
@@ -195,6 +196,10 @@ namespace DevExpress.XtraLayout
     {
         private readonly OptionsCustomizationForm optionsCustomizationForm = new OptionsCustomizationForm();
         private LayoutControlGroup root;
+        private readonly Dictionary<Control, Rectangle> designed = new Dictionary<Control, Rectangle>();
+        private readonly List<Control> tall = new List<Control>();
+        private readonly Dictionary<LayoutControlItem, int> itemWidths = new Dictionary<LayoutControlItem, int>();
+        private Size designedSize;
 
         public LayoutControl()
         {
@@ -220,9 +225,79 @@ namespace DevExpress.XtraLayout
         }
 
         // The layout items place the controls where the designer's layout gives them; the controls' own anchors don't move them.
+        // Those places and the designer's size are kept, for the layout to follow the control's size from them.
         public void EndInit()
         {
-            foreach (Control c in Controls) c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            foreach (Control c in Controls)
+            {
+                c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                designed[c] = c.Bounds;
+                if (c.Height >= 100) tall.Add(c);
+            }
+            designedSize = Size;
+            if (root != null)
+                foreach (LayoutControlItem item in root.Items.OfType<LayoutControlItem>().Where(i => i.Control != null && designed.ContainsKey(i.Control)))
+                    itemWidths[item] = item.Size.Width;
+        }
+
+        // Font scaling scales the designer's places with the controls.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            foreach (Control c in designed.Keys.ToList())
+            {
+                Rectangle r = designed[c];
+                designed[c] = Rectangle.Round(new RectangleF(r.X * factor.Width, r.Y * factor.Height, r.Width * factor.Width, r.Height * factor.Height));
+            }
+            designedSize = Size.Round(new SizeF(designedSize.Width * factor.Width, designedSize.Height * factor.Height));
+            base.ScaleControl(factor, specified);
+        }
+
+        // The root group fills the control: x and widths follow its width; the height gained or lost goes to the tall
+        // items (grids, lists, nav bars), shared among those in a control's column, while the others keep their height.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (designedSize.Width <= 0) return;
+            float sx = (float)ClientSize.Width / designedSize.Width;
+            int gained = ClientSize.Height - designedSize.Height;
+            Dictionary<Control, Rectangle> placed = new Dictionary<Control, Rectangle>();
+            foreach (KeyValuePair<Control, Rectangle> d in designed)
+            {
+                Rectangle r = d.Value;
+                int top = r.Top + Share(r, r.Top, gained);
+                int height = tall.Contains(d.Key) ? r.Bottom + Share(r, r.Bottom, gained) - top : r.Height;
+                placed[d.Key] = new Rectangle((int)(r.X * sx), top, (int)(r.Width * sx), Math.Max(height, 0));
+            }
+            // An item the program widens (the product list's pane) grows to the left; the controls left of it in its rows give way.
+            foreach (KeyValuePair<LayoutControlItem, int> w in itemWidths.Where(w => w.Key.Size.Width != w.Value))
+            {
+                Rectangle c = placed[w.Key.Control];
+                placed[w.Key.Control] = c = Rectangle.FromLTRB(c.Left - w.Key.Size.Width + w.Value, c.Top, c.Right, c.Bottom);
+                foreach (Control o in placed.Keys.ToList())
+                {
+                    Rectangle r = placed[o];
+                    if (r.Left < c.Left && r.Top < c.Bottom && c.Top < r.Bottom)
+                        placed[o] = new Rectangle(r.X, r.Y, Math.Max(0, Math.Min(r.Width, c.Left - 4 - r.Left)), r.Height);
+                }
+            }
+            SuspendLayout();
+            foreach (KeyValuePair<Control, Rectangle> p in placed) p.Key.Bounds = p.Value;
+            ResumeLayout(false);
+        }
+
+        // The part of gained that falls above y to the tall items whose x overlaps r's.
+        private int Share(Rectangle r, int y, int gained)
+        {
+            int total = 0, above = 0, end = int.MinValue;
+            foreach (Rectangle t in tall.Select(c => designed[c]).Where(t => t.Left < r.Right && r.Left < t.Right).OrderBy(t => t.Top))
+            {
+                int from = Math.Max(t.Top, end);
+                if (t.Bottom <= from) continue;
+                total += t.Bottom - from;
+                above += Math.Max(0, Math.Min(y, t.Bottom) - from);
+                end = t.Bottom;
+            }
+            return total == 0 ? 0 : gained * above / total;
         }
 
         protected override void OnPaint(PaintEventArgs e)
