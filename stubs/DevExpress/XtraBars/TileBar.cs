@@ -26,6 +26,11 @@ namespace DevExpress.XtraBars.Navigation
         public SelectionColorMode SelectionColorMode { get; set; }
         public int WideTileWidth { get; set; }
         public TileItemCheckMode ItemCheckMode { get; set; }
+
+        internal override int WideItemWidth(int gap)
+        {
+            return WideTileWidth > 0 ? WideTileWidth : base.WideItemWidth(gap);
+        }
     }
 
     public class TileBarGroup : TileGroup

@@ -444,14 +444,17 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Places the tiles: groups left to right; in a group, tiles fill a column of RowCount rows (or as many rows
-        /// as the height takes) from top to bottom, then the next column.
+        /// as the height takes) from top to bottom, then the next column. The designer's Padding and IndentBetweenItems,
+        /// where set, give the margins and the space between tiles.
         /// </summary>
         internal void LayoutChanged()
         {
             tiles.Clear();
-            int cell = itemSize + itemPadding;
-            int rows = rowCount > 0 ? rowCount : Math.Max(1, (ClientSize.Height - itemPadding) / cell);
-            int x = itemPadding, bottom = 0;
+            int gap = IndentBetweenItems > 0 ? IndentBetweenItems : itemPadding;
+            Padding edge = Padding == Padding.Empty ? new Padding(itemPadding) : Padding;
+            int cell = itemSize + gap;
+            int rows = rowCount > 0 ? rowCount : Math.Max(1, (ClientSize.Height - edge.Vertical + gap) / cell);
+            int x = edge.Left, bottom = 0;
             foreach (TileGroup g in groups)
             {
                 if (!g.Visible) continue;
@@ -460,25 +463,30 @@ namespace DevExpress.XtraEditors
                 foreach (TileItem item in g.Items)
                 {
                     if (!item.Visible) continue;
-                    int w = item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large ? itemSize * 2 + itemPadding : itemSize;
+                    int w = item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large ? WideItemWidth(gap) : itemSize;
                     int span = item.ItemSize == TileItemSize.Large ? 2 : 1;
                     if (row > 0 && row + span > rows)
                     {
-                        x += columnWidth + itemPadding;
+                        x += columnWidth + gap;
                         row = 0;
                         columnWidth = 0;
                     }
-                    Rectangle r = new Rectangle(x, itemPadding + row * cell, w, span * itemSize + (span - 1) * itemPadding);
+                    Rectangle r = new Rectangle(x, edge.Top + row * cell, w, span * itemSize + (span - 1) * gap);
                     tiles.Add(new KeyValuePair<Rectangle, TileItem>(r, item));
                     bottom = Math.Max(bottom, r.Bottom);
                     columnWidth = Math.Max(columnWidth, w);
                     row += span;
                     any = true;
                 }
-                if (any) x += columnWidth + itemPadding * 3;
+                if (any) x += columnWidth + gap * 3;
             }
-            AutoScrollMinSize = new Size(x, bottom + itemPadding);
+            AutoScrollMinSize = new Size(x, bottom + edge.Bottom);
             Invalidate();
+        }
+
+        internal virtual int WideItemWidth(int gap)
+        {
+            return itemSize * 2 + gap;
         }
 
         protected override void OnResize(EventArgs e)
