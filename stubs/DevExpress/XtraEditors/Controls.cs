@@ -17,6 +17,13 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get { return appearance; } }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+
+        // Mono leaves maximizing to the window manager; where there is none (Xvfb) a maximized form takes the screen's working area.
+        protected override void OnLoad(EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized) Bounds = Screen.FromControl(this).WorkingArea;
+            base.OnLoad(e);
+        }
     }
 
     public class SimpleButton : Button
