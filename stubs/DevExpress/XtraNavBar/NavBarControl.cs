@@ -198,6 +198,62 @@ namespace DevExpress.XtraNavBar
                 TextRenderer.DrawText(e.Graphics, caption, font, new Rectangle(4, 0, Width - 8, HeaderHeight), ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
+            else if (optionsNavPane.NavPaneState == NavPaneState.Collapsed)
+            {
+                // Collapsed, the pane is a strip with its group's caption down it.
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+                e.Graphics.TranslateTransform(Width - 6, 6);
+                e.Graphics.RotateTransform(90);
+                using (Brush brush = new SolidBrush(ForeColor))
+                    e.Graphics.DrawString(caption ?? "", appearance.GroupHeader.Font ?? Font, brush, 0, 0);
+                e.Graphics.ResetTransform();
+            }
+        }
+
+        // A click on the collapsed pane shows its group beside it, ExpandedWidth wide, until a click elsewhere closes it.
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            NavBarGroup group = activeGroup ?? (groups.Count > 0 ? groups[0] : null);
+            if (optionsNavPane.NavPaneState != NavPaneState.Collapsed || group == null || group.ControlContainer == null) return;
+            Control container = group.ControlContainer;
+            int width = optionsNavPane.ExpandedWidth > 0 ? optionsNavPane.ExpandedWidth : 400;
+            Form popup = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+            popup.Bounds = new Rectangle(PointToScreen(new Point(-width, 0)), new Size(width, Height));
+            popup.Controls.Add(container);
+            container.Visible = true;
+            ClickOutside outside = new ClickOutside(popup);
+            outside.Clicked += delegate
+            {
+                Application.RemoveMessageFilter(outside);
+                Controls.Add(container);
+                ApplyState();
+                popup.Close();
+            };
+            Application.AddMessageFilter(outside);
+            popup.Show(FindForm());
+        }
+
+        // Raises Clicked when a mouse button goes down on a window other than the popup's own.
+        private sealed class ClickOutside : IMessageFilter
+        {
+            private readonly Form popup;
+
+            public ClickOutside(Form popup)
+            {
+                this.popup = popup;
+            }
+
+            public event EventHandler Clicked;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                const int LeftButtonDown = 0x201, RightButtonDown = 0x204;
+                Control target = Control.FromHandle(m.HWnd);
+                if ((m.Msg == LeftButtonDown || m.Msg == RightButtonDown) && (target == null || target.FindForm() != popup) && Clicked != null)
+                    Clicked(this, EventArgs.Empty);
+                return false;
+            }
         }
     }
 }
