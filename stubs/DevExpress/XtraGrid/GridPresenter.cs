@@ -99,6 +99,7 @@ namespace DevExpress.XtraGrid
             grid.Paint += (s, e) => Guard(() => OnPaint(e));
             grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.HandleCreated += delegate { if (dirty || focusPending || editPending) Schedule(); };
+            grid.SizeChanged += delegate { if (!dirty) FitColumns(); };
         }
 
         public DataGridView Grid { get { return grid; } }
@@ -202,6 +203,7 @@ namespace DevExpress.XtraGrid
                 else if (view != null && view.Appearance.Row.Font != null) grid.RowTemplate.Height = Math.Max(22, view.Appearance.Row.Font.Height + 9);
                 grid.MultiSelect = view != null && view.MultiSelectEnabled;
                 grid.RowCount = grid.ColumnCount > 0 ? displayRows.Count : 0;
+                FitColumns();
                 grid.AllowUserToOrderColumns = view != null && view.OptionsCustomization.AllowColumnMoving;
                 if (view != null && view.Appearance.Row.Font != null) grid.DefaultCellStyle.Font = view.Appearance.Row.Font;
                 if (view != null && view.Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = view.Appearance.HeaderPanel.Font;
@@ -297,6 +299,36 @@ namespace DevExpress.XtraGrid
                 if (!c.AppearanceCell.BackColor.IsEmpty) style.BackColor = c.AppearanceCell.BackColor;
             }
             grid.ColumnHeadersVisible = !(view is TileView) && !(view is LayoutView);
+        }
+
+        /// <summary>A grid view's column auto-width: while the columns' widths together are narrower than the grid,
+        /// they are widened in proportion so that they fill it; wider ones keep their widths and scroll.</summary>
+        private void FitColumns()
+        {
+            if (!(view is GridView) || grid.ColumnCount == 0) return;
+            int room = grid.ClientSize.Width - grid.VerticalScrollBarWidth, total = 0;
+            foreach (DataGridViewColumn dc in grid.Columns) total += Math.Max(1, ((GridColumn)dc.Tag).Width);
+            syncing++;
+            try
+            {
+                int left = room, rest = total;
+                foreach (DataGridViewColumn dc in grid.Columns)
+                {
+                    int width = Math.Max(1, ((GridColumn)dc.Tag).Width);
+                    if (total < room)
+                    {
+                        int share = left * width / rest;
+                        left -= share;
+                        rest -= width;
+                        width = share;
+                    }
+                    if (dc.Width != width) dc.Width = width;
+                }
+            }
+            finally
+            {
+                syncing--;
+            }
         }
 
         private static DataGridViewContentAlignment Alignment(HorzAlignment h, VertAlignment v, bool numeric)
@@ -906,6 +938,7 @@ namespace DevExpress.XtraGrid
             {
                 grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
                 foreach (DataGridViewColumn dc in grid.Columns) ((GridColumn)dc.Tag).Width = dc.Width;
+                FitColumns();
             }
             catch (InvalidOperationException)
             {
@@ -1151,6 +1184,9 @@ namespace DevExpress.XtraGrid
             this.presenter = presenter;
             DoubleBuffered = true;
         }
+
+        /// <summary>The width the vertical scroll bar takes from the columns while it is shown.</summary>
+        internal int VerticalScrollBarWidth { get { return VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0; } }
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
