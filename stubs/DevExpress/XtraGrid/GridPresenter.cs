@@ -99,7 +99,7 @@ namespace DevExpress.XtraGrid
             grid.Paint += (s, e) => Guard(() => OnPaint(e));
             grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.HandleCreated += delegate { if (dirty || focusPending || editPending) Schedule(); };
-            grid.SizeChanged += delegate { if (!dirty) FitColumns(); };
+            grid.SizeChanged += delegate { if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)FitColumns); };
         }
 
         public DataGridView Grid { get { return grid; } }
@@ -305,7 +305,7 @@ namespace DevExpress.XtraGrid
         /// they are widened in proportion so that they fill it; wider ones keep their widths and scroll.</summary>
         private void FitColumns()
         {
-            if (!(view is GridView) || grid.ColumnCount == 0) return;
+            if (!(view is GridView) || grid.ColumnCount == 0 || grid.IsDisposed || dirty || grid.IsCurrentCellInEditMode || overlay != null) return;
             int room = grid.ClientSize.Width - grid.VerticalScrollBarWidth, total = 0;
             foreach (DataGridViewColumn dc in grid.Columns) total += Math.Max(1, ((GridColumn)dc.Tag).Width);
             syncing++;
