@@ -99,7 +99,8 @@ namespace DevExpress.XtraGrid
             grid.Paint += (s, e) => Guard(() => OnPaint(e));
             grid.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.HandleCreated += delegate { if (dirty || focusPending || editPending) Schedule(); };
-            grid.SizeChanged += delegate { if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)FitColumns); };
+            grid.SizeChanged += delegate { FitLater(); };
+            grid.VerticalBar.VisibleChanged += delegate { FitLater(); };
         }
 
         public DataGridView Grid { get { return grid; } }
@@ -301,20 +302,26 @@ namespace DevExpress.XtraGrid
             grid.ColumnHeadersVisible = !(view is TileView) && !(view is LayoutView);
         }
 
+        /// <summary>Fits the columns after the layout or edit under way (the grid is resized, its scroll bar shown or hidden, an edit ended).</summary>
+        private void FitLater()
+        {
+            if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)FitColumns);
+        }
+
         /// <summary>A grid view's column auto-width: while the columns' widths together are narrower than the grid,
         /// they are widened in proportion so that they fill it; wider ones keep their widths and scroll.</summary>
         private void FitColumns()
         {
             if (!(view is GridView) || grid.ColumnCount == 0 || grid.IsDisposed || dirty || grid.IsCurrentCellInEditMode || overlay != null) return;
-            int room = grid.ClientSize.Width - grid.VerticalScrollBarWidth, total = 0;
-            foreach (DataGridViewColumn dc in grid.Columns) total += Math.Max(1, ((GridColumn)dc.Tag).Width);
+            int room = grid.ClientSize.Width - (grid.VerticalBar.Visible ? grid.VerticalBar.Width : 0), total = 0;
+            foreach (DataGridViewColumn dc in grid.Columns) total += Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width);
             syncing++;
             try
             {
                 int left = room, rest = total;
                 foreach (DataGridViewColumn dc in grid.Columns)
                 {
-                    int width = Math.Max(1, ((GridColumn)dc.Tag).Width);
+                    int width = Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width);
                     if (total < room)
                     {
                         int share = left * width / rest;
@@ -787,6 +794,7 @@ namespace DevExpress.XtraGrid
         private void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
             editStarting = new Point(-1, -1);
+            FitLater();
         }
 
         /// <summary>Columns whose editor is a drop-down, date or spin editor get that editor over the cell.</summary>
@@ -844,6 +852,7 @@ namespace DevExpress.XtraGrid
             overlayColumn = null;
             grid.Controls.Remove(edit);
             edit.Dispose();
+            FitLater();
         }
 
         public BaseEdit ActiveEditor { get { return overlay; } }
@@ -1185,8 +1194,8 @@ namespace DevExpress.XtraGrid
             DoubleBuffered = true;
         }
 
-        /// <summary>The width the vertical scroll bar takes from the columns while it is shown.</summary>
-        internal int VerticalScrollBarWidth { get { return VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0; } }
+        /// <summary>The vertical scroll bar, which takes its width from the columns while it is shown.</summary>
+        internal ScrollBar VerticalBar { get { return VerticalScrollBar; } }
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
