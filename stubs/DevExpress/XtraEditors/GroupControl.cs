@@ -64,6 +64,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>An auto-sized group keeps its designer size when Mono scales the form up for its larger font: an auto-sized
+        /// control never shrinks below the size it was given, so a scaled one would reach past its window.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, AutoSize ? specified & BoundsSpecified.Location : specified);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
