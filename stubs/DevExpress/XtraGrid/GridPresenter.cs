@@ -313,15 +313,15 @@ namespace DevExpress.XtraGrid
         private void FitColumns()
         {
             if (!(view is GridView) || grid.ColumnCount == 0 || grid.IsDisposed || dirty || grid.IsCurrentCellInEditMode || overlay != null) return;
-            int room = grid.ClientSize.Width - (grid.VerticalBar.Visible ? grid.VerticalBar.Width : 0), total = 0;
-            foreach (DataGridViewColumn dc in grid.Columns) total += Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width);
+            int room = Room, total = 0;
+            foreach (DataGridViewColumn dc in grid.Columns) total += BaseWidth(dc);
             syncing++;
             try
             {
                 int left = room, rest = total;
                 foreach (DataGridViewColumn dc in grid.Columns)
                 {
-                    int width = Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width);
+                    int width = BaseWidth(dc);
                     if (total < room)
                     {
                         int share = left * width / rest;
@@ -336,6 +336,16 @@ namespace DevExpress.XtraGrid
             {
                 syncing--;
             }
+        }
+
+        /// <summary>The width the columns have beside the vertical scroll bar.</summary>
+        private int Room { get { return grid.ClientSize.Width - (grid.VerticalBar.Visible ? grid.VerticalBar.Width : 0); } }
+
+        /// <summary>A column's width before the fitting: its GridColumn.Width, at least what the DataGridView allows
+        /// (the program gives some columns width 0).</summary>
+        private static int BaseWidth(DataGridViewColumn dc)
+        {
+            return Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width);
         }
 
         private static DataGridViewContentAlignment Alignment(HorzAlignment h, VertAlignment v, bool numeric)
@@ -1028,10 +1038,16 @@ namespace DevExpress.XtraGrid
             GridColumn c = e.Column.Tag as GridColumn;
             if (c != null)
             {
+                // While the columns fill the grid, the width dragged to is a shown one: the column takes the width
+                // that fills the grid with it at that width (the others share the rest in proportion).
+                int width = e.Column.Width, room = Room, others = 0;
+                foreach (DataGridViewColumn dc in grid.Columns)
+                    if (dc != e.Column) others += BaseWidth(dc);
+                if (view is GridView && others + width < room) width = Math.Max(e.Column.MinimumWidth, (int)Math.Round((double)width * others / (room - width)));
                 syncing++;
                 try
                 {
-                    c.Width = e.Column.Width;
+                    c.Width = width;
                 }
                 finally
                 {
