@@ -957,7 +957,6 @@ namespace DevExpress.XtraGrid
             {
                 grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
                 foreach (DataGridViewColumn dc in grid.Columns) ((GridColumn)dc.Tag).Width = dc.Width;
-                FitColumns();
             }
             catch (InvalidOperationException)
             {
