@@ -32,7 +32,7 @@ namespace Quatetro
             string groupSeparator = f.NumberDecimalSeparator;
             string groupSize = f.NumberGroupSeparator;
             string negativeSign = f.NegativeSign;
-            string text = string.Empty;
+            string text = (Text ?? string.Empty).Remove(SelectionStart, SelectionLength);
 
             if (groupSize == '\u00A0'.ToString())
             {
@@ -47,7 +47,7 @@ namespace Quatetro
                 // Allowed: Digits
                 // Do nothing
             }
-            else if ((text == string.Empty) && key.Equals(groupSeparator))
+            else if (!text.Contains(groupSeparator) && key.Equals(groupSeparator))
             {
                 // Allowed: Separator key (one time)
                 text = "1";
