@@ -109,7 +109,7 @@ namespace Quatetro
 
             DataSet _ds4 = new DataSet();
             _adp4.Fill(_ds4);
-            if (_ds4.Tables[0].Rows.Count > 0)
+            if (_ds4.Tables[0].Rows.Count > 0 && _ds4.Tables[0].Rows[0][0] != DBNull.Value)
             {
                 Total3 = Convert.ToDouble(_ds4.Tables[0].Rows[0][0]);
             }
@@ -1002,10 +1002,12 @@ namespace Quatetro
         {
             FileInfo fInfo = new FileInfo(sourcePath);
             long numBytes = fInfo.Length;
-            FileStream fStream = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
-            BinaryReader br = new BinaryReader(fStream);
-            byte[] attachment = br.ReadBytes((int)numBytes);
-            return attachment;
+            using (FileStream fStream = new FileStream(sourcePath, FileMode.Open, FileAccess.Read))
+            using (BinaryReader br = new BinaryReader(fStream))
+            {
+                byte[] attachment = br.ReadBytes((int)numBytes);
+                return attachment;
+            }
         }
         public string CurDate()
         {
@@ -1021,7 +1023,7 @@ namespace Quatetro
             SqlDataAdapter _adp = new SqlDataAdapter("select SUM(PreBalance) from tbl_PreBalance ", connection);
             DataSet _ds = new DataSet();
             _adp.Fill(_ds);
-            if (_ds.Tables[0].Rows.Count > 0)
+            if (_ds.Tables[0].Rows.Count > 0 && _ds.Tables[0].Rows[0][0] != DBNull.Value)
             {
                 return Convert.ToDouble(_ds.Tables[0].Rows[0][0]);
             }
