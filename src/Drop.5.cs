@@ -447,11 +447,9 @@ namespace Quatetro
                             dUnitPrice = Convert.ToDouble(gvSales.GetFocusedDataRow()["UnitPrice"]);
                             dDiscount = Convert.ToDouble(gvSales.GetFocusedDataRow()["Discount"]);
                             // Add guard compares the price against the minimum selling price read
-                            // from spProduct column 32, using the discount as a fraction (1 +
-                            // dDiscount); the decrease branch uses a percentage (1 - dDiscount /
-                            // 100), so the two branches can accept different prices for the same
-                            // row.
-                            if (dUnitPrice * (1 + dDiscount) >= dProductTotal)
+                            // from spProduct column 32, using the discount as a percentage (1 -
+                            // dDiscount / 100), the same way as the decrease branch.
+                            if (dUnitPrice * (1 - dDiscount / 100) >= dProductTotal)
                             {
                                 UpdateTempSalesPrice(gvSales.GetFocusedDataRow()["ProductID"].ToString(), dItemQty, dUnitPrice, dDiscount, gvSales.GetFocusedDataRow()["TempNo"].ToString());
 
