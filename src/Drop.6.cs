@@ -222,20 +222,28 @@ namespace Quatetro
                     if (gControl.DataSource != null) gControl.DataSource = null;
                     gvSales.Columns.Clear();
 
+                    bool cleared = false;
                     try
                     {
                         Open();
                         DeleteSalesTemp();
+                        cleared = true;
                     }
-                    catch { }
+                    catch (Exception Ex)
+                    {
+                        XtraMessageBox.Show("Error On Loading...\r\n" + Ex.Message, msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     finally
                     {
                         connection.Close();
                     }
-                    tItemCode.Text = "";
-                    tilTotal.Elements[1].Text = "RM 0.00";
-                    tQty.Text = "1";
-                    DisplayWelcome(text1, text2, sPort);
+                    if (cleared)
+                    {
+                        tItemCode.Text = "";
+                        tilTotal.Elements[1].Text = "RM 0.00";
+                        tQty.Text = "1";
+                        DisplayWelcome(text1, text2, sPort);
+                    }
                 }
 
                 // Exchange mode is switched off whenever there were rows, whether or not the
