@@ -90,9 +90,14 @@ namespace Quatetro
             progressBarControl1.Properties.PercentView = true;
             progressBarControl1.Properties.Minimum = 0;
             progressBarControl1.Properties.Maximum = 100;
+            string sDir = "";
+            if (!chbDefault.Checked && txtPath.Text != "")
+                sDir = txtPath.Text + @"\";
+            else if (chbDefault.Checked)
+                sDir = BackDir;
             // RunWorkerAsync throws while a run is busy. Disabling Back Up right after the start
             // prevents a second start.
-            backgroundWorker1.RunWorkerAsync();
+            backgroundWorker1.RunWorkerAsync(sDir);
             // pBoxExit is disabled in the designer and is enabled only in RunWorkerCompleted, so
             // this icon can close the form only after one backup run has finished.
             pBoxExit.Enabled = btnBackUp.Enabled = false;
@@ -209,11 +214,7 @@ namespace Quatetro
         
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            string sDir="";
-            if (!chbDefault.Checked && txtPath.Text != "")
-                sDir = txtPath.Text + @"\";
-            else if (chbDefault.Checked)
-                sDir = BackDir;
+            string sDir = (string)e.Argument;
             backgroundWorker1.ReportProgress(1);
             if (Directory.Exists(sDir))
             {
@@ -291,7 +292,7 @@ namespace Quatetro
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error)));
                 }
                 finally
                 {
@@ -322,7 +323,7 @@ namespace Quatetro
                             }
                             catch (Exception ex)
                             {
-                                XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error)));
                             }
                             finally
                             {
@@ -348,7 +349,7 @@ namespace Quatetro
                             }
                             catch (Exception ex)
                             {
-                                XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("Database Connection Failure \n\r" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error)));
                             }
                             finally
                             {
@@ -423,7 +424,7 @@ namespace Quatetro
                 simulateThread();
             }
             else
-                XtraMessageBox.Show("No Folder Found !!!", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("No Folder Found !!!", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error)));
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
