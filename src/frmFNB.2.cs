@@ -36,6 +36,7 @@ namespace Quatetro
                 itemGST.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 if (isSHOWSALESPERSON) itemSalesperson.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
+            SqlTransaction tran = null;
             try
             {
                 string OrderNo = string.Empty;
@@ -43,10 +44,12 @@ namespace Quatetro
                 SalespersonID = CustID = BatchNo = PLU = "";
                 string ServedBy = "-";
 
-                // The header and items are not in a transaction, so an error partway leaves the
-                // header and the lines already written in the database.
+                // The header and items share one transaction, so an error partway leaves neither
+                // the header nor any line in the database.
                 dr.Open();
+                tran = dr.connection.BeginTransaction();
                 SqlCommand cmd = new SqlCommand("spInsertHold", dr.connection);
+                cmd.Transaction = tran;
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@CounterID", SqlDbType.VarChar).Value = dr.counter;
                 cmd.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID; 
@@ -105,6 +108,7 @@ namespace Quatetro
 
                     // Insert hold item
                     SqlCommand cmd2 = new SqlCommand("spInsertHoldItem", dr.connection);
+                    cmd2.Transaction = tran;
                     cmd2.CommandType = CommandType.StoredProcedure;
                     cmd2.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = OrderNo;
                     cmd2.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = PLU;
@@ -124,6 +128,7 @@ namespace Quatetro
                     cmd2.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = ServedBy;
                     cmd2.ExecuteNonQuery();
                 }
+                tran.Commit();
 
                 // Runs only after every line has been written under OrderNo, so a failed item
                 // insert leaves the temporary sale rows in place and the sale can still be held
@@ -175,6 +180,8 @@ namespace Quatetro
             }
             catch (Exception ex)
             {
+                try { if (tran != null && tran.Connection != null) tran.Rollback(); }
+                catch (Exception) { }
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally

@@ -40,6 +40,12 @@ namespace System.Data.SqlClient
             this.connection = connection;
         }
 
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction)
+            : this(cmdText, connection)
+        {
+            Transaction = transaction;
+        }
+
         public override string CommandText
         {
             get { return commandText; }
@@ -80,7 +86,13 @@ namespace System.Data.SqlClient
             get { return parameters; }
         }
 
-        protected override DbTransaction DbTransaction { get; set; }
+        public new SqlTransaction Transaction { get; set; }
+
+        protected override DbTransaction DbTransaction
+        {
+            get { return Transaction; }
+            set { Transaction = (SqlTransaction)value; }
+        }
 
         public override bool DesignTimeVisible { get; set; }
 
@@ -164,6 +176,7 @@ namespace System.Data.SqlClient
 
             MySqlConnection mariaDb = connection.Inner;
             MySqlCommand command = mariaDb.CreateCommand();
+            command.Transaction = Transaction == null ? null : Transaction.Inner;
             command.CommandTimeout = commandTimeout;
             foreach (SqlParameter parameter in parameters)
                 command.Parameters.Add(parameter.ToMariaDb());
@@ -174,7 +187,7 @@ namespace System.Data.SqlClient
                 // parameter with a default on SQL Server) is sent as NULL.
                 command.CommandType = CommandType.StoredProcedure;
                 command.CommandText = commandText.Trim();
-                foreach (MySqlParameter declared in ProcedureParameters(mariaDb, command.CommandText))
+                foreach (MySqlParameter declared in ProcedureParameters(command, command.CommandText))
                 {
                     if (command.Parameters.IndexOf(declared.ParameterName) < 0)
                         command.Parameters.Add(new MySqlParameter(declared.ParameterName, DBNull.Value) { Direction = declared.Direction });
@@ -184,7 +197,7 @@ namespace System.Data.SqlClient
 
             Match exec = execStatement.Match(commandText);
             if (exec.Success && (exec.Groups["args"].Value.Length == 0 || char.IsWhiteSpace(exec.Groups["args"].Value[0])))
-                command.CommandText = Call(mariaDb, exec.Groups["proc"].Value, exec.Groups["args"].Value.Trim());
+                command.CommandText = Call(command, exec.Groups["proc"].Value, exec.Groups["args"].Value.Trim());
             else
                 command.CommandText = Translate(commandText);
             return command;
@@ -193,11 +206,11 @@ namespace System.Data.SqlClient
         // EXEC sp @a, @b -> CALL sp(@a, @b): the arguments stay in their places, so they bind by
         // position. Trailing parameters the text leaves out are sent as NULL (OUT ones into a
         // scratch variable).
-        private static string Call(MySqlConnection mariaDb, string procedure, string arguments)
+        private static string Call(MySqlCommand command, string procedure, string arguments)
         {
             int given = CountArguments(arguments);
             StringBuilder call = new StringBuilder("CALL ").Append(procedure).Append('(').Append(arguments);
-            MySqlParameterCollection declared = ProcedureParameters(mariaDb, procedure);
+            MySqlParameterCollection declared = ProcedureParameters(command, procedure);
             for (int i = given; i < declared.Count; i++)
             {
                 if (i > 0)
@@ -223,9 +236,9 @@ namespace System.Data.SqlClient
             return count;
         }
 
-        private static MySqlParameterCollection ProcedureParameters(MySqlConnection mariaDb, string procedure)
+        private static MySqlParameterCollection ProcedureParameters(MySqlCommand command, string procedure)
         {
-            using (MySqlCommand probe = new MySqlCommand(procedure, mariaDb))
+            using (MySqlCommand probe = new MySqlCommand(procedure, command.Connection, command.Transaction))
             {
                 probe.CommandType = CommandType.StoredProcedure;
                 MySqlCommandBuilder.DeriveParameters(probe);

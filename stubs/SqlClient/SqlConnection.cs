@@ -84,9 +84,14 @@ namespace System.Data.SqlClient
             return CreateCommand();
         }
 
+        public new SqlTransaction BeginTransaction()
+        {
+            return (SqlTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
+        }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            return inner.BeginTransaction(isolationLevel);
+            return new SqlTransaction(this, inner.BeginTransaction(isolationLevel));
         }
 
         protected override void Dispose(bool disposing)
