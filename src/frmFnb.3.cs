@@ -24,6 +24,7 @@ namespace Quatetro
             // anything else. That exception is caught further down and shown as an error message.
             if (txtPaid.Text != "" && txtBalance.Text != ""  && gvSales.RowCount > 0)
             {
+                SqlTransaction tran = null;
                 try
                 {
 
@@ -88,8 +89,10 @@ namespace Quatetro
                         if (cmbSalesperson.SelectedIndex != -1)
                             getSalespersonID = cmbSalesperson.SelectedItem.ToString().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length) - _LENGTHMEMBERID);
 
+                        tran = dr.connection.BeginTransaction();
                         SqlCommand insertSales = new SqlCommand("spInsertSalesFNB", dr.connection);
                         insertSales.CommandType = CommandType.StoredProcedure;
+                        insertSales.Transaction = tran;
 
                         insertSales.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
                         insertSales.Parameters.Add("@Customer", SqlDbType.NVarChar).Value = txtCustomerName.Text.ToString();
@@ -152,6 +155,7 @@ namespace Quatetro
                                 getVal = list[h].Amt;
 
                                 SqlCommand cmd = dr.connection.CreateCommand();
+                                cmd.Transaction = tran;
                                 cmd.CommandText = "EXEC spInsertPayment @RecNo, @Payment, @Cheque, @Amt,@isMultiPay";
                                 cmd.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = InvoiceNumber;
                                 cmd.Parameters.Add("@Payment", SqlDbType.VarChar).Value = getPayType;
@@ -162,9 +166,8 @@ namespace Quatetro
                             }
                         }
 
-                        // Items are inserted in grid order. Each insert runs as its own statement
-                        // and there is no enclosing SQL transaction, so a failure partway leaves
-                        // the header and the earlier rows saved.
+                        // Items are inserted in grid order inside the same SQL transaction as the
+                        // header and payments, so a failure partway rolls back the whole sale.
                         for (int d = 0; d < gvSales.RowCount; d++)
                         {
 
@@ -194,6 +197,7 @@ namespace Quatetro
 
                             SqlCommand cmdInsertItem = new SqlCommand(insertsalesitem, dr.connection);
                             cmdInsertItem.CommandType = CommandType.StoredProcedure;
+                            cmdInsertItem.Transaction = tran;
                             cmdInsertItem.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = InvoiceNumber;
                             cmdInsertItem.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = getProdID;
                             cmdInsertItem.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = getBatchNo;
@@ -223,6 +227,7 @@ namespace Quatetro
                                 // get hamper product and insert returned hamper product
                                 SqlDataAdapter getHamper = new SqlDataAdapter("spSelectHamperProducts", dr.connection);
                                 getHamper.SelectCommand.CommandType = CommandType.StoredProcedure;
+                                getHamper.SelectCommand.Transaction = tran;
                                 getHamper.SelectCommand.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = getProdID;
                                 DataSet ds = new DataSet();
                                 getHamper.Fill(ds, "spSelectHamperProducts");
@@ -237,6 +242,7 @@ namespace Quatetro
                                     {
                                         SqlCommand cmdInsertItemHamper = new SqlCommand(insertsalesitemhamper, dr.connection);
                                         cmdInsertItemHamper.CommandType = CommandType.StoredProcedure;
+                                        cmdInsertItemHamper.Transaction = tran;
                                         cmdInsertItemHamper.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = ds.Tables[0].Rows[i][1].ToString();
                                         // The component quantity is the factor times the line
                                         // quantity times the per-bundle quantity. For example, 1 ×
@@ -249,6 +255,8 @@ namespace Quatetro
                                 // end get hamper
                             }
                         }
+                        tran.Commit();
+                        tran = null;
                         
 
                         // Printing happens only for _PAPERSIZE "0". PRINTERMODEL "1" uses the
@@ -364,6 +372,10 @@ namespace Quatetro
                 }
                 catch (Exception es)
                 {
+                    if (tran != null)
+                    {
+                        try { tran.Rollback(); } catch (Exception) { }
+                    }
                     XtraMessageBox.Show("Error On Loading...\r\n" + es.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
