@@ -224,9 +224,9 @@ namespace Quatetro
                     #endregion
 
                     // The drawer document is sent as its own job before the receipt, and only when
-                    // every condition holds. Because && short-circuits, Start_Doc runs only once
-                    // DRAWEROPEN is true and txtPaid is enabled.
-                    if (DRAWEROPEN == true && txtPaid.Enabled == true && BXLAPI.Start_Doc("Print Receipt1") && (PayType == "Cash" || PayType == "Multi Pay" || PayType == "Cash+"))
+                    // every condition holds. Because && short-circuits and Start_Doc comes last, it
+                    // runs only for a cash-drawer payment with DRAWEROPEN on and txtPaid enabled.
+                    if (DRAWEROPEN == true && txtPaid.Enabled == true && (PayType == "Cash" || PayType == "Multi Pay" || PayType == "Cash+") && BXLAPI.Start_Doc("Print Receipt1"))
                     {
                         BXLAPI.Start_Page();
                         String DeviceFontPath = "F";
