@@ -345,7 +345,7 @@ namespace Quatetro
                 // The salesperson ID is taken as the last _LENGTHMEMBERID characters of the
                 // selected entry. "-" is sent when nobody is selected.
                 if (cmbSalesperson.SelectedIndex != -1)
-                    sqlcmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    sqlcmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else sqlcmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
 
                 sqlcmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
