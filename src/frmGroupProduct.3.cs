@@ -64,17 +64,19 @@ namespace Quatetro
                     // Text shorter than 8 characters gives a negative start and throws.
                     if ((cmbMainProduct.SelectedIndex != -1 && purchaseDefaultProduct == cmbMainProduct.SelectedItem.ToString().Substring(cmbMainProduct.SelectedItem.ToString().Trim().Length - 8)) || (cmbMainProduct.SelectedIndex == -1 && purchaseDefaultProduct != System.String.Empty))
                     {
+                        SqlTransaction tran = null;
                         try
                         {
 
                             // One connection is used for every row and is closed in finally,
                             // whether the save succeeds or fails.
                             dr.Open();
-                            // Each row is saved with its own call and no transaction. If row 3
-                            // fails, rows 1 and 2 stay saved and only the error message is shown.
+                            tran = dr.connection.BeginTransaction();
+                            // All rows are saved in one transaction. If row 3 fails, rows 1 and 2
+                            // are rolled back and only the error message is shown.
                             for (int i = 0; i < gvSubProduct.RowCount; ++i)
                             {
-                                SqlCommand cmd5 = new SqlCommand("spUpdateGroupProduct", dr.connection);
+                                SqlCommand cmd5 = new SqlCommand("spUpdateGroupProduct", dr.connection, tran);
                                 cmd5.CommandType = CommandType.StoredProcedure;
                                 cmd5.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["PLU"]).ToString();
                                 cmd5.Parameters.Add("@MRP", SqlDbType.Decimal).Value = Convert.ToDecimal(gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["MRP"]));
@@ -92,12 +94,15 @@ namespace Quatetro
                                 cmd5.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
                                 cmd5.ExecuteNonQuery();
                             }
+                            tran.Commit();
                             XtraMessageBox.Show("Group Product updated successfully", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (Exception p)
                         {
                             // This catch covers both the database calls and the Convert calls, so
                             // a blank or non-numeric MRP, Qty or price cell also ends up here.
+                            if (tran != null)
+                                tran.Rollback();
                             XtraMessageBox.Show("Error On Loading...\n\r " + p.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
@@ -150,19 +155,20 @@ namespace Quatetro
                         hamperPrice = Convert.ToDecimal(gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["Price"]));
                     }
                 }
-                // Unlike the group branch, this branch does not check whether cmbMainProduct has a
-                // selection. With nothing selected, SelectedItem is null and the ToString call
-                // throws outside the try block. The same last-8-characters rule applies here.
-                if (countHamper == 1 && hamperProduct == cmbMainProduct.SelectedItem.ToString().Substring(cmbMainProduct.SelectedItem.ToString().Trim().Length - 8))
+                // Like the group branch, this branch checks that cmbMainProduct has a selection
+                // before reading SelectedItem. The same last-8-characters rule applies here.
+                if (countHamper == 1 && cmbMainProduct.SelectedIndex != -1 && hamperProduct == cmbMainProduct.SelectedItem.ToString().Substring(cmbMainProduct.SelectedItem.ToString().Trim().Length - 8))
                 {
+                    SqlTransaction tran = null;
                     try
                     {
                         // The hamper header row is written first, with Type false, using the
                         // hamper's own quantity and price. Every grid row is then written with
                         // Type true.
                         dr.Open();
+                        tran = dr.connection.BeginTransaction();
                         //Add Hamper Main Product
-                        SqlCommand cmd5 = new SqlCommand("spUpdateHamper", dr.connection);
+                        SqlCommand cmd5 = new SqlCommand("spUpdateHamper", dr.connection, tran);
                         cmd5.CommandType = CommandType.StoredProcedure;
                         cmd5.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = hamperProduct;
                         cmd5.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = hamperProduct;
@@ -178,7 +184,7 @@ namespace Quatetro
                             // This loop also covers the hamper row itself, so the hamper ID is
                             // sent once as the header and once more as a sub product.
                             string passProductID = gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["PLU"]).ToString();
-                            SqlCommand cmd6 = new SqlCommand("spUpdateHamper", dr.connection);
+                            SqlCommand cmd6 = new SqlCommand("spUpdateHamper", dr.connection, tran);
                             cmd6.CommandType = CommandType.StoredProcedure;
                             cmd6.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = hamperProduct;
                             cmd6.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = passProductID;
@@ -190,12 +196,15 @@ namespace Quatetro
                             cmd6.Parameters.Add("@Type", SqlDbType.Bit).Value = true;
                             cmd6.ExecuteNonQuery();
                         }
+                        tran.Commit();
                         XtraMessageBox.Show("Hamper Product updated successfully", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     catch (Exception p)
                     {
-                        // The header and sub-product rows are written without a transaction, so a
-                        // failure partway through leaves the rows already written in place.
+                        // The header and sub-product rows are written in one transaction, so a
+                        // failure partway through rolls back the rows already written.
+                        if (tran != null)
+                            tran.Rollback();
                         XtraMessageBox.Show("Error On Loading...\n\r " + p.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
