@@ -55,7 +55,7 @@ namespace Quatetro
                 if(Screen.PrimaryScreen.Bounds.Width>1024)
                     gvGroupProduct.BestFitColumns();
             }
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables[1].Rows.Count > 0)
             {
                 gridProductList.DataSource = ds.Tables[1].DefaultView;
                 gvProductList.OptionsBehavior.ReadOnly = true;
@@ -256,6 +256,7 @@ namespace Quatetro
                     groupProductList.Visible = false;
                 else
                     groupHamper.Visible = false;                
+                xtraTabControl1.Enabled = true;
             }
             else if (xtraTabControl1.SelectedTabPageIndex == 2 && e.KeyCode == Keys.F6)//SAVE DISCOUNT
             {
@@ -583,6 +584,8 @@ namespace Quatetro
                 {
                     // Discount type 1 is a specific product; type 2 fills either the first or the
                     // "buy X" second item field depending on isBuyX.
+                    if (((GridView)gvProductListCompany).GetFocusedDataRow() == null)
+                        return;
                     if (cmbDiscountType.SelectedIndex == 1)
                     {
 
