@@ -240,8 +240,6 @@ namespace Quatetro
                 itemMemberID.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 InsertDiscount();
             }
-            else
-                cmbCustomer.SelectedIndex = 0;
         }
 
         private void gvMember_KeyDown(object sender, KeyEventArgs e)
