@@ -74,9 +74,9 @@ namespace Quatetro
                         cmd.Parameters.Add("@AmtSpent", System.Data.SqlDbType.Decimal).Value = 0;
                         cmd.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(dict["Discount"]);
                         // Convert.ToDateTime turns null into DateTime.MinValue, which lies outside
-                        // the smalldatetime range, so the command fails when a date is left blank.
-                        cmd.Parameters.Add("@StartDate", System.Data.SqlDbType.SmallDateTime).Value = System.Convert.ToDateTime(dict["StartDate"]);
-                        cmd.Parameters.Add("@EndDate", System.Data.SqlDbType.SmallDateTime).Value = System.Convert.ToDateTime(dict["EndDate"]);
+                        // the smalldatetime range, so a blank date is sent as a database null.
+                        cmd.Parameters.Add("@StartDate", System.Data.SqlDbType.SmallDateTime).Value = dict["StartDate"] == null ? (object)System.DBNull.Value : System.Convert.ToDateTime(dict["StartDate"]);
+                        cmd.Parameters.Add("@EndDate", System.Data.SqlDbType.SmallDateTime).Value = dict["EndDate"] == null ? (object)System.DBNull.Value : System.Convert.ToDateTime(dict["EndDate"]);
                         cmd.Parameters.Add("@isPercentage", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["Percentage"]);
                         cmd.Parameters.Add("@isQtyRange", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["QtyRange"]);
                         cmd.Parameters.Add("@isAvailableQty", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["AvailQty"]);
@@ -103,8 +103,8 @@ namespace Quatetro
                         cmd.Parameters.Add("@CurQty", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(dict["CurQty"]);
                         cmd.Parameters.Add("@AmtSpent", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(dict["SpendAmt"]);
                         cmd.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(dict["Discount"]);
-                        cmd.Parameters.Add("@StartDate", System.Data.SqlDbType.SmallDateTime).Value = System.Convert.ToDateTime(dict["StartDate"]);
-                        cmd.Parameters.Add("@EndDate", System.Data.SqlDbType.SmallDateTime).Value = System.Convert.ToDateTime(dict["EndDate"]);
+                        cmd.Parameters.Add("@StartDate", System.Data.SqlDbType.SmallDateTime).Value = dict["StartDate"] == null ? (object)System.DBNull.Value : System.Convert.ToDateTime(dict["StartDate"]);
+                        cmd.Parameters.Add("@EndDate", System.Data.SqlDbType.SmallDateTime).Value = dict["EndDate"] == null ? (object)System.DBNull.Value : System.Convert.ToDateTime(dict["EndDate"]);
                         cmd.Parameters.Add("@isPercentage", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["Percentage"]);
                         cmd.Parameters.Add("@isQtyRange", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["QtyRange"]);
                         cmd.Parameters.Add("@isAvailableQty", System.Data.SqlDbType.Bit).Value = System.Convert.ToBoolean(dict["AvailQty"]);
