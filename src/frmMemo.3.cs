@@ -63,6 +63,7 @@ namespace Quatetro
             // row. Otherwise a message is shown and no database work is done.
             if (txtPaid.Text != "" && gvSalesItem.RowCount > 0)
             {
+                SqlTransaction tran = null;
                 try
                 {
                     string spinsertSales = "spInsertSalesItemMemo";
@@ -150,7 +151,8 @@ namespace Quatetro
                         string Mode_ = string.Empty;
 
                         // Main sales information
-                        SqlCommand CmdInsertSales = new SqlCommand("spInsertSalesMemo", dr.connection);
+                        tran = dr.connection.BeginTransaction();
+                        SqlCommand CmdInsertSales = new SqlCommand("spInsertSalesMemo", dr.connection, tran);
                         CmdInsertSales.CommandType = CommandType.StoredProcedure;
 
                         CmdInsertSales.Parameters.Add("@InvoiceNo", SqlDbType.VarChar).Value = _INVOICE;
@@ -219,6 +221,7 @@ namespace Quatetro
                                 Amt = listMultiPay[i].Amt;
 
                                 SqlCommand CmdInsertPayment = dr.connection.CreateCommand();
+                                CmdInsertPayment.Transaction = tran;
                                 CmdInsertPayment.CommandText = "EXEC spInsertPayment @RecNo, @Payment, @Cheque, @Amt,@isMultiPay";
                                 CmdInsertPayment.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _CNNo;
                                 CmdInsertPayment.Parameters.Add("@Payment", SqlDbType.VarChar).Value = Mode_;
@@ -264,7 +267,7 @@ namespace Quatetro
 
 
 
-                            SqlCommand cmdInsertSales = new SqlCommand(spinsertSales, dr.connection);
+                            SqlCommand cmdInsertSales = new SqlCommand(spinsertSales, dr.connection, tran);
                             cmdInsertSales.CommandType = CommandType.StoredProcedure;
 
                             cmdInsertSales.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _CNNo;
@@ -297,6 +300,7 @@ namespace Quatetro
                                 //execute procedure to fill datasetHamper
                                 SqlDataAdapter adapter = new SqlDataAdapter("spSelectHamperProducts", dr.connection);
                                 adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
+                                adapter.SelectCommand.Transaction = tran;
                                 adapter.SelectCommand.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = productId;
                                 DataSet HamperDataset = new DataSet();
                                 adapter.Fill(HamperDataset, "spSelectHamperProducts");
@@ -311,7 +315,7 @@ namespace Quatetro
 
                                     for (int y = 0; y < HamperDataset.Tables[0].Rows.Count; y++)
                                     {
-                                        SqlCommand cmdInsertHamper = new SqlCommand(spinsertSales1, dr.connection);
+                                        SqlCommand cmdInsertHamper = new SqlCommand(spinsertSales1, dr.connection, tran);
                                         cmdInsertHamper.CommandType = CommandType.StoredProcedure;
                                         cmdInsertHamper.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = HamperDataset.Tables[0].Rows[y][1].ToString();
                                         // Child stock moves by minus hamperQty times the returned
@@ -331,6 +335,8 @@ namespace Quatetro
 
 
 
+
+                        tran.Commit();
 
                         // A receipt is printed only when printing was requested and the counter's
                         // paper size is "0". Printer model "1" goes to Bixolon, model "0" goes to
@@ -436,13 +442,15 @@ namespace Quatetro
                 }
                 catch (Exception ex)
                 {
+                    if (tran != null && tran.Connection != null)
+                        tran.Rollback();
                     XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
                     // The connection opened for this save is always closed, whether the save
-                    // succeeded, was refused or failed. The inserts are not wrapped in a
-                    // transaction, so rows written before a failure stay in the database.
+                    // succeeded, was refused or failed. The inserts run in one transaction, so
+                    // rows written before a failure are rolled back.
                     if (dr.connection != null)
                     {
                         dr.connection.Close();
