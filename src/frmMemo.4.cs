@@ -38,7 +38,7 @@ namespace Quatetro
                 // only one fraction digit is printed.
                 vb = va[1].Substring(1);
                 // audit is the fraction read as a whole number, for example 37 for 12.37.
-                audit = Convert.ToDecimal(va[1]);
+                audit = Convert.ToDecimal(va[1].PadRight(2, '0'));
             }
 
             // India rounds to the nearest whole unit, and a fraction of exactly 50 goes up.
