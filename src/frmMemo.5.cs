@@ -205,7 +205,7 @@ namespace Quatetro
             {
                 // Any row whose return quantity is zero counts as unwanted and blocks payment. A
                 // null cell also converts to zero, so an empty RetQty blocks it too.
-                if (Convert.ToDecimal(gvSalesItem.GetRowCellValue(i, "RetQty")) == 0.00M)
+                if (Convert.IsDBNull(gvSalesItem.GetRowCellValue(i, "RetQty")) || Convert.ToDecimal(gvSalesItem.GetRowCellValue(i, "RetQty")) == 0.00M)
                 { check = true; break; }
             }
 
@@ -221,15 +221,13 @@ namespace Quatetro
                     tileTotal.Elements[1].Text = lblPayable.Text = CURRENCY + " " + rs;
                     txtPaid.Text = rs;
                     _RND = ss[1];
-                    cmbPayment.Focus();
-                    PanelPayment.Visible = true;
                 }
                 catch (Exception) { }
                 // rs stays empty if the rounding block threw, so a failed rounding falls through
                 // to the "fill everything" message even when reason and name are filled in.
                 if (rs != "" && cmbReason.Text != "" && txtName.Text != "")
                 {
-                    if (!check) MessageBox.Show("Alhamdhulillah");
+                    if (!check) { cmbPayment.Focus(); PanelPayment.Visible = true; MessageBox.Show("Alhamdhulillah"); }
                     else { dr.Messaging("Please Delete Unwanted Row(s) From Item List", false, lblMessage, lblDone, panelDone); timer1.Start(); }
                 }
                 else { dr.Messaging("Please Fill Everything to continue", false, lblMessage, lblDone, panelDone); timer1.Start(); }
@@ -251,7 +249,7 @@ namespace Quatetro
                 {
                     // Same zero-quantity rule as SubTotal1: a single row with nothing to return
                     // stops the whole payment step.
-                    if (Convert.ToDecimal(gvSalesItem.GetRowCellValue(i, "RetQty")) == 0.00M)
+                    if (Convert.IsDBNull(gvSalesItem.GetRowCellValue(i, "RetQty")) || Convert.ToDecimal(gvSalesItem.GetRowCellValue(i, "RetQty")) == 0.00M)
                     { check = true; break; }
                 }
                 if (!check)
