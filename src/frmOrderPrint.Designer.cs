@@ -252,8 +252,11 @@ namespace Quatetro
                 dr.Open();
                 OrderPrint(false);
             }
-            catch
+            catch (Exception ex)
             {
+                lblInfo.Text = string.Format("{0:dd-MMM hh:mm tt}", DateTime.Now) + " Error: " + ex.Message;
+                if (memoPrint.Text.Length > 10000) memoPrint.Text = string.Empty;
+                memoPrint.Text = memoPrint.Text + lblInfo.Text + "\r\n";
             }
 
             finally
