@@ -507,9 +507,9 @@ namespace Quatetro
                 {
                     graph.DrawString(strDesc, drawFont14, drawBrush, drawRect11, drawFormat2);
                     graph.DrawString(Item, drawFont14, drawBrush, drawRect12, drawFormat1);
-                    // The amount column shows column 5 of the item row, labelled GST, not Amt.
-                    // PriceUnit and Amt are formatted but never printed.
-                    graph.DrawString(GST, drawFont14, drawBrush, drawRect13, drawFormat3);
+                    // The amount column shows column 4 of the item row, Amt.
+                    // PriceUnit and GST are formatted but never printed.
+                    graph.DrawString(Amt, drawFont14, drawBrush, drawRect13, drawFormat3);
                     graph.DrawString(TaxCode, drawFont14, drawBrush, drawRect14, drawFormat1);
                 }
                 else if (gstMode == "0")
@@ -520,7 +520,7 @@ namespace Quatetro
 
                     graph.DrawString(strDesc.ToUpper(), drawFont14, drawBrush, drawRect11, drawFormat2);
                     graph.DrawString(Item, drawFont14, drawBrush, drawRect12, drawFormat1);
-                    graph.DrawString(GST, drawFont14, drawBrush, drawRect13, drawFormat3);
+                    graph.DrawString(Amt, drawFont14, drawBrush, drawRect13, drawFormat3);
                 }
             }
 
@@ -717,7 +717,7 @@ namespace Quatetro
                             // line's return level is not "1". Debit notes never change stock here.
                             if (retLevel != "1" && CNType == "1")
                             {
-                                double qtyInSupplierPkt = 0;
+                                double qtyInSupplierPkt = 1;
                                 SqlDataAdapter daProd = new SqlDataAdapter("spProduct", dr.connection);
                                 daProd.SelectCommand.CommandType = CommandType.StoredProcedure;
                                 daProd.SelectCommand.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = barcode;
@@ -737,8 +737,8 @@ namespace Quatetro
                                 SqlCommand UpdateProduct = dr.connection.CreateCommand();
                                 UpdateProduct.CommandText = "EXEC spUpdateCurQtyPlus @ProductID,@Qty,@Sign";
                                 UpdateProduct.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = barcode;
-                                // qtyInSupplierPkt stays 0 when column 45 is null or the product
-                                // is not found, so the stock update then sends a quantity of 0.
+                                // qtyInSupplierPkt stays 1 when column 45 is null or the product
+                                // is not found, so the stock update then sends the returned quantity.
                                 // With a pack size of 12, returning 2 sends 24.
                                 UpdateProduct.Parameters.Add("@Qty", SqlDbType.Real).Value = Qty * qtyInSupplierPkt;
                                 UpdateProduct.Parameters.Add("@Sign", SqlDbType.VarChar).Value = Sign;
@@ -920,8 +920,8 @@ namespace Quatetro
             // the slip. The same user goes in as both Sign and SoldBy.
             Payment(passInvoice, passCNType, passCustomerType, passCustomerID, passName, passReceiver, passRegNo,
                    passGSTNo, passAddress1, passAddress2, passPH, cmbPayment.SelectedIndex.ToString().Trim(),
-                   txtCheque.Text, passReason, Convert.ToDouble(txtPaid.Text),
-                   Math.Round(Convert.ToDouble(txtBalance.Text), 2), passUser, passUser, "1");
+                   txtCheque.Text, passReason, txtPaid.Text == "" ? 0 : Convert.ToDouble(txtPaid.Text),
+                   txtBalance.Text == "" ? 0 : Math.Round(Convert.ToDouble(txtBalance.Text), 2), passUser, passUser, "1");
 
             dr.connection.Close();
         }
