@@ -42,9 +42,10 @@ namespace Quatetro
         public void AddMutiAmt()
         {
            int g = 0;
-           // Only an empty amount is rejected here, and a non-numeric entry reaches
-           // Convert.ToDecimal as it stands.
-           if (txtAmt.Text != string.Empty)
+           // An empty or non-numeric amount is rejected here before it reaches
+           // Convert.ToDecimal.
+           decimal parsedAmt;
+           if (decimal.TryParse(txtAmt.Text, out parsedAmt))
             {
                 string PaymentMode = cmbPayment.SelectedItem.ToString();
                 string i = string.Empty;
