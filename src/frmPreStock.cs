@@ -127,9 +127,9 @@ namespace Quatetro
                         oldTotal = oldQTY * oldRate;
 
 
-                        // A save happens only when the quantity or the rate differs from the
-                        // stored figures. Otherwise the user sees "Not Updated".
-                        if (((oldQTY - oldpreQTY) != 0) || oldRate != oldpreValue)
+                        // A save happens only when the quantity or the line total differs from
+                        // the stored figures. Otherwise the user sees "Not Updated".
+                        if (((oldQTY - oldpreQTY) != 0) || oldTotal != oldpreValue)
                             isNeedUpdate = true;
 
 
