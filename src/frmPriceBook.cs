@@ -175,7 +175,7 @@ namespace Quatetro
                 old_Cost = Convert.ToDecimal(gvPriceList.GetFocusedDataRow()["New Cost"]);
                 old_Price = Convert.ToDecimal(gvPriceList.GetFocusedDataRow()["New Price"]);
 
-                if (old_Price <= old_Cost)
+                if (!isDelete && old_Price <= old_Cost)
                 {
                     isError = true;
                     msg = "Selling Price Should be Greater Than Cost Price\r\n";
@@ -567,6 +567,9 @@ namespace Quatetro
 
         private void chbEditPrice_CheckedChanged(object sender, EventArgs e)
         {
+            if (gvPriceList.Columns["Cost"] == null || gvPriceList.Columns["Price"] == null)
+                return;
+
             if (chbEditPrice.Checked)
             {
                 gvPriceList.Columns["Cost"].OptionsColumn.ReadOnly =
@@ -656,6 +659,9 @@ namespace Quatetro
 
         private void groupPriceBook_CustomButtonChecked(object sender, BaseButtonEventArgs e)
         {
+            if (gvPriceList.Columns["Cost"] == null && gvPriceList.Columns["New Price"] == null)
+                return;
+
             if (e.Button.Properties.Caption == "Edit")
             {
                 if (groupPriceBook.CustomHeaderButtons[1].Properties.Caption == "Auto Price")
@@ -679,6 +685,9 @@ namespace Quatetro
 
         private void groupPriceBook_CustomButtonUnchecked(object sender, BaseButtonEventArgs e)
         {
+            if (gvPriceList.Columns["Cost"] == null && gvPriceList.Columns["New Price"] == null)
+                return;
+
             if (e.Button.Properties.Caption == "Edit")
             {
                 if (groupPriceBook.CustomHeaderButtons[1].Properties.Caption == "Auto Price")
