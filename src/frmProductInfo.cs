@@ -132,6 +132,8 @@ namespace Quatetro
                 // title.
                 if (cmbFilter.SelectedIndex != 1)
                 {
+                    gvProduct.OptionsPrint.PrintHeader = true;
+
                     PageHeaderFooter pf = (PageHeaderFooter)link1.PageHeaderFooter;
 
                     pf.Header.Font = new Font("Tahoma", 14, FontStyle.Bold);
@@ -484,10 +486,10 @@ namespace Quatetro
                     //Associating The Grid Control
                     link.Component = gridControl1;
 
+                    gvProduct.OptionsPrint.PrintHeader = isPRINTHEADER;
+
                     //Creating Document
                     link.CreateDocument();
-
-                    gvProduct.OptionsPrint.PrintHeader = isPRINTHEADER;
 
                     // CSV export writes raw cell values, while the text branch writes the
                     // displayed text, so the "##,#0.00" format on Unit Price only shapes the .txt
@@ -544,10 +546,10 @@ namespace Quatetro
                     //Associating The Grid Control
                     link.Component = gridControl1;
 
+                    gvProduct.OptionsPrint.PrintHeader = isPRINTHEADER;
+
                     //Creating Document
                     link.CreateDocument();
-
-                    gvProduct.OptionsPrint.PrintHeader = isPRINTHEADER;
 
                     if (ext.ToLower() == "csv")
                     {
