@@ -553,7 +553,8 @@ namespace Quatetro
                     pBoxProduct.Image = Image.FromFile(picPath + proId + ".png");
                 else
                 {
-                    pBoxProduct.Image.Dispose();
+                    if (pBoxProduct.Image != null)
+                        pBoxProduct.Image.Dispose();
                     pBoxProduct.Image = null;
                     pBoxProduct.EditValue = Properties.Resources.no_image;
                 }
