@@ -235,9 +235,9 @@ namespace Quatetro
                         else
                             DeleteItemSelected();
 
-                        // Stock is reversed only for saved, stocked, non-warehouse lines. Every
-                        // other line, including new ones already removed above, reaches the
-                        // message in the else branch.
+                        // Stock is reversed only for saved, stocked, non-warehouse lines. Other
+                        // saved lines only have their temp row removed, and new lines, already
+                        // removed above, reach the message in the else branch.
                         if (isWarehouse == false && isStock == true && isNew == false)
                         {
                             // Quantities from the saved memo are negated so the return procedures
@@ -448,6 +448,8 @@ namespace Quatetro
                             // the focused row, then refreshes the grid and clears totals.
                             DeleteItemSelected();
                         }
+                        else if (isNew == false)
+                            DeleteItemSelected();
                         else
                             XtraMessageBox.Show("Failed! Unable to Update Quantity and Cost Price Average",
                                 dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
