@@ -86,11 +86,12 @@ namespace Quatetro
                 DataSet dataSet = new DataSet();
                 adapter.Fill(dataSet, "spTempPurchaseExistProduct");
                 int? ItemCount = new int?(Convert.ToInt32(dataSet.Tables[0].Rows[0][0]));
-                // A duplicate only shows the message. Execution continues to the lookup and insert
+                // A duplicate only shows the message. Execution stops before the lookup and insert
                 // below.
                 if (ItemCount > 0) {
                     this.dr.Messaging("This Product Already Included ", false, this.lblMessage, this.lblDone, this.panelDone);
                     this.timer1.Start();
+                    return;
                 }
                 SqlDataAdapter adapter2 = new SqlDataAdapter("spProductInfoByID", this.dr.connection);
                 adapter2.SelectCommand.CommandType = CommandType.StoredProcedure;
