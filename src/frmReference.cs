@@ -87,7 +87,10 @@ namespace Quatetro
                 this.Close();
             }
             else if (e.Button.Caption == "  Close  ")
+            {
+                pInvoiceNo = pTotal = "";
                 this.Close();
+            }
 
         }
 
@@ -551,14 +554,14 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// KeyPreview is set, so F6 reaches the form from any control. It clears pInvoiceNo only;
-        /// pTotal, pMemberID and pAddress keep their earlier values.
+        /// KeyPreview is set, so F6 reaches the form from any control. It clears pInvoiceNo and
+        /// pTotal; pMemberID and pAddress keep their earlier values.
         /// </summary>
         private void frmReference_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F6)
             {
-                pInvoiceNo = "";
+                pInvoiceNo = pTotal = "";
                 this.Close();
             }
         }
@@ -591,11 +594,11 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// The header Close button. Like F6, it clears only pInvoiceNo.
+        /// The header Close button. Like F6, it clears pInvoiceNo and pTotal.
         /// </summary>
         private void groupOrder_CustomButtonClick(object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e)
         {
-            pInvoiceNo = "";
+            pInvoiceNo = pTotal = "";
             this.Close();
         }
 
