@@ -236,7 +236,11 @@ namespace Quatetro
                         // Index 0 is a sales order and any other index is a quotation. Each goes
                         // through its own add routine.
                         if (cmbOrderType.SelectedIndex == 0)
-                            GoProductList(_ITEMCODE);
+                        {
+                            if (_isExpire == true && BUSINESSTYPE == "2")
+                                OpenBatch(_ITEMCODE);
+                            else GoProductList(_ITEMCODE);
+                        }
                         else
                             GoProductListQuotation(_ITEMCODE);
                         gvPriceList.ClearSelection();
@@ -287,7 +291,11 @@ namespace Quatetro
                     {
                         gvPriceList.ClearColumnsFilter();
                         if (cmbOrderType.SelectedIndex == 0)
-                            GoProductList(_ITEMCODE);
+                        {
+                            if (_isExpire == true && BUSINESSTYPE == "2")
+                                OpenBatch(_ITEMCODE);
+                            else GoProductList(_ITEMCODE);
+                        }
                         else
                             GoProductListQuotation(_ITEMCODE);
                         gvPriceList.ClearSelection();
@@ -362,10 +370,9 @@ namespace Quatetro
                         _ITEMCODE = gvSales.GetFocusedDataRow()["PLU"].ToString();
                         _TEMPNO = gvSales.GetFocusedDataRow()["TempNo"].ToString();
                         _BATCHID = gvSales.GetFocusedDataRow()["BatchID"].ToString();
-                        // The condition is true for every batch value, since no string equals both
-                        // "-" and empty, so under business type 2 the pharmacy procedure is always
-                        // the one called.
-                        if (BUSINESSTYPE == "2" && (_BATCHID != "-" || _BATCHID != string.Empty))
+                        // Under business type 2 the pharmacy procedure is called only when the line
+                        // has a real batch, not the "-" placeholder or an empty value.
+                        if (BUSINESSTYPE == "2" && (_BATCHID != "-" && _BATCHID != string.Empty))
                             _spCommand = "spSalesOrderCellChangedPharmacy";
                         if (cmbOrderType.SelectedIndex == 0)
                         {
