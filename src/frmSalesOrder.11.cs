@@ -269,7 +269,11 @@ namespace Quatetro
                 }
                 else
                 {
-                    if (cmbOrderType.SelectedIndex == 0) GoProductList(pluCode);
+                    if (cmbOrderType.SelectedIndex == 0)
+                    {
+                        if (isExpire && BUSINESSTYPE == "2") OpenBatch(pluCode);
+                        else GoProductList(pluCode);
+                    }
                     else GoProductListQuotation(pluCode);
                     gvPriceList.ClearSelection();
                     gvPriceList.CloseEditor();
