@@ -28,6 +28,7 @@ namespace Quatetro
                 // lookup returns a row.
                 if (_MEMBERID != "-")
                 {
+                    SqlTransaction trans = null;
                     try
                     {
                         bool isPrintEnabled = true;
@@ -68,6 +69,7 @@ namespace Quatetro
                         // failure message instead.
                         if (Total > 0)
                         {
+                            trans = dr.connection.BeginTransaction();
                             string insSalesID = string.Empty;
                             string batchNo = string.Empty;
                             string prdID = string.Empty;
@@ -88,6 +90,7 @@ namespace Quatetro
                             if (_ORDERID == "-")
                             {
                                 insSales = new SqlCommand("spInsertSalesOrder", dr.connection);
+                                insSales.Transaction = trans;
                                 insSales.CommandType = CommandType.StoredProcedure;
                                 insSales.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
                                 insSales.Parameters.Add("@Customer", SqlDbType.NVarChar).Value = txtCustomerName.Text;
@@ -112,6 +115,7 @@ namespace Quatetro
                             else
                             {
                                 insSales = new SqlCommand("spUpdateSalesOrder", dr.connection);
+                                insSales.Transaction = trans;
                                 insSales.CommandType = CommandType.StoredProcedure;
                                 insSales.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _ORDERID;
                                 insSales.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
@@ -137,7 +141,7 @@ namespace Quatetro
                             {
                                 isPrintEnabled = false;
                                 // Each grid row runs as its own procedure call. An exception
-                                // midway leaves the earlier rows already saved and jumps to the
+                                // midway rolls back the header and earlier rows and jumps to the
                                 // catch.
                                 for (int i = 0; i < gvSales.RowCount; i++)
                                 {
@@ -161,6 +165,7 @@ namespace Quatetro
 
                                     SqlCommand insSalesItem;
                                     insSalesItem = new SqlCommand("spInsertSalesItemOrderNew", dr.connection);
+                                    insSalesItem.Transaction = trans;
                                     insSalesItem.CommandType = CommandType.StoredProcedure;
                                     // _INVOICENO is set in both branches above, so items always
                                     // attach to the header that was just written.
@@ -184,6 +189,8 @@ namespace Quatetro
                                     bool isHamper = Convert.ToBoolean(insSalesItem.Parameters["@isHamper"].Value);
                                 }
                             }
+
+                            trans.Commit();
 
                             // Quantities are recalculated only when an existing order was edited.
                             if (_ORDERID != "-") RecalculateQty();
@@ -257,6 +264,11 @@ namespace Quatetro
                     {
                         // Any failure in the save, including a database error, is shown here. The
                         // form is then not cleared.
+                        if (trans != null && trans.Connection != null)
+                        {
+                            try { trans.Rollback(); }
+                            catch (Exception) { }
+                        }
                         XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
