@@ -285,9 +285,9 @@ namespace Quatetro
                     string price = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][9]);
                     string subtot = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][12]);
                     string disc = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][13]);
-                    // When registered, the amount column shows item column 9 (price) instead of
-                    // item column 13.
-                    if (isGSTREGISTERED) disc = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][9]);
+                    // When registered, the amount column shows item column 20 (line amount
+                    // without tax) instead of item column 13.
+                    if (isGSTREGISTERED) disc = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][20]);
                     string mod = ds.Tables[1].Rows[i][15].ToString();
                     string pack = ds.Tables[1].Rows[i][5].ToString();
 
