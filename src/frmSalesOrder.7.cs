@@ -226,6 +226,7 @@ namespace Quatetro
             {
                 // str is the fraction without its first digit, so for a two-digit fraction it is
                 // the last cent digit. Only the MALAYSIA branch uses it.
+                remainder[1] = remainder[1].PadRight(2, '0');
                 str = remainder[1].Substring(1);
                 rem = Convert.ToDecimal(remainder[1]);
             }
