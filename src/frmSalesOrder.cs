@@ -322,9 +322,12 @@ namespace Quatetro
         {
             if (e.Button.Caption == " % ")
             {
-                // GetFocusedDataRow() is indexed directly, so this expects a focused sales row.
-                // The ?? only covers the PLU lookup itself, not a missing focused row.
-                string ProductIDDisc = ((gvSales.GetFocusedDataRow()["PLU"]) ?? "").ToString();
+                // With no focused sales row the dialog is not opened.
+                // The ?? only covers the PLU lookup itself.
+                DataRow focusedRow = gvSales.GetFocusedDataRow();
+                if (focusedRow == null)
+                    return;
+                string ProductIDDisc = ((focusedRow["PLU"]) ?? "").ToString();
                 OpenDiscount(ProductIDDisc);
             }
         }
