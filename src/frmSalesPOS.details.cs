@@ -375,14 +375,14 @@ namespace Quatetro
                 {
                     cutWidth = 0;
                     tt = "Total (Inc.SST)";
-                    RectangleF rectf5 = new RectangleF(x0 + 140, y + covery, 110, 15);
-                    k7.DrawString("TOTAL (Exc.SST)", drawFontTOTAL, L1, x0 + 60, y + covery);
-                    k7.DrawString(":", drawFontTOTAL, L1, x0 + 145, y + covery);
+                    RectangleF rectf5 = new RectangleF(x0 + 17, y + covery, 165, 15);
+                    k7.DrawString("TOTAL (Exc.SST)", drawFontTOTAL, L1, x0 + 5, y + covery);
+                    k7.DrawString(":", drawFontTOTAL, L1, x0 + 95, y + covery);
                     k7.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", P3), drawFontTOTAL, L1, rectf5, yy02);
                     covery += 20;
-                    k7.DrawString("SST @6%", drawFontTOTAL, L1, x0 + 60, y + covery);
-                    k7.DrawString(":", drawFontTOTAL, L1, x0 + 165, y + covery);
-                    rectf5 = new RectangleF(x0 + 170, y + covery, 110, 15);
+                    k7.DrawString("SST @6%", drawFontTOTAL, L1, x0 + 5, y + covery);
+                    k7.DrawString(":", drawFontTOTAL, L1, x0 + 95, y + covery);
+                    rectf5 = new RectangleF(x0 + 17, y + covery, 165, 15);
                     k7.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", GST2), drawFontTOTAL, L1, rectf5, yy02);
                     covery += 20;
                 }
