@@ -318,6 +318,7 @@ namespace Quatetro
                     // new DataSource is bound lets the grid build its columns from the new table
                     // only, so no column from the previous result is left behind.
                     gvSalesSummary.Columns.Clear();
+                    gvSalesSummary.GroupSummary.Clear();
 
                     // Search Sales
                     if (cmbFilter.SelectedIndex == 0)
@@ -1064,6 +1065,7 @@ namespace Quatetro
                     // Clear Previous Data 
                     if (gridControl1.DataSource != null) gridControl1.DataSource = null;
                     gvSalesSummary.Columns.Clear();
+                    gvSalesSummary.GroupSummary.Clear();
 
                     // Data Manipulation
                     SqlDataAdapter cmd = new SqlDataAdapter("spSalesTempSummary", dr.connection);

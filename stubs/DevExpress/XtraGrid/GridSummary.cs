@@ -152,6 +152,12 @@ namespace DevExpress.XtraGrid
             return item;
         }
 
+        public void Clear()
+        {
+            items.Clear();
+            view.RefreshDisplay();
+        }
+
         public IEnumerator<GridGroupSummaryItem> GetEnumerator()
         {
             return items.GetEnumerator();
