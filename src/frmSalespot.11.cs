@@ -91,6 +91,7 @@ namespace Quatetro
             // follows the current culture's decimal separator. With a comma separator data has one
             // element and no cents are taken.
             Roundoff = Math.Round(amt, 2);
+            total = Roundoff;
             string[] data = Convert.ToString(Roundoff).Split('.');
 
             // Cent is the second cent digit only and val2 is both cent digits. For 12.37, Cent is
@@ -140,8 +141,8 @@ namespace Quatetro
                         total = Roundoff;
                 }
 
-            // For any other COUNTRY, neither branch runs, so total stays 0 and rnd stays 0.
-            // Callers then show a payable amount of zero.
+            // For any other COUNTRY, neither branch runs, so total stays the amount rounded to
+            // cents and rnd stays 0.
             return new decimal[] { total, rnd };
         }
 
