@@ -60,6 +60,7 @@ namespace Quatetro
         {
             if (txtPaid.Text != "" && txtBalance.Text != "" && gvSales.RowCount > 0)
             {
+                SqlTransaction tran = null;
                 try
                 {
                     string RefNo = "-";
@@ -143,6 +144,8 @@ namespace Quatetro
 
 
                         SqlCommand cmd = new SqlCommand("spInsertSales", dr.connection);
+                        tran = dr.connection.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
                         cmd.Parameters.Add("@Customer", SqlDbType.NVarChar).Value = txtCustomerName.Text;
@@ -187,7 +190,7 @@ namespace Quatetro
                                 cmd.Parameters.Add("@DueDateStatus", SqlDbType.Char).Value = "1";
                                 // The due date is counted from the current clock time, e.g. term
                                 // 30 saved on the 1st gives the 31st at the same time of day.
-                                cmd.Parameters.Add("@DueDate", SqlDbType.DateTime).Value = (DateTime.Now.AddDays(Convert.ToInt32(txtTermDay.Text)));
+                                cmd.Parameters.Add("@DueDate", SqlDbType.DateTime).Value = (DateTime.Now.AddDays((int)Convert.ToDecimal(txtTermDay.Text)));
                             }
                             else
                             {
@@ -239,6 +242,7 @@ namespace Quatetro
 
                                 SqlCommand cmdMP = dr.connection.CreateCommand();
                                 cmdMP.CommandText = "EXEC spInsertPayment @RecNo, @Payment, @Cheque, @Amt,@isMultiPay";
+                                cmdMP.Transaction = tran;
                                 cmdMP.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = InvoiceNumber;
                                 cmdMP.Parameters.Add("@Payment", SqlDbType.VarChar).Value = pmode;
                                 cmdMP.Parameters.Add("@Cheque", SqlDbType.VarChar).Value = pcheque;
@@ -283,6 +287,7 @@ namespace Quatetro
 
                             SqlCommand cmdx = new SqlCommand(qrySales, dr.connection);
                             cmdx.CommandType = CommandType.StoredProcedure;
+                            cmdx.Transaction = tran;
                             cmdx.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = InvoiceNumber;
                             cmdx.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = DocID;
                             cmdx.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = ProductName;
@@ -313,6 +318,7 @@ namespace Quatetro
                             {
                                 SqlDataAdapter daHamper = new SqlDataAdapter("spSelectHamperProducts", dr.connection);
                                 daHamper.SelectCommand.CommandType = CommandType.StoredProcedure;
+                                daHamper.SelectCommand.Transaction = tran;
                                 daHamper.SelectCommand.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = DocID;
                                 DataSet dsHamper = new DataSet();
                                 daHamper.Fill(dsHamper, "spSelectHamperProducts");
@@ -335,6 +341,7 @@ namespace Quatetro
 
                                         SqlCommand cmdxHamper = new SqlCommand(qrySalesH, dr.connection);
                                         cmdxHamper.CommandType = CommandType.StoredProcedure;
+                                        cmdxHamper.Transaction = tran;
                                         cmdxHamper.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = ProductID;
                                         cmdxHamper.Parameters.Add("@ItemQty", SqlDbType.Decimal).Value = ProductQty;
                                         cmdxHamper.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
@@ -346,6 +353,8 @@ namespace Quatetro
 
                             }
                         }
+
+                        tran.Commit();
 
                         //print
                         if (isPrint)
@@ -468,8 +477,12 @@ namespace Quatetro
                 }
                 catch (System.Exception ex)
                 {
-                    // Any failure partway through leaves the rows already written; nothing here
-                    // rolls back the header, payments or items.
+                    // A failure before the commit rolls back the header, payments and items.
+                    if (tran != null && tran.Connection != null)
+                    {
+                        try { tran.Rollback(); }
+                        catch (System.Exception) { }
+                    }
                     DevExpress.XtraEditors.XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
