@@ -84,7 +84,7 @@ public partial class frmSalespot : DevExpress.XtraEditors.XtraForm
                             //CASH DRAWER OPEN
                            
                             if (DRAWEROPEN == true)
-                                if (txtPaid.Enabled && BXLAPI.Start_Doc("Print Receipt1") && (paymode == "Cash" || paymode == "Multi Pay" || paymode == "Cash+"))
+                                if (txtPaid.Enabled && (paymode == "Cash" || paymode == "Multi Pay" || paymode == "Cash+") && BXLAPI.Start_Doc("Print Receipt1"))
                             {
                                 BXLAPI.Start_Page();
                                 string bcode1 = "F";
@@ -354,6 +354,7 @@ public partial class frmSalespot : DevExpress.XtraEditors.XtraForm
                                 if (isGSTREGISTERED == true)
                                 {
                                     t = "   TOTAL (Inc.SST)      :";
+                                    y = y + x + gap4;
                                     x = BXLAPI.PrintDeviceFont(0, y, HeaderFont2, aSize, "   TOTAL (Exc.SST)      :" + lp3 + sprice);
                                     // This line uses a fixed 13-dot gap instead of a gap setting.
                                     y = y + x + 13;
@@ -380,6 +381,7 @@ public partial class frmSalespot : DevExpress.XtraEditors.XtraForm
                                     y = y + x + gap2;
                                     x = BXLAPI.PrintDeviceFont(0, y, HeaderFont1, hSize, "   YOU SAVED : " + ssaved);
                                 }
+                                y = y + x + gap4;
                                 x = BXLAPI.PrintDeviceFont(0, y, HeaderFont2, aSize, cmd6);
                                 x = BXLAPI.PrintDeviceFont(0, y, "FontControl", aSize, cmd5);
                                 if (isPRINTBARCODE == true)
