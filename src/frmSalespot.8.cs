@@ -616,11 +616,11 @@ namespace Quatetro
 
 						Disc=System.Convert.ToDouble(gvSales.GetFocusedDataRow()["Disc"]) ;
         
-						// The sale is allowed only when Rate*(Disc+1) is at least the product
+						// The sale is allowed only when Rate*(1-Disc/100) is at least the product
 						// minimum from spProduct column 32. For example, Rate 10 and Disc 0 give
 						// 10, which must be >= mmin. When the product row is missing, mmin stays 0
 						// and the check always passes.
-						if (((Qty*(Disc+1)))>= mmin)
+						if (((Qty*(1-Disc/100)))>= mmin)
 						{
 						
 						
