@@ -113,9 +113,11 @@ namespace Quatetro
         {
             if (e.Button.Caption == " % ")
             {
-                // This uses the focused row's PLU, so a data row must be focused when the button
-                // is pressed.
-                string PLU = gvSales.GetFocusedDataRow()["PLU"].ToString(); ;
+                // This uses the focused row's PLU; with no data row focused nothing is opened.
+                var focusedRow = gvSales.GetFocusedDataRow();
+                if (focusedRow == null)
+                    return;
+                string PLU = focusedRow["PLU"].ToString(); ;
                 OpenDiscount(PLU);
             }
         }
