@@ -16,12 +16,12 @@ namespace Quatetro
 		{
 			// The save only goes ahead when every numeric receipt field is zero or more. The same
 			// six fields are converted again below when the parameters are built.
-			if (Convert.ToInt32(txtOffset1.Text)>= 0 && 
-				Convert.ToInt32(txtOffset2.Text)>= 0 &&
-				Convert.ToInt32(txtOffset3.Text)>= 0 &&
-				Convert.ToInt32(txtOffset4.Text)>= 0 &&				
-				Convert.ToInt32(txtHeaderFontSize.Text)>= 0 &&
-				Convert.ToInt32(txtAddressSize.Text)>= 0)
+			if (ParseOrNegative(txtOffset1.Text)>= 0 && 
+				ParseOrNegative(txtOffset2.Text)>= 0 &&
+				ParseOrNegative(txtOffset3.Text)>= 0 &&
+				ParseOrNegative(txtOffset4.Text)>= 0 &&				
+				ParseOrNegative(txtHeaderFontSize.Text)>= 0 &&
+				ParseOrNegative(txtAddressSize.Text)>= 0)
 			{
 				try
 				{
@@ -199,21 +199,27 @@ namespace Quatetro
 			}
 			else
 			{
-				// Shown when any numeric receipt field is negative. In that case nothing is sent
-				// to the database.
+				// Shown when any numeric receipt field is negative or not a whole number. In that
+				// case nothing is sent to the database.
 				DevExpress.XtraEditors.XtraMessageBox.Show("Please Fill Everything Correctly", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 
 		}
 
+		private static int ParseOrNegative(string text)
+		{
+			int value;
+			return int.TryParse(text, out value) ? value : -1;
+		}
+
 		public void UpdateSetup()
 		{
-			if (Convert.ToInt32(txtOffset1.Text)>= 0 && 
-				Convert.ToInt32(txtOffset2.Text)>= 0 &&
-				Convert.ToInt32(txtOffset3.Text)>= 0 &&
-				Convert.ToInt32(txtOffset4.Text)>= 0 &&				
-				Convert.ToInt32(txtHeaderFontSize.Text)>= 0 &&
-				Convert.ToInt32(txtAddressSize.Text)>= 0)
+			if (ParseOrNegative(txtOffset1.Text)>= 0 && 
+				ParseOrNegative(txtOffset2.Text)>= 0 &&
+				ParseOrNegative(txtOffset3.Text)>= 0 &&
+				ParseOrNegative(txtOffset4.Text)>= 0 &&				
+				ParseOrNegative(txtHeaderFontSize.Text)>= 0 &&
+				ParseOrNegative(txtAddressSize.Text)>= 0)
 			{
 				try
 				{
