@@ -185,6 +185,7 @@ namespace Quatetro
             }
             finally
             {
+                isLoad = false;
                 // This closes the connection opened by dr.Open, whether or not loading failed.
                 if (dr.connection != null)
                 {
