@@ -520,6 +520,7 @@ namespace Quatetro
 
             string zero; txtDesc.Text = zero = txtManual.Text = "";
             txtRHComputer.Text= txtRHGSTPerc.Text = zero;
+            _BATCHID = string.Empty;
 
 			if(gvPriceList.GetFocusedDataRow() != null && isOriginal == true)
 			{
