@@ -135,10 +135,10 @@ namespace Quatetro
                             cmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = _saleprice;
                             cmd.Parameters.Add("@CGST", SqlDbType.Decimal).Value = _cgst;
                             cmd.Parameters.Add("@SGST", SqlDbType.Decimal).Value = _sgst;
-                            cmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = 0;
+                            cmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = _igst;
                             cmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = _disc;
-                            cmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0;
-                            cmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = 0;
+                            cmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = _other;
+                            cmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = _rnd;
                             cmd.Parameters.Add("@Amt", SqlDbType.Decimal).Value = _Amt;
                             cmd.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = _isWarehouse;
                             cmd.Parameters.Add("@isStock", SqlDbType.Bit).Value = _isStock;
