@@ -132,7 +132,7 @@ namespace Quatetro
                             if (!(prd.Tables[0].Rows[0][4] == System.DBNull.Value)) vat = Convert.ToDecimal(prd.Tables[0].Rows[0][4]);
                             if (!(prd.Tables[0].Rows[0][5] == System.DBNull.Value)) cgstper = Convert.ToDecimal(prd.Tables[0].Rows[0][5]);
                             if (!(prd.Tables[0].Rows[0][6] == System.DBNull.Value)) sgstper = Convert.ToDecimal(prd.Tables[0].Rows[0][6]);
-                            if (!(prd.Tables[0].Rows[0][8] == System.DBNull.Value)) mrpprice = Convert.ToDecimal(prd.Tables[0].Rows[0][7]);
+                            if (!(prd.Tables[0].Rows[0][7] == System.DBNull.Value)) mrpprice = Convert.ToDecimal(prd.Tables[0].Rows[0][7]);
 
 
                             // The unit price is taken from the vat column. Each tax amount is that
