@@ -297,10 +297,10 @@ namespace Quatetro
                     sqlCmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = UnitPrice;
                     sqlCmd.Parameters.Add("@CGST", SqlDbType.Decimal).Value = CGST;
                     sqlCmd.Parameters.Add("@SGST", SqlDbType.Decimal).Value = SGST;
-                    sqlCmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = 0;
+                    sqlCmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = IGST;
                     sqlCmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = Discount;
-                    sqlCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0;
-                    sqlCmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = 0;
+                    sqlCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = OtherCharges;
+                    sqlCmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = Rnd;
                     sqlCmd.Parameters.Add("@Amt", SqlDbType.Decimal).Value = Amt;
                     sqlCmd.Parameters.Add("@isStock", SqlDbType.Bit).Value = isStock;
                     sqlCmd.Parameters.Add("@isFOC", SqlDbType.Bit).Value = isFOC;
