@@ -334,13 +334,14 @@ namespace Quatetro
                 SqlDataAdapter MemberCategoryDA = new SqlDataAdapter("spSyncGetData", dr.connection);
                 MemberCategoryDA.SelectCommand.CommandType = CommandType.StoredProcedure;
                 MemberCategoryDA.SelectCommand.Parameters.Add("@Table", SqlDbType.VarChar).Value = tableName;
-                // spSyncGetData must return at least two tables. If this fill fails, the Tables[0]
-                // access below throws because the DataSet is empty.
+                // spSyncGetData must return at least two tables. If this fill fails, the error is
+                // shown and the method returns.
                 MemberCategoryDA.Fill(MemberCategoryDS, "spSyncGetData");
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -393,6 +394,8 @@ namespace Quatetro
                         spSyncProductCategory.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = MemberCategoryDS.Tables[0].Rows[i][29].ToString();
                         spSyncProductCategory.Parameters.Add("@isNew", SqlDbType.Bit).Value = true;
                         spSyncProductCategory.ExecuteNonQuery();
+                        // Marks the row as sent so only sent rows are reset below.
+                        MemberCategoryDS.Tables[0].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -408,9 +411,8 @@ namespace Quatetro
                         }
                     }
                 }
-                // When the last row went through, every fetched row is reset. Otherwise only rows
-                // 0 to IRow are reset.
-                if (isSucceed)
+                // When any row went through, exactly the rows that were sent are reset.
+                if (IRow >= 0)
                 {
                     // The reset procedure name is built from tableName. For example, "Member"
                     // gives "spSyncResetMember", so a procedure with that name must exist on the
@@ -418,6 +420,7 @@ namespace Quatetro
                     string spSyncReset = "spSyncReset" + tableName;
                     for (int i = 0; i < MemberCategoryDS.Tables[0].Rows.Count; i++)
                     {
+                        if (MemberCategoryDS.Tables[0].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -521,6 +524,7 @@ namespace Quatetro
                         spSyncProductCategory.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = MemberCategoryDS.Tables[1].Rows[i][29].ToString();
                         spSyncProductCategory.Parameters.Add("@isNew", SqlDbType.Bit).Value = false;
                         spSyncProductCategory.ExecuteNonQuery();
+                        MemberCategoryDS.Tables[1].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -536,11 +540,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncReset = "spSyncReset" + tableName;
                     for (int i = 0; i < MemberCategoryDS.Tables[1].Rows.Count; i++)
                     {
+                        if (MemberCategoryDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -620,6 +625,7 @@ namespace Quatetro
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -670,6 +676,7 @@ namespace Quatetro
                         spSyncProductCategory.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = ProductCategoryDS.Tables[0].Rows[i][29].ToString();
                         spSyncProductCategory.Parameters.Add("@isNew", SqlDbType.Bit).Value = true;
                         spSyncProductCategory.ExecuteNonQuery();
+                        ProductCategoryDS.Tables[0].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -685,11 +692,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncReset = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductCategoryDS.Tables[0].Rows.Count; i++)
                     {
+                        if (ProductCategoryDS.Tables[0].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -788,6 +796,7 @@ namespace Quatetro
                         spSyncProductCategory.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = ProductCategoryDS.Tables[1].Rows[i][29].ToString();
                         spSyncProductCategory.Parameters.Add("@isNew", SqlDbType.Bit).Value = false;
                         spSyncProductCategory.ExecuteNonQuery();
+                        ProductCategoryDS.Tables[1].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -803,11 +812,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncReset = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductCategoryDS.Tables[1].Rows.Count; i++)
                     {
+                        if (ProductCategoryDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -892,6 +902,7 @@ namespace Quatetro
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -968,6 +979,7 @@ namespace Quatetro
                         else spSyncProduct.Parameters.Add("@Remark2", SqlDbType.NVarChar).Value = DBNull.Value;
                         spSyncProduct.Parameters.Add("@isNew", SqlDbType.Bit).Value = true;
                         spSyncProduct.ExecuteNonQuery();
+                        ProductDetailsDS.Tables[0].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -983,11 +995,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncProductDetails = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductDetailsDS.Tables[0].Rows.Count; i++)
                     {
+                        if (ProductDetailsDS.Tables[0].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -1114,6 +1127,7 @@ namespace Quatetro
                         else spSyncProduct.Parameters.Add("@Remark2", SqlDbType.NVarChar).Value = DBNull.Value;
                         spSyncProduct.Parameters.Add("@isNew", SqlDbType.Bit).Value = false;
                         spSyncProduct.ExecuteNonQuery();
+                        ProductDetailsDS.Tables[1].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -1129,11 +1143,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncProductDetails = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductDetailsDS.Tables[1].Rows.Count; i++)
                     {
+                        if (ProductDetailsDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -1242,6 +1257,7 @@ namespace Quatetro
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -1295,6 +1311,7 @@ namespace Quatetro
                         spSyncProduct.Parameters.Add("@UnitPriceFOC", SqlDbType.Decimal).Value = Convert.ToDecimal(ProductDS.Tables[0].Rows[i][33]);
                         spSyncProduct.Parameters.Add("@isNew", SqlDbType.Bit).Value = true;
                         spSyncProduct.ExecuteNonQuery();
+                        ProductDS.Tables[0].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -1310,11 +1327,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncProduct = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductDS.Tables[0].Rows.Count; i++)
                     {
+                        if (ProductDS.Tables[0].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -1419,6 +1437,7 @@ namespace Quatetro
                         spSyncProduct.Parameters.Add("@UnitPriceFOC", SqlDbType.Decimal).Value = Convert.ToDecimal(ProductDS.Tables[1].Rows[i][33]);
                         spSyncProduct.Parameters.Add("@isNew", SqlDbType.Bit).Value = false;
                         spSyncProduct.ExecuteNonQuery();
+                        ProductDS.Tables[1].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -1434,11 +1453,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncProduct = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductDS.Tables[1].Rows.Count; i++)
                     {
+                        if (ProductDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
@@ -1520,6 +1540,7 @@ namespace Quatetro
             catch (Exception ex)
             {
                 XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -1547,6 +1568,7 @@ namespace Quatetro
                         if (ProductDetailsDS.Tables[0].Rows[i][2] != DBNull.Value) spSyncProduct.Parameters.Add("@Date2", SqlDbType.SmallDateTime).Value = Convert.ToDateTime(ProductDetailsDS.Tables[0].Rows[i][2]);
                         else spSyncProduct.Parameters.Add("@Date2", SqlDbType.SmallDateTime).Value = DBNull.Value;
                         spSyncProduct.ExecuteNonQuery();
+                        ProductDetailsDS.Tables[0].Rows[i].SetModified();
                         isSucceed = true;
                         IRow = i;
                     }
@@ -1562,11 +1584,12 @@ namespace Quatetro
                         }
                     }
                 }
-                if (isSucceed)
+                if (IRow >= 0)
                 {
                     string spSyncProductDetalis = "spSyncReset" + tableName;
                     for (int i = 0; i < ProductDetailsDS.Tables[0].Rows.Count; i++)
                     {
+                        if (ProductDetailsDS.Tables[0].Rows[i].RowState != DataRowState.Modified) continue;
                         isSucceedLocal = false;
                         try
                         {
