@@ -189,8 +189,8 @@ namespace Quatetro
                 da1.SelectCommand.CommandType = CommandType.StoredProcedure;
                 // Both the date range and the year/month are always sent. The @isDate flag tells
                 // the procedure which pair to use, so the unused pair can hold defaults.
-                da1.SelectCommand.Parameters.Add("@Date1", SqlDbType.SmallDateTime).Value = sDate1;
-                da1.SelectCommand.Parameters.Add("@Date2", SqlDbType.SmallDateTime).Value = sDate2;
+                da1.SelectCommand.Parameters.Add("@Date1", SqlDbType.SmallDateTime).Value = sDate1 == DateTime.MinValue ? (object)DBNull.Value : sDate1;
+                da1.SelectCommand.Parameters.Add("@Date2", SqlDbType.SmallDateTime).Value = sDate2 == DateTime.MinValue ? (object)DBNull.Value : sDate2;
                 da1.SelectCommand.Parameters.Add("@Year", SqlDbType.Int).Value = sYear;
                 da1.SelectCommand.Parameters.Add("@Month", SqlDbType.Int).Value = sMonth;
                 da1.SelectCommand.Parameters.Add("@isDate", SqlDbType.Bit).Value = sIsDate;
