@@ -126,8 +126,8 @@ namespace Quatetro
 		/// <summary>
 		/// Runs when the report asks for data. It reads the company row and the closing totals,
 		/// then adds the cash-in, cash-out and totals tables to the Detail band. Any failure inside
-		/// the try leaves the report with whatever was built up to that point, and the connection
-		/// is still closed in finally.
+		/// the try is shown and leaves the report with whatever was built up to that point, and the
+		/// connection is still closed in finally.
 		/// </summary>
 		private void rptClosingReport_DataSourceDemanded(object sender, EventArgs e)
 		{
@@ -922,7 +922,10 @@ namespace Quatetro
 					tableGT.EndInit();	
 					this.Detail.Controls.Add(tableGT);
 				}
-				catch{}
+				catch (Exception ex)
+				{
+					DevExpress.XtraEditors.XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 				finally
 				{
 					// The connection is closed on both success and failure, so repeated previews
