@@ -190,7 +190,7 @@ namespace Quatetro
                 //Phone No
                 sPhno = ds1.Tables[0].Rows[0][14].ToString().Trim();
                 //GST No
-                sGSTno = ds1.Tables[0].Rows[0][15].ToString().Trim();
+                sGSTno = ds1.Tables[0].Rows[0][7].ToString().Trim();
                 //Salesperson
                 scusad1 = ds1.Tables[0].Rows[0][11].ToString().Trim();
                 //Sales
@@ -251,6 +251,7 @@ namespace Quatetro
                 xrCusAdd1.Text = scuscad1;
                 xrCusAdd2.Text = scuscad2;
                 xrCusPH.Text = scusph;
+                xrCusGST.Text = sGSTno;
 
 
                 //detail
