@@ -32,9 +32,9 @@ namespace Quatetro
         /// </summary>
         private void rptIncome_DataSourceDemanded(object sender, EventArgs e)
         {
-            // Any exception ends the build silently, and the report keeps whatever was added so
-            // far. An unset date fails at the first Substring. An empty sum result fails at the
-            // totals row, before tblDetail is attached, so no data rows print.
+            // Any exception ends the build with an error message, and the report keeps whatever
+            // was added so far. An unset date fails at the first Substring. An empty sum result
+            // fails at the totals row, before tblDetail is attached, so no data rows print.
             try
             {
                 dr.Open();
@@ -214,7 +214,7 @@ namespace Quatetro
                     tblHeader.Rows.Add(rowHeader);
                     tblHeader.EndInit();
                     // Bands are looked up by the Name set in the designer, so renaming a band
-                    // breaks this lookup and the failure is swallowed by the catch below.
+                    // breaks this lookup and the failure is reported by the catch below.
                     this.Bands["PageHeader"].Controls.Add(tblHeader);
                 }
 
@@ -441,9 +441,9 @@ namespace Quatetro
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
