@@ -327,7 +327,7 @@ namespace Quatetro
                     if (System.IO.File.Exists(sFileNamePath) == true)
                     {
                         // Image.FromFile keeps the file locked while the image is alive.
-                        Image imge = Image.FromFile(pLogoPath +"eSign" + sLocalCur.ToUpper() + ".png");
+                        Image imge = Image.FromFile(sFileNamePath);
                         xrESign.Image = imge;
                     }
 
