@@ -365,7 +365,7 @@ namespace Quatetro
 
                 //topay footer
                 nTotalTopay = System.Math.Round(System.Convert.ToDecimal(dsSales.Tables[2].Rows[0][3]), 2);
-                string Number = System.Convert.ToString(nTotalTopay);
+                string Number = nTotalTopay.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 // The rounded amount is split at the decimal point into whole and fractional
                 // parts. For example, 1234.50 gives "1234" and "50", and 1234.00 gives "1234" and
                 // "00".
@@ -451,7 +451,7 @@ namespace Quatetro
                 // signature file get a blank area above the line.
                 if (System.IO.File.Exists(path))
                 {
-                    System.Drawing.Image i1 = System.Drawing.Image.FromFile(pLogoPath + "eSign" + sUserName.ToUpper() + ".png");
+                    System.Drawing.Image i1 = System.Drawing.Image.FromFile(path);
                     this.xrESign.Image = i1;
                 }
 
