@@ -542,21 +542,27 @@ namespace Quatetro
                     // it never shows rows that no longer exist.
                     if (gControl.DataSource != null) gControl.DataSource = null;
                     gvSales.Columns.Clear();
+                    bool cleared = false;
                     try
                     {
                         Open();
                         DeleteSalesTemp();
+                        cleared = true;
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
                         connection.Close();
                     }
-                    tItemCode.Text = "";
-                    tilTotal.Elements[1].Text = "RM 0.00";
-                    DisplayWelcome(text1, text2, sPort);
+                    if (cleared)
+                    {
+                        tItemCode.Text = "";
+                        tilTotal.Elements[1].Text = "RM 0.00";
+                        DisplayWelcome(text1, text2, sPort);
+                    }
                 }
                 tItemCode.Focus();
             }
