@@ -84,10 +84,9 @@ namespace Quatetro
                         string getSalespersonID = "-";
 
                         // The salesperson ID is taken as the last _LENGTHMEMBERID characters of
-                        // the combo text. The length comes from the trimmed string, but Substring
-                        // runs on the untrimmed one, so trailing spaces shift the slice.
+                        // the trimmed combo text.
                         if (cmbSalesperson.SelectedIndex != -1)
-                            getSalespersonID = cmbSalesperson.SelectedItem.ToString().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length) - _LENGTHMEMBERID);
+                            getSalespersonID = cmbSalesperson.SelectedItem.ToString().Trim().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length) - _LENGTHMEMBERID);
 
                         tran = dr.connection.BeginTransaction();
                         SqlCommand insertSales = new SqlCommand("spInsertSalesFNB", dr.connection);
@@ -190,7 +189,7 @@ namespace Quatetro
                             else
                             {
                                 if (cmbSalesperson.SelectedIndex != -1)
-                                    getSalespersonID = cmbSalesperson.SelectedItem.ToString().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length) - _LENGTHMEMBERID);
+                                    getSalespersonID = cmbSalesperson.SelectedItem.ToString().Trim().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length) - _LENGTHMEMBERID);
                                 else
                                     getSalespersonID = "-";
                             }
