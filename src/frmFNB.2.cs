@@ -63,7 +63,7 @@ namespace Quatetro
                 /* update 05/05/2016 */
                 // Locate the Salesperson
                 if (cmbSalesperson.SelectedIndex != -1)
-                    ServedBy = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    ServedBy = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 /* end update */
 
                 decimal Qty, MRP, Price, Disc, CGST, SGST, CostPrice, CostPriceX, CostPriceFoc;
@@ -100,7 +100,7 @@ namespace Quatetro
                         // salesperson chosen in the combo. The code keeps the last _LENGTHMEMBERID
                         // characters of the item text as the ID.
                         if (cmbSalesperson.SelectedIndex != -1)
-                            ServedBy = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                            ServedBy = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                         else
                             ServedBy = "-";
                     }
