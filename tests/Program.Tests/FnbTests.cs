@@ -524,6 +524,32 @@ namespace Program.Tests
             }
         }
 
+        // A bad cell on the second line stops the sale, and then the hold, partway: neither leaves
+        // its header or first line saved, and the lines stay on the till.
+        [Fact]
+        public void ASaleOrHoldThatFailsPartwaySavesNothing()
+        {
+            using (var till = TillAtCheckout())
+            {
+                long sales = Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_Sales"));
+                Sale(till).GetDataRow(1)["CostPrice"] = DBNull.Value;
+                Key(till, Keys.F1);
+                Assert.StartsWith("Error On Loading...", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal(sales, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_Sales")));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_SalesItem WHERE ProductID LIKE 'FT%'")));
+                Assert.Equal(2, Sale(till).RowCount);
+
+                XtraMessageBox.Shown.Clear();
+                Key(till, Keys.F6);
+                Sale(till).GetDataRow(1)["CostPrice"] = DBNull.Value;
+                Key(till, Keys.Control | Keys.H);
+                Assert.StartsWith("Error On Loading...", Assert.Single(XtraMessageBox.Shown));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_Hold WHERE Counter = '01'")));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM tbl_HoldItem WHERE ProductID LIKE 'FT%'")));
+                Assert.Equal(2, Sale(till).RowCount);
+            }
+        }
+
         [Fact]
         public void TheLastReceiptIsReprintedAndTheDrawerOpened()
         {
