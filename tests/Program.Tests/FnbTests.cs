@@ -53,7 +53,7 @@ namespace Program.Tests
                 "DELETE FROM tbl_Shift WHERE CounterID = '01'", "DELETE FROM tbl_TaxCode WHERE TaxCode LIKE 'FT%'",
                 "UPDATE tbl_Setup SET isGSTRegistered = 0",
                 "DELETE FROM tbl_Group WHERE GroupType = 'Sales Pay' AND EditBy = 'FT'",
-                "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0 WHERE CounterID = '01'" })
+                "UPDATE tbl_Counter SET PrinterBrand = '0', ReceiptPrinter = '', isNegativeStock = 0, isShifting = 0, isDrawer = 0 WHERE CounterID = '01'" })
                 Sql(sql);
         }
 
@@ -502,6 +502,21 @@ namespace Program.Tests
                 Assert.Contains("FT Noodles", receipt);
                 Assert.Contains("FT Cake", receipt);
                 Assert.Contains("| 1x FT Noodles", Slip("FT Kitchen"));
+            }
+        }
+
+        // The drawer kick is a document of its own for cash only: a card bill prints just the receipt.
+        [Fact]
+        public void ACardBillWithTheDrawerOnOpensNoDrawerDocument()
+        {
+            Sql("UPDATE tbl_Counter SET isDrawer = 1 WHERE CounterID = '01'");
+            using (var till = TillAtCheckout())
+            {
+                Ui.Get<CheckButton>(till, "chbBtnPay6").Checked = true;
+                Key(till, Keys.F2);
+                string receipt = Slip("FT Receipt");
+                Assert.DoesNotContain("Print Receipt1", receipt);
+                Assert.Contains("FT Noodles", receipt);
             }
         }
 
