@@ -207,7 +207,8 @@ namespace Quatetro
         }
         /// <summary>
         /// Returns { roundedTotal, adjustment }, where the adjustment is what was added to the
-        /// two-decimal total. If COUNTRY is neither INDIA nor MALAYSIA, both values stay 0.
+        /// two-decimal total. If COUNTRY is neither INDIA nor MALAYSIA, the two-decimal total
+        /// comes back with a 0 adjustment.
         /// </summary>
         public decimal[] RoundingValue(decimal amt)
         {
@@ -217,6 +218,7 @@ namespace Quatetro
             // The cent digits are read from the decimal's text form below, so the amount is first
             // cut to two places.
             decimal total = Math.Round(amt, 2);
+            roundingAmt = total;
             decimal rem = 0.00M;
             // The split yields [whole, fraction] only when the text has a '.'. A whole number
             // gives one part, so rem stays 0 and str stays empty.
