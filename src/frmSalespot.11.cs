@@ -96,7 +96,7 @@ namespace Quatetro
 
             // Cent is the second cent digit only and val2 is both cent digits. For 12.37, Cent is
             // "7" and val2 is 37.
-            if (data.Length == 2) { Cent = data[1].Substring(1);  val2 = Convert.ToDecimal(data[1]); }
+            if (data.Length == 2) { data[1] = data[1].PadRight(2, '0'); Cent = data[1].Substring(1);  val2 = Convert.ToDecimal(data[1]); }
             // INDIA rounds to the nearest whole unit. Below 50 cents it rounds down and from 50 up
             // it rounds up. 12.37 gives rnd -0.37 and total 12.00, while 12.50 gives rnd 0.50 and
             // total 13.00.
