@@ -184,6 +184,31 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AnOrderWhoseLineCannotBeSavedLeavesNothingAndIsSavedOnceWhenRetried()
+        {
+            Exec("CREATE TRIGGER trgOrdersTestsRefuse BEFORE INSERT ON tbl_SalesOrderItem FOR EACH ROW " +
+                 "BEGIN IF NEW.ProductID = 'OT0002' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'line refused'; END IF; END");
+            try
+            {
+                using (var form = OpenSalesOrder())
+                {
+                    Scan(form, Pen);
+                    Scan(form, Book);
+                    SaveOrder(form);
+                    Assert.Contains(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
+                    Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM tbl_SalesOrder WHERE CustomerID = @p0", Customer));
+                    Assert.Equal(2, Ui.Get<GridView>(form, "gvSales").RowCount);
+
+                    Exec("DROP TRIGGER trgOrdersTestsRefuse");
+                    Key(form, "frmSalespot_KeyDown", Keys.F3);
+                    Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM tbl_SalesOrder WHERE CustomerID = @p0", Customer));
+                    Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM tbl_SalesOrderItem i JOIN tbl_SalesOrder o ON o.RecNo = i.RecNo WHERE o.CustomerID = @p0", Customer));
+                }
+            }
+            finally { Exec("DROP TRIGGER IF EXISTS trgOrdersTestsRefuse"); }
+        }
+
+        [Fact]
         public void AQuotationIsNumberedApartAndReservesNoStock()
         {
             using (var form = OpenSalesOrder())

@@ -610,6 +610,28 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ASaleWhoseLineCannotBeSavedLeavesNothingAndIsSavedOnceWhenRetried()
+        {
+            Sql("CREATE TRIGGER trgSalesTestsRefuse BEFORE INSERT ON tbl_SalesItem FOR EACH ROW " +
+                "BEGIN IF NEW.ProductID = 'ST0001' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'line refused'; END IF; END");
+            try
+            {
+                var f = OpenTill();
+                Pay(f, "20.00", Keys.F1, "ST0001");
+                Assert.Contains(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
+                Assert.Equal(lastSale, Sql("SELECT IFNULL(MAX(RecNo), '') FROM tbl_Sales"));
+                Assert.Equal(1, Grid(f).RowCount);
+
+                Sql("DROP TRIGGER trgSalesTestsRefuse");
+                Key(f, Keys.F1);
+                Assert.Equal(0, Grid(f).RowCount);
+                Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tbl_Sales WHERE RecNo > @p0", lastSale));
+                Assert.Equal(1L, Sql("SELECT COUNT(*) FROM tbl_SalesItem i JOIN tbl_Sales s ON s.RecNo = i.RecNo WHERE s.RecNo > @p0", lastSale));
+            }
+            finally { Sql("DROP TRIGGER IF EXISTS trgSalesTestsRefuse"); }
+        }
+
+        [Fact]
         public void ACardPaysTheWholeAmount()
         {
             var f = OpenTill();
