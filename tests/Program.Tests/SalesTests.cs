@@ -610,6 +610,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ACreditTermWithADecimalPartIsCountedInWholeDays()
+        {
+            var f = OpenTill();
+            Ui.Get<ButtonEdit>(f, "txtCustID").Text = "ST0001";
+            Ui.Raise(f, "txtCustID_KeyDown", new KeyEventArgs(Keys.Enter));
+            Scan(f, "ST0001");
+            Key(f, Keys.F3);
+            Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = "Credit";
+            Ui.Get<TextEdit>(f, "txtTermDay").Text = "30.5";
+            Ui.Get<TextEdit>(f, "txtPaid").Text = "0";
+            Key(f, Keys.F1);
+            Assert.DoesNotContain(XtraMessageBox.Shown, m => m.StartsWith("Error On Loading"));
+            Assert.Equal(30, Convert.ToInt32(Sql("SELECT DATEDIFF(DueDate, CURDATE()) FROM tbl_MemberAccount WHERE MemberID = 'ST0001' AND Debit > 0")));
+        }
+
+        [Fact]
         public void ASaleWhoseLineCannotBeSavedLeavesNothingAndIsSavedOnceWhenRetried()
         {
             Sql("CREATE TRIGGER trgSalesTestsRefuse BEFORE INSERT ON tbl_SalesItem FOR EACH ROW " +
