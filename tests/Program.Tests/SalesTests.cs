@@ -648,6 +648,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void OutsideIndiaAndMalaysiaTheTotalIsPayableAsItStands()
+        {
+            Sql("UPDATE tbl_Setup SET Country = 'Singapore'");
+            try
+            {
+                var f = OpenTill();
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                Assert.Equal("RM 12.37", Ui.Get<LabelControl>(f, "lblPayable").Text);
+                Assert.Equal("12.37", Ui.Get<TextEdit>(f, "txtPaid").Text);
+            }
+            finally { Sql("UPDATE tbl_Setup SET Country = 'Malaysia'"); }
+        }
+
+        [Fact]
         public void ACardPaysTheWholeAmount()
         {
             var f = OpenTill();
