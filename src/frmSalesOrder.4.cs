@@ -262,10 +262,10 @@ namespace Quatetro
                     string ITMPRICE = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][9]);
                     string Mtax = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][12]);
                     string DiscAmt = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][13]);
-                    // For tax-registered shops, the amount column shows item column 9, the price
-                    // used above. Otherwise it shows column 13.
+                    // For tax-registered shops, the amount column shows item column 20, the line
+                    // amount without tax. Otherwise it shows column 13.
                     if (isGSTREGISTERED)
-                        DiscAmt = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][9]);
+                        DiscAmt = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][20]);
 
                     string TotAmts = ds.Tables[1].Rows[i][15].ToString();
 
