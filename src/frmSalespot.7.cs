@@ -125,8 +125,8 @@ namespace Quatetro
                                 // cmbPayment.SelectedItem must be non-null here.
                                 if (txtPaid.Enabled == true)
                                 {
-                                    if (BXLAPI.Start_Doc("Print Receipt1") == true) // start print process
-                                        if (cmbPayment.SelectedItem.ToString() == "Cash" || cmbPayment.SelectedItem.ToString() == "Multi Pay" || cmbPayment.SelectedItem.ToString() == "Cash+")
+                                    if (cmbPayment.SelectedItem.ToString() == "Cash" || cmbPayment.SelectedItem.ToString() == "Multi Pay" || cmbPayment.SelectedItem.ToString() == "Cash+")
+                                        if (BXLAPI.Start_Doc("Print Receipt1") == true) // start print process
                                         {
                                             BXLAPI.Start_Page();              // start page
                                             string Display_text = "F";
