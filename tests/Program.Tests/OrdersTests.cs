@@ -537,6 +537,52 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AFailedCreditNoteSaveWritesNothingSoTheRetryMakesOneNote()
+        {
+            EnterSale();
+            using (var form = OpenSalesReturn())
+            {
+                var grid = LoadSale(form);
+                Return(grid, 0, 3m);
+                Return(grid, 1, 1m);
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Damaged";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.Equal("19.50", Ui.Get<TextEdit>(form, "txtPaid").Text);
+
+                // The book's line has lost its MRP: its insert fails after the note and the pen's line are written.
+                object mrp = grid.GetDataRow(1)["MRP"];
+                grid.GetDataRow(1)["MRP"] = DBNull.Value;
+                Key(form, "frmMemo_KeyDown", Keys.F2);
+                Assert.StartsWith("Error On Loading", XtraMessageBox.Shown.Last());
+                Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM tbl_SalesMemo WHERE InvoiceNo = @p0", Sale));
+                Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Pen)));
+
+                grid.GetDataRow(1)["MRP"] = mrp;
+                Key(form, "frmMemo_KeyDown", Keys.F2);
+                Assert.Equal("Successful", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM tbl_SalesMemo WHERE InvoiceNo = @p0", Sale));
+                Assert.Equal(13m, Convert.ToDecimal(Scalar("SELECT CurQty FROM tbl_ProductDetails WHERE ProductID = @p0", Pen)));
+            }
+        }
+
+        [Fact]
+        public void AnEmptiedReturnQuantityCountsAsNothingToReturn()
+        {
+            EnterSale();
+            using (var form = OpenSalesReturn())
+            {
+                var grid = LoadSale(form);
+                Return(grid, 0, 3m);
+                Return(grid, 1, 1m);
+                grid.SetRowCellValue(1, grid.Columns["RetQty"], DBNull.Value);
+                Ui.Get<ComboBoxEdit>(form, "cmbReason").SelectedItem = "Damaged";
+                Key(form, "frmMemo_KeyDown", Keys.F3);
+                Assert.Equal("Please Delete Unwanted Row(s) From Item List", Ui.Get<LabelControl>(form, "lblMessage").Text);
+                Assert.False(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+            }
+        }
+
+        [Fact]
         public void TheNoteIsSavedUnderTheNextNumberShownForTheKindChosen()
         {
             EnterSale();
