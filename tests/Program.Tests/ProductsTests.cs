@@ -205,6 +205,26 @@ namespace Program.Tests
         }
     
         [Fact]
+        public void AGroupSaveThatFailsOnALaterRowChangesNoRow()
+        {
+            Db("UPDATE tbl_Company SET VersionNo = NULL");
+            string rice = Product("Rice 10kg", 50m, 40m), pack = Product("Rice 1kg", 6m, 4m);
+            var form = Open<frmGroupProduct>("btnGroupProducts");
+            Ui.Get<ComboBoxEdit>(form, "cmbGroupProduct").SelectedIndex = 0;
+            Ui.Get<ComboBoxEdit>(form, "cmbMainProduct").SelectedItem = "Rice 10kg-" + rice;
+            Focus(View(form, "gvGroupProduct"), "PLU", pack);
+            Ui.Raise(form, "gvGroupProduct_KeyDown", new KeyEventArgs(Keys.Enter));
+            var sub = View(form, "gvSubProduct");
+            sub.SetRowCellValue(0, sub.Columns["Price"], 55m);
+            // The pack's price is too big for the database, so its row fails after the main product's row.
+            sub.SetRowCellValue(1, sub.Columns["Price"], 100000000000000000m);
+            Ui.Raise(form, "groupSubProduct_CustomButtonClick", Header(form, "groupSubProduct", "Save [F2]"));
+            Assert.StartsWith("Error On Loading", XtraMessageBox.Shown.Last());
+            Assert.Equal("50.000|-", Db("SELECT CONCAT_WS('|', Price, DefaultProduct) FROM tbl_Product WHERE ProductID = @p0", rice));
+            Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Price WHERE ProductID = @p0", rice));
+        }
+    
+        [Fact]
         public void AHamperIsCreatedFilledAndEmptied()
         {
             string tea = Product("Tea Box", 12m, 8m);
