@@ -155,7 +155,7 @@ namespace Quatetro
                         tempID = gvSalesItem.GetRowCellValue(RetQty, gvSalesItem.Columns["TempNo"]).ToString();
 
                         // A blank RetQty cell converts to 0, so that line is also dropped.
-                        returnQty = Convert.ToDecimal(gvSalesItem.GetRowCellValue(RetQty, gvSalesItem.Columns["RetQty"]));
+                        returnQty = Convert.IsDBNull(gvSalesItem.GetRowCellValue(RetQty, gvSalesItem.Columns["RetQty"])) ? 0 : Convert.ToDecimal(gvSalesItem.GetRowCellValue(RetQty, gvSalesItem.Columns["RetQty"]));
                         level = gvSalesItem.GetRowCellValue(RetQty, gvSalesItem.Columns["ReturnLevel"]).ToString();
 
                         if (level == "Qty")
