@@ -579,6 +579,9 @@ namespace Program.Tests
                 Key(form, "frmMemo_KeyDown", Keys.F3);
                 Assert.Equal("Please Delete Unwanted Row(s) From Item List", Ui.Get<LabelControl>(form, "lblMessage").Text);
                 Assert.False(Ui.Get<GroupControl>(form, "PanelPayment").Visible);
+                Key(form, "frmMemo_KeyDown", Keys.F6);
+                Assert.Equal(1, grid.RowCount);
+                NoErrors();
             }
         }
 
