@@ -182,7 +182,7 @@ namespace Quatetro
             // Rem1 takes its digits after the first. For 12.34, Rem is 34 and Rem1 is "4".
             strArr = Convert.ToString(amt).Split('.');
             string Rem1 = "";
-            if (strArr.Length == 2) { Rem1 = strArr[1].Substring(1); Rem = Convert.ToDecimal(strArr[1]); }
+            if (strArr.Length == 2) { strArr[1] = strArr[1].PadRight(2, '0'); Rem1 = strArr[1].Substring(1); Rem = Convert.ToDecimal(strArr[1]); }
 
             // This rounds to the nearest whole unit, and 50 cents goes up. For 12.34 the
             // adjustment is -0.34 and the total is 12.00. For 12.75 the adjustment is +0.25 and
