@@ -231,14 +231,16 @@ namespace Quatetro
             if (cmbGroupProduct.SelectedIndex == 0)
             {
                 gvSubProduct.PostEditor();
+                    SqlTransaction tran = null;
                     try
                     {
                         dr.Open();
-                        // Each row goes out as its own call, with no transaction across them. On
-                        // an error, earlier rows keep their new prices.
+                        tran = dr.connection.BeginTransaction();
+                        // All rows are saved in one transaction. On an error, earlier rows are
+                        // rolled back and keep their old prices.
                         for (int i = 0; i < gvSubProduct.RowCount; i++)
                         {
-                            SqlCommand cmd = new SqlCommand("spUpdateGroupProductNew", dr.connection);
+                            SqlCommand cmd = new SqlCommand("spUpdateGroupProductNew", dr.connection, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["PLU"]).ToString();
                             // The same 8-character suffix rule gives the default product ID used
@@ -255,12 +257,15 @@ namespace Quatetro
                             cmd.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
                             cmd.ExecuteNonQuery();
                         }
+                        tran.Commit();
 
                         XtraMessageBox.Show("Group Product updated successfully", dr.msgTitle,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch (Exception ex)
                     {
+                        if (tran != null)
+                            tran.Rollback();
                         XtraMessageBox.Show("Error On Loading...\n\r " + ex.Message, dr.msgTitle,
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -294,13 +299,15 @@ namespace Quatetro
                 }
                 // The flagged row's PLU must equal the main product's ID. The header call below
                 // uses the same ID as both HamperID and ProductID.
-                if (inHamper == 1 && strHamper == cmbMainProduct.SelectedItem.ToString().Substring(cmbMainProduct.SelectedItem.ToString().Trim().Length - 8))
+                if (inHamper == 1 && cmbMainProduct.SelectedIndex != -1 && strHamper == cmbMainProduct.SelectedItem.ToString().Substring(cmbMainProduct.SelectedItem.ToString().Trim().Length - 8))
                 {
+                        SqlTransaction tran = null;
                         try
                         {
                             dr.Open();
+                            tran = dr.connection.BeginTransaction();
 
-                            SqlCommand cmd = new SqlCommand("spUpdateHamper", dr.connection);
+                            SqlCommand cmd = new SqlCommand("spUpdateHamper", dr.connection, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = strHamper;
                             cmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = strHamper;
@@ -318,7 +325,7 @@ namespace Quatetro
                             for (int i = 0; i < gvSubProduct.RowCount; i++)
                             {
                                 string child = gvSubProduct.GetRowCellValue(i, gvSubProduct.Columns["PLU"]).ToString();
-                                SqlCommand cmdChild = new SqlCommand("spUpdateHamper", dr.connection);
+                                SqlCommand cmdChild = new SqlCommand("spUpdateHamper", dr.connection, tran);
                                 cmdChild.CommandType = CommandType.StoredProcedure;
                                 cmdChild.Parameters.Add("@HamperID", SqlDbType.VarChar).Value = strHamper;
                                 cmdChild.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = child;
@@ -328,11 +335,14 @@ namespace Quatetro
                                 cmdChild.Parameters.Add("@Type", SqlDbType.Bit).Value = true;
                                 cmdChild.ExecuteNonQuery();
                             }
+                            tran.Commit();
                             XtraMessageBox.Show("Hamper Product updated successfully", dr.msgTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         catch (Exception ex)
                         {
+                            if (tran != null)
+                                tran.Rollback();
                             XtraMessageBox.Show("Error On Loading...\n\r " + ex.Message, dr.msgTitle,
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
