@@ -415,6 +415,7 @@ namespace Quatetro
         {
             if (isNEGATIVESTOCK)
             {
+                SqlTransaction tran = null;
                 try
                 {
                     string vf = string.Empty;
@@ -423,7 +424,8 @@ namespace Quatetro
                     string fhuid = "-";
 
                     dr.Open();
-                    SqlCommand hgh = new SqlCommand("spInsertHold", dr.connection);
+                    tran = dr.connection.BeginTransaction();
+                    SqlCommand hgh = new SqlCommand("spInsertHold", dr.connection, tran);
                     hgh.CommandType = CommandType.StoredProcedure;
                     hgh.Parameters.Add("@CounterID", SqlDbType.VarChar).Value = dr.counter;
                     hgh.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
@@ -482,7 +484,7 @@ namespace Quatetro
                                 fhuid = "-";
 
                         }
-                        SqlCommand fgh = new SqlCommand("spInsertHoldItem", dr.connection);
+                        SqlCommand fgh = new SqlCommand("spInsertHoldItem", dr.connection, tran);
                         fgh.CommandType = CommandType.StoredProcedure;
                         fgh.Parameters.Add("@RecNo", System.Data.SqlDbType.VarChar).Value =vf;
                         fgh.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = dg;
@@ -504,11 +506,12 @@ namespace Quatetro
                         fgh.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = bf;
                         fgh.Parameters.Add("@SalespersonID", System.Data.SqlDbType.VarChar).Value = fhuid;
 
-                        // Lines are inserted one by one with no transaction. If one fails, the
-                        // header and earlier lines stay in the database and the screen is not
-                        // cleared, because the reset below is skipped by the exception.
+                        // The header and lines share one transaction. If one fails, neither stays
+                        // in the database and the screen is not cleared, because the reset below
+                        // is skipped by the exception.
                         fgh.ExecuteNonQuery();
                     }
+                    tran.Commit();
 
                     // Runs only after every hold line has been saved, so the temporary sale rows
                     // are removed only once the hold is complete.
@@ -562,6 +565,8 @@ namespace Quatetro
                 }
                 catch (Exception xv)
                 {
+                    if (tran != null && tran.Connection != null)
+                        tran.Rollback();
                     XtraMessageBox.Show("Error On Loading...\r\n" + xv.Message + "", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
