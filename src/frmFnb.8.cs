@@ -49,7 +49,7 @@ namespace Quatetro
                 scmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = qty;
                 if (cmbSalesperson.SelectedIndex != -1)
                     scmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value
-                        = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else
                     scmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 scmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;

@@ -110,7 +110,7 @@ namespace Quatetro
                         InsertMaster.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = cmbVendor.SelectedItem.ToString().Substring(cmbVendor.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                         // With no salesperson chosen, "-" is sent in place of an ID.
                         if (cmbSalesperson.SelectedIndex != -1)
-                            InsertMaster.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                            InsertMaster.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                         else
                             InsertMaster.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                         // cmbPayment must have a selection, or SelectedItem is null and the save

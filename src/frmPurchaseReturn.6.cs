@@ -84,7 +84,7 @@ namespace Quatetro
 
                         // With no salesperson chosen the memo stores "-".
                         if (cmbSalesperson.SelectedIndex != -1)
-                            command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                            command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                         else
                             command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
 
@@ -381,7 +381,7 @@ namespace Quatetro
                     com.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = cmbVendor.SelectedItem.ToString().Substring(cmbVendor.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
 
                     if (cmbSalesperson.SelectedIndex != -1)
-                        com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                     else
                         com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = "-";
 

@@ -82,7 +82,7 @@ namespace Quatetro
                             // combo text. For example, "Ann 00012" with a length of 5 gives
                             // "00012".
                             if (cmbSalesperson.SelectedIndex != -1)
-                                salesPerson = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                                salesPerson = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
 
                             SqlCommand insSales;
                             // An order ID of "-" means a new order. The procedure returns the new

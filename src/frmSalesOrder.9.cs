@@ -95,7 +95,7 @@ namespace Quatetro
                     // or @EXPDate.
                     spItemW.Parameters.Add("@mPrice", SqlDbType.Decimal).Value = weight;
                     if (cmbSalesperson.SelectedIndex != -1)
-                        spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                     else spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                     spItemW.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                     spItemW.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
@@ -135,7 +135,7 @@ namespace Quatetro
                     spItemW.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = _BATCHDATE;
                     spItemW.Parameters.Add("@Qty", SqlDbType.Decimal).Value = iQty;
                     if (cmbSalesperson.SelectedIndex != -1)
-                        spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                     else spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                     spItemW.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                     spItemW.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
@@ -235,7 +235,7 @@ namespace Quatetro
                 spItem.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
                 spItem.Parameters.Add("@Qty", SqlDbType.Decimal).Value = iQty;
                 if (cmbSalesperson.SelectedIndex != -1)
-                    spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 spItem.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                 // @OrderType is sent as the combo index in text form, "0" or "1".
@@ -293,7 +293,7 @@ namespace Quatetro
                 spItemW.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = string.Empty;
                 spItemW.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
                 if (cmbSalesperson.SelectedIndex != -1)
-                    spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 spItemW.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                 spItemW.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
@@ -370,7 +370,7 @@ namespace Quatetro
                 spItemW.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = BatchID;
                 spItemW.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = sExpDate;
                 if (cmbSalesperson.SelectedIndex != -1)
-                    spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else spItemW.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 spItemW.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                 spItemW.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
@@ -476,7 +476,7 @@ namespace Quatetro
                 spItem.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = string.Empty;
                 spItem.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
                 if (cmbSalesperson.SelectedIndex != -1)
-                    spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                    spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 spItem.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                 spItem.Parameters.Add("@OrderType", SqlDbType.Char).Value = cmbOrderType.SelectedIndex.ToString();

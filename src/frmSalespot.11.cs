@@ -451,7 +451,7 @@ namespace Quatetro
                         // For weighed items, the weight is passed as @mPrice and no @Qty is sent.
                         cmd.Parameters.Add("@mPrice", SqlDbType.Decimal).Value = weight;
                         if (cmbSalesperson.SelectedIndex!=-1)
-                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length- _LENGTHMEMBERID);
+                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length- _LENGTHMEMBERID);
                         else
                             cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                         cmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
@@ -509,7 +509,7 @@ namespace Quatetro
 
                         cmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = qty;
                         if (cmbSalesperson.SelectedIndex!=-1)
-                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length- _LENGTHMEMBERID);
+                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length- _LENGTHMEMBERID);
                         else
                             cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                         cmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;

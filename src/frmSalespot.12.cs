@@ -299,7 +299,7 @@ namespace Quatetro
                     // combo text, measured on the trimmed length. Example: "Jane Doe 00042" with
                     // length 5 gives "00042". Text shorter than that length throws and lands in
                     // the catch.
-                    if (cmbSalesperson.SelectedIndex != -1) cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
+                    if (cmbSalesperson.SelectedIndex != -1) cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                     cmdth.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                     cmdth.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
                     // Index 0 of cmbRetailer ("Wholesale") maps to wholesale (true) and index 1
@@ -435,7 +435,7 @@ namespace Quatetro
                 cmdth.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = sExpDate;
                 // Same rule as the retail path: the ID is the last _LENGTHMEMBERID characters of
                 // the combo entry, and "-" is sent when no salesperson is chosen.
-                if (cmbSalesperson.SelectedIndex != -1) cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
+                if (cmbSalesperson.SelectedIndex != -1) cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmdth.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                 cmdth.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
                 cmdth.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
                 cmdth.Parameters.Add("@isNegativeStock", SqlDbType.Bit).Value = isNEGATIVESTOCK;

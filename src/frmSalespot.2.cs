@@ -140,7 +140,7 @@ namespace Quatetro
 
                         string SalespersonID = "-";
                         if (cmbSalesperson.SelectedIndex != -1)
-                            SalespersonID = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                            SalespersonID = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
 
 
                         SqlCommand cmd = new SqlCommand("spInsertSales", dr.connection);
@@ -280,7 +280,7 @@ namespace Quatetro
                             else
                             {
                                 if (cmbSalesperson.SelectedIndex != -1)
-                                    Salesperson = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                                    Salesperson = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                                 else
                                     Salesperson = "-";
                             }

@@ -441,7 +441,7 @@ namespace Quatetro
                     // combo text. For example, "Anil 00042" with length 5 gives "00042". Substring
                     // throws if the trimmed text is shorter than that length.
                     if (cmbSalesperson.SelectedIndex != -1)
-                        fhuid = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        fhuid = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                     else
                         fhuid = "-";
 
@@ -479,7 +479,7 @@ namespace Quatetro
                         else
                         {
                             if (cmbSalesperson.SelectedIndex != -1)
-                                fhuid = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                                fhuid = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                             else
                                 fhuid = "-";
 

@@ -286,7 +286,7 @@ namespace Quatetro {
                                 // the item ends in spaces the cut moves left by that many
                                 // characters.
                                 cmd.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = cmbVendor.SelectedItem.ToString().Substring(cmbVendor.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
-                                if (cmbSalesperson.SelectedIndex != -1) cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
+                                if (cmbSalesperson.SelectedIndex != -1) cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID); else cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                                 cmd.Parameters.Add("@PayMode", SqlDbType.VarChar).Value = cmbPayment.SelectedItem.ToString();
                                 cmd.Parameters.Add("@Total", SqlDbType.Decimal).Value = getTotal;
                                 cmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = Convert.ToDecimal(txtRnd.Text);

@@ -287,7 +287,7 @@ namespace Quatetro
                         cmd.Parameters.Add("@BillNo", SqlDbType.VarChar).Value = txtBillNo.Text;
                         cmd.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = _VENDORID;
                         if (cmbSalesperson.SelectedIndex != -1)
-                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                            cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                         else
                             cmd.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
 

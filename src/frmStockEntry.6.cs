@@ -59,7 +59,7 @@ namespace Quatetro
                         // is shorter than the count, Substring throws and the catch below reports
                         // it.
                         command.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = cmbVendor.SelectedItem.ToString().Substring((cmbVendor.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
-                        if (cmbSalesperson.SelectedIndex != -1) command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
+                        if (cmbSalesperson.SelectedIndex != -1) command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
                         else command.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";
                         command.Parameters.Add("@PayMode", SqlDbType.VarChar).Value = cmbPayment.SelectedItem.ToString();
                         command.Parameters.Add("@Total", SqlDbType.Decimal).Value = _total;
@@ -324,7 +324,7 @@ namespace Quatetro
                     com.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = _productid;
                     com.Parameters.Add("@VendorID", SqlDbType.VarChar).Value = cmbVendor.SelectedItem.ToString().Substring((cmbVendor.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
 
-                    if (cmbSalesperson.SelectedIndex != -1) com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
+                    if (cmbSalesperson.SelectedIndex != -1) com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring((cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID));
                     else com.Parameters.Add("@SalesmanID", SqlDbType.VarChar).Value = "-";
 
                     com.Parameters.Add("@MfgDate", SqlDbType.Date).Value = dtMFG.DateTime;
