@@ -453,7 +453,7 @@ namespace Quatetro
                 Export();
             else if (e.KeyCode == Keys.F2)
                 UpdatePreStock();
-            else if (e.KeyCode == Keys.F3 && groupPreStock.CustomHeaderButtons[0].Properties.Visible)
+            else if (e.KeyCode == Keys.F3 && groupPreStock.CustomHeaderButtons[0].Properties.Visible && gvPriceList.Columns["Qty"] != null)
             {
                 // F3 mirrors the Edit button by flipping its checked state, so the keyboard and
                 // the mouse stay in step.
@@ -492,7 +492,7 @@ namespace Quatetro
                 Export();
             else if (e.Button.Properties.Caption == "Save [F2]")
                 UpdatePreStock();
-            else if (e.Button.Properties.Caption == "Edit [F3]")
+            else if (e.Button.Properties.Caption == "Edit [F3]" && gvPriceList.Columns["Qty"] != null)
             {
                 if (e.Button.Properties.Checked)
                 {
