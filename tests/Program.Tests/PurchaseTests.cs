@@ -354,6 +354,26 @@ namespace Program.Tests
             Assert.Contains("PREVIOUS STOCK REPORT", list);
             Assert.Contains("Test Rice", list);
         }
+
+        [Fact]
+        public void AnUnchangedOpeningStockIsNotPostedAgain()
+        {
+            var form = Open<frmPreStock>("btnOpeningStock");
+            var grid = Ui.Get<GridView>(form, "gvPriceList");
+            FocusProduct(grid, "ProductID", Product);
+            HeaderButton(form, "groupPreStock", "Edit [F3]");
+            SetCell(grid, grid.FocusedRowHandle, "Qty", 5m);
+            SetCell(grid, grid.FocusedRowHandle, "PreRate", 2m);
+            HeaderButton(form, "groupPreStock", "Save [F2]");
+            Assert.Equal("Updated Successfully!", XtraMessageBox.Shown.Last());
+            decimal history = Dec("SELECT COUNT(*) FROM tbl_Price WHERE ProductID = @p0", Product);
+            // Save [F2] saves on every other press: the second refreshes the totals, the third saves
+            HeaderButton(form, "groupPreStock", "Save [F2]");
+            HeaderButton(form, "groupPreStock", "Save [F2]");
+            Assert.Equal("Failed! Not Updated", XtraMessageBox.Shown.Last());
+            Assert.Equal(15m, Stock());
+            Assert.Equal(history, Dec("SELECT COUNT(*) FROM tbl_Price WHERE ProductID = @p0", Product));
+        }
     
         // Runs a handler that opens a modal form of type T; act gets that form once it is shown and
         // must close it.
