@@ -364,6 +364,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APendingPriceBelowItsCostIsCancelledAndEditOutsideThePriceListDoesNothing()
+        {
+            string honey = Product("Honey", 15m, 10m);
+            Db("INSERT INTO tbl_Price (ProductID, PurchaseNo, Category, OldCost, OldPrice, NewCost, NewPrice, isPending) VALUES (@p0, 'P-1', '1', 10, 15, 16, 15, 1)", honey);
+            var form = Open<frmPriceBook>("btnPriceBook");
+            Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "Auto Price"));
+            Ui.Get<CheckEdit>(form, "chbEditPrice").Checked = true;
+            var grid = View(form, "gvPriceList");
+            Focus(grid, "PLU Code", honey);
+            var buttons = ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)grid.Columns["PurchaseNo"].ColumnEdit).Buttons;
+            Ui.Raise(form, "btnOK_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(buttons[1]));
+            Assert.Equal("Cancelled", XtraMessageBox.Shown.Last());
+            Assert.Equal(0L, Db("SELECT COUNT(*) FROM tbl_Price WHERE ProductID = @p0 AND isPending = 1 AND Life = '1'", honey));
+            Assert.Equal(15m, Db("SELECT Price FROM tbl_Product WHERE ProductID = @p0", honey));
+
+            Ui.Raise(form, "groupPriceBook_CustomButtonClick", Header(form, "groupPriceBook", "History"));
+            Ui.Raise(form, "groupPriceBook_CustomButtonChecked", Header(form, "groupPriceBook", "Edit"));
+            Ui.Raise(form, "groupPriceBook_CustomButtonUnchecked", Header(form, "groupPriceBook", "Edit"));
+        }
+
+        [Fact]
         public void PendingPricesNeedThePriceRight()
         {
             string jam = Product("Jam", 7m, 5m);
