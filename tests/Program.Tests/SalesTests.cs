@@ -704,6 +704,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ASplitPaymentRefusesAnAmountThatIsNoNumber()
+        {
+            var f = OpenTill();
+            Scan(f, "ST0001");
+            Key(f, Keys.F3);
+            WhenOpen<frmPaymentSales>(p =>
+            {
+                Ui.Get<TextEdit>(p, "txtAmt").Text = ".";
+                Ui.Raise(p, "btnGo_Click");
+                Ui.Raise(p, "btnCancel_Click");
+            });
+            Ui.Get<ComboBoxEdit>(f, "cmbPayment").SelectedItem = "Multi Pay";
+            Assert.Equal(new[] { "Please key-in Amt Correctly " }, XtraMessageBox.Shown);
+        }
+
+        [Fact]
         public void CashPlusTakesTheLatestCreditNoteOffThePayment()
         {
             Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN1', '1', 5, '01')");
@@ -749,6 +765,41 @@ namespace Program.Tests
                 Assert.DoesNotContain("STCN1", listed);
             }
             finally { Sql("DELETE FROM tbl_SalesMemo WHERE RecNo IN ('STCN1', 'STCN2')"); }
+        }
+
+        [Fact]
+        public void ClosingTheCreditNoteListDoesNotTakeTheCreditNotePickedBefore()
+        {
+            Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN1', '1', 5, '01')");
+            try
+            {
+                var f = OpenTill();
+                var pay = Ui.Get<ComboBoxEdit>(f, "cmbPayment");
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                pay.SelectedItem = "Cash+";
+                WhenOpen<frmReference>(r => PressRowButton(r, "   Go   "));
+                Key(f, Keys.Control | Keys.F7);
+                Key(f, Keys.F1);
+                Assert.Equal("STCN1", Sql("SELECT RefID FROM tbl_Sales WHERE RecNo = (SELECT MAX(RecNo) FROM tbl_Sales)"));
+
+                Sql("INSERT INTO tbl_SalesMemo (RecNo, Memo, Total, Counter) VALUES ('STCN2', '1', 3, '01')");
+                Scan(f, "ST0001");
+                Key(f, Keys.F3);
+                pay.SelectedItem = "Cash+";
+                WhenOpen<frmReference>(r => PressRowButton(r, "  Close  "));
+                Key(f, Keys.Control | Keys.F7);
+                Assert.NotEqual("STCN1", Ui.Get<ButtonEdit>(f, "txtCNNo").Text);
+                Assert.NotEqual("5.00", Ui.Get<TextEdit>(f, "txtReturn").Text);
+            }
+            finally { Sql("DELETE FROM tbl_SalesMemo WHERE RecNo IN ('STCN1', 'STCN2')"); }
+        }
+
+        // Presses the Go or Close button of the focused row of the document picker.
+        static void PressRowButton(frmReference picker, string caption)
+        {
+            Ui.Raise(picker, "btnPH_ButtonPressed", new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) { Caption = caption }));
         }
 
         [Fact]
