@@ -76,8 +76,8 @@ namespace Quatetro {
                             DeleteItemSelected();
                         }
                         // Stock is reversed only for saved stock items that were not received into
-                        // the warehouse; every other case falls through to the warning banner
-                        // without removing the grid row.
+                        // the warehouse; other saved lines only have their grid row removed, and
+                        // new lines fall through to the warning banner.
                         if (!isWarehouse && isStock && !CurrentData) {
                             // The stored quantity and price are negated so the stock procedures
                             // subtract what the purchase added; a saved line of 10 at 2.50 is sent
@@ -233,7 +233,7 @@ namespace Quatetro {
                             // stock is reversed, so a failure partway through leaves the row
                             // visible.
                             DeleteItemSelected();
-                        } else XtraMessageBox.Show("Failed! Unable to Update Quantity and Cost Price Average", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        } else if (!CurrentData) DeleteItemSelected(); else XtraMessageBox.Show("Failed! Unable to Update Quantity and Cost Price Average", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     } catch (Exception x) {
                         XtraMessageBox.Show("Error On Loading...\r\n" + x.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     } finally {
