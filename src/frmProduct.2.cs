@@ -126,10 +126,8 @@ namespace Quatetro {
 
                         searchProduct.Text = string.Empty;
                         searchProduct.EditValue = null;
-                        // This assumes the picture box holds an image. If Image is null here, the
-                        // call throws, and the outer catch shows an error even though the product
-                        // was saved.
-                        pBoxProduct.Image.Dispose();
+                        if (pBoxProduct.Image != null)
+                            pBoxProduct.Image.Dispose();
                         pBoxProduct.Image = null;
                         pBoxProduct.EditValue = Properties.Resources.no_image;
                         itemMessage.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -269,7 +267,8 @@ namespace Quatetro {
 
                             searchProduct.Text = string.Empty;
                             searchProduct.EditValue = null;
-                            pBoxProduct.Image.Dispose();
+                            if (pBoxProduct.Image != null)
+                                pBoxProduct.Image.Dispose();
                             pBoxProduct.Image = null;
                             pBoxProduct.EditValue = Properties.Resources.no_image;
 
@@ -309,7 +308,8 @@ namespace Quatetro {
             cmbTaxCode1.SelectedIndex = -1;
             searchProduct.Text = string.Empty;
             searchProduct.EditValue = null;
-            pBoxProduct.Image.Dispose();
+            if (pBoxProduct.Image != null)
+                pBoxProduct.Image.Dispose();
             pBoxProduct.Image = null;
             pBoxProduct.EditValue = Properties.Resources.no_image;
             txtProductName.Focus();

@@ -116,7 +116,8 @@ namespace Quatetro
                             }
                             else
                             {
-                                pBoxProduct.Image.Dispose();
+                                if (pBoxProduct.Image != null)
+                                    pBoxProduct.Image.Dispose();
                                 pBoxProduct.Image = null;
                                 pBoxProduct.EditValue = Resources.no_image;
                             }
