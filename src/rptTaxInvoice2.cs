@@ -240,10 +240,10 @@ namespace Quatetro
                 // 0.02 = 100.00, and this is the figure written out in words.
                 decimal dSales = TotalDue + IncGST;
 
-                // The amount in words is split at the '.' of the decimal's string form. The split
-                // needs the sum to keep two decimal places and a '.' separator. For example,
-                // 150.50 gives "150" and "50", so iDollarPart = 150 and iSenPart = 50.
-                String sNumberToWord = Convert.ToString(dSales);
+                // The amount in words is split at the '.' of the sum written with two decimals.
+                // For example, 150.50 gives "150" and "50", so iDollarPart = 150 and iSenPart =
+                // 50.
+                String sNumberToWord = dSales.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 String[] sNumberWord = sNumberToWord.Split('.');
                 int iDollarPart = Convert.ToInt32(sNumberWord[0]);
                 int iSenPart = Convert.ToInt32(sNumberWord[1]);
