@@ -63,8 +63,7 @@ namespace Quatetro
                             updtCmd.Parameters.Add("@SGST", SqlDbType.Decimal).Value = sgst;
                             updtCmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = igst;
                             updtCmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = dis;
-                            // Other charges are always sent as zero from this screen.
-                            updtCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0.00m;
+                            updtCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["OtherCharges"]));
                             updtCmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = rnd;
                             updtCmd.Parameters.Add("@Amt", SqlDbType.Decimal).Value = amt;
                             updtCmd.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = isWh;
@@ -247,7 +246,7 @@ namespace Quatetro
                             updtCmd.Parameters.Add("@SGST", SqlDbType.Decimal).Value = sgst;
                             updtCmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = igst;
                             updtCmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = dis;
-                            updtCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0.00m;
+                            updtCmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["OtherCharges"]));
                             updtCmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = rnd;
                             updtCmd.Parameters.Add("@Amt", SqlDbType.Decimal).Value = amt;
                             updtCmd.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = isWh;
