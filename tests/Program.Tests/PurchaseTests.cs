@@ -517,6 +517,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void OtherChargesOfALineAreKeptAndStoredWithIt()
+        {
+            var form = EnterPurchase("INV-1", 10, 5);
+            var grid = Ui.Get<GridView>(form, "gvStock");
+            Pick(grid, 0);
+            Ui.Get<TextEdit>(form, "txtOtherChrg").Text = "5";
+            Key(form, "txtOtherChrg_KeyDown");
+            // the product picked again is only reported, and the line keeps its charges
+            AddProduct(form, Product);
+            Assert.Equal(5m, Convert.ToDecimal(grid.GetRowCellValue(0, "OtherCharges")));
+            Ui.Raise(form, "btnRound_Click");
+            Ui.Raise(form, "btnSave_Click");
+            // the line is stored with the charges its cost was lowered by: (10 x 4 + 55 - 5) / 20 = 4.5
+            Assert.Equal(5m, Dec("SELECT OtherCharges FROM tbl_StockItem WHERE ProductID = @p0", Product));
+            Assert.Equal(4.5m, Dec("SELECT UnitPrice FROM tbl_Product WHERE ProductID = @p0", Product));
+        }
+
+        [Fact]
         public void ABillNumberTheSupplierHasAlreadyUsedIsReported()
         {
             Ui.Raise(EnterPurchase("INV-1", 10, 5), "btnSave_Click");
