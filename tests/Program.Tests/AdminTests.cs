@@ -211,6 +211,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AnEmptyOrNonNumericSizeIsNotSavedEither()
+        {
+            using (var f = FromMain<frmSetup>("btnSettings"))
+            {
+                C(f, "txtCounterName").Text = "Front Till";
+                C(f, "txtOffset1").Text = "";
+                Ui.Raise(f, "btnUpdate_Click");
+                C(f, "txtOffset1").Text = "0";
+                C(f, "txtAddressSize").Text = "ten";
+                f.UpdateSetupNew();
+                Assert.Equal(new[] { "Please Fill Everything Correctly", "Please Fill Everything Correctly" }, XtraMessageBox.Shown);
+                Assert.NotEqual("Front Till", Ui.Scalar("POS", "SELECT CounterName FROM tbl_Counter WHERE CounterID = '01'"));
+            }
+        }
+
+        [Fact]
         public void LookupGroupItemsAreAddedOnceAndDeletedOnlyWhenUnused()
         {
             using (new Saved("POS.tbl_Group"))
@@ -527,6 +543,35 @@ namespace Program.Tests
                     Assert.Empty(XtraMessageBox.Shown);
                 }
             }
+        }
+
+        [Fact]
+        public void AMemberTheCloudRefusesIsSentAgainAndAnUnreachableCloudIsReported()
+        {
+            using (SyncTables())
+            try
+            {
+                // The cloud refuses SY0001 (as a server rejecting one row would) and takes SY0002.
+                Sql("POSCloud", "CREATE TRIGGER sy_refuse BEFORE INSERT ON tbl_Member FOR EACH ROW BEGIN IF NEW.MemberID = 'SY0001' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'refused'; END IF; END");
+                Sql("POS", "INSERT INTO tbl_Member (MemberID, MemberType, Company) VALUES ('SY0001', 'Customer', 'Asha'), ('SY0002', 'Customer', 'Bala')");
+                using (var f = Sync())
+                {
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal("Bala", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0002'"));
+                    Assert.Equal(1, Convert.ToInt32(Ui.Scalar("POS", "SELECT SyncNew FROM tbl_Member WHERE MemberID = 'SY0001'")));
+                    Sql("POSCloud", "DROP TRIGGER sy_refuse");
+                    Press(f, false, "Member", " Sync ");
+                    Assert.Equal("Asha", Ui.Scalar("POSCloud", "SELECT Company FROM tbl_Member WHERE MemberID = 'SY0001'"));
+
+                    // The cloud cannot be reached: the error is shown and the sync stops there.
+                    string cloud = frmSync.conString;
+                    frmSync.conString = cloud.Replace("POSCloud", "NoSuchCloud");
+                    try { Press(f, true, "Member", " Sync "); }
+                    finally { frmSync.conString = cloud; }
+                    Assert.StartsWith("Error On Loading...", Last);
+                }
+            }
+            finally { Sql("POSCloud", "DROP TRIGGER IF EXISTS sy_refuse"); }
         }
 
         [Fact]
