@@ -227,6 +227,7 @@ namespace Quatetro
                 xrCusAdd2.Text = strA2_4;
                 xrCusPH.Text = strPH;
                 xrAttn.Text = strAT;
+                xrCusGST.Text = x.Tables[0].Rows[0][7].ToString();
 
                 // Header widths 40+300+90+95+85+80+90 sum to 780, the same as tbl.WidthF and the
                 // item table in the Detail band. Change a column here and in the item row
