@@ -368,12 +368,10 @@ namespace Quatetro
                             cmd_Detail.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = pUNITPRICE;
                             cmd_Detail.Parameters.Add("@CGST", SqlDbType.Decimal).Value = pCGST;
                             cmd_Detail.Parameters.Add("@SGST", SqlDbType.Decimal).Value = pSGST;
-                            // IGST, other charges and rounding are always sent as 0 on each line,
-                            // even though the grid values are read above.
-                            cmd_Detail.Parameters.Add("@IGST", SqlDbType.Decimal).Value = 0;
+                            cmd_Detail.Parameters.Add("@IGST", SqlDbType.Decimal).Value = pIGST;
                             cmd_Detail.Parameters.Add("@Discount", SqlDbType.Decimal).Value = pDISC;
-                            cmd_Detail.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0;
-                            cmd_Detail.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = 0;
+                            cmd_Detail.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = pCHGS;
+                            cmd_Detail.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = pRND;
                             cmd_Detail.Parameters.Add("@Amt", SqlDbType.Decimal).Value = pTOTAL;
                             cmd_Detail.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = isWhs;
                             cmd_Detail.Parameters.Add("@isStock", SqlDbType.Bit).Value = isStk;

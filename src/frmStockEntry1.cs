@@ -122,12 +122,10 @@ namespace Quatetro
                     cmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = UPrice;
                     cmd.Parameters.Add("@CGST", SqlDbType.Decimal).Value = cgst;
                     cmd.Parameters.Add("@SGST", SqlDbType.Decimal).Value = sgst;
-                    // IGST, other charges and rounding are sent as 0 even though the grid values
-                    // are read above; IGST and Rnd are not used anywhere else here.
-                    cmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = 0;
+                    cmd.Parameters.Add("@IGST", SqlDbType.Decimal).Value = igst;
                     cmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = disc;
-                    cmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0;
-                    cmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = 0;
+                    cmd.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = charges;
+                    cmd.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = rnd;
                     cmd.Parameters.Add("@Amt", SqlDbType.Decimal).Value = total;
                     cmd.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = isWarehouse;
                     cmd.Parameters.Add("@isStock", SqlDbType.Bit).Value = isStock;
