@@ -77,8 +77,7 @@ namespace Quatetro
                         insertCommand.Parameters.Add("@SGST", System.Data.SqlDbType.Decimal).Value = pSVAT;
                         insertCommand.Parameters.Add("@IGST", System.Data.SqlDbType.Decimal).Value = pPVAT;
                         insertCommand.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = pDis;
-                        // Other charges are always resaved as zero, whatever the row held.
-                        insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = 0.00M;
+                        insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["OtherCharges"]));
                         insertCommand.Parameters.Add("@Rnd", System.Data.SqlDbType.Decimal).Value = pVat1;
                         insertCommand.Parameters.Add("@Amt", System.Data.SqlDbType.Decimal).Value = pAmt;
                         insertCommand.Parameters.Add("@isWarehouse", System.Data.SqlDbType.Bit).Value = isSales;
@@ -260,7 +259,7 @@ namespace Quatetro
                                 insertCommand.Parameters.Add("@SGST", System.Data.SqlDbType.Decimal).Value = pSVAT;
                                 insertCommand.Parameters.Add("@IGST", System.Data.SqlDbType.Decimal).Value = pPVAT;
                                 insertCommand.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = pDis;
-                                insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = 0.00M;
+                                insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["OtherCharges"]));
                                 insertCommand.Parameters.Add("@Rnd", System.Data.SqlDbType.Decimal).Value = pVat1;
                                 insertCommand.Parameters.Add("@Amt", System.Data.SqlDbType.Decimal).Value = pAmt;
                                 insertCommand.Parameters.Add("@isWarehouse", System.Data.SqlDbType.Bit).Value = isSales;
@@ -345,7 +344,7 @@ namespace Quatetro
                 insertCommand.Parameters.Add("@SGST", System.Data.SqlDbType.Decimal).Value = pSVAT;
                 insertCommand.Parameters.Add("@IGST", System.Data.SqlDbType.Decimal).Value = pPVAT;
                 insertCommand.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = pDis;
-                insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = 0.00M;
+                insertCommand.Parameters.Add("@OtherCharges", System.Data.SqlDbType.Decimal).Value = System.Convert.ToDecimal(gvStock.GetFocusedDataRow()["OtherCharges"]);
                 insertCommand.Parameters.Add("@Rnd", System.Data.SqlDbType.Decimal).Value = pVat1;
                 insertCommand.Parameters.Add("@Amt", System.Data.SqlDbType.Decimal).Value = pAmt;
                 insertCommand.Parameters.Add("@isWarehouse", System.Data.SqlDbType.Bit).Value = isSales;
