@@ -103,7 +103,7 @@ namespace Quatetro
 
                 // The rounded amount is split on '.' into whole and cent parts. For example,
                 // 1234.05 gives parts "1234" and "05", so iRGBWhole = 1234 and iRGBRoot = 5.
-                String dAmountDueWord = Convert.ToString(dAmountDue);
+                String dAmountDueWord = dAmountDue.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 String[] parts = dAmountDueWord.Split('.');
                 int iRGBWhole = Convert.ToInt32(parts[0]);
                 int iRGBRoot = Convert.ToInt32(parts[1]);

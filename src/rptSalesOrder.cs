@@ -179,12 +179,11 @@ namespace Quatetro
 
                 //Total Amount
                 dTotal = System.Math.Round(System.Convert.ToDecimal(ds1.Tables[2].Rows[0][3]), 2);
-                String sTotal = System.Convert.ToString(dTotal);
+                String sTotal = dTotal.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 string[] sAmount = sTotal.Split('.');
                 int nDollar = System.Convert.ToInt32(sAmount[0]);
-                // The total is split on '.' from its current-culture string, so this expects a '.'
-                // decimal separator and a fractional part; Math.Round to 2 places keeps two
-                // digits, e.g. 1234.50 gives "1234" and "50", nDollar 1234 and nSen 50.
+                // The total is split on '.' from its two-decimal invariant string, e.g. 1234.50
+                // gives "1234" and "50", nDollar 1234 and nSen 50.
                 int nSen = System.Convert.ToInt32(sAmount[1]);
 
                 // A zero or negative total leaves the amount in words empty rather than passing a
