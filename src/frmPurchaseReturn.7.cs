@@ -100,15 +100,15 @@ namespace Quatetro
                         // left in the selection.
                         int ex = Convert.ToInt32(dsEx.Tables[0].Rows[0][0]);
 
-                        // A duplicate only raises a warning. Execution still goes on to look up
-                        // and insert the product, so whether a second line appears depends on
-                        // spInsertPurchaseItemTemp.
+                        // A duplicate raises a warning and is skipped; the next selected product
+                        // is looked up and inserted.
                         if (ex > 0)
                         {
                             // Messaging and timer1 share one label, so a later message in the same
                             // batch replaces this one. The timer is restarted each time.
                             dr.Messaging("This Product Already Included ", false, lblMessage, lblDone, panelDone);
                             timer1.Start();
+                            continue;
                         }
 
                         SqlDataAdapter da = new SqlDataAdapter("spProductInfoByID", dr.connection);

@@ -98,12 +98,13 @@ namespace Quatetro
                 // this product and dr.counter. An empty result set throws here, and the catch
                 // below reports it.
                 int exist = System.Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-                // This only shows a message and starts timer1. Execution continues to the product
-                // lookup and insert below.
+                // This shows a message, starts timer1 and stops before the product lookup and
+                // insert below.
                 if (exist > 0)
                 {
                     dr.Messaging("This Product Already Included ", false, lblMessage, lblDone, panelDone);
                     timer1.Start();
+                    return;
                 }
                 SqlDataAdapter da = new SqlDataAdapter("spProductInfoByID", dr.connection);
                 da.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;

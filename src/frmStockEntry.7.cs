@@ -93,13 +93,14 @@ namespace Quatetro
                         // Only the first cell of the first result row is read, as a count. An
                         // empty result set makes Rows[0] throw.
                         int isExist = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-                        // This check only warns. The product is still looked up and inserted
-                        // below, so a selected duplicate gets another row.
+                        // This check warns and skips the product, so a selected duplicate gets no
+                        // other row.
                         if (isExist > 0)
                         {
 
                             dr.Messaging("This Product Already Included ", false, lblMessage, lblDone, panelDone);
                             timer1.Start();
+                            continue;
                         }
 
                         SqlDataAdapter prodInfo = new SqlDataAdapter("spProductInfoByID", dr.connection);
