@@ -261,7 +261,7 @@ namespace Quatetro
 
             decimal itemQty = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, colA));
             decimal retDQty = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, colB));
-            decimal retQty = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, colC));
+            decimal retQty = Convert.IsDBNull(view.GetRowCellValue(e.RowHandle, colC)) ? 0 : Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, colC));
 
             if ((itemQty - retDQty) < retQty)
             {
