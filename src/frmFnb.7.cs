@@ -167,13 +167,14 @@ namespace Quatetro
         /// <summary>
         /// Returns { rounded total, adjustment }. The adjustment is the signed amount added to the
         /// amount rounded to two decimals, and it is what SubTotal stores in _RND. For a country
-        /// other than INDIA or MALAYSIA, both values stay 0.
+        /// other than INDIA or MALAYSIA, the amount comes back with a 0 adjustment.
         /// </summary>
         public decimal[] RoundingValue(decimal amt)
         {
             decimal FinalValue = new decimal();
             decimal Total = 0;
             amt = Math.Round(amt, 2);
+            Total = amt;
 
             //Check for zero point case
             decimal Rem = new decimal(00);
