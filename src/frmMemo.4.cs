@@ -15,9 +15,9 @@ namespace Quatetro
     public partial class frmMemo : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Returns { rounded amount, adjustment applied }. Both stay 0 when COUNTRY is neither
-        /// INDIA nor MALAYSIA. For MALAYSIA with no change needed, the adjustment is 0 and the
-        /// amount is returned as is.
+        /// Returns { rounded amount, adjustment applied }. When COUNTRY is neither INDIA nor
+        /// MALAYSIA, the amount comes back with a 0 adjustment. For MALAYSIA with no change
+        /// needed, the adjustment is 0 and the amount is returned as is.
         /// </summary>
         public decimal[] RoundingValue(decimal amt)
         {
@@ -25,6 +25,7 @@ namespace Quatetro
             rnd = 0;
             // Rounding to 2 places first makes the fraction text below hold at most two digits.
             decimal newamt = Math.Round(amt, 2);
+            rnd = newamt;
             decimal audit = 0.00M;
             // The split looks for '.', so the fraction is read only when the current culture
             // writes the amount with a dot. Otherwise audit and vb stay at their defaults and no
