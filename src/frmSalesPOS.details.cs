@@ -27,7 +27,7 @@ namespace Quatetro
                 String TaxName = "SST NO:";
                 String RegdName = "";
                 decimal GST1 = 0, GST2 = 0, P4 = 0, P2 = 0, P3 = 0, P1 = 0, TL = 0, P5 = 0;
-                String phones = "", sas = "", mobs = "", faxs = "", adds = "", emails = "", eeb = "", nrm1 = "", gsts = "";
+                String phones = "", sas = "", cashier = "", faxs = "", adds = "", emails = "", eeb = "", payType = "", gsts = "";
 
                 // spSales is read by position: table 0 holds the sale header, table 1 the item
                 // lines and table 2 the totals, and the India branch also reads table 3. Row 0 of
@@ -39,8 +39,8 @@ namespace Quatetro
                 DataSet ds9 = new DataSet();
                 da9.Fill(ds9, "spSales");
 
-                nrm1 = ds9.Tables[0].Rows[0][7].ToString().Trim();
-                mobs = ds9.Tables[0].Rows[0][17].ToString().Trim();
+                payType = ds9.Tables[0].Rows[0][7].ToString().Trim();
+                cashier = ds9.Tables[0].Rows[0][17].ToString().Trim();
 
                 // Totals are rounded to 2 places before use, so the change worked out below is
                 // based on the printed values and not on any unrounded amounts the procedure
@@ -95,7 +95,7 @@ namespace Quatetro
                 drawFontFOOTER1 = drawFontFOOTER = drawFontTOTAL;
                 float fontHeight1 = drawFont1.GetHeight();
                 Graphics k7 = e.Graphics;
-                SolidBrush h5 = new SolidBrush(Color.Silver);
+                SolidBrush greyBrush = new SolidBrush(Color.Silver);
                 SolidBrush L1 = new SolidBrush(Color.Black);
                 StringFormat yy0 = new StringFormat();
                 yy0.Alignment = StringAlignment.Center;
@@ -199,7 +199,7 @@ namespace Quatetro
                 {
                     k7.DrawString("INVOICE", drawFontACTUAL, L1, x0, y + covery);
                     k7.DrawString(": " + InvoiceNumber, drawFontACTUAL, L1, x0 + 43, y + covery);
-                    k7.DrawString("CASHIER: " + mobs.ToUpper(), drawFontACTUAL, L1, x0 + 102, y + covery);
+                    k7.DrawString("CASHIER: " + cashier.ToUpper(), drawFontACTUAL, L1, x0 + 102, y + covery);
                 }
                 else
                 {
@@ -207,12 +207,12 @@ namespace Quatetro
                     k7.DrawString(":" + InvoiceNumber, drawFontACTUAL, L1, x0 + 50, y + covery);
                     covery += 15;
                     k7.DrawString("CASHIER", drawFontACTUAL, L1, x0, y + covery);
-                    k7.DrawString(":" + mobs.ToUpper(), drawFontACTUAL, L1, x0 + 50, y + covery);
+                    k7.DrawString(":" + cashier.ToUpper(), drawFontACTUAL, L1, x0 + 50, y + covery);
                 }
                 covery += 16;
                 k7.DrawString(string.Format("{0:dd-MMM-yyyy HH:mm}", ds9.Tables[0].Rows[0][1]).ToUpper(), drawFontACTUAL, L1, x0, y + covery);
                 k7.DrawString("PAYMENT", drawFontACTUAL, L1, x0 + 102, y + covery);
-                k7.DrawString(":" + nrm1.ToUpper(), drawFontACTUAL, L1, x0 + 145, y + covery);
+                k7.DrawString(":" + payType.ToUpper(), drawFontACTUAL, L1, x0 + 145, y + covery);
 
                 // Customer details print only when the sale header has a customer name. Mode "1"
                 // prints just the name. Mode "2" looks up the member record as well.
@@ -225,17 +225,17 @@ namespace Quatetro
                     }
                     else if (PRINTCUSTOMERMODE == "2")
                     {
-                        String nee = ds9.Tables[0].Rows[0][2].ToString();
+                        String memberID = ds9.Tables[0].Rows[0][2].ToString();
                         // "-" in the member column means no member, so no lookup is made.
-                        if (nee != "-")
+                        if (memberID != "-")
                         {
                             // The member columns are also read by position. Column 9 is printed
                             // after "PH:", and an unknown member ID prints nothing more.
-                            SqlDataAdapter dae = new SqlDataAdapter("spSelectAllMember", dr.connection);
-                            dae.SelectCommand.CommandType = CommandType.StoredProcedure;
-                            dae.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = nee;
+                            SqlDataAdapter daMember = new SqlDataAdapter("spSelectAllMember", dr.connection);
+                            daMember.SelectCommand.CommandType = CommandType.StoredProcedure;
+                            daMember.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = memberID;
                             DataSet ds5 = new DataSet();
-                            dae.Fill(ds5, "spSelectAllMember");
+                            daMember.Fill(ds5, "spSelectAllMember");
                             if (ds5.Tables[0].Rows.Count > 0)
                             {
                                 String cphone = ds5.Tables[0].Rows[0][3].ToString();
@@ -309,8 +309,8 @@ namespace Quatetro
                     // points would still use only the second part.
                     if (Pqty2.Contains("."))
                     {
-                        string[] happydeli = Pqty2.Split('.');
-                        if (Convert.ToInt32(happydeli[1]) > 0)
+                        string[] qtyParts = Pqty2.Split('.');
+                        if (Convert.ToInt32(qtyParts[1]) > 0)
                             Pqty2 = string.Format("{0:#,##0.00}", ds9.Tables[1].Rows[i][7]);
                         else
                             Pqty2 = string.Format("{0:#,##0}", ds9.Tables[1].Rows[i][7]);
@@ -459,7 +459,7 @@ namespace Quatetro
                 String TaxName = "GSTIN:";
                 String RegdName = "REG.NO:";
                 decimal GST1 = 0, GST2 = 0, P4 = 0, P2 = 0, P3 = 0, P1 = 0, TL = 0, P5 = 0;
-                String phones = "", sas = "", mobs = "", faxs = "", adds = "", emails = "", eeb = "", nrm1 = "", chgs = "";
+                String phones = "", sas = "", cashier = "", faxs = "", adds = "", emails = "", eeb = "", payType = "", chgs = "";
 
                 SqlDataAdapter da9 = new SqlDataAdapter("spSales", dr.connection);
                 da9.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -467,8 +467,8 @@ namespace Quatetro
                 DataSet ds9 = new DataSet();
                 da9.Fill(ds9, "spSales");
 
-                nrm1 = ds9.Tables[0].Rows[0][7].ToString().Trim();
-                mobs = ds9.Tables[0].Rows[0][17].ToString().Trim();
+                payType = ds9.Tables[0].Rows[0][7].ToString().Trim();
+                cashier = ds9.Tables[0].Rows[0][17].ToString().Trim();
 
                 P1 = Math.Round(Convert.ToDecimal(ds9.Tables[2].Rows[0][3]), 2);
                 phones = CURRENCY + string.Format("{0:##,#0.00}", P1);
@@ -516,7 +516,7 @@ namespace Quatetro
                 drawFontFOOTER = drawFontFOOTER1 = drawFontTOTAL;
                 float fontHeight1 = drawFont1.GetHeight();
                 Graphics k7 = e.Graphics;
-                SolidBrush h5 = new SolidBrush(Color.Silver);
+                SolidBrush greyBrush = new SolidBrush(Color.Silver);
                 SolidBrush L1 = new SolidBrush(Color.Black);
                 StringFormat yy0 = new StringFormat();
                 yy0.Alignment = StringAlignment.Center;
@@ -601,12 +601,12 @@ namespace Quatetro
 
                 k7.DrawString("INVOICE", drawFontTOTAL, L1, x0, y + covery);
                 k7.DrawString(":" + InvoiceNumber, drawFontTOTAL, L1, x0 + 50, y + covery);
-                k7.DrawString("CASHIER: " + mobs.ToUpper(), drawFontTOTAL, L1, x0 + 147, y + covery);
+                k7.DrawString("CASHIER: " + cashier.ToUpper(), drawFontTOTAL, L1, x0 + 147, y + covery);
 
                 covery += 16;
                 k7.DrawString(string.Format("{0:dd-MMM-yyyy HH:mm}", ds9.Tables[0].Rows[0][1]).ToUpper(), drawFontTOTAL, L1, x0, y + covery);
                 k7.DrawString("PAYMENT", drawFontTOTAL, L1, x0 + 147, y + covery);
-                k7.DrawString(": " + nrm1.ToUpper(), drawFontTOTAL, L1, x0 + 203, y + covery);
+                k7.DrawString(": " + payType.ToUpper(), drawFontTOTAL, L1, x0 + 203, y + covery);
 
                 if (ds9.Tables[0].Rows[0][3].ToString() != string.Empty)
                 {
@@ -620,14 +620,14 @@ namespace Quatetro
                     }
                     else if (printCustomerMode == "2")
                     {
-                        String nee = ds9.Tables[0].Rows[0][2].ToString();
-                        if (nee != "-")
+                        String memberID = ds9.Tables[0].Rows[0][2].ToString();
+                        if (memberID != "-")
                         {
-                            SqlDataAdapter dae = new SqlDataAdapter("spSelectAllMember", dr.connection);
-                            dae.SelectCommand.CommandType = CommandType.StoredProcedure;
-                            dae.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = nee;
+                            SqlDataAdapter daMember = new SqlDataAdapter("spSelectAllMember", dr.connection);
+                            daMember.SelectCommand.CommandType = CommandType.StoredProcedure;
+                            daMember.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = memberID;
                             DataSet ds5 = new DataSet();
-                            dae.Fill(ds5, "spSelectAllMember");
+                            daMember.Fill(ds5, "spSelectAllMember");
                             if (ds5.Tables[0].Rows.Count > 0)
                             {
                                 String cphone = ds5.Tables[0].Rows[0][3].ToString();
@@ -696,8 +696,8 @@ namespace Quatetro
                     string Pqty2 = ds9.Tables[1].Rows[i][7].ToString();
                     if (Pqty2.Contains("."))
                     {
-                        string[] huhuha = Pqty2.Split('.');
-                        if (Convert.ToInt32(huhuha[1]) > 0)
+                        string[] qtyParts = Pqty2.Split('.');
+                        if (Convert.ToInt32(qtyParts[1]) > 0)
                             Pqty2 = string.Format("{0:#,##0.00}", ds9.Tables[1].Rows[i][7]);
                         else
                             Pqty2 = string.Format("{0:#,##0}", ds9.Tables[1].Rows[i][7]);
@@ -781,16 +781,16 @@ namespace Quatetro
                     covery += 15;
                     k7.DrawString(SLine, drawFontSMALLx, L1, x0 - 1, y + covery);
 
-                    for (int oii = 0; oii < ds9.Tables[3].Rows.Count; oii++)
+                    for (int i = 0; i < ds9.Tables[3].Rows.Count; i++)
                     {
                         covery += 15;
                         // Both halves use column 0, so the same percentage appears on each side of
                         // the dash.
-                        string _gstper = string.Format("{0:#,##0.##}", ds9.Tables[3].Rows[oii][0]) + "%-" + string.Format("{0:#,##0.##}", ds9.Tables[3].Rows[oii][0]) + "%";
-                        string _gst9p = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[oii][1]);
-                        string _gstCGSTp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[oii][2]);
-                        string _gstSGSTp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[oii][3]);
-                        string _gstTotalp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[oii][4]);
+                        string _gstper = string.Format("{0:#,##0.##}", ds9.Tables[3].Rows[i][0]) + "%-" + string.Format("{0:#,##0.##}", ds9.Tables[3].Rows[i][0]) + "%";
+                        string _gst9p = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[i][1]);
+                        string _gstCGSTp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[i][2]);
+                        string _gstSGSTp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[i][3]);
+                        string _gstTotalp = string.Format("{0:#,##0.00}", ds9.Tables[3].Rows[i][4]);
 
                         RectangleF rotf6 = new RectangleF(x0 - 1, y + covery, 55, 24);
                         RectangleF rotf7 = new RectangleF(x0 + 55, y + covery, 55, 24);
