@@ -155,28 +155,28 @@ namespace Quatetro
                                 string _subid = string.Empty;
 
                                 // update price setting
-                                SqlCommand xyz = new SqlCommand("spSetPriceDefault", dr.connection);
-                                xyz.CommandType = CommandType.StoredProcedure;
-                                xyz.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = _stockid;
-                                xyz.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _RecNo;
+                                SqlCommand cmdPrice = new SqlCommand("spSetPriceDefault", dr.connection);
+                                cmdPrice.CommandType = CommandType.StoredProcedure;
+                                cmdPrice.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = _stockid;
+                                cmdPrice.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _RecNo;
 
                                 // add based on inventory type
-                                if (BUSINESSTYPE == "2") xyz.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = _batch;
-                                else xyz.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = "-";
+                                if (BUSINESSTYPE == "2") cmdPrice.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = _batch;
+                                else cmdPrice.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = "-";
 
-                                xyz.Parameters.Add("@Category", SqlDbType.Char).Value = "0";
-                                xyz.Parameters.Add("@Mode", SqlDbType.Char).Value = "0"; // "0" insert, 1 update
-                                xyz.Parameters.Add("@MRP", SqlDbType.Decimal).Value = _price;
-                                xyz.Parameters.Add("@Qty", SqlDbType.Decimal).Value = _qty;
+                                cmdPrice.Parameters.Add("@Category", SqlDbType.Char).Value = "0";
+                                cmdPrice.Parameters.Add("@Mode", SqlDbType.Char).Value = "0"; // "0" insert, 1 update
+                                cmdPrice.Parameters.Add("@MRP", SqlDbType.Decimal).Value = _price;
+                                cmdPrice.Parameters.Add("@Qty", SqlDbType.Decimal).Value = _qty;
                                 // The default unit price is derived from the line amount plus both
                                 // taxes, less discount and other charges. For example, Amt 100,
                                 // CGST 9, SGST 9, Discount 5 and OtherCharges 2 give 100 + 9 + 9 -
                                 // 5 - 2 = 111.
-                                xyz.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = _Amt + _cgst + _sgst - _disc - _other;
-                                xyz.Parameters.Add("@UnitPriceX", SqlDbType.Decimal).Value = _saleprice;
-                                xyz.Parameters.Add("@isFOC", SqlDbType.Bit).Value = _isFOC;
-                                xyz.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
-                                xyz.Parameters.Add("@SProductID", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
+                                cmdPrice.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = _Amt + _cgst + _sgst - _disc - _other;
+                                cmdPrice.Parameters.Add("@UnitPriceX", SqlDbType.Decimal).Value = _saleprice;
+                                cmdPrice.Parameters.Add("@isFOC", SqlDbType.Bit).Value = _isFOC;
+                                cmdPrice.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
+                                cmdPrice.Parameters.Add("@SProductID", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
 
                                 SqlParameter param1 = new SqlParameter("@CQty", SqlDbType.Decimal);
                                 SqlParameter param2 = new SqlParameter("@CPrice", SqlDbType.Decimal);
@@ -186,14 +186,14 @@ namespace Quatetro
                                 param1.Precision = param2.Precision = 18;
                                 param1.Scale = param2.Scale = 3;
                                 param1.Direction = param2.Direction = ParameterDirection.Output;
-                                xyz.Parameters.Add(param1);
-                                xyz.Parameters.Add(param2);
+                                cmdPrice.Parameters.Add(param1);
+                                cmdPrice.Parameters.Add(param2);
 
-                                xyz.ExecuteNonQuery(); // execute query
+                                cmdPrice.ExecuteNonQuery(); // execute query
 
-                                _subid = xyz.Parameters["@SProductID"].Value.ToString();
-                                _cqty = Convert.ToDecimal(xyz.Parameters["@CQty"].Value);
-                                _cprice = Convert.ToDecimal(xyz.Parameters["@CPrice"].Value);
+                                _subid = cmdPrice.Parameters["@SProductID"].Value.ToString();
+                                _cqty = Convert.ToDecimal(cmdPrice.Parameters["@CQty"].Value);
+                                _cprice = Convert.ToDecimal(cmdPrice.Parameters["@CPrice"].Value);
 
                                 // all sub product
                                 SqlDataAdapter ad_subproduct = new SqlDataAdapter("spSelectSubProducts", dr.connection);
@@ -210,35 +210,35 @@ namespace Quatetro
                                     // master product
                                     if (_subid != sub_key)
                                     {
-                                        SqlCommand abc = new SqlCommand("spSetPriceSub", dr.connection);
-                                        abc.CommandType = CommandType.StoredProcedure;
+                                        SqlCommand cmdSub = new SqlCommand("spSetPriceSub", dr.connection);
+                                        cmdSub.CommandType = CommandType.StoredProcedure;
 
-                                        abc.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = sub_key;
-                                        abc.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _RecNo;
-                                        abc.Parameters.Add("@Category", SqlDbType.Char).Value = "0";
-                                        abc.Parameters.Add("@Mode", SqlDbType.Char).Value = "0"; // "0" insert, 1 update
+                                        cmdSub.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = sub_key;
+                                        cmdSub.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _RecNo;
+                                        cmdSub.Parameters.Add("@Category", SqlDbType.Char).Value = "0";
+                                        cmdSub.Parameters.Add("@Mode", SqlDbType.Char).Value = "0"; // "0" insert, 1 update
 
-                                        abc.Parameters.Add("@StockID", SqlDbType.VarChar).Value = _subid;
-                                        abc.Parameters.Add("@Qty", SqlDbType.Decimal).Value = _cqty;
-                                        abc.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = _cprice;
+                                        cmdSub.Parameters.Add("@StockID", SqlDbType.VarChar).Value = _subid;
+                                        cmdSub.Parameters.Add("@Qty", SqlDbType.Decimal).Value = _cqty;
+                                        cmdSub.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = _cprice;
                                         // These values are read by column position, so the result
                                         // set of spSelectSubProducts must keep this column order:
                                         // ID, contain qty, purchase flag, default flag, loose
                                         // flag, profit, min price, wholesale price, then the three
                                         // auto flags.
-                                        abc.Parameters.Add("@ContainQty", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][1]);
-                                        abc.Parameters.Add("@isPurchase", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][2]); // Auto Update Price
-                                        abc.Parameters.Add("@isDefault", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][3]);
-                                        abc.Parameters.Add("@isLoose", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][4]);
-                                        abc.Parameters.Add("@isFOC", SqlDbType.Bit).Value = _isFOC;
-                                        abc.Parameters.Add("@ProfitPercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][5]);
-                                        abc.Parameters.Add("@MinPricePercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][6]);
-                                        abc.Parameters.Add("@WPricePercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][7]);
-                                        abc.Parameters.Add("@isAutoPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][8]);
-                                        abc.Parameters.Add("@isAutoWPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][9]);
-                                        abc.Parameters.Add("@isAutoMinPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][10]);
-                                        abc.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
-                                        abc.ExecuteNonQuery();
+                                        cmdSub.Parameters.Add("@ContainQty", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][1]);
+                                        cmdSub.Parameters.Add("@isPurchase", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][2]); // Auto Update Price
+                                        cmdSub.Parameters.Add("@isDefault", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][3]);
+                                        cmdSub.Parameters.Add("@isLoose", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][4]);
+                                        cmdSub.Parameters.Add("@isFOC", SqlDbType.Bit).Value = _isFOC;
+                                        cmdSub.Parameters.Add("@ProfitPercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][5]);
+                                        cmdSub.Parameters.Add("@MinPricePercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][6]);
+                                        cmdSub.Parameters.Add("@WPricePercent", SqlDbType.Decimal).Value = Convert.ToDecimal(ds_subproduct.Tables[0].Rows[j][7]);
+                                        cmdSub.Parameters.Add("@isAutoPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][8]);
+                                        cmdSub.Parameters.Add("@isAutoWPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][9]);
+                                        cmdSub.Parameters.Add("@isAutoMinPrice", SqlDbType.Bit).Value = Convert.ToBoolean(ds_subproduct.Tables[0].Rows[j][10]);
+                                        cmdSub.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
+                                        cmdSub.ExecuteNonQuery();
                                     }
                                 }
                             }
