@@ -292,13 +292,13 @@ namespace Quatetro
                 }
                 skip += 32;
                 string TOTExGST = "TOTAL";
-                int abc = 0;
+                int cutWidth = 0;
                 // Tax-registered shops get an excluding-tax subtotal and a tax line, and the total
                 // label becomes "Total (Inc.SST)". The 6% in the label is fixed text; the amount
                 // printed comes from the database.
                 if (isGSTREGISTERED)
                 {
-                    abc = 0;
+                    cutWidth = 0;
                     TOTExGST = "Total (Inc.SST)";
                     RectangleF drawRect1Exgst;
 
@@ -323,7 +323,7 @@ namespace Quatetro
 
 
                 drawRect1d = new RectangleF(x + 170, y + skip, 110, 15);
-                printGraph.DrawString(TOTExGST, aFont, solidBrush, x + 60 - abc, y + skip);
+                printGraph.DrawString(TOTExGST, aFont, solidBrush, x + 60 - cutWidth, y + skip);
 
                 printGraph.DrawString(":", aFont, solidBrush, x + 165, y + skip);
                 printGraph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", t1Amt), aFont, solidBrush, drawRect1d, drawFormat3);
