@@ -255,15 +255,15 @@ namespace Quatetro
 
                     if (ds.Tables[0].Rows[0][3].ToString() != string.Empty)
                     {
-                        // tpye is always "0", so neither customer block below ever runs. The
-                        // customer name and member details are not printed.
-                        string tpye = "0";
-                        if (tpye == "1")
+                        // printCustomerMode is always "0", so neither customer block below ever runs.
+                        // The customer name and member details are not printed.
+                        string printCustomerMode = "0";
+                        if (printCustomerMode == "1")
                         {
                             vcurr += 16;
                             graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
                         }
-                        else if (tpye == "2")
+                        else if (printCustomerMode == "2")
                         {
                             string mbrid = ds.Tables[0].Rows[0][2].ToString();
                             if (mbrid != "-")
@@ -338,8 +338,8 @@ namespace Quatetro
                         // that uses commas the check does not match, and the raw text is printed.
                         if (qty1.Contains("."))
                         {
-                            string[] qass = qty1.Split('.');
-                            if (Convert.ToInt32(qass[1]) > 0)
+                            string[] qtyParts = qty1.Split('.');
+                            if (Convert.ToInt32(qtyParts[1]) > 0)
                                 qty1 = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][7]);
                             else qty1 = string.Format("{0:#,##0}", ds.Tables[1].Rows[i][7]);
                         }
@@ -648,13 +648,13 @@ namespace Quatetro
 
                     if (ds.Tables[0].Rows[0][3].ToString() != string.Empty)
                     {
-                        string tpye = "0";
-                        if (tpye == "1")
+                        string printCustomerMode = "0";
+                        if (printCustomerMode == "1")
                         {
                             vcurr += 16;
                             graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
                         }
-                        else if (tpye == "2")
+                        else if (printCustomerMode == "2")
                         {
                             string mbrid = ds.Tables[0].Rows[0][2].ToString();
                             if (mbrid != "-")
@@ -731,8 +731,8 @@ namespace Quatetro
                         // current culture's decimal separator.
                         if (uni.Contains("."))
                         {
-                            string[] qass = uni.Split('.');
-                            if (Convert.ToInt32(qass[1]) > 0)
+                            string[] qtyParts = uni.Split('.');
+                            if (Convert.ToInt32(qtyParts[1]) > 0)
                                 uni = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][7]);
                             else uni = string.Format("{0:#,##0}", ds.Tables[1].Rows[i][7]);
                         }
