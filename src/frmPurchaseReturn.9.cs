@@ -115,15 +115,15 @@ namespace Quatetro
                         }
                         else if (e.Column.Caption == "Disc" && e.Value.ToString() != "" && !chbAuto.Checked)
                         {
-                            string hj = e.Value.ToString();
+                            string discText = e.Value.ToString();
                             decimal Amt = Convert.ToDecimal(gvStock.GetRowCellValue(e.RowHandle, gvStock.Columns["Amt"])), Disc = 0.00m;
                             // A trailing "%" makes the discount a share of Amt, so "10%" on 200 is
                             // 20. Only the last character is stripped, so the percent sign must
                             // come last.
-                            if (hj.Contains("%"))
+                            if (discText.Contains("%"))
                             {
-                                hj = hj.Substring(0, hj.Length - 1);
-                                Disc = Convert.ToDecimal(hj) / 100;
+                                discText = discText.Substring(0, discText.Length - 1);
+                                Disc = Convert.ToDecimal(discText) / 100;
                                 Disc = Disc * Amt;
                             }
                             else
