@@ -21,12 +21,12 @@ namespace Quatetro
             {
                 dr.Open();
 
-                SqlDataAdapter asp = new SqlDataAdapter("spHoldItem", dr.connection);
-                asp.SelectCommand.CommandType = CommandType.StoredProcedure;
-                asp.SelectCommand.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = this.passHoldNo;
+                SqlDataAdapter daHold = new SqlDataAdapter("spHoldItem", dr.connection);
+                daHold.SelectCommand.CommandType = CommandType.StoredProcedure;
+                daHold.SelectCommand.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = this.passHoldNo;
 
                 DataSet dsl = new DataSet();
-                asp.Fill(dsl, "spHoldItem");
+                daHold.Fill(dsl, "spHoldItem");
                 if (dsl.Tables[0].Rows.Count > 0)
                 {
                     _SALESPERSONNAME = dsl.Tables[0].Rows[0][0].ToString();
@@ -41,12 +41,12 @@ namespace Quatetro
                     // the cashier type a name again.
                     if (_MEMBERID != "-")
                     {
-                        SqlDataAdapter ask = new SqlDataAdapter("spSrcCustomer", dr.connection);
-                        ask.SelectCommand.CommandType = CommandType.StoredProcedure;
-                        ask.SelectCommand.Parameters.Add("@CustID", SqlDbType.VarChar).Value = _MEMBERID;
+                        SqlDataAdapter daCustomer = new SqlDataAdapter("spSrcCustomer", dr.connection);
+                        daCustomer.SelectCommand.CommandType = CommandType.StoredProcedure;
+                        daCustomer.SelectCommand.Parameters.Add("@CustID", SqlDbType.VarChar).Value = _MEMBERID;
 
                         DataSet dsc = new DataSet();
-                        ask.Fill(dsc, "spSrcCustomer");
+                        daCustomer.Fill(dsc, "spSrcCustomer");
                         if ((dsc.Tables[0].Rows.Count > 0) && (dsc.Tables[0].Rows[0][0] != DBNull.Value))
                         {
                             txtCustID.Text = string.Empty;
