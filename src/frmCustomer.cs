@@ -295,11 +295,11 @@ namespace Quatetro
         protected void DrawButton(System.Drawing.Graphics g, System.Drawing.Rectangle r)
         {
             var viewInfo = buttonEdit1.Properties.CreateViewInfo() as ButtonEditViewInfo;
-            var painer = buttonEdit1.Properties.CreatePainter() as ButtonEditPainter;
+            var painter = buttonEdit1.Properties.CreatePainter() as ButtonEditPainter;
             viewInfo.Bounds = r;
             viewInfo.CalcViewInfo(g);
             var e = new ControlGraphicsInfoArgs(viewInfo, new DevExpress.Utils.Drawing.GraphicsCache(g), r);
-            painer.Draw(e);
+            painter.Draw(e);
             e.Cache.Dispose();
         }
 
