@@ -250,36 +250,36 @@ namespace Quatetro
                                 else if(desc.Length>23){
                                     desc = desc.Substring(0, 23);
                                 }
-                                string staff = ds.Tables[1].Rows[i][7].ToString();
+                                string itemQty = ds.Tables[1].Rows[i][7].ToString();
 
                                 // A quantity with a nonzero fraction is shown with two decimals
                                 // and a whole quantity with none, so 2.50 prints as "2.50" and
                                 // 2.00 prints as "2". Convert.ToInt32 throws if the part after the
                                 // dot is not numeric.
-                                if (staff.Contains("."))
+                                if (itemQty.Contains("."))
                                 {
-                                    string[] split = staff.Split('.');
+                                    string[] split = itemQty.Split('.');
                                     // Only the part after the first dot is checked, so the value
                                     // must hold a single decimal point.
                                     if (Convert.ToInt32(split[1]) > 0)
-                                        staff = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][7]);
+                                        itemQty = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][7]);
                                     else
-                                        staff = string.Format("{0:#,##0}", ds.Tables[1].Rows[i][7]);
+                                        itemQty = string.Format("{0:#,##0}", ds.Tables[1].Rows[i][7]);
                                 }
                                 string price = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][8]);
                                 string LineTotal = string.Format("{0:#,##0.00}", ds.Tables[1].Rows[i][13]);
                                 qty = "";
 
-                                string trans = ds.Tables[1].Rows[i][5].ToString();
-                                string ate = null;
+                                string uom = ds.Tables[1].Rows[i][5].ToString();
+                                string priceLine = null;
                                 // The second line of each item is "1", the upper-cased column 5
                                 // text, then " @" and the currency-prefixed unit price.
-                                ate = "1" + trans.ToUpper() + " @" + CURRENCY + price;
+                                priceLine = "1" + uom.ToUpper() + " @" + CURRENCY + price;
                                 // Right-aligns the quantity in a 7-character field; a longer value
                                 // pushes the rest of the line to the right.
-                                if (staff.Length < 7)
+                                if (itemQty.Length < 7)
                                 {
-                                    int leng = 7 - staff.Length;
+                                    int leng = 7 - itemQty.Length;
                                     for (int y = 0; y < leng; ++y)
                                     {
                                         qtyTo = qtyTo + " ";
@@ -297,9 +297,9 @@ namespace Quatetro
                                 }
 
                                 PosY += FontHeight + 5;
-                                FontHeight = BXLAPI.PrintDeviceFont(PosX, PosY, @"FontA1x1", 9, desc + aftercal + qtyTo + staff + totalTo + LineTotal + " " + qty);
+                                FontHeight = BXLAPI.PrintDeviceFont(PosX, PosY, @"FontA1x1", 9, desc + aftercal + qtyTo + itemQty + totalTo + LineTotal + " " + qty);
                                 PosY += FontHeight + 5;
-                                FontHeight = BXLAPI.PrintDeviceFont(PosX, PosY, @"FontA1x1", 9, ate);
+                                FontHeight = BXLAPI.PrintDeviceFont(PosX, PosY, @"FontA1x1", 9, priceLine);
                             }
 
                             PosY += FontHeight + 5;
