@@ -45,7 +45,7 @@ namespace Quatetro
             decimal PaidTotal;
             decimal GrandTotal;
             decimal RoundingAdj;
-            int height;
+            int row;
             int leftmargin;
             int topmargin;
             Font font1;
@@ -62,7 +62,7 @@ namespace Quatetro
             float lineheight;
             Graphics g;
             SolidBrush backGroundBrush;
-            SolidBrush redBrush;
+            SolidBrush blackBrush;
             StringFormat fmtCenter;
             string imageFilePath;
             RectangleF rectCenter;
@@ -74,8 +74,8 @@ namespace Quatetro
             RectangleF rectAmt;
             RectangleF rectAmt2;
             RectangleF amtline;
-            string dx;
-            int TWO;
+            string totalLabel;
+            int cutWidth;
             RectangleF rectAmt3;
             RectangleF rectAddress;
             RectangleF rectPaid;
@@ -99,7 +99,7 @@ namespace Quatetro
             string vRegAdd1;
             string vRegAdd2;
             string vRegAdd3;
-            int pageno;
+            int yPos;
             string tenderedStr;
             decimal GST_6;
             string GST_6str;
@@ -119,7 +119,7 @@ namespace Quatetro
                 vGstVal = "";
                 CalServChg = 0.00M;
                 CalTaxable = 0.00M;
-                TWO = 2;
+                cutWidth = 2;
                 CalGSTAmt = 0.00M;
                 CalTotalvat = 0.00M;
                 CalSubtotalvat = 0.00M;
@@ -189,9 +189,9 @@ namespace Quatetro
                 BALstr = CURRENCY + System.String.Format("{0:#,##0.00;- #,##0.00;0.00}", BALval);
                 totalpayable = "";
                 totalpayable = String.Format("{0:#,##0.00}", SubTotal + RoundingAdj);
-                // pageno is the running vertical offset in pixels from the top of the page, not a
-                // page count. Each row adds its own height to it before drawing.
-                pageno = 1;
+                // yPos is the running vertical offset in pixels from the top of the page. Each row
+                // adds its own height to it before drawing.
+                yPos = 1;
                 leftmargin = 1;
                 topmargin = 1;
 
@@ -220,7 +220,7 @@ namespace Quatetro
 
                 //BackGround Brush
                 backGroundBrush = new SolidBrush(Color.Silver);
-                redBrush = new SolidBrush(Color.Black);
+                blackBrush = new SolidBrush(Color.Black);
                 fmtCenter = new StringFormat();
                 fmtCenter.Alignment = StringAlignment.Center; //horizontal alignement
                 fmtCenter.LineAlignment = StringAlignment.Center; //vertical alignement
@@ -235,113 +235,113 @@ namespace Quatetro
                     // it can be lined up for each store.
                     logofontsize_w = System.Convert.ToInt32(gap2);
                     logofontsize_h = System.Convert.ToInt32(gap3);
-                    g.DrawString(COMPANY, hfont, redBrush, leftmargin + 60, topmargin + pageno);
+                    g.DrawString(COMPANY, hfont, blackBrush, leftmargin + 60, topmargin + yPos);
                     if (COMPANY1 != string.Empty)
                     {
                         // A second company line moves everything below it down 18 px.
-                        pageno = pageno + 18;
-                        g.DrawString(COMPANY1, hfont, redBrush, leftmargin + 60, topmargin + pageno);
+                        yPos = yPos + 18;
+                        g.DrawString(COMPANY1, hfont, blackBrush, leftmargin + 60, topmargin + yPos);
                     }
                     
                     // The logo is scaled to 60 x 50 no matter its real size, which is why the text
                     // starts 60 to 65 px to the right.
                     g.DrawImage(logo, leftmargin, topmargin, 60, 50);
-                    g.DrawString(REGDNO, regfont, redBrush, leftmargin + logofontsize_w, topmargin + logofontsize_h + 47);
+                    g.DrawString(REGDNO, regfont, blackBrush, leftmargin + logofontsize_w, topmargin + logofontsize_h + 47);
                     
-                    pageno = pageno + 20;
-                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
-                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
+                    yPos = yPos + 20;
+                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
+                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
                     // Fax takes priority over the second phone. A value of 7 characters or fewer
                     // counts as not set, so short values are never printed.
-                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, redBrush, leftmargin + 65, topmargin + pageno); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, redBrush, leftmargin + 65, topmargin + pageno); else g.DrawString("TEL:" + PH1, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
+                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, blackBrush, leftmargin + 65, topmargin + yPos); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, blackBrush, leftmargin + 65, topmargin + yPos); else g.DrawString("TEL:" + PH1, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
                     //Email
                     if (EMAIL != "" && EMAIL.Length > 10)
                     {
-                        g.DrawString("EMAIL:" + EMAIL, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                        pageno = pageno + 15;
+                        g.DrawString("EMAIL:" + EMAIL, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                        yPos = yPos + 15;
                     }
                     // The tax number row is only printed for a tax-registered store, and only then
                     // does it take up vertical space.
                     if (isGSTREGISTERED)
                     {
-                        g.DrawString(vGST + GSTNO, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                        pageno = pageno + 13;
+                        g.DrawString(vGST + GSTNO, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                        yPos = yPos + 13;
                     }
                 }
                 else
                 {
-                    g.DrawString(COMPANY, hfont, redBrush, leftmargin, topmargin + pageno);
+                    g.DrawString(COMPANY, hfont, blackBrush, leftmargin, topmargin + yPos);
                     if (COMPANY1 != string.Empty)
                     {
-                        pageno = pageno + 18;
-                        g.DrawString(COMPANY1, hfont, redBrush, leftmargin, topmargin + pageno);
+                        yPos = yPos + 18;
+                        g.DrawString(COMPANY1, hfont, blackBrush, leftmargin, topmargin + yPos);
                     }
                     // With no logo, gap1 is the horizontal offset for the registration number
                     // line.
                     logofontsize_w = System.Convert.ToInt32(gap1);
-                    g.DrawString(REGDNO, regfont, redBrush, leftmargin + logofontsize_w, topmargin + pageno + 18);
-                    pageno = pageno + 25;
-                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
-                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
-                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, redBrush, leftmargin, topmargin + pageno); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, redBrush, leftmargin, topmargin + pageno); else g.DrawString("TEL:" + PH1, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
+                    g.DrawString(REGDNO, regfont, blackBrush, leftmargin + logofontsize_w, topmargin + yPos + 18);
+                    yPos = yPos + 25;
+                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
+                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
+                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, blackBrush, leftmargin, topmargin + yPos); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, blackBrush, leftmargin, topmargin + yPos); else g.DrawString("TEL:" + PH1, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
                     //Email
                     if (EMAIL != "" && EMAIL.Length > 10)
                     {
-                        g.DrawString("EMAIL:" + EMAIL, footerfont, redBrush, leftmargin, topmargin + pageno);
-                        pageno = pageno + 15;
+                        g.DrawString("EMAIL:" + EMAIL, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                        yPos = yPos + 15;
                     }
                     if (isGSTREGISTERED)
                     {
-                        g.DrawString(vGST + GSTNO, footerfont, redBrush, leftmargin, topmargin + pageno);
-                        pageno += 15;
+                        g.DrawString(vGST + GSTNO, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                        yPos += 15;
                     }
                     if (REGD != "")
                     {
-                        g.DrawString(REGD, footerfont, redBrush, leftmargin, topmargin + pageno);
-                        pageno += 13;
+                        g.DrawString(REGD, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                        yPos += 13;
                     }
                 }
 
                 // The title box is 280 px wide, the width of the paper roll. Every centred and
                 // right-aligned column below fits within it.
-                pageno += 12;
-                rectCenter = new RectangleF(leftmargin - 1, topmargin + pageno, 280, 15);
-                g.DrawString(ReceiptTitle, boldfont, redBrush, rectCenter, fmtCenter);
+                yPos += 12;
+                rectCenter = new RectangleF(leftmargin - 1, topmargin + yPos, 280, 15);
+                g.DrawString(ReceiptTitle, boldfont, blackBrush, rectCenter, fmtCenter);
 
-                pageno = pageno + 17;
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno = pageno + 15;
+                yPos = yPos + 17;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos = yPos + 15;
 
                 // An invoice number of up to 9 characters leaves room for the cashier on the same
                 // row at x 148. A longer one moves the cashier to its own row so the two don't
                 // overlap.
                 if (InvoiceNumber.Length <= 9)
                 {
-                    g.DrawString("INVOICE", afont, redBrush, leftmargin, topmargin + pageno);
-                    g.DrawString(":" + InvoiceNumber, afont, redBrush, leftmargin + 50, topmargin + pageno);
-                    g.DrawString("CASHIER: " + vCashier.ToUpper(), afont, redBrush, leftmargin + 147, topmargin + pageno);
+                    g.DrawString("INVOICE", afont, blackBrush, leftmargin, topmargin + yPos);
+                    g.DrawString(":" + InvoiceNumber, afont, blackBrush, leftmargin + 50, topmargin + yPos);
+                    g.DrawString("CASHIER: " + vCashier.ToUpper(), afont, blackBrush, leftmargin + 147, topmargin + yPos);
                 }
                 else
                 {
-                    g.DrawString("INVOICE", afont, redBrush, leftmargin, topmargin + pageno);
-                    g.DrawString(":" + InvoiceNumber, afont, redBrush, leftmargin + 50, topmargin + pageno);
-                    pageno = pageno + 15;
-                    g.DrawString("CASHIER", afont, redBrush, leftmargin, topmargin + pageno);
-                    g.DrawString(":" + vCashier.ToUpper(), afont, redBrush, leftmargin + 50, topmargin + pageno);
+                    g.DrawString("INVOICE", afont, blackBrush, leftmargin, topmargin + yPos);
+                    g.DrawString(":" + InvoiceNumber, afont, blackBrush, leftmargin + 50, topmargin + yPos);
+                    yPos = yPos + 15;
+                    g.DrawString("CASHIER", afont, blackBrush, leftmargin, topmargin + yPos);
+                    g.DrawString(":" + vCashier.ToUpper(), afont, blackBrush, leftmargin + 50, topmargin + yPos);
                 }
 
-                pageno = pageno + 16;
+                yPos = yPos + 16;
                  // The date comes from header column 1 and is shown in upper case, for example
                  // 05-MAR-2024 14:30.
-                 g.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", dsx.Tables[0].Rows[0][1]).ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
-                 g.DrawString("PAYMENT", afont, redBrush, leftmargin + 147, topmargin + pageno);
-                 g.DrawString(": " + vPaymentMode.ToUpper(), afont, redBrush, leftmargin + 203, topmargin + pageno);
+                 g.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", dsx.Tables[0].Rows[0][1]).ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
+                 g.DrawString("PAYMENT", afont, blackBrush, leftmargin + 147, topmargin + yPos);
+                 g.DrawString(": " + vPaymentMode.ToUpper(), afont, blackBrush, leftmargin + 203, topmargin + yPos);
 
                 // Customer details are only printed when the invoice has a customer name (header
                 // column 3).
@@ -351,8 +351,8 @@ namespace Quatetro
                     // prints name, address and phone.
                     if (PRINTCUSTOMERMODE == "1")
                     {
-                        pageno = pageno + 16;
-                        g.DrawString("CUSTOMER:" + dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
+                        yPos = yPos + 16;
+                        g.DrawString("CUSTOMER:" + dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
                     }
                     else if (PRINTCUSTOMERMODE == "2")
                     {
@@ -382,33 +382,33 @@ namespace Quatetro
                                 vRegAdd1 = dsxMember.Tables[0].Rows[0][11].ToString();
                                 vRegAdd2 = dsxMember.Tables[0].Rows[0][12].ToString();
                                 vRegAdd3 = dsxMember.Tables[0].Rows[0][13].ToString();
-                                pageno = pageno + 16;
-                                g.DrawString("CUSTOMER DETAILS:", afont, redBrush, leftmargin, topmargin + pageno);
-                                pageno = pageno + 16;
-                                g.DrawString(dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
-                                pageno = pageno + 16;
-                                g.DrawString(vRegAdd1 + " " + vRegAdd2, afont, redBrush, leftmargin, topmargin + pageno);
+                                yPos = yPos + 16;
+                                g.DrawString("CUSTOMER DETAILS:", afont, blackBrush, leftmargin, topmargin + yPos);
+                                yPos = yPos + 16;
+                                g.DrawString(dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
+                                yPos = yPos + 16;
+                                g.DrawString(vRegAdd1 + " " + vRegAdd2, afont, blackBrush, leftmargin, topmargin + yPos);
                                 // The third address line only takes a row when it is not empty.
                                 if (vRegAdd3 != string.Empty)
                                 {
-                                    pageno = pageno + 16;
-                                    g.DrawString(vRegAdd3, afont, redBrush, leftmargin, topmargin + pageno);
+                                    yPos = yPos + 16;
+                                    g.DrawString(vRegAdd3, afont, blackBrush, leftmargin, topmargin + yPos);
                                 }
-                                pageno = pageno + 16;
+                                yPos = yPos + 16;
                                 // The value printed after "PH:" is member column 9.
-                                g.DrawString("PH:" + vRegno, afont, redBrush, leftmargin, topmargin + pageno);
+                                g.DrawString("PH:" + vRegno, afont, blackBrush, leftmargin, topmargin + yPos);
                             }
                         }
                     }
                 }
 
-                pageno = pageno + 17;
+                yPos = yPos + 17;
 
-                PtTop = new Point(leftmargin, topmargin + pageno);
-                PtBottom = new Point(leftmargin + 280, topmargin + pageno);
+                PtTop = new Point(leftmargin, topmargin + yPos);
+                PtBottom = new Point(leftmargin + 280, topmargin + yPos);
 
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno = pageno + 10;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos = yPos + 10;
 
                 fmtCenter = new StringFormat();
                 fmtCenter.Alignment = StringAlignment.Center; //horizontal alignement
@@ -421,133 +421,133 @@ namespace Quatetro
                 rightformat.LineAlignment = StringAlignment.Center; //vertical alignement
                 // The earlier column rectangles are replaced straight away. Only the second set,
                 // 190 + 35 + 55 = 280 px wide, is used for the heading.
-                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 170, 18);
-                rectAmt = new RectangleF(leftmargin + 170, topmargin + pageno, 30, 18);
-                rectAmt2 = new RectangleF(leftmargin + 200, topmargin + pageno, 75, 18);
-                amtline = new RectangleF(leftmargin + 275, topmargin + pageno, 5, 18);
-                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 190, 18);
-                rectAmt = new RectangleF(leftmargin + 190, topmargin + pageno, 35, 18);
-                rectAmt2 = new RectangleF(leftmargin + 225, topmargin + pageno, 55, 18);
-                g.DrawString("DESCRIPTION", afont, redBrush, rectAmt1, fmtCenter);
-                g.DrawString("QTY", afont, redBrush, rectAmt, fmtCenter);
-                g.DrawString(CURRENCY, afont, redBrush, rectAmt2, fmtCenter);
+                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 170, 18);
+                rectAmt = new RectangleF(leftmargin + 170, topmargin + yPos, 30, 18);
+                rectAmt2 = new RectangleF(leftmargin + 200, topmargin + yPos, 75, 18);
+                amtline = new RectangleF(leftmargin + 275, topmargin + yPos, 5, 18);
+                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 190, 18);
+                rectAmt = new RectangleF(leftmargin + 190, topmargin + yPos, 35, 18);
+                rectAmt2 = new RectangleF(leftmargin + 225, topmargin + yPos, 55, 18);
+                g.DrawString("DESCRIPTION", afont, blackBrush, rectAmt1, fmtCenter);
+                g.DrawString("QTY", afont, blackBrush, rectAmt, fmtCenter);
+                g.DrawString(CURRENCY, afont, blackBrush, rectAmt2, fmtCenter);
 
-                height = 0;
+                row = 0;
                 // Each item takes a 20 px row, and the 24 px rectangle lets a long description
                 // wrap onto a second line.
-                for (height = height; height < dsx.Tables[1].Rows.Count; height++)
+                for (; row < dsx.Tables[1].Rows.Count; row++)
                 {
-                    pageno = pageno + 20;
-                    string crdid = dsx.Tables[1].Rows[height][0].ToString();
-                    string arno = dsx.Tables[1].Rows[height][2].ToString();
-                    string qty = dsx.Tables[1].Rows[height][7].ToString();
+                    yPos = yPos + 20;
+                    string crdid = dsx.Tables[1].Rows[row][0].ToString();
+                    string arno = dsx.Tables[1].Rows[row][2].ToString();
+                    string qty = dsx.Tables[1].Rows[row][7].ToString();
                     // Whole quantities are shown with no decimals and fractional ones with two.
                     // For example "2.000" prints as "2" and "1.500" prints as "1.50".
                     if (qty.Contains("."))
                     {
                         var arrqty = qty.Split('.');
                         if (Convert.ToInt32(arrqty[1]) > 0)
-                            qty = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][7]);
+                            qty = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][7]);
                         else
-                            qty = String.Format("{0:#,##0}", dsx.Tables[1].Rows[height][7]);
+                            qty = String.Format("{0:#,##0}", dsx.Tables[1].Rows[row][7]);
                     }
-                    string rpsal = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][9]);
-                    string disc = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][12]);
-                    string GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][13]);
+                    string rpsal = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][9]);
+                    string disc = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][12]);
+                    string GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][13]);
                     // For a tax-registered store the amount column shows item column 9 instead of
                     // column 13.
-                    if (isGSTREGISTERED) GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][9]);
-                    string subamt = dsx.Tables[1].Rows[height][15].ToString();
-                    string unit = dsx.Tables[1].Rows[height][5].ToString();
+                    if (isGSTREGISTERED) GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][9]);
+                    string subamt = dsx.Tables[1].Rows[row][15].ToString();
+                    string unit = dsx.Tables[1].Rows[row][5].ToString();
                     // calrpsal, disc and subamt are worked out but not drawn in this layout.
                     string calrpsal = "1 " + unit.ToUpper() + "@" + CURRENCY + "." + rpsal;
-                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 170, 25);
-                    rectAmt = new RectangleF(leftmargin + 170, topmargin + pageno, 30, 25);
-                    rectAmt2 = new RectangleF(leftmargin + 200, topmargin + pageno, 60, 25);
-                    rectAmt3 = new RectangleF(leftmargin + 260, topmargin + pageno, 20, 25);
+                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 170, 25);
+                    rectAmt = new RectangleF(leftmargin + 170, topmargin + yPos, 30, 25);
+                    rectAmt2 = new RectangleF(leftmargin + 200, topmargin + yPos, 60, 25);
+                    rectAmt3 = new RectangleF(leftmargin + 260, topmargin + yPos, 20, 25);
                     // As with the heading, only this second set of rectangles (185 / 35 / 60) is
                     // drawn with.
-                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 185, 24);
-                    rectAmt = new RectangleF(leftmargin + 185, topmargin + pageno, 35, 24);
-                    rectAmt2 = new RectangleF(leftmargin + 220, topmargin + pageno, 60, 24);
-                    g.DrawString(arno.ToUpper(), afont, redBrush, rectAmt1, fmtLeft);
-                    g.DrawString(qty, afont, redBrush, rectAmt, fmtCenter);
-                    g.DrawString(GSTAMT, afont, redBrush, rectAmt2, rightformat);
+                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 185, 24);
+                    rectAmt = new RectangleF(leftmargin + 185, topmargin + yPos, 35, 24);
+                    rectAmt2 = new RectangleF(leftmargin + 220, topmargin + yPos, 60, 24);
+                    g.DrawString(arno.ToUpper(), afont, blackBrush, rectAmt1, fmtLeft);
+                    g.DrawString(qty, afont, blackBrush, rectAmt, fmtCenter);
+                    g.DrawString(GSTAMT, afont, blackBrush, rectAmt2, rightformat);
                     // A description longer than 24 characters is expected to wrap, so 10 px are
                     // added to keep the next item clear of it.
                     if (arno.Length > 24)
-                        pageno = pageno + 10;
+                        yPos = yPos + 10;
                 }
                 // There is a 32 px gap between the last item and the totals. The labels start at x
                 // 61, the colons are at x 166 and the amounts sit right-aligned in a 110 px box
                 // ending at the 280 px edge.
-                pageno = pageno + 32;
-                dx = "TOTAL";
-                TWO = 0;
+                yPos = yPos + 32;
+                totalLabel = "TOTAL";
+                cutWidth = 0;
                 // A tax-registered store gets two extra rows before the total, and the total label
                 // changes to show that it includes tax.
                 if (isGSTREGISTERED)
                 {
-                    TWO = 0;
-                    dx = "Total (Inc.SST)";
-                    rectTotal1 = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                    g.DrawString("TOTAL (Exc.SST)", afont, redBrush, leftmargin + 60, topmargin + pageno );
-                    g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
+                    cutWidth = 0;
+                    totalLabel = "Total (Inc.SST)";
+                    rectTotal1 = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                    g.DrawString("TOTAL (Exc.SST)", afont, blackBrush, leftmargin + 60, topmargin + yPos );
+                    g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
                     // The amount before tax comes from totals column 0.
-                    g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GrandTotal), afont, redBrush, rectTotal1, rightformat);
-                    pageno += 20;
-                    rectGrandTotal = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                    g.DrawString("SST @6%", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                    g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
+                    g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GrandTotal), afont, blackBrush, rectTotal1, rightformat);
+                    yPos += 20;
+                    rectGrandTotal = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                    g.DrawString("SST @6%", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                    g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
                     // The tax row shows totals column 1.
-                    g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", PaidTotal), afont, redBrush, rectGrandTotal, rightformat);
-                    pageno += 20;
+                    g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", PaidTotal), afont, blackBrush, rectGrandTotal, rightformat);
+                    yPos += 20;
                 }
 
-                rectChange = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                // TWO is 0 here, so the total label lines up with the other labels.
-                g.DrawString(dx, afont, redBrush, leftmargin + 60 - TWO, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", SubTotal), afont, redBrush, rectChange, rightformat);
-                pageno = pageno + 20;
+                rectChange = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                // cutWidth is 0 here, so the total label lines up with the other labels.
+                g.DrawString(totalLabel, afont, blackBrush, leftmargin + 60 - cutWidth, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", SubTotal), afont, blackBrush, rectChange, rightformat);
+                yPos = yPos + 20;
 
-                rectRounding = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                g.DrawString("ROUNDING ADJ", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
-                g.DrawString(String.Format("{0:#,##0.00;- #,##0.00;0.00}", RoundingAdj), afont, redBrush, rectRounding, rightformat);
+                rectRounding = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                g.DrawString("ROUNDING ADJ", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
+                g.DrawString(String.Format("{0:#,##0.00;- #,##0.00;0.00}", RoundingAdj), afont, blackBrush, rectRounding, rightformat);
 
-                pageno = pageno + 20;
-                rectTotal1 = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 20);
-                g.DrawString("GRAND TOTAL", totalfont, redBrush, leftmargin + 60, topmargin + pageno);
+                yPos = yPos + 20;
+                rectTotal1 = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 20);
+                g.DrawString("GRAND TOTAL", totalfont, blackBrush, leftmargin + 60, topmargin + yPos);
                 // Grand total uses an 11 pt bold font. Its colon is at x 164 instead of 166 to
                 // make up for the wider glyphs.
-                g.DrawString(":", totalfont, redBrush, leftmargin + 163, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + totalpayable, totalfont, redBrush, rectTotal1, rightformat);
+                g.DrawString(":", totalfont, blackBrush, leftmargin + 163, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + totalpayable, totalfont, blackBrush, rectTotal1, rightformat);
 
-                pageno = pageno + 22;
-                rectPaid = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 13);
-                g.DrawString("PAID", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GST_6), afont, redBrush, rectPaid, rightformat);
-                pageno = pageno + 20;
-                rectAddress = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 13);
-                g.DrawString("CHANGE", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
+                yPos = yPos + 22;
+                rectPaid = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 13);
+                g.DrawString("PAID", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GST_6), afont, blackBrush, rectPaid, rightformat);
+                yPos = yPos + 20;
+                rectAddress = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 13);
+                g.DrawString("CHANGE", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
                 // Change is worked out again from the rounded values; it gives the same result as
                 // BALval above. For example 50.00 - 47.47 - 0.03 = 2.50.
                 BALval = GST_6 - SubTotal - RoundingAdj;
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", System.Math.Round(Convert.ToDecimal(BALval), 2)), afont, redBrush, rectAddress, rightformat);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", System.Math.Round(Convert.ToDecimal(BALval), 2)), afont, blackBrush, rectAddress, rightformat);
 
-                pageno += 20;
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno += 10;
+                yPos += 20;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos += 10;
 
                 // The footer boxes are 276 px wide and centred.
-                amtline = new RectangleF(leftmargin, topmargin + pageno, 276, 15);
-                g.DrawString(FOOTER1, afont, redBrush, amtline, fmtCenter);
-                pageno = pageno + 18;
-                rectSubTotal = new RectangleF(leftmargin, topmargin + pageno, 276, 12);
-                g.DrawString(FOOTER2, afont, redBrush, rectSubTotal, fmtCenter);
+                amtline = new RectangleF(leftmargin, topmargin + yPos, 276, 15);
+                g.DrawString(FOOTER1, afont, blackBrush, amtline, fmtCenter);
+                yPos = yPos + 18;
+                rectSubTotal = new RectangleF(leftmargin, topmargin + yPos, 276, 12);
+                g.DrawString(FOOTER2, afont, blackBrush, rectSubTotal, fmtCenter);
             }
             else if (COUNTRY == "INDIA")
             {
@@ -559,7 +559,7 @@ namespace Quatetro
                 vLine = "-----------------------------------------------";
                 CalServChg = 0.00M;
                 CalTaxable = 0.00M;
-                TWO = 2;
+                cutWidth = 2;
                 CalGSTAmt = 0.00M;
                 CalTotalvat = 0.00M;
                 CalSubtotalvat = 0.00M;
@@ -619,7 +619,7 @@ namespace Quatetro
                 totalpayable = "";
                 // Same value as SubTotal + RoundingAdj. For example 47.47 + 0.03 = 47.50.
                 totalpayable = String.Format("{0:#,##0.00}", TOTALval);
-                pageno = 1;
+                yPos = 1;
                 leftmargin = 1;
                 topmargin = 1;
 
@@ -643,7 +643,7 @@ namespace Quatetro
 
                 //BackGround Brush
                 backGroundBrush = new SolidBrush(Color.Silver);
-                redBrush = new SolidBrush(Color.Black);
+                blackBrush = new SolidBrush(Color.Black);
                 fmtCenter = new StringFormat();
                 fmtCenter.Alignment = StringAlignment.Center; //horizontal alignement
                 fmtCenter.LineAlignment = StringAlignment.Center; //vertical alignement
@@ -654,83 +654,83 @@ namespace Quatetro
                     logo = System.Drawing.Image.FromFile(LogoPath + vLogo + ".png");
                     logofontsize_w = System.Convert.ToInt32(gap2);
                     logofontsize_h = System.Convert.ToInt32(gap3);
-                    g.DrawString(COMPANY, hfont, redBrush, leftmargin + 60, topmargin + pageno);
+                    g.DrawString(COMPANY, hfont, blackBrush, leftmargin + 60, topmargin + yPos);
                     // The logo is scaled to 60 x 50 no matter its real size, so the text starts 65
                     // px from the left.
                     g.DrawImage(logo, leftmargin, topmargin, 60, 50);
-                    pageno = pageno + 20;
-                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
-                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
-                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, redBrush, leftmargin + 65, topmargin + pageno); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, redBrush, leftmargin + 65, topmargin + pageno); else g.DrawString("TEL:" + PH1, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
+                    yPos = yPos + 20;
+                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
+                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
+                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, blackBrush, leftmargin + 65, topmargin + yPos); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, blackBrush, leftmargin + 65, topmargin + yPos); else g.DrawString("TEL:" + PH1, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
                     //Email
                     if (EMAIL != "" && EMAIL.Length > 10)
                     {
-                        g.DrawString("EMAIL:" + EMAIL, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                        pageno = pageno + 15;
+                        g.DrawString("EMAIL:" + EMAIL, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                        yPos = yPos + 15;
                     }
                     // The registration row is printed whether or not the store is tax-registered.
-                    g.DrawString(vRegno + REGDNO, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                    pageno = pageno + 13;
+                    g.DrawString(vRegno + REGDNO, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                    yPos = yPos + 13;
                     if (isGSTREGISTERED)
                     {
-                        g.DrawString(vGST + GSTNO, footerfont, redBrush, leftmargin + 65, topmargin + pageno);
-                        pageno = pageno + 13;
+                        g.DrawString(vGST + GSTNO, footerfont, blackBrush, leftmargin + 65, topmargin + yPos);
+                        yPos = yPos + 13;
                     }
                 }
                 else
                 {
-                    g.DrawString(COMPANY, hfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 20;
-                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
-                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
-                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, redBrush, leftmargin, topmargin + pageno); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, redBrush, leftmargin, topmargin + pageno); else g.DrawString("TEL:" + PH1, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 15;
+                    g.DrawString(COMPANY, hfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 20;
+                    g.DrawString(ADDRESS1 + ADDRESS2, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
+                    g.DrawString(ADDRESS3 + ADDRESS4, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
+                    if (FAX != "" && FAX.Length > 7) g.DrawString("TEL:" + PH1 + " FAX:" + FAX, footerfont, blackBrush, leftmargin, topmargin + yPos); else if (PH2 != "" && PH2.Length > 7) g.DrawString("TEL:" + PH1 + ",  " + PH2, footerfont, blackBrush, leftmargin, topmargin + yPos); else g.DrawString("TEL:" + PH1, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 15;
                     //Email
                     if (EMAIL != "" && EMAIL.Length > 10)
                     {
-                        g.DrawString("EMAIL:" + EMAIL, footerfont, redBrush, leftmargin, topmargin + pageno);
-                        pageno = pageno + 15;
+                        g.DrawString("EMAIL:" + EMAIL, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                        yPos = yPos + 15;
                     }
-                    g.DrawString(vRegno + REGDNO, footerfont, redBrush, leftmargin, topmargin + pageno);
-                    pageno = pageno + 13;
+                    g.DrawString(vRegno + REGDNO, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                    yPos = yPos + 13;
                     if (isGSTREGISTERED)
                     {
-                        g.DrawString(vGST + GSTNO, footerfont, redBrush, leftmargin, topmargin + pageno);
-                        pageno = pageno + 15;
+                        g.DrawString(vGST + GSTNO, footerfont, blackBrush, leftmargin, topmargin + yPos);
+                        yPos = yPos + 15;
                     }
                 }
 
-                pageno += 12;
-                rectCenter = new RectangleF(leftmargin - 1, topmargin + pageno, 280, 15);
-                g.DrawString(ReceiptTitle, boldfont, redBrush, rectCenter, fmtCenter);
+                yPos += 12;
+                rectCenter = new RectangleF(leftmargin - 1, topmargin + yPos, 280, 15);
+                g.DrawString(ReceiptTitle, boldfont, blackBrush, rectCenter, fmtCenter);
 
-                pageno = pageno + 17;
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno = pageno + 15;
+                yPos = yPos + 17;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos = yPos + 15;
 
                 // Invoice and cashier always share one row here, whatever the length of the
                 // invoice number.
-                g.DrawString("INVOICE", afont, redBrush, leftmargin, topmargin + pageno);
-                g.DrawString(":" + InvoiceNumber, afont, redBrush, leftmargin + 50, topmargin + pageno);
-                g.DrawString("CASHIER: " + vCashier.ToUpper(), afont, redBrush, leftmargin + 147, topmargin + pageno);
+                g.DrawString("INVOICE", afont, blackBrush, leftmargin, topmargin + yPos);
+                g.DrawString(":" + InvoiceNumber, afont, blackBrush, leftmargin + 50, topmargin + yPos);
+                g.DrawString("CASHIER: " + vCashier.ToUpper(), afont, blackBrush, leftmargin + 147, topmargin + yPos);
 
-                pageno = pageno + 16;
-                g.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", dsx.Tables[0].Rows[0][1]).ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
-                g.DrawString("PAYMENT", afont, redBrush, leftmargin + 147, topmargin + pageno);
-                g.DrawString(": " + vPaymentMode.ToUpper(), afont, redBrush, leftmargin + 203, topmargin + pageno);
+                yPos = yPos + 16;
+                g.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", dsx.Tables[0].Rows[0][1]).ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
+                g.DrawString("PAYMENT", afont, blackBrush, leftmargin + 147, topmargin + yPos);
+                g.DrawString(": " + vPaymentMode.ToUpper(), afont, blackBrush, leftmargin + 203, topmargin + yPos);
 
                 if (dsx.Tables[0].Rows[0][3].ToString() != string.Empty)
                 {
                     customerMode = "0";
                     if (customerMode == "1")
                     {
-                        pageno = pageno + 16;
-                        g.DrawString("CUSTOMER:" + dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
+                        yPos = yPos + 16;
+                        g.DrawString("CUSTOMER:" + dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
                     }
                     else if (customerMode == "2")
                     {
@@ -754,30 +754,30 @@ namespace Quatetro
                                 vRegAdd1 = dsxMember.Tables[0].Rows[0][11].ToString();
                                 vRegAdd2 = dsxMember.Tables[0].Rows[0][12].ToString();
                                 vRegAdd3 = dsxMember.Tables[0].Rows[0][13].ToString();
-                                pageno = pageno + 16;
-                                g.DrawString("CUSTOMER DETAILS:", afont, redBrush, leftmargin, topmargin + pageno);
-                                pageno = pageno + 16;
-                                g.DrawString(dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, redBrush, leftmargin, topmargin + pageno);
-                                pageno = pageno + 16;
-                                g.DrawString(vRegAdd1 + " " + vRegAdd2, afont, redBrush, leftmargin, topmargin + pageno);
+                                yPos = yPos + 16;
+                                g.DrawString("CUSTOMER DETAILS:", afont, blackBrush, leftmargin, topmargin + yPos);
+                                yPos = yPos + 16;
+                                g.DrawString(dsx.Tables[0].Rows[0][3].ToString().ToUpper(), afont, blackBrush, leftmargin, topmargin + yPos);
+                                yPos = yPos + 16;
+                                g.DrawString(vRegAdd1 + " " + vRegAdd2, afont, blackBrush, leftmargin, topmargin + yPos);
                                 if (vRegAdd3 != string.Empty)
                                 {
-                                    pageno = pageno + 16;
-                                    g.DrawString(vRegAdd3, afont, redBrush, leftmargin, topmargin + pageno);
+                                    yPos = yPos + 16;
+                                    g.DrawString(vRegAdd3, afont, blackBrush, leftmargin, topmargin + yPos);
                                 }
-                                pageno = pageno + 16;
-                                g.DrawString("PH:" + vRegno, afont, redBrush, leftmargin, topmargin + pageno);
+                                yPos = yPos + 16;
+                                g.DrawString("PH:" + vRegno, afont, blackBrush, leftmargin, topmargin + yPos);
                             }
                         }
                     }
                 }
 
-                pageno = pageno + 17;
-                PtTop = new Point(leftmargin, topmargin + pageno);
-                PtBottom = new Point(leftmargin + 280, topmargin + pageno);
+                yPos = yPos + 17;
+                PtTop = new Point(leftmargin, topmargin + yPos);
+                PtBottom = new Point(leftmargin + 280, topmargin + yPos);
 
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno = pageno + 10;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos = yPos + 10;
 
                 fmtCenter = new StringFormat();
                 fmtCenter.Alignment = StringAlignment.Center; //horizontal alignement
@@ -788,145 +788,145 @@ namespace Quatetro
                 rightformat = new StringFormat();
                 rightformat.Alignment = StringAlignment.Far; //horizontal alignement 
                 rightformat.LineAlignment = StringAlignment.Center; //vertical alignement
-                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 170, 18);
-                rectAmt = new RectangleF(leftmargin + 170, topmargin + pageno, 30, 18);
-                rectAmt2 = new RectangleF(leftmargin + 200, topmargin + pageno, 75, 18);
-                amtline = new RectangleF(leftmargin + 275, topmargin + pageno, 5, 18);
+                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 170, 18);
+                rectAmt = new RectangleF(leftmargin + 170, topmargin + yPos, 30, 18);
+                rectAmt2 = new RectangleF(leftmargin + 200, topmargin + yPos, 75, 18);
+                amtline = new RectangleF(leftmargin + 275, topmargin + yPos, 5, 18);
                 // Only this second set of heading rectangles (200 / 30 / 50) is used.
-                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 200, 18);
-                rectAmt = new RectangleF(leftmargin + 200, topmargin + pageno, 30, 18);
-                rectAmt2 = new RectangleF(leftmargin + 230, topmargin + pageno, 50, 18);
-                g.DrawString("DESCRIPTION", afont, redBrush, rectAmt1, fmtCenter);
-                g.DrawString("QTY", afont, redBrush, rectAmt, fmtCenter);
-                g.DrawString("AMT", afont, redBrush, rectAmt2, fmtCenter);
+                rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 200, 18);
+                rectAmt = new RectangleF(leftmargin + 200, topmargin + yPos, 30, 18);
+                rectAmt2 = new RectangleF(leftmargin + 230, topmargin + yPos, 50, 18);
+                g.DrawString("DESCRIPTION", afont, blackBrush, rectAmt1, fmtCenter);
+                g.DrawString("QTY", afont, blackBrush, rectAmt, fmtCenter);
+                g.DrawString("AMT", afont, blackBrush, rectAmt2, fmtCenter);
 
-                height = 0;
-                for (height = height; height < dsx.Tables[1].Rows.Count; height++)
+                row = 0;
+                for (; row < dsx.Tables[1].Rows.Count; row++)
                 {
-                    pageno = pageno + 20;
-                    string crdid = dsx.Tables[1].Rows[height][0].ToString();
-                    string arno = dsx.Tables[1].Rows[height][2].ToString();
+                    yPos = yPos + 20;
+                    string crdid = dsx.Tables[1].Rows[row][0].ToString();
+                    string arno = dsx.Tables[1].Rows[row][2].ToString();
                     // qty formats item column 6 but is not drawn. The quantity shown comes from
                     // column 7.
-                    string qty = String.Format("{0:#,##0.##}", dsx.Tables[1].Rows[height][6]);
-                    var valqty = dsx.Tables[1].Rows[height][7].ToString();
+                    string qty = String.Format("{0:#,##0.##}", dsx.Tables[1].Rows[row][6]);
+                    var valqty = dsx.Tables[1].Rows[row][7].ToString();
                     // Whole quantities are shown with no decimals and fractional ones with two.
                     // For example "3.000" prints as "3".
                     if (valqty.Contains("."))
                     {
                         var arrqty = valqty.Split('.');
                         if (Convert.ToInt32(arrqty[1]) > 0)
-                            valqty = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][7]);
+                            valqty = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][7]);
                         else
-                            valqty = String.Format("{0:#,##0}", dsx.Tables[1].Rows[height][7]);
+                            valqty = String.Format("{0:#,##0}", dsx.Tables[1].Rows[row][7]);
                     }
-                    string rpsal = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][9]);
-                    string disc = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][12]);
-                    string GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[height][13]);
-                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 170, 25);
-                    rectAmt = new RectangleF(leftmargin + 170, topmargin + pageno, 30, 25);
-                    rectAmt2 = new RectangleF(leftmargin + 200, topmargin + pageno, 60, 25);
-                    rectAmt3 = new RectangleF(leftmargin + 260, topmargin + pageno, 20, 25);
+                    string rpsal = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][9]);
+                    string disc = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][12]);
+                    string GSTAMT = String.Format("{0:#,##0.00}", dsx.Tables[1].Rows[row][13]);
+                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 170, 25);
+                    rectAmt = new RectangleF(leftmargin + 170, topmargin + yPos, 30, 25);
+                    rectAmt2 = new RectangleF(leftmargin + 200, topmargin + yPos, 60, 25);
+                    rectAmt3 = new RectangleF(leftmargin + 260, topmargin + yPos, 20, 25);
                     // Item rows use 195 / 30 / 55 px columns, so the amounts line up with the
                     // heading.
-                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 195, 24);
-                    rectAmt = new RectangleF(leftmargin + 195, topmargin + pageno, 30, 24);
-                    rectAmt2 = new RectangleF(leftmargin + 225, topmargin + pageno, 55, 24);
-                    g.DrawString(arno.ToUpper(), afont, redBrush, rectAmt1, fmtLeft);
-                    g.DrawString(valqty, afont, redBrush, rectAmt, fmtCenter);
-                    g.DrawString(GSTAMT, afont, redBrush, rectAmt2, rightformat);
+                    rectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 195, 24);
+                    rectAmt = new RectangleF(leftmargin + 195, topmargin + yPos, 30, 24);
+                    rectAmt2 = new RectangleF(leftmargin + 225, topmargin + yPos, 55, 24);
+                    g.DrawString(arno.ToUpper(), afont, blackBrush, rectAmt1, fmtLeft);
+                    g.DrawString(valqty, afont, blackBrush, rectAmt, fmtCenter);
+                    g.DrawString(GSTAMT, afont, blackBrush, rectAmt2, rightformat);
                     // A description longer than 24 characters is expected to wrap, so 10 px are
                     // added.
                     if (arno.Length > 24)
-                        pageno = pageno + 10;
+                        yPos = yPos + 10;
                 }
-                pageno = pageno + 32;
+                yPos = yPos + 32;
                 // Labels start at x 61, colons are at x 166 and amounts sit right-aligned in a 110
                 // px box ending at the 280 px edge.
-                rectSubTotal = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                g.DrawString("AMOUNT", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", SubTotal), afont, redBrush, rectSubTotal, rightformat);
-                pageno = pageno + 20;
-                rectTotal1 = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 15);
-                g.DrawString("ROUND OFF", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
+                rectSubTotal = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                g.DrawString("AMOUNT", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", SubTotal), afont, blackBrush, rectSubTotal, rightformat);
+                yPos = yPos + 20;
+                rectTotal1 = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 15);
+                g.DrawString("ROUND OFF", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
                 // A negative round-off prints as "- 0.02" and zero prints as "0.00".
-                g.DrawString(String.Format("{0:#,##0.00;- #,##0.00;0.00}", RoundingAdj), afont, redBrush, rectTotal1, rightformat);
-                pageno = pageno + 20;
-                rectGrandTotal = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 20);
-                g.DrawString("TOTAL", totalfont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", totalfont, redBrush, leftmargin + 163, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + totalpayable, totalfont, redBrush, rectGrandTotal, rightformat);
-                pageno = pageno + 22;
-                rectPaid = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 13);
-                g.DrawString("PAID", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GST_6), afont, redBrush, rectPaid, rightformat);
-                pageno = pageno + 20;
-                rectChange = new RectangleF(leftmargin + 170, topmargin + pageno, 110, 13);
-                g.DrawString("CHANGE", afont, redBrush, leftmargin + 60, topmargin + pageno);
-                g.DrawString(":", afont, redBrush, leftmargin + 165, topmargin + pageno);
+                g.DrawString(String.Format("{0:#,##0.00;- #,##0.00;0.00}", RoundingAdj), afont, blackBrush, rectTotal1, rightformat);
+                yPos = yPos + 20;
+                rectGrandTotal = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 20);
+                g.DrawString("TOTAL", totalfont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", totalfont, blackBrush, leftmargin + 163, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + totalpayable, totalfont, blackBrush, rectGrandTotal, rightformat);
+                yPos = yPos + 22;
+                rectPaid = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 13);
+                g.DrawString("PAID", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", GST_6), afont, blackBrush, rectPaid, rightformat);
+                yPos = yPos + 20;
+                rectChange = new RectangleF(leftmargin + 170, topmargin + yPos, 110, 13);
+                g.DrawString("CHANGE", afont, blackBrush, leftmargin + 60, topmargin + yPos);
+                g.DrawString(":", afont, blackBrush, leftmargin + 165, topmargin + yPos);
                 // Change is the amount paid less the amount and the round-off. For example 100.00
                 // - 97.60 + 0.40 would need a round-off of -0.40 and gives 2.80.
                 BALval = GST_6 - SubTotal - RoundingAdj;
-                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", System.Math.Round(Convert.ToDecimal(BALval), 2)), afont, redBrush, rectChange, rightformat);
+                g.DrawString(CURRENCY + " " + String.Format("{0:#,##0.00}", System.Math.Round(Convert.ToDecimal(BALval), 2)), afont, blackBrush, rectChange, rightformat);
                 // The GST breakdown comes from a fourth table from spSales, with one row per rate,
                 // and is only printed for a tax-registered store.
                 if (isGSTREGISTERED)
                 {
                     //GST DETAIL STARTS
-                    pageno += 20;
-                    g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                    pageno += 10;
+                    yPos += 20;
+                    g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                    yPos += 10;
                     // Five 55 px columns, 275 px in all, fit inside the 280 px width.
-                    var GstRectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 55, 18);
-                    var GstRectAmt = new RectangleF(leftmargin + 55, topmargin + pageno, 55, 18);
-                    var GstRectAmt8 = new RectangleF(leftmargin + 110, topmargin + pageno, 55, 18);
-                    var GstRectAmt2 = new RectangleF(leftmargin + 165, topmargin + pageno, 55, 18);
-                    var GstRectAmt3 = new RectangleF(leftmargin + 220, topmargin + pageno, 55, 18);
-                    g.DrawString("GST %", afont, redBrush, GstRectAmt1, fmtCenter);
-                    g.DrawString("PRICE", afont, redBrush, GstRectAmt, fmtCenter);
-                    g.DrawString("CGST", afont, redBrush, GstRectAmt8, fmtCenter);
-                    g.DrawString("SGST", afont, redBrush, GstRectAmt2, fmtCenter);
-                    g.DrawString("TOTAL", afont, redBrush, GstRectAmt3, fmtCenter);
-                    pageno += 15;
-                    g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                    for (height = 0; height < dsx.Tables[3].Rows.Count; height++)
+                    var GstRectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 55, 18);
+                    var GstRectAmt = new RectangleF(leftmargin + 55, topmargin + yPos, 55, 18);
+                    var GstRectAmt8 = new RectangleF(leftmargin + 110, topmargin + yPos, 55, 18);
+                    var GstRectAmt2 = new RectangleF(leftmargin + 165, topmargin + yPos, 55, 18);
+                    var GstRectAmt3 = new RectangleF(leftmargin + 220, topmargin + yPos, 55, 18);
+                    g.DrawString("GST %", afont, blackBrush, GstRectAmt1, fmtCenter);
+                    g.DrawString("PRICE", afont, blackBrush, GstRectAmt, fmtCenter);
+                    g.DrawString("CGST", afont, blackBrush, GstRectAmt8, fmtCenter);
+                    g.DrawString("SGST", afont, blackBrush, GstRectAmt2, fmtCenter);
+                    g.DrawString("TOTAL", afont, blackBrush, GstRectAmt3, fmtCenter);
+                    yPos += 15;
+                    g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                    for (row = 0; row < dsx.Tables[3].Rows.Count; row++)
                     {
-                        pageno = pageno + 15;
+                        yPos = yPos + 15;
                         // The rate in column 0 is shown twice, once for each half of the tax. For
                         // example 9 becomes "9%-9%".
-                        var gstper = String.Format("{0:#,##0.##}", dsx.Tables[3].Rows[height][0]) + "%-" + String.Format("{0:#,##0.##}", dsx.Tables[3].Rows[height][0]) + "%";
+                        var gstper = String.Format("{0:#,##0.##}", dsx.Tables[3].Rows[row][0]) + "%-" + String.Format("{0:#,##0.##}", dsx.Tables[3].Rows[row][0]) + "%";
                         // Columns 1 to 4 are price, the first tax part, the second tax part and
                         // the line total, each right-aligned.
-                        var gstprice = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[height][1]);
-                        var gstVAL = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[height][2]);
-                        var gstAMT = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[height][3]);
-                        var gstTOT = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[height][4]);
-                        var GstrectAmt1 = new RectangleF(leftmargin - 1, topmargin + pageno, 55, 24);
-                        var Gstrect = new RectangleF(leftmargin + 55, topmargin + pageno, 55, 24);
-                        var GstrectAmt = new RectangleF(leftmargin + 110, topmargin + pageno, 55, 24);
-                        var Gstrect1 = new RectangleF(leftmargin + 165, topmargin + pageno, 55, 24);
-                        var Gstrect2 = new RectangleF(leftmargin + 220, topmargin + pageno, 55, 24);
-                        g.DrawString(gstper, afont, redBrush, GstrectAmt1, fmtCenter);
-                        g.DrawString(gstprice, afont, redBrush, Gstrect, rightformat);
-                        g.DrawString(gstVAL, afont, redBrush, GstrectAmt, rightformat);
-                        g.DrawString(gstAMT, afont, redBrush, Gstrect1, rightformat);
-                        g.DrawString(gstTOT, afont, redBrush, Gstrect2, rightformat);
+                        var gstprice = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[row][1]);
+                        var gstVAL = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[row][2]);
+                        var gstAMT = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[row][3]);
+                        var gstTOT = String.Format("{0:#,##0.00}", dsx.Tables[3].Rows[row][4]);
+                        var GstrectAmt1 = new RectangleF(leftmargin - 1, topmargin + yPos, 55, 24);
+                        var Gstrect = new RectangleF(leftmargin + 55, topmargin + yPos, 55, 24);
+                        var GstrectAmt = new RectangleF(leftmargin + 110, topmargin + yPos, 55, 24);
+                        var Gstrect1 = new RectangleF(leftmargin + 165, topmargin + yPos, 55, 24);
+                        var Gstrect2 = new RectangleF(leftmargin + 220, topmargin + yPos, 55, 24);
+                        g.DrawString(gstper, afont, blackBrush, GstrectAmt1, fmtCenter);
+                        g.DrawString(gstprice, afont, blackBrush, Gstrect, rightformat);
+                        g.DrawString(gstVAL, afont, blackBrush, GstrectAmt, rightformat);
+                        g.DrawString(gstAMT, afont, blackBrush, Gstrect1, rightformat);
+                        g.DrawString(gstTOT, afont, blackBrush, Gstrect2, rightformat);
                     }
                     //GST DETAIL ENDS
                 }
                 // The footer follows the last totals or tax row after a 20 px gap.
-                pageno = pageno + 20;
-                g.DrawString(vLine, recfont, redBrush, leftmargin - 1, topmargin + pageno);
-                pageno = pageno + 10;
+                yPos = yPos + 20;
+                g.DrawString(vLine, recfont, blackBrush, leftmargin - 1, topmargin + yPos);
+                yPos = yPos + 10;
 
-                amtline = new RectangleF(leftmargin, topmargin + pageno, 276, 15);
-                g.DrawString(FOOTER1, afont, redBrush, amtline, fmtCenter);
-                pageno = pageno + 18;
-                rectSubTotal = new RectangleF(leftmargin, topmargin + pageno, 276, 12);
-                g.DrawString(FOOTER2, afont, redBrush, rectSubTotal, fmtCenter);
+                amtline = new RectangleF(leftmargin, topmargin + yPos, 276, 15);
+                g.DrawString(FOOTER1, afont, blackBrush, amtline, fmtCenter);
+                yPos = yPos + 18;
+                rectSubTotal = new RectangleF(leftmargin, topmargin + yPos, 276, 12);
+                g.DrawString(FOOTER2, afont, blackBrush, rectSubTotal, fmtCenter);
             }
         }
 
