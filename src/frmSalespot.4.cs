@@ -125,8 +125,8 @@ namespace Quatetro
                     rfont = fi1 = fi;
                     float LinesPerPage = printFont.GetHeight();
                     Graphics graph = e.Graphics;
-                    SolidBrush redBrush = new SolidBrush(Color.Silver);
-                    SolidBrush blueBrush = new SolidBrush(Color.Black);
+                    SolidBrush greyBrush = new SolidBrush(Color.Silver);
+                    SolidBrush blackBrush = new SolidBrush(Color.Black);
                     StringFormat FormatCenter = new StringFormat();
                     FormatCenter.Alignment = StringAlignment.Center;
                     FormatCenter.LineAlignment = StringAlignment.Center;
@@ -140,7 +140,7 @@ namespace Quatetro
                         float gp1 = gap2;
                         float gp2 = gap3;
 
-                        graph.DrawString(COMPANY, hfont, blueBrush, hoffset + 60, voffset + vcurr);
+                        graph.DrawString(COMPANY, hfont, blackBrush, hoffset + 60, voffset + vcurr);
                         // The logo is drawn in a fixed 60x50 box at the top-left corner. That is
                         // why the header text in this branch is shifted right by 60 to 65 units.
                         graph.DrawImage(newImage, hoffset, voffset, 60, 50);
@@ -148,21 +148,21 @@ namespace Quatetro
                         // The REGDNO position comes from the gap2 and gap3 settings, offset 47
                         // below the top, so its placement depends on how those values are
                         // configured.
-                        graph.DrawString(REGDNO, hfontSron, blueBrush, hoffset + gp1, voffset + gp2 + 47);
+                        graph.DrawString(REGDNO, hfontSron, blackBrush, hoffset + gp1, voffset + gp2 + 47);
                         vcurr += 25;
-                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         vcurr += 13;
-                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         vcurr += 13;
                         // The phone line shows the fax if it is longer than 7 characters.
                         // Otherwise it shows a second phone number if that is longer than 7.
                         // Otherwise it shows PH1 alone. Shorter values are treated as not set.
                         if (FAX != "" && FAX.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         else if (PH2 != "" && PH2.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         else
-                            graph.DrawString("TEL:" + PH1, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
 
 
                         vcurr += 13;
@@ -170,47 +170,47 @@ namespace Quatetro
                         // When it is skipped, no vertical space is used for it.
                         if (EMAIL != "" && EMAIL.Length > 10)
                         {
-                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                             vcurr += 15;
                         }
                         if (isGSTREGISTERED)
                         {
-                            graph.DrawString(gstString + GSTNO, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString(gstString + GSTNO, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                             vcurr += 13;
                         }
                     }
                     else
                     {
-                        graph.DrawString(COMPANY, hfont, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(COMPANY, hfont, blackBrush, hoffset, voffset + vcurr);
                         float gp1 = gap1;
-                        graph.DrawString(REGDNO, hfontSron, blueBrush, hoffset + gp1, voffset + vcurr + 18);
+                        graph.DrawString(REGDNO, hfontSron, blackBrush, hoffset + gp1, voffset + vcurr + 18);
 
                         vcurr += 25;
-                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blackBrush, hoffset, voffset + vcurr);
                         vcurr += 15;
-                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blackBrush, hoffset, voffset + vcurr);
                         vcurr += 15;
                         if (FAX != "" && FAX.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blackBrush, hoffset, voffset + vcurr);
                         else if (PH2 != "" && PH2.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blackBrush, hoffset, voffset + vcurr);
                         else
-                            graph.DrawString("TEL:" + PH1, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1, hfont1, blackBrush, hoffset, voffset + vcurr);
 
                         vcurr += 15;
                         if (EMAIL != "" && EMAIL.Length > 10)
                         {
-                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blackBrush, hoffset, voffset + vcurr);
                             vcurr += 15;
                         }
                         if (isGSTREGISTERED)
                         {
-                            graph.DrawString(gstString + GSTNO, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString(gstString + GSTNO, hfont1, blackBrush, hoffset, voffset + vcurr);
                             vcurr += 15;
                         }
                         if (REGD != "")
                         {
-                            graph.DrawString(REGD, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString(REGD, hfont1, blackBrush, hoffset, voffset + vcurr);
                             vcurr += 13;
                         }
                     }
@@ -220,10 +220,10 @@ namespace Quatetro
                     // The title is centred in a box 280 wide, which is the same width the rest of
                     // the layout is designed for.
                     var rectangle1receipt = new RectangleF(hoffset - 1, voffset + vcurr, 280, 15);
-                    graph.DrawString(ReceiptTitle + " - COPY", rfont, blueBrush, rectangle1receipt, FormatCenter);
+                    graph.DrawString(ReceiptTitle + " - COPY", rfont, blackBrush, rectangle1receipt, FormatCenter);
 
                     vcurr += 17;
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
 
 
                     vcurr += 15;
@@ -231,27 +231,27 @@ namespace Quatetro
                     // same line. A longer one pushes the cashier onto its own line.
                     if (InvNo.Length <= 9)
                     {
-                        graph.DrawString("INVOICE", fi, blueBrush, hoffset, voffset + vcurr); ;
-                        graph.DrawString(":" + InvNo, fi, blueBrush, hoffset + 50, voffset + vcurr);
+                        graph.DrawString("INVOICE", fi, blackBrush, hoffset, voffset + vcurr); ;
+                        graph.DrawString(":" + InvNo, fi, blackBrush, hoffset + 50, voffset + vcurr);
 
-                        graph.DrawString("CASHIER: " + user.ToUpper(), fi, blueBrush, hoffset + 147, voffset + vcurr);
+                        graph.DrawString("CASHIER: " + user.ToUpper(), fi, blackBrush, hoffset + 147, voffset + vcurr);
                     }
                     else
                     {
-                        graph.DrawString("INVOICE", fi, blueBrush, hoffset, voffset + vcurr); ;
-                        graph.DrawString(":" + InvNo, fi, blueBrush, hoffset + 50, voffset + vcurr);
+                        graph.DrawString("INVOICE", fi, blackBrush, hoffset, voffset + vcurr); ;
+                        graph.DrawString(":" + InvNo, fi, blackBrush, hoffset + 50, voffset + vcurr);
                         vcurr += 15;
-                        graph.DrawString("CASHIER", fi, blueBrush, hoffset, voffset + vcurr);
-                        graph.DrawString(":" + user.ToUpper(), fi, blueBrush, hoffset + 50, voffset + vcurr);
+                        graph.DrawString("CASHIER", fi, blackBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(":" + user.ToUpper(), fi, blackBrush, hoffset + 50, voffset + vcurr);
                     }
 
 
                     vcurr += 16;
                     // Column 1 of the header is formatted as a date. If the value is not a
                     // DateTime, the format string is ignored and the raw text is printed.
-                    graph.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", ds.Tables[0].Rows[0][1]).ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
-                    graph.DrawString("PAYMENT", fi, blueBrush, hoffset + 147, voffset + vcurr);
-                    graph.DrawString(": " + payment.ToUpper(), fi, blueBrush, hoffset + 203, voffset + vcurr);
+                    graph.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", ds.Tables[0].Rows[0][1]).ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
+                    graph.DrawString("PAYMENT", fi, blackBrush, hoffset + 147, voffset + vcurr);
+                    graph.DrawString(": " + payment.ToUpper(), fi, blackBrush, hoffset + 203, voffset + vcurr);
 
                     if (ds.Tables[0].Rows[0][3].ToString() != string.Empty)
                     {
@@ -261,7 +261,7 @@ namespace Quatetro
                         if (printCustomerMode == "1")
                         {
                             vcurr += 16;
-                            graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
                         }
                         else if (printCustomerMode == "2")
                         {
@@ -287,18 +287,18 @@ namespace Quatetro
                                     string address1 = dsdt.Tables[0].Rows[0][12].ToString();
                                     string address2 = dsdt.Tables[0].Rows[0][13].ToString();
                                     vcurr += 16;
-                                    graph.DrawString("CUSTOMER DETAILS:", fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString("CUSTOMER DETAILS:", fi, blackBrush, hoffset, voffset + vcurr);
                                     vcurr += 16;
-                                    graph.DrawString(ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString(ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
                                     vcurr += 16;
-                                    graph.DrawString(type + " " + address1, fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString(type + " " + address1, fi, blackBrush, hoffset, voffset + vcurr);
                                     if (address2 != string.Empty)
                                     {
                                         vcurr += 16;
-                                        graph.DrawString(address2, fi, blueBrush, hoffset, voffset + vcurr);
+                                        graph.DrawString(address2, fi, blackBrush, hoffset, voffset + vcurr);
                                     }
                                     vcurr += 16;
-                                    graph.DrawString("PH:" + exdate, fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString("PH:" + exdate, fi, blackBrush, hoffset, voffset + vcurr);
                                 }
                             }
                         }
@@ -306,7 +306,7 @@ namespace Quatetro
                     vcurr += 17;
                     Point pt1 = new Point(hoffset, voffset + vcurr);
                     Point pt2 = new Point(hoffset + 280, voffset + vcurr);
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                     vcurr += 10;
 
                     StringFormat drawFormat = new System.Drawing.StringFormat();
@@ -325,7 +325,7 @@ namespace Quatetro
                     RectangleF rect4 = new RectangleF(hoffset + 275, voffset + vcurr, 5, 18);  rect1 = new RectangleF(hoffset - 1, voffset + vcurr, 190, 18);
                     rect2 = new RectangleF(hoffset + 190, voffset + vcurr, 35, 18);
                     rect3 = new RectangleF(hoffset + 225, voffset + vcurr, 55, 18);
-                    graph.DrawString("DESCRIPTION", fi, blueBrush, rect1, drawFormat);     graph.DrawString("QTY", fi, blueBrush, rect2, drawFormat); graph.DrawString(CURRENCY, fi, blueBrush, rect3, drawFormat);
+                    graph.DrawString("DESCRIPTION", fi, blackBrush, rect1, drawFormat);     graph.DrawString("QTY", fi, blackBrush, rect2, drawFormat); graph.DrawString(CURRENCY, fi, blackBrush, rect3, drawFormat);
                     for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
                     {
                         vcurr += 20;
@@ -368,9 +368,9 @@ namespace Quatetro
                         rect1line1 = new RectangleF(hoffset - 1, voffset + vcurr, 185, 24);
                         rect2line1 = new RectangleF(hoffset + 185, voffset + vcurr, 35, 24);
                         rect3line1 = new RectangleF(hoffset + 220, voffset + vcurr, 60, 24);
-                        graph.DrawString(desc.ToUpper(), fi, blueBrush, rect1line1, drawFormatc);
-                        graph.DrawString(qty1, fi, blueBrush, rect2line1, drawFormat);
-                        graph.DrawString(disc, fi, blueBrush, rect3line1, drawFormatr);
+                        graph.DrawString(desc.ToUpper(), fi, blackBrush, rect1line1, drawFormatc);
+                        graph.DrawString(qty1, fi, blackBrush, rect2line1, drawFormat);
+                        graph.DrawString(disc, fi, blackBrush, rect3line1, drawFormatr);
                         // A description longer than 24 characters is assumed to wrap onto a second
                         // line inside its 24-unit-high box, so 10 extra units are added to make
                         // room for it.
@@ -391,17 +391,17 @@ namespace Quatetro
                         add = 0; tax = "Total (Inc.SST)";
                         var rect2a = new RectangleF(hoffset + 170, voffset + vcurr, 110, 15);
 
-                        graph.DrawString("TOTAL (Exc.SST)", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                        graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax3), fi, blueBrush, rect2a, drawFormatr);
+                        graph.DrawString("TOTAL (Exc.SST)", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                        graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax3), fi, blackBrush, rect2a, drawFormatr);
                         vcurr += 20;
                         var rect2b = new RectangleF(hoffset + 170, voffset + vcurr, 110, 15);
 
                         // The "6%" in this label is fixed text. The amount printed beside it comes
                         // from the database and is not calculated from this rate.
-                        graph.DrawString("SST @6%", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                        graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax2), fi, blueBrush, rect2b, drawFormatr);
+                        graph.DrawString("SST @6%", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                        graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax2), fi, blackBrush, rect2b, drawFormatr);
                         vcurr += 20;
 
 
@@ -409,12 +409,12 @@ namespace Quatetro
                     }
                     rect2 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 15);
 
-                    graph.DrawString(tax, fi, blueBrush, hoffset + 60 - add, voffset + vcurr);
+                    graph.DrawString(tax, fi, blackBrush, hoffset + 60 - add, voffset + vcurr);
 
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
                     // The line labelled total shows vTax1, the amount before rounding. The rounded
                     // figure appears under GRAND TOTAL.
-                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax1), fi, blueBrush, rect2, drawFormatr);
+                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax1), fi, blackBrush, rect2, drawFormatr);
 
 
 
@@ -424,9 +424,9 @@ namespace Quatetro
                     vcurr += 20;
                     rect3 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 15);
 
-                    graph.DrawString("ROUNDING ADJ", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                    graph.DrawString(string.Format("{0:#,##0.00;- #,##0.00;0.00}", vA), fi, blueBrush, rect3, drawFormatr);
+                    graph.DrawString("ROUNDING ADJ", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(string.Format("{0:#,##0.00;- #,##0.00;0.00}", vA), fi, blackBrush, rect3, drawFormatr);
 
 
 
@@ -435,40 +435,40 @@ namespace Quatetro
                     vcurr += 20;
                     rect4 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 20);
 
-                    graph.DrawString("GRAND TOTAL", fi2, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi2, blueBrush, hoffset + 163, voffset + vcurr);
+                    graph.DrawString("GRAND TOTAL", fi2, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi2, blackBrush, hoffset + 163, voffset + vcurr);
 
                     // tot is vB, which is the pre-rounding total plus the rounding adjustment.
-                    graph.DrawString(CURRENCY + " " + tot, fi2, blueBrush, rect4, drawFormatr);
+                    graph.DrawString(CURRENCY + " " + tot, fi2, blackBrush, rect4, drawFormatr);
                     vcurr += 22;
                     var rect5 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 13);
 
-                    graph.DrawString("PAID", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTotalTax), fi, blueBrush, rect5, drawFormatr);
+                    graph.DrawString("PAID", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTotalTax), fi, blackBrush, rect5, drawFormatr);
                     vcurr += 20;
                     var rect6 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 13);
-                    graph.DrawString("CHANGE", fi, blueBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString("CHANGE", fi, blackBrush, hoffset + 60, voffset + vcurr);
 
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
                     // The change is recomputed with the same formula used above. Both values must
                     // stay the same if either one is changed.
                     vC = vTotalTax - vTax1 - vA;
-                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", Math.Round(Convert.ToDecimal(vC), 2)), fi, blueBrush, rect6, drawFormatr);
+                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", Math.Round(Convert.ToDecimal(vC), 2)), fi, blackBrush, rect6, drawFormatr);
                     vcurr += 20;
 
 
 
 
 
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                     vcurr += 10;
 
                     var box = new RectangleF(hoffset, voffset + vcurr, 276, 15);
-                    graph.DrawString(FOOTER1, fi, blueBrush, box, drawFormat);
+                    graph.DrawString(FOOTER1, fi, blackBrush, box, drawFormat);
                     vcurr += 18;
                     var box1 = new RectangleF(hoffset, voffset + vcurr, 276, 12);
-                    graph.DrawString(FOOTER2, fi, blueBrush, box1, drawFormat);
+                    graph.DrawString(FOOTER2, fi, blackBrush, box1, drawFormat);
 
                 }
                 else if (COUNTRY == "INDIA") //-------INDIAN RECIEPT FORMAT
@@ -542,8 +542,8 @@ namespace Quatetro
                     rfont = fi1 = fi;
                     float LinesPerPage = printFont.GetHeight();
                     Graphics graph = e.Graphics;
-                    SolidBrush redBrush = new SolidBrush(Color.Silver);
-                    SolidBrush blueBrush = new SolidBrush(Color.Black);
+                    SolidBrush greyBrush = new SolidBrush(Color.Silver);
+                    SolidBrush blackBrush = new SolidBrush(Color.Black);
                     StringFormat FormatCenter = new StringFormat();
                     FormatCenter.Alignment = StringAlignment.Center;
                     FormatCenter.LineAlignment = StringAlignment.Center;
@@ -555,70 +555,70 @@ namespace Quatetro
                         float gp1 = gap2;
                         float gp2 = gap3;
 
-                        graph.DrawString(COMPANY, hfont, blueBrush, hoffset + 60, voffset + vcurr);
+                        graph.DrawString(COMPANY, hfont, blackBrush, hoffset + 60, voffset + vcurr);
                         graph.DrawImage(newImage, hoffset, voffset, 60, 50);
 
                         vcurr += 25;
-                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         vcurr += 13;
-                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         vcurr += 13;
                         if (FAX != "" && FAX.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         else if (PH2 != "" && PH2.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         else
-                            graph.DrawString("TEL:" + PH1, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
 
 
                         vcurr += 13;
                         if (EMAIL != "" && EMAIL.Length > 10)
                         {
-                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                             vcurr += 15;
                         }
                         
-                        graph.DrawString(sstString + REGDNO, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                        graph.DrawString(sstString + REGDNO, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                         vcurr += 13;
 
 
                         if (isGSTREGISTERED)
                         {
-                            graph.DrawString(gstString + GSTNO, hfont1, blueBrush, hoffset + 65, voffset + vcurr);
+                            graph.DrawString(gstString + GSTNO, hfont1, blackBrush, hoffset + 65, voffset + vcurr);
                             vcurr += 13;
                         }
                     }
                     else
                     {
-                        graph.DrawString(COMPANY, hfont, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(COMPANY, hfont, blackBrush, hoffset, voffset + vcurr);
                        
 
                         vcurr += 25;
-                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(ADDRESS1 + ADDRESS2, hfont1, blackBrush, hoffset, voffset + vcurr);
                         vcurr += 15;
-                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(ADDRESS3 + ADDRESS4, hfont1, blackBrush, hoffset, voffset + vcurr);
                         vcurr += 15;
                         if (FAX != "" && FAX.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + " FAX:" + FAX, hfont1, blackBrush, hoffset, voffset + vcurr);
                         else if (PH2 != "" && PH2.Length > 7)
-                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1 + ",  " + PH2, hfont1, blackBrush, hoffset, voffset + vcurr);
                         else
-                            graph.DrawString("TEL:" + PH1, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("TEL:" + PH1, hfont1, blackBrush, hoffset, voffset + vcurr);
 
                         vcurr += 15;
                         if (EMAIL != "" && EMAIL.Length > 10)
                         {
-                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("EMAIL:" + EMAIL, hfont1, blackBrush, hoffset, voffset + vcurr);
                             vcurr += 15;
                         }
 
-                        graph.DrawString(sstString + REGDNO, hfont1, blueBrush, hoffset, voffset + vcurr);
+                        graph.DrawString(sstString + REGDNO, hfont1, blackBrush, hoffset, voffset + vcurr);
                         vcurr += 13;
 
 
                         if (isGSTREGISTERED)
                         {
-                            graph.DrawString(gstString + GSTNO, hfont1, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString(gstString + GSTNO, hfont1, blackBrush, hoffset, voffset + vcurr);
                             vcurr += 15;
                         }
                     }
@@ -626,25 +626,25 @@ namespace Quatetro
 
                     vcurr += 12;
                     var rectangle1receipt = new RectangleF(hoffset - 1, voffset + vcurr, 280, 15);
-                    graph.DrawString(ReceiptTitle+" - COPY", rfont, blueBrush, rectangle1receipt, FormatCenter);
+                    graph.DrawString(ReceiptTitle+" - COPY", rfont, blackBrush, rectangle1receipt, FormatCenter);
 
                     vcurr += 17;
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
 
 
                     vcurr += 15;
                     // This layout always puts the invoice number and the cashier on one line. A
                     // long invoice number can overlap the cashier text starting at offset 147.
-                    graph.DrawString("INVOICE", fi, blueBrush, hoffset, voffset + vcurr); ;
-                    graph.DrawString(":" + InvNo, fi, blueBrush, hoffset + 50, voffset + vcurr);
+                    graph.DrawString("INVOICE", fi, blackBrush, hoffset, voffset + vcurr); ;
+                    graph.DrawString(":" + InvNo, fi, blackBrush, hoffset + 50, voffset + vcurr);
 
-                    graph.DrawString("CASHIER: " + user.ToUpper(), fi, blueBrush, hoffset + 147, voffset + vcurr);
+                    graph.DrawString("CASHIER: " + user.ToUpper(), fi, blackBrush, hoffset + 147, voffset + vcurr);
 
 
                     vcurr += 16;
-                    graph.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", ds.Tables[0].Rows[0][1]).ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
-                    graph.DrawString("PAYMENT", fi, blueBrush, hoffset + 147, voffset + vcurr);
-                    graph.DrawString(": " + payment.ToUpper(), fi, blueBrush, hoffset + 203, voffset + vcurr);
+                    graph.DrawString(String.Format("{0:dd-MMM-yyyy HH:mm}", ds.Tables[0].Rows[0][1]).ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
+                    graph.DrawString("PAYMENT", fi, blackBrush, hoffset + 147, voffset + vcurr);
+                    graph.DrawString(": " + payment.ToUpper(), fi, blackBrush, hoffset + 203, voffset + vcurr);
 
                     if (ds.Tables[0].Rows[0][3].ToString() != string.Empty)
                     {
@@ -652,7 +652,7 @@ namespace Quatetro
                         if (printCustomerMode == "1")
                         {
                             vcurr += 16;
-                            graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
+                            graph.DrawString("CUSTOMER:" + ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
                         }
                         else if (printCustomerMode == "2")
                         {
@@ -678,18 +678,18 @@ namespace Quatetro
                                     string address1 = dsdt.Tables[0].Rows[0][12].ToString();
                                     string address2 = dsdt.Tables[0].Rows[0][13].ToString();
                                     vcurr += 16;
-                                    graph.DrawString("CUSTOMER DETAILS:", fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString("CUSTOMER DETAILS:", fi, blackBrush, hoffset, voffset + vcurr);
                                     vcurr += 16;
-                                    graph.DrawString(ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString(ds.Tables[0].Rows[0][3].ToString().ToUpper(), fi, blackBrush, hoffset, voffset + vcurr);
                                     vcurr += 16;
-                                    graph.DrawString(type + " " + address1, fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString(type + " " + address1, fi, blackBrush, hoffset, voffset + vcurr);
                                     if (address2 != string.Empty)
                                     {
                                         vcurr += 16;
-                                        graph.DrawString(address2, fi, blueBrush, hoffset, voffset + vcurr);
+                                        graph.DrawString(address2, fi, blackBrush, hoffset, voffset + vcurr);
                                     }
                                     vcurr += 16;
-                                    graph.DrawString("PH:" + exdate, fi, blueBrush, hoffset, voffset + vcurr);
+                                    graph.DrawString("PH:" + exdate, fi, blackBrush, hoffset, voffset + vcurr);
                                 }
                             }
                         }
@@ -697,7 +697,7 @@ namespace Quatetro
                     vcurr += 17;
                     Point pt1 = new Point(hoffset, voffset + vcurr);
                     Point pt2 = new Point(hoffset + 280, voffset + vcurr);
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                     vcurr += 10;
 
                     StringFormat drawFormat = new System.Drawing.StringFormat();
@@ -716,7 +716,7 @@ namespace Quatetro
                     RectangleF rect4 = new RectangleF(hoffset + 275, voffset + vcurr, 5, 18); rect1 = new RectangleF(hoffset - 1, voffset + vcurr, 200, 18);
                     rect2 = new RectangleF(hoffset + 200, voffset + vcurr, 30, 18);
                     rect3 = new RectangleF(hoffset + 230, voffset + vcurr, 50, 18);
-                    graph.DrawString("DESCRIPTION", fi, blueBrush, rect1, drawFormat); graph.DrawString("QTY", fi, blueBrush, rect2, drawFormat); graph.DrawString("AMT", fi, blueBrush, rect3, drawFormat);
+                    graph.DrawString("DESCRIPTION", fi, blackBrush, rect1, drawFormat); graph.DrawString("QTY", fi, blackBrush, rect2, drawFormat); graph.DrawString("AMT", fi, blackBrush, rect3, drawFormat);
                     for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
                     {
                         vcurr += 20;
@@ -747,9 +747,9 @@ namespace Quatetro
                         rect1line1 = new RectangleF(hoffset - 1, voffset + vcurr, 195, 24);
                         rect2line1 = new RectangleF(hoffset + 195, voffset + vcurr, 30, 24);
                         rect3line1 = new RectangleF(hoffset + 225, voffset + vcurr, 55, 24);
-                        graph.DrawString(desc.ToUpper(), fi, blueBrush, rect1line1, drawFormatc);
-                        graph.DrawString(uni, fi, blueBrush, rect2line1, drawFormat);
-                        graph.DrawString(disc, fi, blueBrush, rect3line1, drawFormatr);
+                        graph.DrawString(desc.ToUpper(), fi, blackBrush, rect1line1, drawFormatc);
+                        graph.DrawString(uni, fi, blackBrush, rect2line1, drawFormat);
+                        graph.DrawString(disc, fi, blackBrush, rect3line1, drawFormatr);
                         // Wrapped descriptions get 10 extra units, the same as in the other
                         // layout.
                         if (desc.Length > 24)
@@ -763,16 +763,16 @@ namespace Quatetro
 
                         // AMOUNT is the pre-rounding total, vTax1. It is printed without any tax
                         // breakdown. The breakdown table comes after CHANGE.
-                        graph.DrawString("AMOUNT", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                        graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax1), fi, blueBrush, rect2a, drawFormatr);
+                        graph.DrawString("AMOUNT", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                        graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                        graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTax1), fi, blackBrush, rect2a, drawFormatr);
                         vcurr += 20;
 
                     rect3 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 15);
 
-                    graph.DrawString("ROUND OFF", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                    graph.DrawString(string.Format("{0:#,##0.00;- #,##0.00;0.00}", vA), fi, blueBrush, rect3, drawFormatr);
+                    graph.DrawString("ROUND OFF", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(string.Format("{0:#,##0.00;- #,##0.00;0.00}", vA), fi, blackBrush, rect3, drawFormatr);
 
 
 
@@ -781,23 +781,23 @@ namespace Quatetro
                     vcurr += 20;
                     rect4 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 20);
 
-                    graph.DrawString("TOTAL", fi2, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi2, blueBrush, hoffset + 163, voffset + vcurr);
+                    graph.DrawString("TOTAL", fi2, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi2, blackBrush, hoffset + 163, voffset + vcurr);
 
-                    graph.DrawString(CURRENCY + " " + tot, fi2, blueBrush, rect4, drawFormatr);
+                    graph.DrawString(CURRENCY + " " + tot, fi2, blackBrush, rect4, drawFormatr);
                     vcurr += 22;
                     var rect5 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 13);
 
-                    graph.DrawString("PAID", fi, blueBrush, hoffset + 60, voffset + vcurr);
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
-                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTotalTax), fi, blueBrush, rect5, drawFormatr);
+                    graph.DrawString("PAID", fi, blackBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", vTotalTax), fi, blackBrush, rect5, drawFormatr);
                     vcurr += 20;
                     var rect6 = new RectangleF(hoffset + 170, voffset + vcurr, 110, 13);
-                    graph.DrawString("CHANGE", fi, blueBrush, hoffset + 60, voffset + vcurr);
+                    graph.DrawString("CHANGE", fi, blackBrush, hoffset + 60, voffset + vcurr);
 
-                    graph.DrawString(":", fi, blueBrush, hoffset + 165, voffset + vcurr);
+                    graph.DrawString(":", fi, blackBrush, hoffset + 165, voffset + vcurr);
                     vC = vTotalTax - vTax1 - vA;
-                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", Math.Round(Convert.ToDecimal(vC), 2)), fi, blueBrush, rect6, drawFormatr);
+                    graph.DrawString(CURRENCY + " " + string.Format("{0:#,##0.00}", Math.Round(Convert.ToDecimal(vC), 2)), fi, blackBrush, rect6, drawFormatr);
 
 
                     // The tax table is printed only for a GST-registered shop. It reads table 3 of
@@ -806,20 +806,20 @@ namespace Quatetro
                     if (isGSTREGISTERED)
                     {
                         vcurr += 20;
-                        graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                        graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                         vcurr += 10;
                         var rect1t = new RectangleF(hoffset - 1, voffset + vcurr, 55, 18);
                         var rect2t = new RectangleF(hoffset + 55, voffset + vcurr, 55, 18);
                         var rect3t = new RectangleF(hoffset + 110, voffset + vcurr, 55, 18);
                         var rect4t = new RectangleF(hoffset + 165, voffset + vcurr, 55, 18);
                         var rect5t = new RectangleF(hoffset + 220, voffset + vcurr, 55, 18);
-                        graph.DrawString("GST %", fi, blueBrush, rect1t, drawFormat);
-                        graph.DrawString("PRICE", fi, blueBrush, rect2t, drawFormat);
-                        graph.DrawString("CGST", fi, blueBrush, rect3t, drawFormat);
-                        graph.DrawString("SGST", fi, blueBrush, rect4t, drawFormat);
-                        graph.DrawString("TOTAL", fi, blueBrush, rect5t, drawFormat);
+                        graph.DrawString("GST %", fi, blackBrush, rect1t, drawFormat);
+                        graph.DrawString("PRICE", fi, blackBrush, rect2t, drawFormat);
+                        graph.DrawString("CGST", fi, blackBrush, rect3t, drawFormat);
+                        graph.DrawString("SGST", fi, blackBrush, rect4t, drawFormat);
+                        graph.DrawString("TOTAL", fi, blackBrush, rect5t, drawFormat);
                         vcurr += 15;
-                        graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                        graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                         for (int i4 = 0; i4 < ds.Tables[3].Rows.Count; i4++)
                         {
                             vcurr += 15;
@@ -837,22 +837,22 @@ namespace Quatetro
                             var tot1 = string.Format("{0:#,##0.00}", ds.Tables[3].Rows[i4][4]);
 
 
-                            graph.DrawString(total, fi, blueBrush, rect1s, drawFormat);
-                            graph.DrawString(price, fi, blueBrush, rect2s, drawFormatr);
-                            graph.DrawString(cgst, fi, blueBrush, rect3s, drawFormatr);
-                            graph.DrawString(sgst, fi, blueBrush, rect4s, drawFormatr);
-                            graph.DrawString(tot1, fi, blueBrush, rect5s, drawFormatr);
+                            graph.DrawString(total, fi, blackBrush, rect1s, drawFormat);
+                            graph.DrawString(price, fi, blackBrush, rect2s, drawFormatr);
+                            graph.DrawString(cgst, fi, blackBrush, rect3s, drawFormatr);
+                            graph.DrawString(sgst, fi, blackBrush, rect4s, drawFormatr);
+                            graph.DrawString(tot1, fi, blackBrush, rect5s, drawFormatr);
                         }
                     }
                     vcurr += 20;
-                    graph.DrawString(line1, hfonthor, blueBrush, hoffset - 1, voffset + vcurr);
+                    graph.DrawString(line1, hfonthor, blackBrush, hoffset - 1, voffset + vcurr);
                     vcurr += 10;
 
                     var box = new RectangleF(hoffset, voffset + vcurr, 276, 15);
-                    graph.DrawString(FOOTER1, fi, blueBrush, box, drawFormat);
+                    graph.DrawString(FOOTER1, fi, blackBrush, box, drawFormat);
                     vcurr += 18;
                     var box1 = new RectangleF(hoffset, voffset + vcurr, 276, 12);
-                    graph.DrawString(FOOTER2, fi, blueBrush, box1, drawFormat);
+                    graph.DrawString(FOOTER2, fi, blackBrush, box1, drawFormat);
 
 
                 }
