@@ -29,7 +29,7 @@ namespace Quatetro
             {
                 dr.Open();
                 ProductList(mode);
-                if (((ColumnView)gvStock).RowCount > 0)
+                if (gvStock.RowCount > 0)
                 {
                     decimal pQTY = 0;
                     decimal pMRP = 0;
@@ -43,33 +43,33 @@ namespace Quatetro
                     bool isSales = false;
                     bool isServices = false;
                     bool isFOC = false;
-                    for (int i = 0; i < ((BaseView)gvStock).RowCount; i++)
+                    for (int i = 0; i < gvStock.RowCount; i++)
                     {
-                        pQTY = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["PurchaseQty"]));
-                        pMRP = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["MRP"]));
-                        pRate = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["UnitPrice"]));
-                        pAmt = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Amt"]));
-                        pVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["CGST"]));
-                        pSVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["SGST"]));
-                        pPVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["IGST"]));
-                        pDis = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Discount"]));
-                        pVat1 = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Rnd"]));
+                        pQTY = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["PurchaseQty"]));
+                        pMRP = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["MRP"]));
+                        pRate = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["UnitPrice"]));
+                        pAmt = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Amt"]));
+                        pVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["CGST"]));
+                        pSVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["SGST"]));
+                        pPVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["IGST"]));
+                        pDis = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Discount"]));
+                        pVat1 = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Rnd"]));
                         // The variable names differ from the columns they hold. The column names
                         // are what reach the procedure, and the values are passed through
                         // unchanged.
-                        isSales = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isWarehouse"]));
-                        isServices = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isStock"]));
-                        isFOC = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isFOC"]));
+                        isSales = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isWarehouse"]));
+                        isServices = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isStock"]));
+                        isFOC = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isFOC"]));
 
                         SqlCommand insertCommand = dr.connection.CreateCommand();
                         // EXEC in command text passes the arguments by position, so this list must
                         // stay in the exact order the procedure declares its parameters. The names
                         // alone do not bind them.
                         insertCommand.CommandText = "EXEC spUpdatePurchaseItemTemp @TempNo,@ProductID,@BatchID, @BatchNo, @PurchaseQty, @MRP, @UnitPrice, @CGST, @SGST, @IGST, @Discount, @OtherCharges, @Rnd, @Amt, @isWarehouse, @isStock, @isFOC, @Counter";
-                        insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["TempNo"]).ToString();
-                        insertCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["ProductID"]).ToString();
-                        insertCommand.Parameters.Add("@BatchID", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["BatchID"]).ToString();
-                        insertCommand.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["BatchNo"]).ToString();
+                        insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"]).ToString();
+                        insertCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"]).ToString();
+                        insertCommand.Parameters.Add("@BatchID", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"]).ToString();
+                        insertCommand.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"]).ToString();
                         insertCommand.Parameters.Add("@PurchaseQty", System.Data.SqlDbType.Decimal).Value = pQTY;
                         insertCommand.Parameters.Add("@MRP", System.Data.SqlDbType.Decimal).Value = pMRP;
                         insertCommand.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Decimal).Value = pRate;
@@ -218,7 +218,7 @@ namespace Quatetro
                         // All rows are saved first, for the same reason as in
                         // GoItemFromProductEntry: the reload after deletion would otherwise drop
                         // unsaved edits in the rows that remain.
-                        if (((ColumnView)gvStock).RowCount > 0)
+                        if (gvStock.RowCount > 0)
                         {
                             decimal pQTY = 0;
                             decimal pMRP = 0;
@@ -232,27 +232,27 @@ namespace Quatetro
                             bool isSales = false;
                             bool isServices = false;
                             bool isFOC = false;
-                            for (int i = 0; i < ((BaseView)gvStock).RowCount; i++)
+                            for (int i = 0; i < gvStock.RowCount; i++)
                             {
-                                pQTY = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["PurchaseQty"]));
-                                pMRP = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["MRP"]));
-                                pRate = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["UnitPrice"]));
-                                pAmt = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Amt"]));
-                                pVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["CGST"]));
-                                pSVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["SGST"]));
-                                pPVAT = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["IGST"]));
-                                pDis = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Discount"]));
-                                pVat1 = System.Convert.ToDecimal(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["Rnd"]));
-                                isSales = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isWarehouse"]));
-                                isServices = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isStock"]));
-                                isFOC = System.Convert.ToBoolean(((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["isFOC"]));
+                                pQTY = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["PurchaseQty"]));
+                                pMRP = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["MRP"]));
+                                pRate = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["UnitPrice"]));
+                                pAmt = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Amt"]));
+                                pVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["CGST"]));
+                                pSVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["SGST"]));
+                                pPVAT = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["IGST"]));
+                                pDis = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Discount"]));
+                                pVat1 = System.Convert.ToDecimal(gvStock.GetRowCellValue(i, gvStock.Columns["Rnd"]));
+                                isSales = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isWarehouse"]));
+                                isServices = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isStock"]));
+                                isFOC = System.Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isFOC"]));
 
                                 SqlCommand insertCommand = dr.connection.CreateCommand();
                                 insertCommand.CommandText = "EXEC spUpdatePurchaseItemTemp @TempNo,@ProductID,@BatchID, @BatchNo, @PurchaseQty, @MRP, @UnitPrice, @CGST, @SGST, @IGST, @Discount, @OtherCharges, @Rnd, @Amt, @isWarehouse, @isStock, @isFOC, @Counter";
-                                insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["TempNo"]).ToString();
-                                insertCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["ProductID"]).ToString();
-                                insertCommand.Parameters.Add("@BatchID", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["BatchID"]).ToString();
-                                insertCommand.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetRowCellValue(i, ((ColumnView)gvStock).Columns["BatchNo"]).ToString();
+                                insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"]).ToString();
+                                insertCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"]).ToString();
+                                insertCommand.Parameters.Add("@BatchID", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"]).ToString();
+                                insertCommand.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"]).ToString();
                                 insertCommand.Parameters.Add("@PurchaseQty", System.Data.SqlDbType.Decimal).Value = pQTY;
                                 insertCommand.Parameters.Add("@MRP", System.Data.SqlDbType.Decimal).Value = pMRP;
                                 insertCommand.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Decimal).Value = pRate;
@@ -273,12 +273,12 @@ namespace Quatetro
                         // The grid is not reloaded until the loop ends, so the selected row
                         // handles stay valid while each TempNo is deleted. GetSelectedRows is
                         // called again on each pass.
-                        for (int i = 0; i < ((ColumnView)gvStock).SelectedRowsCount; i++)
+                        for (int i = 0; i < gvStock.SelectedRowsCount; i++)
                         {
                             //Delete iTEM_PURCHASE_TEMP
                             SqlCommand insertCommand = dr.connection.CreateCommand();
                             insertCommand.CommandText = "EXEC spDeletePurchaseItemTemp @TempNo";
-                            insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = ((ColumnView)gvStock).GetDataRow(((ColumnView)gvStock).GetSelectedRows()[i])["TempNo"].ToString();
+                            insertCommand.Parameters.Add("@TempNo", System.Data.SqlDbType.VarChar).Value = gvStock.GetDataRow(gvStock.GetSelectedRows()[i])["TempNo"].ToString();
                             insertCommand.ExecuteNonQuery();
                         }
                         // Reload after deleting. The totals are then blanked and the tile reset to
