@@ -150,7 +150,7 @@ namespace Quatetro
         /// </summary>
         public void CurrentStockBatch(string ProductID, string BatchID)
         {
-                ((TextEdit)txtComputer).Text = ((TextEdit)txtUnitPrice).Text=  string.Empty;
+                txtComputer.Text = txtUnitPrice.Text=  string.Empty;
                 string sPID = string.Empty;
                 decimal dQty = 0, dQtyBal = 0, dQtyOrder = 0;
                 SqlCommand command = new SqlCommand("spCurrentStockBatch", dr.connection);
@@ -212,8 +212,8 @@ namespace Quatetro
                 // The balance is stock minus hamper quantities. For example, a stock of 50 with
                 // hamper rows of 3 and 2 shows 45.
                 dQtyBal = Convert.ToDecimal(command.Parameters["@CurrentStock"].Value) - dQtyOrder;
-                ((TextEdit)txtComputer).Text = string.Format("{0:#,##0.##}", dQtyBal);
-                ((TextEdit)txtUnitPrice).Text = string.Format("{0:#,##0.##}", Convert.ToDecimal(command.Parameters["@CurrentCost"].Value));
+                txtComputer.Text = string.Format("{0:#,##0.##}", dQtyBal);
+                txtUnitPrice.Text = string.Format("{0:#,##0.##}", Convert.ToDecimal(command.Parameters["@CurrentCost"].Value));
         }
 
         /// <summary>
@@ -222,8 +222,8 @@ namespace Quatetro
         /// </summary>
         public void CurrentStock(string ProductID)
         {
-            ((TextEdit)txtComputer).Text = ((TextEdit)txtUnitPrice).Text = string.Empty;
-            ((GroupControl)groupCurStock).Text="Current Stock";
+            txtComputer.Text = txtUnitPrice.Text = string.Empty;
+            groupCurStock.Text="Current Stock";
             string sPID = string.Empty, sAvailability = string.Empty;
             decimal dQty = 0, dQtyBal = 0, dQtyOrder = 0, dQtyAvailability = 0;
             SqlCommand command = new SqlCommand("spCurrentStock", dr.connection);
@@ -281,8 +281,8 @@ namespace Quatetro
                 }
             }
             dQtyBal = Convert.ToDecimal(command.Parameters["@CurrentStock"].Value) - dQtyOrder;
-            ((TextEdit)txtComputer).Text = string.Format("{0:#,##0.##}", dQtyBal);
-            ((TextEdit)txtUnitPrice).Text = string.Format("{0:#,##0.##}", Convert.ToDecimal(command.Parameters["@CurrentCost"].Value));
+            txtComputer.Text = string.Format("{0:#,##0.##}", dQtyBal);
+            txtUnitPrice.Text = string.Format("{0:#,##0.##}", Convert.ToDecimal(command.Parameters["@CurrentCost"].Value));
             dQtyAvailability = Convert.ToDecimal(command.Parameters["@Available"].Value);
             // The caption shows the "Available" figure only when it differs from the
             // hamper-adjusted balance. For example, a balance of 45 and availability of 40 shows
@@ -290,7 +290,7 @@ namespace Quatetro
             if (dQtyAvailability != dQtyBal)
             {
                 sAvailability = string.Format("{0:#,##0.##}", dQtyAvailability);
-                ((GroupControl)groupCurStock).Text = "Current Stock : " + sAvailability;
+                groupCurStock.Text = "Current Stock : " + sAvailability;
             }
         }
 
@@ -651,7 +651,7 @@ namespace Quatetro
                     // Rapid mode stamps the focused row's date in place and reloads its stock
                     // without rebinding. Otherwise the list is rebound with the batch picker and
                     // the per-row connection suppressed, then both flags are restored.
-                    if ((bool)chbRapid.Checked == true)
+                    if (chbRapid.Checked == true)
                     {
                         gvPriceList.SetFocusedRowCellValue("UpdatedOn", DateTime.Now);
                         CurrentStock(gvPriceList.GetFocusedDataRow()["PLU Code"].ToString());
