@@ -52,10 +52,10 @@ namespace Quatetro
                             updtCmd = dr.connection.CreateCommand();
                             updtCmd.CommandText = "EXEC spUpdatePurchaseItemTemp @TempNo,@ProductID,@BatchID, @BatchNo, @PurchaseQty, @MRP, @UnitPrice, @CGST, @SGST, @IGST, @Discount, @OtherCharges, @Rnd, @Amt, @isWarehouse, @isStock, @isFOC, @Counter";
                             // TempNo identifies the stored row that the edit is written to.
-                            updtCmd.Parameters.Add("@TempNo", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"])).ToString();
-                            updtCmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"])).ToString();
-                            updtCmd.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"])).ToString();
-                            updtCmd.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"])).ToString();
+                            updtCmd.Parameters.Add("@TempNo", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"]).ToString();
+                            updtCmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"]).ToString();
+                            updtCmd.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"]).ToString();
+                            updtCmd.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"]).ToString();
                             updtCmd.Parameters.Add("@PurchaseQty", SqlDbType.Decimal).Value = qty;
                             updtCmd.Parameters.Add("@MRP", SqlDbType.Decimal).Value = mrp;
                             updtCmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = unitprice;
@@ -236,10 +236,10 @@ namespace Quatetro
                             isFoc = Convert.ToBoolean(gvStock.GetRowCellValue(i, gvStock.Columns["isFOC"]));
                             updtCmd = dr.connection.CreateCommand();
                             updtCmd.CommandText = "EXEC spUpdatePurchaseItemTemp @TempNo,@ProductID,@BatchID, @BatchNo, @PurchaseQty, @MRP, @UnitPrice, @CGST, @SGST, @IGST, @Discount, @OtherCharges, @Rnd, @Amt, @isWarehouse, @isStock, @isFOC, @Counter";
-                            updtCmd.Parameters.Add("@TempNo", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"])).ToString();
-                            updtCmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"])).ToString();
-                            updtCmd.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"])).ToString();
-                            updtCmd.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = ((object)gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"])).ToString();
+                            updtCmd.Parameters.Add("@TempNo", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["TempNo"]).ToString();
+                            updtCmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["ProductID"]).ToString();
+                            updtCmd.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchID"]).ToString();
+                            updtCmd.Parameters.Add("@BatchNo", SqlDbType.VarChar).Value = gvStock.GetRowCellValue(i, gvStock.Columns["BatchNo"]).ToString();
                             updtCmd.Parameters.Add("@PurchaseQty", SqlDbType.Decimal).Value = qty;
                             updtCmd.Parameters.Add("@MRP", SqlDbType.Decimal).Value = mrp;
                             updtCmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = unitprice;
