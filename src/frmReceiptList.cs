@@ -246,7 +246,7 @@ namespace Quatetro
             { 
                 // Throws if no row is focused, for example when the list is empty. The catch below
                 // turns that into an error box, and nothing is recorded.
-                string invoice = ((DevExpress.XtraGrid.Views.Base.ColumnView)layoutView1).GetFocusedDataRow()["Invoice.No"].ToString();
+                string invoice = layoutView1.GetFocusedDataRow()["Invoice.No"].ToString();
 
                 // The connection must stay open for both the print path and ReprintSales. The
                 // finally block closes it afterwards.
@@ -711,7 +711,7 @@ namespace Quatetro
 
                 // Rereads the focused grid row at print time, so the invoice printed is whatever
                 // row is focused when the page is rendered.
-                string invoiceNo = ((DevExpress.XtraGrid.Views.Base.ColumnView)layoutView1).GetFocusedDataRow()["Invoice.No"].ToString();
+                string invoiceNo = layoutView1.GetFocusedDataRow()["Invoice.No"].ToString();
 
                 SqlDataAdapter adapter = new SqlDataAdapter("spSales", dr.connection);
                 adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -1077,7 +1077,7 @@ namespace Quatetro
                 Decimal tsubtotal = 0, tGST = 0, tSGST = 0, tgrandTotal = 0, tpayment = 0;
                 string sCash = "", sCredit = "";
 
-                string invoiceNo = ((DevExpress.XtraGrid.Views.Base.ColumnView)layoutView1).GetFocusedDataRow()["Invoice.No"].ToString();
+                string invoiceNo = layoutView1.GetFocusedDataRow()["Invoice.No"].ToString();
 
                 SqlDataAdapter adapter = new SqlDataAdapter("spSales", dr.connection);
                 adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -1456,7 +1456,7 @@ namespace Quatetro
             {              
                 // View has no try around the focused-row lookup. SalesListView opens and closes
                 // its own connection.
-                SalesListView(((DevExpress.XtraGrid.Views.Base.ColumnView)layoutView1).GetFocusedDataRow()["Invoice.No"].ToString());
+                SalesListView(layoutView1.GetFocusedDataRow()["Invoice.No"].ToString());
             }
         }
 
