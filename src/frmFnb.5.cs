@@ -35,7 +35,7 @@ namespace Quatetro
                 // inch, so 700 is 7 inches.
                 pdoc.DefaultPageSettings.PaperSize = papersize;
                 pdoc.DefaultPageSettings.PaperSize.Width = 700;
-                pdoc.PrinterSettings.Copies = (Int16)1;
+                pdoc.PrinterSettings.Copies = 1;
                 pdoc.PrintPage += new PrintPageEventHandler(pdoc_PrintPageReceiptCopy);
                 // This checks the printer selected in the dialog settings, which is the default
                 // printer because the dialog is never shown.
@@ -103,7 +103,7 @@ namespace Quatetro
 
             pdoc.DefaultPageSettings.PaperSize = papersize;
             pdoc.DefaultPageSettings.PaperSize.Width = 700;
-            pdoc.PrinterSettings.Copies = (Int16)1;
+            pdoc.PrinterSettings.Copies = 1;
             pdoc.PrintPage += new PrintPageEventHandler(pdoc_PrintPageOpenDrawer);
             if (dialog.PrinterSettings.IsValid)
             {
@@ -676,7 +676,7 @@ namespace Quatetro
                     // The slip goes to the printer named in column 4. When that is database null,
                     // it falls back to column 5, so each item can go to a different kitchen
                     // printer.
-                    if (dt.Tables[0].Rows[a][4] != (object)DBNull.Value)
+                    if (dt.Tables[0].Rows[a][4] != DBNull.Value)
                         Printer = dt.Tables[0].Rows[a][4].ToString();
                     else
                         Printer = dt.Tables[0].Rows[a][5].ToString();

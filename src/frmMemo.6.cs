@@ -239,9 +239,9 @@ namespace Quatetro
                 {
                     DevExpress.XtraEditors.SpinEdit edit = (view.ActiveEditor as DevExpress.XtraEditors.SpinEdit);
                     if (e.KeyData == System.Windows.Forms.Keys.Down)
-                        edit.EditValue = (decimal)Convert.ToInt32(edit.EditValue) - edit.Properties.Increment;
+                        edit.EditValue = Convert.ToInt32(edit.EditValue) - edit.Properties.Increment;
                     if (e.KeyData == System.Windows.Forms.Keys.Up)
-                        edit.EditValue = (decimal)Convert.ToInt32(edit.EditValue) + edit.Properties.Increment;
+                        edit.EditValue = Convert.ToInt32(edit.EditValue) + edit.Properties.Increment;
                     // Marking the key handled stops the grid from also moving the focused row.
                     e.Handled = true;
                 }

@@ -96,10 +96,10 @@ namespace Quatetro {
                 // hSize and aSize size the shop name and address fonts, so tall values push the
                 // rest of the header down only by the fixed yPos steps, not by the real text
                 // height.
-                Font headerfont = new Font("Courier New", (float)hSize, FontStyle.Bold);
+                Font headerfont = new Font("Courier New", hSize, FontStyle.Bold);
                 Font microFont = new Font("Courier New", 5.0f, FontStyle.Bold);
                 Font tinyFont = new Font("Courier New", 7.0f);
-                Font smallFont = new Font("Courier New", (float)aSize, FontStyle.Bold);
+                Font smallFont = new Font("Courier New", aSize, FontStyle.Bold);
                 Font normalFont = new Font("Courier New", 9.0f, FontStyle.Regular);
                 Font normalFont2 = new Font("Courier New", 9.0f, FontStyle.Regular);
                 Font normalFont3 = new Font("Cambria", 9.0f, FontStyle.Regular);
@@ -524,10 +524,10 @@ namespace Quatetro {
                 //Font Setting
                 Font underline = new Font("Courier New", 10.0f);
 
-                Font headerfont = new Font("Courier New", (float)hSize, FontStyle.Bold);
+                Font headerfont = new Font("Courier New", hSize, FontStyle.Bold);
                 Font microFont = new Font("Courier New", 5.0f, FontStyle.Bold);
                 Font tinyFont = new Font("Courier New", 7.0f);
-                Font smallFont = new Font("Courier New", (float)aSize, FontStyle.Bold);
+                Font smallFont = new Font("Courier New", aSize, FontStyle.Bold);
                 Font normalFont = new Font("Courier New", 9.0f, FontStyle.Regular);
                 Font normalFont2 = new Font("Courier New", 9.0f, FontStyle.Regular);
                 Font normalFont3 = new Font("Cambria", 9.0f, FontStyle.Regular);

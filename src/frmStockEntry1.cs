@@ -206,8 +206,8 @@ namespace Quatetro
                             cmd2.Parameters.Add("@SProductID", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
                             SqlParameter cqty = new SqlParameter("@CQty", SqlDbType.Decimal);
                             SqlParameter cprice = new SqlParameter("@CPrice", SqlDbType.Decimal);
-                            cqty.Precision = cprice.Precision = (byte)18;
-                            cqty.Scale = cprice.Scale = (byte)3;
+                            cqty.Precision = cprice.Precision = 18;
+                            cqty.Scale = cprice.Scale = 3;
                             cqty.Direction = cprice.Direction = ParameterDirection.Output;
                             cmd2.Parameters.Add(cqty);
                             cmd2.Parameters.Add(cprice);
@@ -239,8 +239,8 @@ namespace Quatetro
                             cmd1.Parameters.Add("@SProductID", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
                             SqlParameter cqty = new SqlParameter("@CQty", SqlDbType.Decimal);
                             SqlParameter cprice = new SqlParameter("@CPrice", SqlDbType.Decimal);
-                            cqty.Precision = cprice.Precision = (byte)18;
-                            cqty.Scale = cprice.Scale = (byte)3;
+                            cqty.Precision = cprice.Precision = 18;
+                            cqty.Scale = cprice.Scale = 3;
                             cqty.Direction = cprice.Direction = ParameterDirection.Output;
                             cmd1.Parameters.Add(cqty);
                             cmd1.Parameters.Add(cprice);
