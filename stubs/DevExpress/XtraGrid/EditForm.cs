@@ -69,7 +69,7 @@ namespace DevExpress.XtraGrid
 
             update.Click += delegate
             {
-                int h = view.IsDataRow(rowHandle) && ReferenceEquals(view.GetRow(rowHandle), row) ? rowHandle : -1;
+                int h = view.IsDataRow(rowHandle) && ReferenceEquals(view.GetRow(rowHandle), row) ? rowHandle : GridControl.InvalidRowHandle;
                 for (int i = 0; h >= 0 && i < editors.Count; i++)
                 {
                     if (!editors[i].Enabled) continue;

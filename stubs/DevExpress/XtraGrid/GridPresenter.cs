@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid
         private sealed class DisplayRow
         {
             public RowKind Kind;
-            public int Handle = -1;
+            public int Handle = GridControl.InvalidRowHandle;
             public int Level;
             public GridColumn GroupColumn;
             public object GroupValue;
@@ -55,7 +55,7 @@ namespace DevExpress.XtraGrid
         private bool editPending;
         private bool scheduled;
         private bool bestFitPending;
-        private int editedHandle = -1;
+        private int editedHandle = GridControl.InvalidRowHandle;
         private Point editStarting = new Point(-1, -1);
         private BaseEdit overlay;
         private int overlayHandle;
@@ -758,7 +758,7 @@ namespace DevExpress.XtraGrid
             if (editedHandle < 0 || e.RowIndex < 0 || e.RowIndex >= displayRows.Count) return;
             DisplayRow row = displayRows[e.RowIndex];
             if (row.Kind != RowKind.Data || row.Handle != editedHandle) return;
-            if (view.ValidateEditedRow(row.Handle)) editedHandle = -1;
+            if (view.ValidateEditedRow(row.Handle)) editedHandle = GridControl.InvalidRowHandle;
             else e.Cancel = true;
         }
 

@@ -223,7 +223,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updating > 0) return;
             if (e.ListChangedType == ListChangedType.ItemChanged)
             {
-                int handle = e.NewIndex >= 0 && e.NewIndex < listToHandle.Length ? listToHandle[e.NewIndex] : -1;
+                int handle = e.NewIndex >= 0 && e.NewIndex < listToHandle.Length ? listToHandle[e.NewIndex] : GridControl.InvalidRowHandle;
                 if (handle >= 0) RefreshRow(handle);
                 else RefreshDisplay();
                 return;
@@ -246,7 +246,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
             BuildRows();
 
-            int newHandle = prevRow != null ? FindHandle(prevRow) : -1;
+            int newHandle = prevRow != null ? FindHandle(prevRow) : GridControl.InvalidRowHandle;
             if (newHandle < 0)
             {
                 if (rows.Count == 0) newHandle = GridControl.InvalidRowHandle;
