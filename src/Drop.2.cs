@@ -498,8 +498,7 @@ namespace Quatetro
         /// </summary>
         public string numb()
         {
-            string strnum = _tens[4];
-            return strnum;
+            return _tens[4];
         }
         #endregion
 

@@ -372,9 +372,7 @@ namespace Quatetro
             da.SelectCommand.CommandType = CommandType.StoredProcedure;
             DataSet ds = new DataSet();
             da.Fill(ds, "spSetup");
-            DataTable tbl = ds.Tables[0];
-
-            return tbl;
+            return ds.Tables[0];
         }
 
         public DataSet Setting(bool sysCounter)
@@ -405,8 +403,7 @@ namespace Quatetro
             da.SelectCommand.Parameters.Add("@Counter", SqlDbType.VarChar).Value = counter;
             DataSet ds = new DataSet();
             da.Fill(ds, "spSetupCounter");
-            DataTable tbl = ds.Tables[0];
-            return tbl;
+            return ds.Tables[0];
 
         }
 
@@ -904,8 +901,7 @@ namespace Quatetro
             da.SelectCommand.Parameters.Add("@Counter", SqlDbType.VarChar).Value = counter;            
             DataSet ds = new DataSet();
             da.Fill(ds, "spTempSalesSum");
-            DataTable tbl = ds.Tables[0];   
-           return tbl; 
+            return ds.Tables[0];
         }
     }
 }

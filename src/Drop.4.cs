@@ -296,8 +296,7 @@ namespace Quatetro
             scmd.SelectCommand.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = HoldNo;
             DataSet MyDataSet = new DataSet();
             scmd.Fill(MyDataSet, "spHoldItem");
-            DataTable valuesT = MyDataSet.Tables[0];
-            return valuesT;
+            return MyDataSet.Tables[0];
         }
 
         /// <summary>

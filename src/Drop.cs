@@ -399,8 +399,7 @@ namespace Quatetro
             da.SelectCommand.Parameters.Add("@UserID", SqlDbType.VarChar).Value = uID;
             DataSet ds = new DataSet();
             da.Fill(ds, "spUserAccess");
-            DataTable dt = ds.Tables[0];
-            return dt;
+            return ds.Tables[0];
         }
         #endregion
         #region Security

@@ -292,8 +292,7 @@ namespace Quatetro
 
             }
 
-            decimal[] array = { roundingAmt, rounding };
-            return array;
+            return new decimal[] { roundingAmt, rounding };
 
         }
         /// <summary>
