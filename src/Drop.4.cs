@@ -18,10 +18,10 @@ namespace Quatetro
         /// Rebuilds the retail sales grid from the temp sales lines of this counter. SoldBy "1"
         /// reads spTempSalesItemC1 and shows its "L" column in slot 2; any other value reads
         /// spTempSalesItemC2 and adds an unbound picture column "Img" in that slot. If no rows come
-        /// back, the grid is left empty with no columns. fo "1" moves focus to row handle io after
-        /// the rebuild.
+        /// back, the grid is left empty with no columns. refocus "1" moves focus to rowHandle after the
+        /// rebuild.
         /// </summary>
-        public void SalesItem(GridControl gControl, GridView gvSales, string SoldBy, string fo, int io)
+        public void SalesItem(GridControl gControl, GridView gvSales, string SoldBy, string refocus, int rowHandle)
         {
             // The data source and the columns are cleared first, so the fixed names set below,
             // such as "#", are not added twice on a refresh.
@@ -131,7 +131,7 @@ namespace Quatetro
                 // "1,234.50". ItemQty is summed but keeps the default footer format.
                 gvSales.Columns["Total"].SummaryItem.DisplayFormat = gvSales.Columns["Discount"].SummaryItem.DisplayFormat = gvSales.Columns["PriceValue"].SummaryItem.DisplayFormat = gvSales.Columns["GSTValue"].SummaryItem.DisplayFormat = "{0:##,#0.00}";
 
-                if (fo == "1") gvSales.FocusedRowHandle = io;
+                if (refocus == "1") gvSales.FocusedRowHandle = rowHandle;
             }
         }
 
@@ -140,7 +140,7 @@ namespace Quatetro
         /// Discount column is hidden, the tax column is captioned "SST", Total moves to slot 8, and
         /// Discount has no footer sum.
         /// </summary>
-        public void SalesItemFnB(GridControl gControl, GridView gvSales, string SoldBy, string fo, int io)
+        public void SalesItemFnB(GridControl gControl, GridView gvSales, string SoldBy, string refocus, int rowHandle)
         {
             if (gControl.DataSource != null) gControl.DataSource = null;
             gvSales.Columns.Clear();
@@ -202,7 +202,7 @@ namespace Quatetro
                 gvSales.Columns["ItemQty"].SummaryItem.SummaryType = gvSales.Columns["Total"].SummaryItem.SummaryType = gvSales.Columns["PriceValue"].SummaryItem.SummaryType = gvSales.Columns["GSTValue"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
                 gvSales.Columns["Total"].SummaryItem.DisplayFormat = gvSales.Columns["PriceValue"].SummaryItem.DisplayFormat = gvSales.Columns["GSTValue"].SummaryItem.DisplayFormat = "{0:##,#0.00}";
 
-                if (fo == "1") gvSales.FocusedRowHandle = io;
+                if (refocus == "1") gvSales.FocusedRowHandle = rowHandle;
             }
 
         }
@@ -254,8 +254,8 @@ namespace Quatetro
                     else
                         tilTotal.Elements[1].Text = "RM 0.00";
 
-                    // The grid is rebuilt with fo "0", so the focused row is left where the grid
-                    // puts it, not moved to a given row.
+                    // The grid is rebuilt with refocus "0", so the focused row is left where the
+                    // grid puts it, not moved to a given row.
                     SalesItem(gControl, gvSales, SoldBy, "0", 0);
 
                     // Once items are loaded, the invoice box and its go button are locked so a
