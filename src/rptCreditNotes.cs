@@ -179,7 +179,7 @@ namespace Quatetro
                 DataSet ds1 = new DataSet();
                 dr1.Fill(ds1, "spSalesReturn");
 
-                string sago, sLine2, sSidd, sPhno, sGSTno, scusad1, ssumtax, ssst, sd, sgst, ssales;
+                string sPrice, sLine2, sSidd, sPhno, sGSTno, scusad1, ssumtax, ssst, sd, sgst, ssales;
                 decimal dSet, ssum, subsst, subdis, sstbill, net;
 
                 decimal spdd = Convert.ToDecimal(0.00);
@@ -210,7 +210,7 @@ namespace Quatetro
 
                 //Price
                 subdis = Math.Round(Convert.ToDecimal((ds1.Tables[2].Rows[0][0])), 2);
-                sago = string.Format("{0:##,#0.00}", subdis);
+                sPrice = string.Format("{0:##,#0.00}", subdis);
 
                 //Rounding
                 sstbill = Math.Round(Convert.ToDecimal((ds1.Tables[0].Rows[0][17])), 2);
@@ -462,11 +462,11 @@ namespace Quatetro
                 }
 
                 //Total
-                XRTableRow tbtt = new XRTableRow();
-                tbtt.Font = new Font("Times New Roman", 11, FontStyle.Bold);
-                tbtt.TextAlignment = TextAlignment.MiddleCenter;
-                tbtt.BorderColor = Color.White;
-                tbtt.Borders = DevExpress.XtraPrinting.BorderSide.All;
+                XRTableRow totalRow = new XRTableRow();
+                totalRow.Font = new Font("Times New Roman", 11, FontStyle.Bold);
+                totalRow.TextAlignment = TextAlignment.MiddleCenter;
+                totalRow.BorderColor = Color.White;
+                totalRow.Borders = DevExpress.XtraPrinting.BorderSide.All;
 
                 tb1c1 = new XRTableCell();
                 // 525 = 40 + 300 + 90 + 95, the widths of the S.No, Description, Qty and U.Price
@@ -480,20 +480,20 @@ namespace Quatetro
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
                 tb1c1.BackColor = Color.Silver;
-                tbtt.Cells.Add(tb1c1);
+                totalRow.Cells.Add(tb1c1);
 
                 tb1c1 = new XRTableCell();
                 tb1c1.WidthF = 85;
                 tb1c1.HeightF = 80;
                 // Price total under the Price column, SST total under SST, and the grand figure
                 // under Total.
-                tb1c1.Text = sago;
+                tb1c1.Text = sPrice;
                 tb1c1.TextAlignment = TextAlignment.MiddleRight;
                 tb1c1.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 10, 0, 0);
                 tb1c1.BackColor = Color.Silver;
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbtt.Cells.Add(tb1c1);
+                totalRow.Cells.Add(tb1c1);
 
                 tb1c1 = new XRTableCell();
                 tb1c1.WidthF = 80;
@@ -504,7 +504,7 @@ namespace Quatetro
                 tb1c1.BackColor = Color.Silver;
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbtt.Cells.Add(tb1c1);
+                totalRow.Cells.Add(tb1c1);
 
                 tb1c1 = new XRTableCell();
                 tb1c1.WidthF = 90;
@@ -515,14 +515,14 @@ namespace Quatetro
                 tb1c1.BackColor = Color.Silver;
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbtt.Cells.Add(tb1c1);
+                totalRow.Cells.Add(tb1c1);
 
                 //Rounding
-                XRTableRow tbttgh = new XRTableRow();
-                tbttgh.Font = new Font("Times New Roman", 11, FontStyle.Bold);
-                tbttgh.TextAlignment = TextAlignment.MiddleCenter;
-                tbttgh.BorderColor = Color.White;
-                tbttgh.Borders = DevExpress.XtraPrinting.BorderSide.All;
+                XRTableRow roundingRow = new XRTableRow();
+                roundingRow.Font = new Font("Times New Roman", 11, FontStyle.Bold);
+                roundingRow.TextAlignment = TextAlignment.MiddleCenter;
+                roundingRow.BorderColor = Color.White;
+                roundingRow.Borders = DevExpress.XtraPrinting.BorderSide.All;
 
                 tb1c1 = new XRTableCell();
                 tb1c1.WidthF = 525;
@@ -532,7 +532,7 @@ namespace Quatetro
                 tb1c1.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 10, 0, 0);
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbttgh.Cells.Add(tb1c1);
+                roundingRow.Cells.Add(tb1c1);
 
                 tb1c1 = new XRTableCell();
                 // 165 = 85 + 80, so this caption spans the Price and SST columns. Its value then
@@ -545,7 +545,7 @@ namespace Quatetro
                 tb1c1.BackColor = Color.Silver;
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbttgh.Cells.Add(tb1c1);
+                roundingRow.Cells.Add(tb1c1);
 
                 tb1c1 = new XRTableCell();
                 tb1c1.WidthF = 90;
@@ -556,7 +556,7 @@ namespace Quatetro
                 tb1c1.BackColor = Color.Silver;
                 tb1c1.CanShrink = true;
                 tb1c1.CanGrow = true;
-                tbttgh.Cells.Add(tb1c1);
+                roundingRow.Cells.Add(tb1c1);
 
                 //Grand Total
                 XRTableRow tbttT = new XRTableRow();
@@ -598,8 +598,8 @@ namespace Quatetro
                 tbttT.Cells.Add(tb1c1);
 
                 //End
-                table1.Rows.Add(tbtt);
-                table1.Rows.Add(tbttgh);
+                table1.Rows.Add(totalRow);
+                table1.Rows.Add(roundingRow);
                 table1.Rows.Add(tbttT);
                 table1.EndInit();
                 Detail.Controls.Add(table1);
