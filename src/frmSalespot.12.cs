@@ -70,21 +70,21 @@ namespace Quatetro
 
                     for (int i = 0; i < dsl.Tables[1].Rows.Count; i++)
                     {
-                        SqlCommand cmdthos = new SqlCommand("spInsertSalesItemTempByHoldList", dr.connection);
-                        cmdthos.CommandType = CommandType.StoredProcedure;
+                        SqlCommand cmd = new SqlCommand("spInsertSalesItemTempByHoldList", dr.connection);
+                        cmd.CommandType = CommandType.StoredProcedure;
 
-                        cmdthos.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = this.passHoldNo;
-                        cmdthos.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][0].ToString();
-                        cmdthos.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][2].ToString();
-                        cmdthos.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][3].ToString();
+                        cmd.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = this.passHoldNo;
+                        cmd.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][0].ToString();
+                        cmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][2].ToString();
+                        cmd.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = dsl.Tables[1].Rows[i][3].ToString();
                         // Recalled lines are inserted with the current time as expiry.
-                        cmdthos.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
-                        cmdthos.Parameters.Add("@Qty", SqlDbType.Decimal).Value = Convert.ToDecimal(dsl.Tables[1].Rows[i][5]);
-                        cmdthos.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
-                        cmdthos.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
-                        cmdthos.Parameters.Add("@isNegativeStock", SqlDbType.Bit).Value = isNEGATIVESTOCK;
+                        cmd.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
+                        cmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = Convert.ToDecimal(dsl.Tables[1].Rows[i][5]);
+                        cmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = dr.counter;
+                        cmd.Parameters.Add("@isIncGST", SqlDbType.Bit).Value = isINCGST;
+                        cmd.Parameters.Add("@isNegativeStock", SqlDbType.Bit).Value = isNEGATIVESTOCK;
 
-                        cmdthos.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
 
                         // The grid is reloaded after every line, so it shows each line as soon as
                         // it is stored.
