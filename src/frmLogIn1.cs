@@ -464,11 +464,11 @@ namespace Quatetro
                         {
                             if (txtPwd.Text == dr.Decrypt(dtst.Tables[0].Rows[0][0].ToString().Trim(), true, txtUserName.Text.ToUpper().Trim() + "1988"))
                             {
-                                Main picurn = new Main();
-                                picurn.passUser = txtUserName.Text.ToUpper().Trim();
-                                picurn.passOperator = dtst.Tables[0].Rows[0][2].ToString().Trim();
+                                Main main = new Main();
+                                main.passUser = txtUserName.Text.ToUpper().Trim();
+                                main.passOperator = dtst.Tables[0].Rows[0][2].ToString().Trim();
                                 timer1.Stop();
-                                picurn.Show();
+                                main.Show();
                                 this.Hide();
                             }
                             else
