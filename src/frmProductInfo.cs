@@ -196,17 +196,17 @@ namespace Quatetro
         /// The form is stretched over the whole given screen, including its offset, so it can fill
         /// a secondary monitor.
         /// </summary>
-        void setLoc(DevExpress.XtraEditors.XtraForm ffrm, System.Windows.Forms.Screen sccr)
+        void setLoc(DevExpress.XtraEditors.XtraForm form, System.Windows.Forms.Screen screen)
         {
-            Rectangle PrimaryScreenDimensions = sccr.Bounds;
-            ffrm.SetBounds(
-                PrimaryScreenDimensions.X,
-                PrimaryScreenDimensions.Y,
-                PrimaryScreenDimensions.Width,
-                PrimaryScreenDimensions.Height
+            Rectangle bounds = screen.Bounds;
+            form.SetBounds(
+                bounds.X,
+                bounds.Y,
+                bounds.Width,
+                bounds.Height
             );
 
-            ffrm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            form.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         }
 
         private void frmProductInfo_Load(object sender, EventArgs e)
