@@ -421,12 +421,12 @@ namespace Quatetro
                 FindCustomer();
             else if (e.Button.Tag.ToString() == "2")
             {
-                frmCustomer cttb_frm = new frmCustomer();
-                cttb_frm.passUser = passUser;
-                cttb_frm.passAdmin = passAdmin;
-                cttb_frm.passNewCustomer = passAddCustomer;
-                cttb_frm.FormClosed += new FormClosedEventHandler(searchClosed);
-                cttb_frm.ShowDialog();
+                frmCustomer frm = new frmCustomer();
+                frm.passUser = passUser;
+                frm.passAdmin = passAdmin;
+                frm.passNewCustomer = passAddCustomer;
+                frm.FormClosed += new FormClosedEventHandler(searchClosed);
+                frm.ShowDialog();
 
                 txtItemCode.Focus();
             }
