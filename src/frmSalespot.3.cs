@@ -266,11 +266,11 @@ namespace Quatetro {
                         // query.
                         if (customerName != "-")
                         {
-                            SqlDataAdapter cmb = new SqlDataAdapter("spSelectAllMember", dr.connection);
-                            cmb.SelectCommand.CommandType = CommandType.StoredProcedure;
-                            cmb.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = customerName;
+                            SqlDataAdapter daMember = new SqlDataAdapter("spSelectAllMember", dr.connection);
+                            daMember.SelectCommand.CommandType = CommandType.StoredProcedure;
+                            daMember.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = customerName;
                             DataSet ds1 = new DataSet();
-                            cmb.Fill(ds1, "spSelectAllMember");
+                            daMember.Fill(ds1, "spSelectAllMember");
                             // When the member id is not found, nothing prints for the customer and
                             // the layout keeps its current yPos.
                             if (ds1.Tables[0].Rows.Count > 0)
@@ -657,11 +657,11 @@ namespace Quatetro {
                         customerName = ds.Tables[0].Rows[0][2].ToString();
                         if (customerName != "-")
                         {
-                            SqlDataAdapter cmb = new SqlDataAdapter("spSelectAllMember", dr.connection);
-                            cmb.SelectCommand.CommandType = CommandType.StoredProcedure;
-                            cmb.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = customerName;
+                            SqlDataAdapter daMember = new SqlDataAdapter("spSelectAllMember", dr.connection);
+                            daMember.SelectCommand.CommandType = CommandType.StoredProcedure;
+                            daMember.SelectCommand.Parameters.Add("@MemberID", SqlDbType.VarChar).Value = customerName;
                             DataSet ds1 = new DataSet();
-                            cmb.Fill(ds1, "spSelectAllMember");
+                            daMember.Fill(ds1, "spSelectAllMember");
                             if (ds1.Tables[0].Rows.Count > 0)
                             {
                                 string temp1, temp2, temp3, temp4, temp5, temp6, temp7, temp8, temp9, temp10, temp11;
