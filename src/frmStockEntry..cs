@@ -88,12 +88,12 @@ namespace Quatetro
                     }
                 }
                 //Check YANG SAMA PRODUCT IDNYA
-                SqlDataAdapter dt = new SqlDataAdapter("spTempPurchaseExistProduct", dr.connection);
-                dt.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;
-                dt.SelectCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = ProductID;
-                dt.SelectCommand.Parameters.Add("@Counter", System.Data.SqlDbType.VarChar).Value = dr.counter;
+                SqlDataAdapter daExist = new SqlDataAdapter("spTempPurchaseExistProduct", dr.connection);
+                daExist.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                daExist.SelectCommand.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = ProductID;
+                daExist.SelectCommand.Parameters.Add("@Counter", System.Data.SqlDbType.VarChar).Value = dr.counter;
                 DataSet ds = new DataSet();
-                dt.Fill(ds, "spTempPurchaseExistProduct");
+                daExist.Fill(ds, "spTempPurchaseExistProduct");
                 // The first cell of the first row is read as a count of matching temp lines for
                 // this product and dr.counter. An empty result set throws here, and the catch
                 // below reports it.
