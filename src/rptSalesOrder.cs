@@ -130,26 +130,26 @@ namespace Quatetro
                     GroupFooter1.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
 
                 // Company Details
-                SqlDataAdapter a = new SqlDataAdapter("spCompany", dr.connection);
-                a.SelectCommand.CommandType = CommandType.StoredProcedure;
-                DataSet da = new DataSet();
-                a.Fill(da, "spCompany");
+                SqlDataAdapter daCompany = new SqlDataAdapter("spCompany", dr.connection);
+                daCompany.SelectCommand.CommandType = CommandType.StoredProcedure;
+                DataSet dsCompany = new DataSet();
+                daCompany.Fill(dsCompany, "spCompany");
 
                 // The seller block is filled only when spCompany returns a row; otherwise those
                 // labels keep their designer text.
-                if (da.Tables[0].Rows.Count > 0)
+                if (dsCompany.Tables[0].Rows.Count > 0)
                 {
-                    xrCompany.Text = da.Tables[0].Rows[0][1].ToString();
-                    xrAddress1.Text = da.Tables[0].Rows[0][5].ToString() + da.Tables[0].Rows[0][6].ToString();
-                    xrAddress2.Text = da.Tables[0].Rows[0][7].ToString() + da.Tables[0].Rows[0][8].ToString();
-                    xrGSTNo.Text = da.Tables[0].Rows[0][4].ToString();
+                    xrCompany.Text = dsCompany.Tables[0].Rows[0][1].ToString();
+                    xrAddress1.Text = dsCompany.Tables[0].Rows[0][5].ToString() + dsCompany.Tables[0].Rows[0][6].ToString();
+                    xrAddress2.Text = dsCompany.Tables[0].Rows[0][7].ToString() + dsCompany.Tables[0].Rows[0][8].ToString();
+                    xrGSTNo.Text = dsCompany.Tables[0].Rows[0][4].ToString();
 
                     // The second phone number is appended after a comma only when it is present,
                     // so a single number prints without a trailing ", ".
-                    if(da.Tables[0].Rows[0][14].ToString()!="")
-                        xrTel.Text = da.Tables[0].Rows[0][13].ToString() + ", " + da.Tables[0].Rows[0][14].ToString();
+                    if(dsCompany.Tables[0].Rows[0][14].ToString()!="")
+                        xrTel.Text = dsCompany.Tables[0].Rows[0][13].ToString() + ", " + dsCompany.Tables[0].Rows[0][14].ToString();
                     else
-                        xrTel.Text = da.Tables[0].Rows[0][13].ToString();
+                        xrTel.Text = dsCompany.Tables[0].Rows[0][13].ToString();
                 }
 
                 //Sales
