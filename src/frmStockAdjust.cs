@@ -503,10 +503,10 @@ namespace Quatetro
         /// handler returns.
         /// </summary>
         public void OpenBatch(string ProductIDBat) {
-            frmBatchSales dsb = new frmBatchSales();
-            dsb.passPIDBatch = ProductIDBat;
-            dsb.FormClosed += new FormClosedEventHandler(batchClosed);
-            dsb.ShowDialog();
+            frmBatchSales frm = new frmBatchSales();
+            frm.passPIDBatch = ProductIDBat;
+            frm.FormClosed += new FormClosedEventHandler(batchClosed);
+            frm.ShowDialog();
         }
 
 		/// <summary>
