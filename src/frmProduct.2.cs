@@ -353,12 +353,12 @@ namespace Quatetro {
             try {
                 dr.Open();
                 Setup();
-                DataSet l = new DataSet();
+                DataSet dsSetting = new DataSet();
                 // The setting row is read by position. Column index 19 holds the image directory,
                 // and the default ImageDir is kept when that value is null or no row comes back.
-                l = dr.Setting(true);
-                if (l.Tables[0].Rows.Count > 0) {
-                    if (l.Tables[0].Rows[0][19] != DBNull.Value) ImageDir = l.Tables[0].Rows[0][19].ToString();
+                dsSetting = dr.Setting(true);
+                if (dsSetting.Tables[0].Rows.Count > 0) {
+                    if (dsSetting.Tables[0].Rows[0][19] != DBNull.Value) ImageDir = dsSetting.Tables[0].Rows[0][19].ToString();
                 }
 
                 // India shows an MRP field and labels the tax as GST. Malaysia labels it SST and
