@@ -171,13 +171,13 @@ namespace Quatetro
                 }
 
                 //Credit Note Details
-                SqlDataAdapter dr1 = new SqlDataAdapter("spSalesReturn", dr.connection);
-                dr1.SelectCommand.CommandType = CommandType.StoredProcedure;
+                SqlDataAdapter daReturn = new SqlDataAdapter("spSalesReturn", dr.connection);
+                daReturn.SelectCommand.CommandType = CommandType.StoredProcedure;
                 // The value sent as @RecNo is the one printed as the C/N No.
-                dr1.SelectCommand.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = sInvoice;
+                daReturn.SelectCommand.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = sInvoice;
 
                 DataSet ds1 = new DataSet();
-                dr1.Fill(ds1, "spSalesReturn");
+                daReturn.Fill(ds1, "spSalesReturn");
 
                 string sPrice, sLine2, sSidd, sPhno, sGSTno, scusad1, ssumtax, ssst, sd, sgst, ssales;
                 decimal dSet, ssum, subsst, subdis, sstbill, net;
