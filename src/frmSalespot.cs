@@ -314,32 +314,32 @@ namespace Quatetro
             // Reset the per-scan state first so a batch or expiry flag from the previous scan
             // never carries over to this one.
             _BATCHIDSCAN = "-";
-            string z = string.Empty;
+            string productID = string.Empty;
             // Stays false when the lookup returns no row or throws, so an unknown or failed
             // product falls through to the plain scan path.
             _isExpireCheck = false;
             try
             {
                 dr.Open();
-                SqlDataAdapter dx = new SqlDataAdapter("spFindExpProduct", dr.connection);
-                dx.SelectCommand.CommandType = CommandType.StoredProcedure;
-                dx.SelectCommand.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = txtItemCode.Text;
+                SqlDataAdapter da = new SqlDataAdapter("spFindExpProduct", dr.connection);
+                da.SelectCommand.CommandType = CommandType.StoredProcedure;
+                da.SelectCommand.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = txtItemCode.Text;
 
-                DataSet dcx = new DataSet();
-                dx.Fill(dcx, "spFindExpProduct");
+                DataSet ds = new DataSet();
+                da.Fill(ds, "spFindExpProduct");
                 // Only the first row is used: column 0 is the value passed to OpenBatch and column
                 // 1 is the expiry-check flag.
-                if (dcx.Tables[0].Rows.Count > 0)
+                if (ds.Tables[0].Rows.Count > 0)
                 {
-                    z = dcx.Tables[0].Rows[0][0].ToString();
+                    productID = ds.Tables[0].Rows[0][0].ToString();
                     // Convert.ToBoolean throws on DBNull, which lands in the catch below and
                     // leaves _isExpireCheck false.
-                    _isExpireCheck = Convert.ToBoolean(dcx.Tables[0].Rows[0][1]);
+                    _isExpireCheck = Convert.ToBoolean(ds.Tables[0].Rows[0][1]);
                 }
             }
-            catch (Exception xv)
+            catch (Exception ex)
             {
-                XtraMessageBox.Show("Error On Loading...\r\n" + xv.Message + "", msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message + "", msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -352,7 +352,7 @@ namespace Quatetro
             // The branch runs after the connection is released, so OpenBatch and GoBarcodeScan
             // open their own connections.
             if (_isExpireCheck)
-                OpenBatch(z);
+                OpenBatch(productID);
             else
                 GoBarcodeScan(txtItemCode.Text);
 
@@ -365,27 +365,27 @@ namespace Quatetro
         {
             // Uses dr.connection as it stands and never opens or closes it, so the caller must
             // have it open, and it stays open afterwards.
-            SqlDataAdapter bv = new SqlDataAdapter("spOrderListDefaultByRecNo", dr.connection);
-            bv.SelectCommand.CommandType = CommandType.StoredProcedure;
+            SqlDataAdapter da = new SqlDataAdapter("spOrderListDefaultByRecNo", dr.connection);
+            da.SelectCommand.CommandType = CommandType.StoredProcedure;
             // With _ORDERID still "-" (its reset value) the procedure is queried with "-", so any
             // result depends on how it treats that key.
-            bv.SelectCommand.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _ORDERID; ;
+            da.SelectCommand.Parameters.Add("@RecNo", SqlDbType.VarChar).Value = _ORDERID; ;
 
-            DataSet bvc = new DataSet();
-            bv.Fill(bvc, "spOrderListByRecNo");
+            DataSet ds = new DataSet();
+            da.Fill(ds, "spOrderListByRecNo");
 
-            if (bvc.Tables[0].Rows.Count > 0)
+            if (ds.Tables[0].Rows.Count > 0)
             {
                 // Each stock update is a separate command with no transaction. A failure partway
                 // leaves the earlier products already recalculated, and the exception reaches the
                 // caller.
-                for (int i = 0; i <= bvc.Tables[0].Rows.Count - 1; i++)
+                for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
                 {
-                    SqlCommand j = new SqlCommand("spCurrentStockQty", dr.connection);
-                    j.CommandType = CommandType.StoredProcedure;
-                    j.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = bvc.Tables[0].Rows[i][0].ToString();
-                    j.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
-                    j.ExecuteNonQuery();
+                    SqlCommand cmd = new SqlCommand("spCurrentStockQty", dr.connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = ds.Tables[0].Rows[i][0].ToString();
+                    cmd.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
+                    cmd.ExecuteNonQuery();
                 }
             }
         }
@@ -398,11 +398,11 @@ namespace Quatetro
         {
             if (gvSales.RowCount == 0 && isNEGATIVESTOCK)
             {
-                frmHold xh = new frmHold();
+                frmHold frm = new frmHold();
                 // holdClosed runs when the dialog closes, before ShowDialog returns, so focus goes
                 // back to the item code box after any retrieved sale is loaded.
-                xh.FormClosed+=new FormClosedEventHandler(holdClosed);
-                xh.ShowDialog();
+                frm.FormClosed+=new FormClosedEventHandler(holdClosed);
+                frm.ShowDialog();
                 txtItemCode.Focus();
 
             }
