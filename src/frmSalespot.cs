@@ -418,98 +418,98 @@ namespace Quatetro
                 SqlTransaction tran = null;
                 try
                 {
-                    string vf = string.Empty;
-                    string dh = string.Empty;
-                    string dg = string.Empty;
-                    string fhuid = "-";
+                    string HoldNo = string.Empty;
+                    string BatchNo = string.Empty;
+                    string PLU = string.Empty;
+                    string ServedBy = "-";
 
                     dr.Open();
                     tran = dr.connection.BeginTransaction();
-                    SqlCommand hgh = new SqlCommand("spInsertHold", dr.connection, tran);
-                    hgh.CommandType = CommandType.StoredProcedure;
-                    hgh.Parameters.Add("@CounterID", SqlDbType.VarChar).Value = dr.counter;
-                    hgh.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
-                    hgh.Parameters.Add("@Customer", SqlDbType.NVarChar).Value = txtCustomerName.Text;
+                    SqlCommand cmd = new SqlCommand("spInsertHold", dr.connection, tran);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add("@CounterID", SqlDbType.VarChar).Value = dr.counter;
+                    cmd.Parameters.Add("@CustomerID", SqlDbType.VarChar).Value = _MEMBERID;
+                    cmd.Parameters.Add("@Customer", SqlDbType.NVarChar).Value = txtCustomerName.Text;
                     // The procedure returns the new hold number in @id, up to 20 characters. Every
                     // hold line below is keyed to it, so the header must be inserted first.
-                    hgh.Parameters.Add("@id", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
+                    cmd.Parameters.Add("@id", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
 
-                    hgh.ExecuteNonQuery();
-                    vf = hgh.Parameters["@id"].Value.ToString();
+                    cmd.ExecuteNonQuery();
+                    HoldNo = cmd.Parameters["@id"].Value.ToString();
 
                     // The salesperson ID is taken as the last _LENGTHMEMBERID characters of the
                     // combo text. For example, "Anil 00042" with length 5 gives "00042". Substring
                     // throws if the trimmed text is shorter than that length.
                     if (cmbSalesperson.SelectedIndex != -1)
-                        fhuid = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                        ServedBy = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                     else
-                        fhuid = "-";
+                        ServedBy = "-";
 
                     // All line amounts start at zero. The GST1 and GST2 grid columns are saved as
                     // CGST and SGST.
-                    decimal as_,ba, bb, bd, be, bf, bg, bh, bi;
-                        bi = bh = bg = bf = be = bd = bb = ba = as_ = 0.00M;
+                    decimal Qty,MRP, Price, CGST, SGST, Disc, CostPrice, CostPriceX, CostPriceFoc;
+                        CostPriceFoc = CostPriceX = CostPrice = Disc = SGST = CGST = Price = MRP = Qty = 0.00M;
 
                     for (int i = 0; i <= gvSales.RowCount - 1; i++)
                     {
                         // ToString on a null cell throws, so every row must have PLU and BatchID
                         // values. An empty batch is stored as "-" so the column is never blank.
-                        dg = gvSales.GetRowCellValue(i, gvSales.Columns["PLU"]).ToString();
+                        PLU = gvSales.GetRowCellValue(i, gvSales.Columns["PLU"]).ToString();
 
-                        dh = gvSales.GetRowCellValue(i, gvSales.Columns["BatchID"]).ToString();
+                        BatchNo = gvSales.GetRowCellValue(i, gvSales.Columns["BatchID"]).ToString();
 
-                        if (string.IsNullOrEmpty(dh))
-                            dh = "-";
+                        if (string.IsNullOrEmpty(BatchNo))
+                            BatchNo = "-";
 
-                        as_ = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Qty"]));
-                        ba = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["MRP"]));
-                        bb = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Price"]));
-                        bd = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["GST1"]));
-                        be = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["GST2"]));
-                        bf = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Disc"]));
-                        bg = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPrice"]));
-                        bh = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPriceX"]));
-                        bi = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPriceFOC"]));
+                        Qty = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Qty"]));
+                        MRP = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["MRP"]));
+                        Price = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Price"]));
+                        CGST = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["GST1"]));
+                        SGST = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["GST2"]));
+                        Disc = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["Disc"]));
+                        CostPrice = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPrice"]));
+                        CostPriceX = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPriceX"]));
+                        CostPriceFoc = Convert.ToDecimal(gvSales.GetRowCellValue(i, gvSales.Columns["CostPriceFOC"]));
 
                         // With ShowSalesperson set to "1", each line keeps the salesperson who
                         // served it. Otherwise every line takes the salesperson chosen in the
                         // combo, or "-" if none is chosen.
                         if (_SALESPERSONONSALE == "1")
-                            fhuid = gvSales.GetRowCellValue(i, gvSales.Columns["ServedBy"]).ToString();
+                            ServedBy = gvSales.GetRowCellValue(i, gvSales.Columns["ServedBy"]).ToString();
                         else
                         {
                             if (cmbSalesperson.SelectedIndex != -1)
-                                fhuid = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
+                                ServedBy = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                             else
-                                fhuid = "-";
+                                ServedBy = "-";
 
                         }
-                        SqlCommand fgh = new SqlCommand("spInsertHoldItem", dr.connection, tran);
-                        fgh.CommandType = CommandType.StoredProcedure;
-                        fgh.Parameters.Add("@RecNo", System.Data.SqlDbType.VarChar).Value =vf;
-                        fgh.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = dg;
-                        fgh.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = dh;
+                        SqlCommand cmd2 = new SqlCommand("spInsertHoldItem", dr.connection, tran);
+                        cmd2.CommandType = CommandType.StoredProcedure;
+                        cmd2.Parameters.Add("@RecNo", System.Data.SqlDbType.VarChar).Value =HoldNo;
+                        cmd2.Parameters.Add("@ProductID", System.Data.SqlDbType.VarChar).Value = PLU;
+                        cmd2.Parameters.Add("@BatchNo", System.Data.SqlDbType.VarChar).Value = BatchNo;
                         // The expiry date is stored as the time of holding, not the batch's real
                         // expiry.
-                        fgh.Parameters.Add("@ExpDate", System.Data.SqlDbType.SmallDateTime).Value = System.DateTime.Now;
-                        fgh.Parameters.Add("@Qty", System.Data.SqlDbType.Decimal).Value = as_;
-                        fgh.Parameters.Add("@MRP", System.Data.SqlDbType.Decimal).Value = ba;
-                        fgh.Parameters.Add("@CostPrice", System.Data.SqlDbType.Decimal).Value = bg;
-                        fgh.Parameters.Add("@CostPriceX", System.Data.SqlDbType.Decimal).Value = bh;
+                        cmd2.Parameters.Add("@ExpDate", System.Data.SqlDbType.SmallDateTime).Value = System.DateTime.Now;
+                        cmd2.Parameters.Add("@Qty", System.Data.SqlDbType.Decimal).Value = Qty;
+                        cmd2.Parameters.Add("@MRP", System.Data.SqlDbType.Decimal).Value = MRP;
+                        cmd2.Parameters.Add("@CostPrice", System.Data.SqlDbType.Decimal).Value = CostPrice;
+                        cmd2.Parameters.Add("@CostPriceX", System.Data.SqlDbType.Decimal).Value = CostPriceX;
                         // Both @UnitPrice and @Price take the grid Price, so the held line does
                         // not keep a separate unit and line price.
-                        fgh.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Decimal).Value = bb;
-                        fgh.Parameters.Add("@Price", System.Data.SqlDbType.Decimal).Value = bb;
-                        fgh.Parameters.Add("@CGST", System.Data.SqlDbType.Decimal).Value = bd;
-                        fgh.Parameters.Add("@SGST", System.Data.SqlDbType.Decimal).Value = be;
-                        fgh.Parameters.Add("@CostPriceFOC", System.Data.SqlDbType.Decimal).Value = bi;
-                        fgh.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = bf;
-                        fgh.Parameters.Add("@SalespersonID", System.Data.SqlDbType.VarChar).Value = fhuid;
+                        cmd2.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Decimal).Value = Price;
+                        cmd2.Parameters.Add("@Price", System.Data.SqlDbType.Decimal).Value = Price;
+                        cmd2.Parameters.Add("@CGST", System.Data.SqlDbType.Decimal).Value = CGST;
+                        cmd2.Parameters.Add("@SGST", System.Data.SqlDbType.Decimal).Value = SGST;
+                        cmd2.Parameters.Add("@CostPriceFOC", System.Data.SqlDbType.Decimal).Value = CostPriceFoc;
+                        cmd2.Parameters.Add("@Discount", System.Data.SqlDbType.Decimal).Value = Disc;
+                        cmd2.Parameters.Add("@SalespersonID", System.Data.SqlDbType.VarChar).Value = ServedBy;
 
                         // The header and lines share one transaction. If one fails, neither stays
                         // in the database and the screen is not cleared, because the reset below
                         // is skipped by the exception.
-                        fgh.ExecuteNonQuery();
+                        cmd2.ExecuteNonQuery();
                     }
                     tran.Commit();
 
@@ -563,11 +563,11 @@ namespace Quatetro
                     // Payment mode returns to the first entry, and no salesperson is selected.
                     cmbPayment.SelectedIndex = 0;
                 }
-                catch (Exception xv)
+                catch (Exception ex)
                 {
                     if (tran != null && tran.Connection != null)
                         tran.Rollback();
-                    XtraMessageBox.Show("Error On Loading...\r\n" + xv.Message + "", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message + "", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
