@@ -1,4 +1,4 @@
-// This member was written from its callers (frmSalesOrder.6.cs:373, :384); no part declared it.
+// This member was written from its callers (frmSalesOrder.LoadOrder.cs:373, :384); no part declared it.
 namespace Quatetro
 {
     partial class Drop
