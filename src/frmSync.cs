@@ -444,34 +444,6 @@ namespace Quatetro
                         }
                     }
                 }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            dr.Open();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, dr.connection);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = MemberCategoryDS.Tables[0].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (dr.connection != null)
-                            {
-                                dr.connection.Dispose();
-                            }
-                        }
-                    }
-                }
                 // Raised only when at least one row was sent but the last reset call failed.
                 // isVerify then stays false for this form instance and blocks every later table-1
                 // pass.
@@ -546,34 +518,6 @@ namespace Quatetro
                     for (int i = 0; i < MemberCategoryDS.Tables[1].Rows.Count; i++)
                     {
                         if (MemberCategoryDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
-                        isSucceedLocal = false;
-                        try
-                        {
-                            dr.Open();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, dr.connection);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = MemberCategoryDS.Tables[1].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (dr.connection != null)
-                            {
-                                dr.connection.Dispose();
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
                         isSucceedLocal = false;
                         try
                         {
@@ -721,34 +665,6 @@ namespace Quatetro
                         }
                     }
                 }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductCategoryDS.Tables[0].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
                 if (!isSucceedLocal && IRow >= 0)
                 {
                     isVerify = false;
@@ -818,34 +734,6 @@ namespace Quatetro
                     for (int i = 0; i < ProductCategoryDS.Tables[1].Rows.Count; i++)
                     {
                         if (ProductCategoryDS.Tables[1].Rows[i].RowState != DataRowState.Modified) continue;
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductCategoryDS.Tables[1].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
                         isSucceedLocal = false;
                         try
                         {
@@ -1027,35 +915,6 @@ namespace Quatetro
                         }
                     }
                 }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDetailsDS.Tables[0].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                            XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
                 if (!isSucceedLocal && IRow >= 0)
                 {
                     isVerify = false;
@@ -1157,35 +1016,6 @@ namespace Quatetro
                             spSyncReSet.CommandType = CommandType.StoredProcedure;
                             spSyncReSet.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDetailsDS.Tables[1].Rows[i][0].ToString();
                             spSyncReSet.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                            XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDetailsDS.Tables[1].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
                             isSucceedLocal = true;
                             XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -1357,35 +1187,6 @@ namespace Quatetro
                         }
                     }
                 }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDS.Tables[0].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                            XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
                 if (!isSucceedLocal && IRow >= 0)
                 {
                     isVerify = false;
@@ -1467,35 +1268,6 @@ namespace Quatetro
                             spSyncProductCategory.CommandType = CommandType.StoredProcedure;
                             spSyncProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDS.Tables[1].Rows[i][0].ToString();
                             spSyncProductCategory.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                            XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (connectionOnline != null)
-                            {
-                                connectionOnline.Dispose();
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            OpenOnline();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, connectionOnline);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDS.Tables[1].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
                             isSucceedLocal = true;
                             XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -1598,35 +1370,6 @@ namespace Quatetro
                             spSyncReSet.CommandType = CommandType.StoredProcedure;
                             spSyncReSet.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDetailsDS.Tables[0].Rows[i][0].ToString();
                             spSyncReSet.ExecuteNonQuery();
-                            isSucceedLocal = true;
-                            XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        catch (Exception ex)
-                        {
-                            XtraMessageBox.Show("Error On Loading...\r\n" + ex.Message, dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        finally
-                        {
-                            if (dr.connection != null)
-                            {
-                                dr.connection.Dispose();
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    string spSyncReset = "spSyncReset" + tableName;
-                    for (int i = 0; i <= IRow; i++)
-                    {
-                        isSucceedLocal = false;
-                        try
-                        {
-                            dr.Open();
-                            SqlCommand spSyncResetProductCategory = new SqlCommand(spSyncReset, dr.connection);
-                            spSyncResetProductCategory.CommandType = CommandType.StoredProcedure;
-                            spSyncResetProductCategory.Parameters.Add("@ID", SqlDbType.VarChar).Value = ProductDetailsDS.Tables[0].Rows[i][0].ToString();
-                            spSyncResetProductCategory.ExecuteNonQuery();
                             isSucceedLocal = true;
                             XtraMessageBox.Show("Up-to-Date", dr.msgTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
