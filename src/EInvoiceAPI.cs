@@ -26,12 +26,12 @@ namespace Quatetro
         {
             string strResponseValue = string.Empty;
 
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(endPoint);
-            request.Method = httpMethod.ToString();
-
             HttpWebResponse response = null;
             try
             {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(endPoint);
+                request.Method = httpMethod.ToString();
+
                 // Get the response.
                 response = (HttpWebResponse)request.GetResponse();             
 
