@@ -223,8 +223,9 @@ namespace Quatetro
             }
         }
         /// <summary>
-        /// Runs spInsertProduct once for each row that spXProduct returns. The values sent are read
-        /// from the form controls and the local defaults below.
+        /// Runs spInsertProduct once for each row that spXProduct returns. The barcode, name, tax
+        /// code, price, unit, group and brand come from the row; the other values are read from the
+        /// form controls and the local defaults below.
         /// </summary>
         public void ImportProduct()
         {
@@ -242,7 +243,7 @@ namespace Quatetro
                 for (int a = 0; a < ds.Tables[0].Rows.Count; a++)
                 {
                     decimal mrp = 0.00M;
-                    decimal Qty = 1.00M, unitprice = 0.00M, price = 0.00M, wholesale = 0.00M,minprice = 0.00M;
+                    decimal Qty = 1.00M, unitprice = 0.00M, price = Convert.ToDecimal(ds.Tables[0].Rows[a][3]), wholesale = 0.00M,minprice = 0.00M;
                     String Default = "-";
                     // A product is linked to a main product only when one is picked in the lookup
                     // and the item is not a hamper. In every other case the link is "-".
@@ -251,14 +252,14 @@ namespace Quatetro
 
                     SqlCommand cmd = new SqlCommand("spInsertProduct", dr.connection);
                     cmd.CommandType = CommandType.StoredProcedure;
-                    cmd.Parameters.Add("@Barcode", SqlDbType.VarChar).Value = txtBarcode.Text;
-                    cmd.Parameters.Add("@Group", SqlDbType.VarChar).Value = cmbGroup.SelectedItem.ToString();
-                    cmd.Parameters.Add("@SalesDescription", SqlDbType.NVarChar).Value = txtProductName.Text;
+                    cmd.Parameters.Add("@Barcode", SqlDbType.VarChar).Value = ds.Tables[0].Rows[a][0].ToString();
+                    cmd.Parameters.Add("@Group", SqlDbType.VarChar).Value = ds.Tables[0].Rows[a][5].ToString();
+                    cmd.Parameters.Add("@SalesDescription", SqlDbType.NVarChar).Value = ds.Tables[0].Rows[a][1].ToString();
                     cmd.Parameters.Add("@PurchaseDescription", SqlDbType.NVarChar).Value = String.Empty;
                     cmd.Parameters.Add("@SalesDescriptionTA", SqlDbType.NVarChar).Value = String.Empty;
-                    cmd.Parameters.Add("@PrintDescription", SqlDbType.NVarChar).Value = txtPrintName.Text;
+                    cmd.Parameters.Add("@PrintDescription", SqlDbType.NVarChar).Value = ds.Tables[0].Rows[a][1].ToString();
                     cmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = Qty;
-                    cmd.Parameters.Add("@Unit", SqlDbType.VarChar).Value = cmbUnit.SelectedItem.ToString();
+                    cmd.Parameters.Add("@Unit", SqlDbType.VarChar).Value = ds.Tables[0].Rows[a][4].ToString();
                     cmd.Parameters.Add("@Discount", SqlDbType.Decimal).Value = 0.00M;
                     cmd.Parameters.Add("@Price", SqlDbType.Decimal).Value = price;
                     cmd.Parameters.Add("@WPrice", SqlDbType.Decimal).Value = wholesale;
@@ -266,10 +267,10 @@ namespace Quatetro
                     cmd.Parameters.Add("@MinPrice", SqlDbType.Decimal).Value = minprice;
                     cmd.Parameters.Add("@UnitPrice", SqlDbType.Decimal).Value = unitprice;
                     cmd.Parameters.Add("@UnitPriceX", SqlDbType.Decimal).Value = unitprice;
-                    // A "-" placeholder is sent when no first tax code is selected, so the
-                    // parameter is never left empty.
-                    if (cmbTaxCode1.SelectedIndex != -1)
-                        cmd.Parameters.Add("@TaxCode1", SqlDbType.VarChar).Value = cmbTaxCode1.SelectedItem.ToString();
+                    // A "-" placeholder is sent when the row has no tax code, so the parameter is
+                    // never left empty.
+                    if (ds.Tables[0].Rows[a][2].ToString() != String.Empty)
+                        cmd.Parameters.Add("@TaxCode1", SqlDbType.VarChar).Value = ds.Tables[0].Rows[a][2].ToString();
                     else
                         cmd.Parameters.Add("@TaxCode1", SqlDbType.VarChar).Value = "-";
                     cmd.Parameters.Add("@TaxCode2", SqlDbType.VarChar).Value = String.Empty;
@@ -285,7 +286,7 @@ namespace Quatetro
                     cmd.Parameters.Add("@isGoods", SqlDbType.Bit).Value = chbGoods.Checked;
                     cmd.Parameters.Add("@isPriceLock", SqlDbType.Bit).Value = chbPriceLock.Checked;
                     cmd.Parameters.Add("@isAge", SqlDbType.Bit).Value = false;
-                    cmd.Parameters.Add("@Brand", SqlDbType.NVarChar).Value = txtBrand.Text;
+                    cmd.Parameters.Add("@Brand", SqlDbType.NVarChar).Value = ds.Tables[0].Rows[a][6].ToString();
                     cmd.Parameters.Add("@Size", SqlDbType.NVarChar).Value = txtSize.Text;
                     cmd.Parameters.Add("@EditBy", SqlDbType.VarChar).Value = passUser;
                     // Output parameters of variable-length types need an explicit size. Without
