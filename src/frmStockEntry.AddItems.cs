@@ -135,12 +135,12 @@ namespace Quatetro
                             if (!(prd.Tables[0].Rows[0][7] == System.DBNull.Value)) mrpprice = Convert.ToDecimal(prd.Tables[0].Rows[0][7]);
 
 
-                            // The unit price is taken from the vat column. Each tax amount is that
-                            // price times its percentage. For example, 200 with 9% CGST and 9%
-                            // SGST gives 18 and 18.
+                            // The unit price is taken from the vat column. Each tax amount is the
+                            // line amount (packing size times that price) times its percentage.
+                            // For example, 2 x 100 with 9% CGST and 9% SGST gives 18 and 18.
                             unitPrice = vat;
-                            cgstAmt = vat * (cgstper / 100);
-                            sgstAmt = vat * (sgstper / 100);
+                            cgstAmt = packingsize * vat * (cgstper / 100);
+                            sgstAmt = packingsize * vat * (sgstper / 100);
 
 
                             // New rows get placeholder batch values, no discount, rounding or
@@ -160,9 +160,9 @@ namespace Quatetro
                             cmd1.Parameters.Add("@Discount", SqlDbType.Decimal).Value = discount;
                             cmd1.Parameters.Add("@OtherCharges", SqlDbType.Decimal).Value = 0.00m;
                             cmd1.Parameters.Add("@Rnd", SqlDbType.Decimal).Value = _rnd;
-                            // Amt is set to the unit price alone. Quantity and the computed tax
-                            // amounts are not included in it.
-                            cmd1.Parameters.Add("@Amt", SqlDbType.Decimal).Value = unitPrice;
+                            // Amt is the quantity times the unit price, before tax, as the grid
+                            // works it out when the quantity is edited.
+                            cmd1.Parameters.Add("@Amt", SqlDbType.Decimal).Value = packingsize * unitPrice;
                             cmd1.Parameters.Add("@isWarehouse", SqlDbType.Bit).Value = false;
                             cmd1.Parameters.Add("@isStock", SqlDbType.Bit).Value = true;
                             cmd1.Parameters.Add("@isFOC", SqlDbType.Bit).Value = false;
