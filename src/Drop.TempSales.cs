@@ -215,13 +215,16 @@ namespace Quatetro
             cmd.ExecuteNonQuery();
         }
 
-        public void InsertHold(string HoldNo)
+        // An empty HoldNo makes the procedure number the hold; the number it used is returned.
+        public string InsertHold(string HoldNo)
         {
-            SqlCommand cmd = connection.CreateCommand();
-            cmd.CommandText = "EXEC spInsertHold @HoldNo,@Counter";
+            SqlCommand cmd = new SqlCommand("spInsertHold", connection);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@HoldNo", SqlDbType.VarChar).Value = HoldNo;
             cmd.Parameters.Add("@Counter", SqlDbType.VarChar).Value = counter;
+            cmd.Parameters.Add("@id", SqlDbType.VarChar, 20).Direction = ParameterDirection.Output;
             cmd.ExecuteNonQuery();
+            return cmd.Parameters["@id"].Value.ToString();
         }
 
         public void HoldInActive(string HoldNo)
@@ -240,7 +243,8 @@ namespace Quatetro
                 if (gvSales.RowCount > 0)
                 {
                     DataTable dtbl = SalesItemTemp();
-                    String HoldNo = string.Empty;
+                    // The hold header is written first, because its number keys the items.
+                    String HoldNo = InsertHold(string.Empty);
                     // Rows come from the counter's pending sale table in the database, while the
                     // grid handle only decides whether index i is a data row, so both lists must
                     // stay in the same order and length.
@@ -260,9 +264,8 @@ namespace Quatetro
                             InsertHoldItem(HoldNo, productID, ItemQty, PriceLevel, UnitPrice, GST, Discount);
                         }
                     }
-                    // The hold header is written after its items and before the pending sale is
-                    // deleted, so a failure part-way through leaves the pending sale in place.
-                    InsertHold(HoldNo);
+                    // The pending sale is deleted last, so a failure part-way through leaves it in
+                    // place.
                     DeleteSalesTemp();
                     SalesItem(gControl, gvSales, SoldBy, "0", 0);
                     tTotal.Elements[1].Text = "RM 0.00";
@@ -295,7 +298,7 @@ namespace Quatetro
                 if ((gvSales.RowCount > 0) && btnXChange.Checked == false)
                 {
                     DataTable dtbl = SalesItemTemp();
-                    String HoldNo = string.Empty;
+                    String HoldNo = InsertHold(string.Empty);
                     for (int i = 0; i < dtbl.Rows.Count; i++)
                     {
                         int j = gvSales.GetVisibleRowHandle(i);
@@ -310,7 +313,6 @@ namespace Quatetro
                             InsertHoldItem(HoldNo, productID, ItemQty, PriceLevel, UnitPrice, GST, Discount);
                         }
                     }
-                    InsertHold(HoldNo);
                     DeleteSalesTemp();
                     SalesItem(gControl, gvSales, SoldBy, "0", 0);
                     tTotal.Elements[1].Text = "RM 0.00";
