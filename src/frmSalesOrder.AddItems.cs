@@ -217,12 +217,11 @@ namespace Quatetro
                 string Code;
                 bool isWeightScan = false;
                 bool isExist = false; decimal weight = 0.00m, iQty = 1.00M;
-                // The quotation path uses a fixed "20" prefix instead of _FLAG, and it sends the
-                // first seven characters, prefix included, as the code. The weight is worked out
-                // here but not passed to the procedure.
+                // The quotation path uses a fixed "20" prefix instead of _FLAG. As in GoBarcodeScan,
+                // characters 2 to 6 are the product code and the weight is sent as the quantity.
                 if (isWEIGHTSCALE && ProductID.Length > 1 && ProductID.Substring(0, 2) == "20" && ProductID.Length == 13)
                 {
-                    Code = ProductID.Substring(0, 7);
+                    Code = ProductID.Substring(2, 5);
                     weight = (Convert.ToDecimal(ProductID.Substring(7, 6)) / 1000);
                     isWeightScan = true;
                 }
@@ -233,7 +232,7 @@ namespace Quatetro
                 spItem.Parameters.Add("@ProductID", SqlDbType.VarChar).Value = Code;
                 spItem.Parameters.Add("@BatchID", SqlDbType.VarChar).Value = string.Empty;
                 spItem.Parameters.Add("@EXPDate", SqlDbType.SmallDateTime).Value = DateTime.Now;
-                spItem.Parameters.Add("@Qty", SqlDbType.Decimal).Value = iQty;
+                spItem.Parameters.Add("@Qty", SqlDbType.Decimal).Value = isWeightScan ? weight : iQty;
                 if (cmbSalesperson.SelectedIndex != -1)
                     spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = cmbSalesperson.SelectedItem.ToString().Trim().Substring(cmbSalesperson.SelectedItem.ToString().Trim().Length - _LENGTHMEMBERID);
                 else spItem.Parameters.Add("@SalespersonID", SqlDbType.VarChar).Value = "-";

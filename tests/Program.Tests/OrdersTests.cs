@@ -59,7 +59,7 @@ namespace Program.Tests
             Exec("DELETE FROM tbl_SalesOrderItemTemp WHERE Counter = '01'");
             Exec("DELETE FROM tbl_SalesItemMemoTemp WHERE Counter = '01'");
             Exec("DELETE FROM tbl_ProductDetails WHERE ProductID IN ('OT0001', 'OT0002')");
-            Exec("DELETE FROM tbl_Product WHERE ProductID IN ('OT0001', 'OT0002')");
+            Exec("DELETE FROM tbl_Product WHERE ProductID IN ('OT0001', 'OT0002', 'OT003')");
             Exec("DELETE FROM tbl_Member WHERE MemberID IN ('OC0001', 'OR0001', 'OS0001')");
             Exec("DELETE FROM tbl_Stock WHERE RecNo IN ('OTP00001', 'OTR00001')");
             Exec("DELETE FROM tbl_PurchaseOrder WHERE RecNo = 'OTPO0001'");
@@ -231,6 +231,24 @@ namespace Program.Tests
                 Ui.Get<ComboBoxEdit>(form, "cmbOrderType").SelectedIndex = 1;
                 Assert.Equal("Do you want to change Order Type ? ", XtraMessageBox.Shown.Last());
                 Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM tbl_SalesOrderItemTemp WHERE Counter = '01'"));
+            }
+        }
+
+        [Fact]
+        public void AWeighedLabelScannedIntoAQuotationQuotesItsWeight()
+        {
+            Exec("INSERT INTO tbl_Product (ProductID, SalesDescription, Unit, Price, Life) VALUES ('OT003', 'Order Test Beef', 'KG', 10, '1')");
+            using (var form = OpenSalesOrder())
+            {
+                Ui.Set(form, "isWEIGHTSCALE", true);
+                Ui.Get<ComboBoxEdit>(form, "cmbOrderType").SelectedIndex = 1;
+                // "20", the code OT003, then the weight in grams; a not-found notice would be closed.
+                using (OnDialog<frmMessageBox>(d => { }))
+                    Scan(form, "20OT003001250");
+                var grid = Ui.Get<GridView>(form, "gvSales");
+                Assert.Equal("OT003", grid.GetRowCellValue(0, "PLU"));
+                Assert.Equal(1.25m, Convert.ToDecimal(grid.GetRowCellValue(0, "Qty")));
+                NoErrors();
             }
         }
 
