@@ -1024,12 +1024,14 @@ namespace Quatetro
                         Trow6.Cells.Add(Trow6Cell1);
                         #endregion
                     }
-                    // Term holds the TOTAL, ROUNDING and TOTAL AMOUNT DUE rows, followed by the
-                    // term rows, as one 780-wide table. The row order here is the order they
-                    // print.
+                    // Term holds the TOTAL, ROUNDING, TOTAL AMOUNT DUE, Paid and Balance rows,
+                    // followed by the term rows, as one 780-wide table. The row order here is the
+                    // order they print.
                     Term.Rows.Add(Row2);
                     Term.Rows.Add(Row3);
                     Term.Rows.Add(Row4);
+                    Term.Rows.Add(Row5);
+                    Term.Rows.Add(Row6);
                     Term.Rows.Add(Trow1);
                     Term.Rows.Add(Trow2);
                     Term.Rows.Add(Trow3);

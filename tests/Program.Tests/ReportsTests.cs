@@ -281,6 +281,24 @@ namespace Program.Tests
             }
         }
 
+        [Fact]
+        public void TemplateTwoPrintsThePaidAmountAndTheBalance()
+        {
+            Sale("RT00001", "Cash", 2, DateTime.Now);
+            Exec("UPDATE tbl_Sales SET Paid = 120 WHERE RecNo = 'RT00001'");
+            using (var f = new frmTaxInvoice())
+            {
+                Drop dr = Ui.Get<Drop>(f, "dr");
+                dr.TemplateInvoice = "2";
+                dr.TemplateDotmatrix = "0";
+                XtraReport r = f.CreateReport(0, "RT00001");
+                Assert.Equal("rptTaxInvoice2", r.GetType().Name);
+                string doc = Document(r);
+                // 120.00 paid on 112.00 due: the rows after TOTAL AMOUNT DUE
+                Assert.Contains(" | Paid | 120.00\n | Balance | 8.00", doc);
+            }
+        }
+
         [Theory]
         [InlineData("0", "rptCreditNotes")]
         [InlineData("1", "rptCreditNotes1")]
