@@ -158,10 +158,6 @@ namespace Quatetro
             {
                 dr.Open();
 
-                // The current sale list is voided before the order is looked up. If the order is
-                // not found, the counter is left with an empty sale.
-                VoidSalesList();
-
                 SqlDataAdapter sda = new SqlDataAdapter("fspOrderScan1", dr.connection);
 
                 sda.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -174,6 +170,10 @@ namespace Quatetro
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
+                    // The current sale list is voided only once the order is found, and before
+                    // _ORDERID is set below, since VoidSalesList resets it. An unknown code leaves
+                    // the sale as it was.
+                    VoidSalesList();
 
                     #region Header
 

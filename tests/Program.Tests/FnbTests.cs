@@ -249,7 +249,7 @@ namespace Program.Tests
                 code.Text = "FTSLIP9";
                 Ui.Raise(till, "txtItemCode_KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("No Item Found", Assert.Single(XtraMessageBox.Shown));
-                Assert.Equal("", Lines(till));
+                Assert.Equal("2 FT Noodles 17.00, 1 FT Tea 2.00", Lines(till));
             }
         }
 
