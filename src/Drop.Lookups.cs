@@ -853,15 +853,15 @@ namespace Quatetro
         }
 
         /// <summary>
-        /// The counter must parse as an integer. Values below 9 get a leading "0", so "3" is sent
-        /// as "03". A value of exactly 9 is sent as "9", and "12" is sent unchanged. A non-numeric
-        /// counter throws a FormatException.
+        /// The counter must parse as an integer. Values below 10 get a leading "0", so "3" and "9"
+        /// are sent as "03" and "09", and "12" is sent unchanged. A non-numeric counter throws a
+        /// FormatException.
         /// </summary>
         public void DeleteHoldItem()
         {
             string ct = "";
             int c = Convert.ToInt32(counter);
-            if (c < 9) ct = "0";
+            if (c < 10) ct = "0";
 
             SqlCommand x = connection.CreateCommand();
 
